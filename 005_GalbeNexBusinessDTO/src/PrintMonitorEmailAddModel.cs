@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace GalbeNex.Business.DTO
+{
+    /// <summary>
+    /// 打印机监控邮箱添加数据模型
+    /// </summary>
+    public class PrintMonitorEmailAddModel
+    {
+        /// <summary>
+        /// 打印服务Id
+        /// </summary>
+        [Required]
+        public int PrintService_Id { get; set; }
+        /// <summary>
+        /// 发送的邮箱信息
+        /// </summary>
+        [Required]
+        public List<string> Email { get; set; }
+        /// <summary>
+        /// 操作人Id
+        /// </summary>
+        [Required]
+        public int OperationUserId { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace GalbeNex.Business.DTO
+{
+    /// <summary>
+    /// 角色设置数据模型 2016/3/1
+    /// </summary>
+    [Serializable]
+    public class RoleInfoModel
+    {
+        /// <summary>
+        /// 角色编号
+        /// </summary>
+        public int Id { get; set; }
+        /// <summary>
+        /// 角色类型(1-普通用户,2-审批人,3-管理员,4-系统管理员)
+        /// </summary>
+        public int RoleType { get; set; }
+        /// <summary>
+        /// 角色名称
+        /// </summary>
+        public string Name { get; set; }
+        /// <summary>
+        /// 系统角色 
+        /// </summary>
+        public int IsSystem { get; set; }
+    }
+}

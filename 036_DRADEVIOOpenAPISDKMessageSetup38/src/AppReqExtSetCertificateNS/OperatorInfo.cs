@@ -1,0 +1,68 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.IF.AppReqExtSetCertificateNS
+{
+    /// <summary>
+    /// データクラス：操作者情報
+    /// </summary>
+    public class OperatorInfo
+    {
+        private string m_AuthKey;
+
+        /// <summary>
+        /// 設定取得
+        /// 設定値
+        /// </summary>
+        public string AuthKey
+        {
+            set { m_AuthKey = value; }
+            get { return m_AuthKey; }
+        }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public OperatorInfo() { }
+
+		/// <summary>
+        /// 複製生成
+        /// </summary>
+        /// <returns>複製生成したインスタンス</returns>
+        public OperatorInfo Clone()
+        {
+            // AuthKey is the only field. The clone shares the same immutable string.
+            OperatorInfo ret = new OperatorInfo();
+             
+            ret.AuthKey = this.m_AuthKey;
+             
+
+            return ret;
+        }
+        /// <summary>
+        /// 同値確認
+        /// </summary>
+        /// <param name="obj">比較対象</param>
+        /// <returns>true=同値</returns>
+        public bool Equals(OperatorInfo obj)
+        {
+            // Takes only this namespace's OperatorInfo. The same-named classes used by other
+            // requests are distinct types. Null returns false, and two null keys count as equal.
+            if (obj != null)
+            {
+
+                //AuthKey
+                if (this.m_AuthKey == null && obj.AuthKey != null || this.m_AuthKey != null && obj.AuthKey == null)
+                {
+                    return false;
+                }
+                if (this.m_AuthKey != null && obj.AuthKey != null && !obj.AuthKey.Equals(this.m_AuthKey))
+                {
+                    return false;
+                }
+
+
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData
+{
+    /// <summary>
+    /// 定数値を定義したクラス
+    /// </summary>
+    public class DefineItem : DRADEVIO.OpenAPISDK.CommonLibrary.CheckData.DefineItem
+    {
+        /// <summary>
+        /// Adds nothing to the base class. It gives this namespace its own DefineItem type.
+        /// </summary>
+        public DefineItem()
+        { 
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData;
+using CheckDefineSDK = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData;
+using DefineCommon = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common;
+using CheckTarget = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ControlNS;
+using MessageStore = DRADEVIO.OpenAPISDK.MessageSetup3_7Library;
+using Common = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common;
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ControlNS
+{
+    /// <summary>
+    /// It has the information of TextBoxControl.
+    /// </summary>
+    public class StringControl
+    {
+        /// <summary>
+        /// The Item of the definition information is stored.
+        /// </summary>
+        private DefineItem m_ThisItem;
+        /// <summary>
+        /// Memorized values are set in the TextBox.
+        /// </summary>
+        private DefineItem m_Value;
+        /// <summary>
+        /// Keyboard layout identification value.
+        /// </summary>
+        private DefineItem m_DisplayType;
+        /// <summary>
+        /// Virtual key identifier.
+        /// </summary>
+        private DefineItem m_KeyBoardType;
+        /// <summary>
+        /// Specify the value stored in the shortest character count allowed input.
+        /// </summary>
+        private DefineItem m_Min;
+        /// <summary>
+        /// Specify the value stored in the maximum number of characters allowed input.
+        /// </summary>
+        private DefineItem m_Max;
+        /// <summary>
+        /// Initialization
+        /// </summary>
+        public StringControl()
+        {
+        }
+        /// <summary>
+        /// Acquire & Set the Item of the definition information.
+        /// </summary>
+        public DefineItem ThisItem
+        {
+            // The constructor sets nothing, so every member stays at its default until assigned.
+            get { return m_ThisItem; }
+            set { m_ThisItem = value; }
+        }
+        /// <summary>
+        /// Acquire & Set the value to be set in the TextBox.
+        /// </summary>
+        public DefineItem Value
+        {
+            // Value is stored as given, and this class does not check its length against Min or
+            // Max.
+            get { return m_Value; }
+            set { m_Value = value; }
+        }
+        /// <summary>
+        /// Acquire & Set the keyboard layout identification value.
+        /// </summary>
+        public DefineItem DisplayType
+        {
+            // DisplayType and KeyBoardType are separate items and are not checked against each
+            // other.
+            get { return m_DisplayType; }
+            set { m_DisplayType = value; }
+        }
+        /// <summary>
+        /// Acquire & Set the virtual key identifier.
+        /// </summary>
+        public DefineItem KeyBoardType
+        {
+            get { return m_KeyBoardType; }
+            set { m_KeyBoardType = value; }
+        }
+        /// <summary>
+        /// Acquire & Set the shortest number of characters that can be entered to be stored.
+        /// </summary>
+        public DefineItem Min
+        {
+            // Min and Max are independent items, and nothing here prevents Min from exceeding Max.
+            get { return m_Min; }
+            set { m_Min = value; }
+        }
+        /// <summary>
+        /// Acquire & Set the number of characters up to the enabled input to be stored.
+        /// </summary>
+        public DefineItem Max
+        {
+            get { return m_Max; }
+            set { m_Max = value; }
+        }
+    }
+}

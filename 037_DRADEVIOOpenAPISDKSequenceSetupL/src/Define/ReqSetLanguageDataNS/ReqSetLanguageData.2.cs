@@ -1,0 +1,196 @@
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData;
+using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetLanguageDataNS
+{
+					/// <summary>
+    ///  自クラス
+    /// </summary>
+    public class ReqSetLanguageData
+    {
+        /// <summary>
+        ///  自クラスのアイテム定義情報です。
+        /// </summary>
+        private DefineItem m_ThisItem;
+        /// <summary>
+        ///    SpecifiedLanguage項目のアイテム定義情報です。
+        /// </summary>
+        private DefineItem m_SpecifiedLanguage;
+        /// <summary>
+        ///  ControlListクラス
+        /// </summary>
+        private ControlList m_ControlList;
+        /// <summary>
+        ///  Screenクラス
+        /// </summary>
+        private Screen m_Screen;
+        /// <summary>
+        ///  ScreenListクラス
+        /// </summary>
+        private ScreenList m_ScreenList;
+        /// <summary>
+        /// No members are created here. ControlList, Screen and ScreenList stay at their defaults
+        /// until they are assigned.
+        /// </summary>
+        public ReqSetLanguageData()
+        {
+        }
+
+				/// <summary>
+        ///    ThisItemのアイテム定義情報を取得・設定します。
+        /// </summary>
+        public DefineItem ThisItem
+        {
+            set 
+            {
+                this.m_ThisItem = value;
+            }
+            get 
+            {
+                return this.m_ThisItem;
+            }
+        }
+
+				/// <summary>
+        ///    SpecifiedLanguageのアイテム定義情報を取得・設定します。
+        /// </summary>
+        public DefineItem SpecifiedLanguage
+        {
+            // SpecifiedLanguage is stored on its own. Nothing here ties it to the Screen or
+            // ScreenList definitions.
+            set 
+            {
+                this.m_SpecifiedLanguage = value;
+            }
+            get 
+            {
+                return this.m_SpecifiedLanguage;
+            }
+        }
+
+				/// <summary>
+        ///    ControlListを取得・設定します。
+        /// </summary>
+        public ControlList ControlList
+        {
+            // ControlList, Screen and ScreenList are unqualified. They bind to types in
+            // ReqSetLanguageDataNS or an enclosing namespace first.
+            set 
+            {
+                this.m_ControlList = value;
+            }
+            get 
+            {
+                return this.m_ControlList;
+            }
+        }
+
+				/// <summary>
+        ///    Screenを取得・設定します。
+        /// </summary>
+        public Screen Screen
+        {
+            set 
+            {
+                this.m_Screen = value;
+            }
+            get 
+            {
+                return this.m_Screen;
+            }
+        }
+
+				/// <summary>
+        ///    ScreenListを取得・設定します。
+        /// </summary>
+        public ScreenList ScreenList
+        {
+            set 
+            {
+                this.m_ScreenList = value;
+            }
+            get 
+            {
+                return this.m_ScreenList;
+            }
+        }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetLanguageDataNS
+{
+
+					/// <summary>
+    ///  自クラス
+    /// </summary>
+    public class LinkButtonList
+    {
+        /// <summary>
+        ///  自クラスのアイテム定義情報です。
+        /// </summary>
+        private DefineItem m_ThisItem;
+        /// <summary>
+        ///    ArraySize項目のアイテム定義情報です。
+        /// </summary>
+        private DefineItem m_ArraySize;
+        /// <summary>
+        ///  LinkButtonクラス
+        /// </summary>
+        private LinkButton m_LinkButton;
+        /// <summary>
+        /// ArraySize and LinkButton are independent fields. The class holds one LinkButton
+        /// definition whatever count ArraySize describes, and setting either one never adjusts the
+        /// other.
+        /// </summary>
+        public LinkButtonList()
+        {
+        }
+
+				/// <summary>
+        ///    ThisItemのアイテム定義情報を取得・設定します。
+        /// </summary>
+        public DefineItem ThisItem
+        {
+            set 
+            {
+                this.m_ThisItem = value;
+            }
+            get 
+            {
+                return this.m_ThisItem;
+            }
+        }
+
+				/// <summary>
+        ///    ArraySizeのアイテム定義情報を取得・設定します。
+        /// </summary>
+        public DefineItem ArraySize
+        {
+            set 
+            {
+                this.m_ArraySize = value;
+            }
+            get 
+            {
+                return this.m_ArraySize;
+            }
+        }
+
+				/// <summary>
+        ///    LinkButtonを取得・設定します。
+        /// </summary>
+        public LinkButton LinkButton
+        {
+            // LinkButton is unqualified, so it resolves in ReqSetLanguageDataNS before any
+            // enclosing namespace.
+            set 
+            {
+                this.m_LinkButton = value;
+            }
+            get 
+            {
+                return this.m_LinkButton;
+            }
+        }
+    }
+}

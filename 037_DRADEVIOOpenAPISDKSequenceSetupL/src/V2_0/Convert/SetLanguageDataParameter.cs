@@ -1,0 +1,37 @@
+using System;
+
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetLanguageDataNS;
+using DRADEVIO.OpenAPISDK.MessageSetup2_0Library.Define.AppReqExtSetLanguageDataNS;
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
+{
+    /// <summary>
+    /// This table matches the V4_10 converter row for row. The only difference is that the input
+    /// type is bound to the 2_0 message library.
+    /// </summary>
+    class SetLanguageDataParameter
+    {
+        private string[,] ReqParameterTable;
+
+        public SetLanguageDataParameter()
+        {
+            // Each row pairs a source path and a target path. The strings must match the member
+            // names exactly, because renames are not caught at compile time.
+            ReqParameterTable = new string[,] { { "AppReqExtSetLanguageData.SpecifiedLanguage", "ReqSetLanguageData.SpecifiedLanguage" }
+                                                ,{ "AppReqExtSetLanguageData.ControlList", "ReqSetLanguageData.ControlList" }
+                                                ,{ "AppReqExtSetLanguageData.Screen", "ReqSetLanguageData.Screen" }
+                                                ,{ "AppReqExtSetLanguageData.ScreenList", "ReqSetLanguageData.ScreenList" }
+                                              };
+        }
+
+        public ReqSetLanguageData ToReqSdkIF(AppReqExtSetLanguageData input)
+        {
+            // SDK-API Request Information Information
+            ReqSetLanguageData output = new ReqSetLanguageData();
+            //parameter set
+            CopyValue copyvalue = new CopyValue();
+            copyvalue.CopyTo(false, ReqParameterTable, input, output);
+            return output;
+        }
+
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using Req = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+using Res = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+using App = DRADEVIO.OpenAPISDK.MessageSetup3_7Library.Define;
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_7.Convert
+{
+    /// <summary>
+    /// アプリケーション詳細の設定を変更パラメータ変換クラス.
+    /// </summary>
+    class ChangeApplicationDetailsParameter
+    {
+        /// <summary>
+        /// 要求パラメータ(V3.7アプリ形式) -> 要求パラメータ(要求SDK IF共通形式) 変換テーブル
+        /// </summary>
+        /// <remarks>
+        /// [ReqParameterTable[index, 0] : アプリ形式  要求パラメータクラス階層構造
+        ///   ReqParameterTable[index, 1] : SDK 新IF   要求パラメータクラス階層構造
+        /// </remarks>
+        private string[,] ReqParameterTable;
+
+        /// <summary>
+        /// コンストラクタ.
+        /// </summary>
+        public ChangeApplicationDetailsParameter()
+        {
+            // Both rows start from AppReqExtSetApplicationDetails, so the registration and the
+            // detail setting come from input1 in one CopyTo call.
+            string[,] ReqParameterTable = new string[,] {
+                /* V3.7_QX0.1 request changed */
+                { "AppReqExtSetApplicationDetails.ApplicationRegistration"           , "ReqSetApplicationDetails.ApplicationRegistration" }
+                , 
+                /* V3.7_QX0.1 request added */
+                { "AppReqExtSetApplicationDetails.DetailSetting"                     , "ReqSetApplicationDetails.DetailSetting" }
+               };
+            this.ReqParameterTable = ReqParameterTable;
+        }
+
+		/// <summary>
+        /// アプリ用要求パラメータクラス(V3.7アプリ形式) -> 要求パラメータクラス(要求SDK IF共通形式)への変換を行う。
+        /// </summary>
+        /// <param name="input1">アプリ用要求パラメータクラス(V3.7アプリ形式)</param>
+        /// <param name="input2">アプリ用要求パラメータクラス(V3.7アプリ形式)</param>
+        /// <returns>要求パラメータクラス(要求SDK IF共通形式)</returns>
+        public Req.ReqSetApplicationDetailsNS.ReqSetApplicationDetails ToReqSdkIF(App.AppReqExtSetApplicationDetailsNS.AppReqExtSetApplicationDetails input1, App.AppReqExtSetCustomControlNS.AppReqExtSetCustomControl input2)
+        {
+            // 要求パラメータ(要求SDK IF共通形式)を生成
+            Req.ReqSetApplicationDetailsNS.ReqSetApplicationDetails output = new Req.ReqSetApplicationDetailsNS.ReqSetApplicationDetails();
+
+            // アプリ形式の要求パラメータ -> 要求SDK IF共通形式の要求パラメータ
+            CopyValue objCopyValue = new CopyValue();
+            // Set before the copy, so this flag applies to CopyTo. bOutFlg is set only later, just
+            // before AToB.
+            objCopyValue.bOutFlg3 = true;
+            objCopyValue.CopyTo(false, this.ReqParameterTable, input1, output);
+
+            // With a null input2, only the table copy runs and no Scan chain is built.
+            if ((null != input2)) {
+                // Levels are created only when missing, down to CustomSetting. This happens even
+                // when input2.ControlList is null; in that case the branch below is skipped and
+                // ControlList is left as the copy made it.
+                if ( null == output.DetailSetting ) {
+                    output.DetailSetting = new Req.Common.DetailSettingNS.DetailSetting();
+                }
+                if ( null == output.DetailSetting.Scan ) {
+                    output.DetailSetting.Scan = new Req.Common.DetailSettingNS.Scan();
+                }
+                if ( null == output.DetailSetting.Scan.TypeS ) {
+                    output.DetailSetting.Scan.TypeS = new Req.Common.DetailSettingNS.TypeS();
+                }
+                if ( null == output.DetailSetting.Scan.TypeS.CustomSettingList ) {
+                    output.DetailSetting.Scan.TypeS.CustomSettingList = new Req.Common.DetailSettingNS.CustomSettingList();
+                }
+                if ( null == output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting ) {
+                    output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting = new Req.Common.CustomSettingNS.CustomSetting();
+                }
+                if ((null != input2) && (null != input2.ControlList)) {
+                    if ( null == output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting ) {
+                        output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting = new Req.Common.CustomSettingNS.CustomSetting();
+                    }
+                    // ControlList is always replaced with a new object here. Any list that the
+                    // detail-setting copy put there is discarded, and only input2's list reaches
+                    // output.
+                    output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = new Req.Common.CustomSettingNS.ControlList();
+                    object obj_Custom;
+                    obj_Custom = input2.ControlList;
+                    object obj_Scan;
+                    obj_Scan = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
+                    objCopyValue.bOutFlg = true;
+                    // On false the call throws and nothing is returned. The cast below expects
+                    // AToB to leave a ControlList in the ref argument.
+                    if ( (!objCopyValue.AToB( obj_Custom, ref obj_Scan )) ) {
+                        throw new InvalidOperationException("AToB Error");
+                    }
+                    // Only one Custom for now
+                    output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList 
+                        = (Req.Common.CustomSettingNS.ControlList)obj_Scan;
+                }
+            }
+            return output;
+        }
+
+    }
+
+
+}

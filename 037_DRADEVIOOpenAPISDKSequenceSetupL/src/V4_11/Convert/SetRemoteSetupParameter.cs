@@ -1,0 +1,86 @@
+using System;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetSupportFunctionInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.RespGetSupportFunctionInfoNS;
+using MsgAppReqExtGetSupportFunctionInfo = DRADEVIO.OpenAPISDK.MessageSetup4_11Library.Define.AppReqExtGetSupportFunctionInfoNS.AppReqExtGetSupportFunctionInfo;
+using MsgAppRespExtGetSupportFunctionInfo = DRADEVIO.OpenAPISDK.MessageSetup4_11Library.Define.AppRespExtGetSupportFunctionInfoNS.AppRespExtGetSupportFunctionInfo;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetRemoteSetupNS;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.RespSetRemoteSetupNS;
+using MsgAppReqExtSetRemoteSetup = DRADEVIO.OpenAPISDK.MessageSetup4_11Library.Define.AppReqExtSetRemoteSetupNS.AppReqExtSetRemoteSetup;
+using MsgAppRespExtSetRemoteSetup = DRADEVIO.OpenAPISDK.MessageSetup4_11Library.Define.AppRespExtSetRemoteSetupNS.AppRespExtSetRemoteSetup;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
+{
+    /// <summary>
+    /// SetRemoteSetup電文変換
+    /// </summary>
+    class SetRemoteSetupParameter
+    {
+        /// <summary>
+        /// The private constructor means this class is never instantiated. Conversion goes only
+        /// through the static ToReqSdkIF, unlike the instance-based icon and account map
+        /// converters.
+        /// </summary>
+        private SetRemoteSetupParameter()
+        {
+            // Do Nothing
+        }
+
+        /// <summary>
+        /// 変換(Max⇒Sdk ReqSdkIF)
+        /// </summary>
+        /// <param name="input">入力値</param>
+        /// <returns>変換値</returns>
+        public static ReqSetRemoteSetup ToReqSdkIF(MsgAppReqExtSetRemoteSetup input)
+        {
+            // Each row pairs a member of the 4.11 message request (left) with the same-named
+            // member of the SDK request (right), written as "Type.Member". Because these are plain
+            // strings, a renamed property still compiles, and the row must be updated by hand to
+            // keep matching. The table is a local, rebuilt on every call.
+            string[,] ReqParameterTable = new string[,]
+            {
+                { "AppReqExtSetRemoteSetup.TcpSocketSetting", "ReqSetRemoteSetup.TcpSocketSetting" },
+                { "AppReqExtSetRemoteSetup.LdapSetting", "ReqSetRemoteSetup.LdapSetting" },
+                { "AppReqExtSetRemoteSetup.WebDAVSetting", "ReqSetRemoteSetup.WebDAVSetting" },
+                { "AppReqExtSetRemoteSetup.AirPrintSetting", "ReqSetRemoteSetup.AirPrintSetting" },
+                { "AppReqExtSetRemoteSetup.HttpSetting", "ReqSetRemoteSetup.HttpSetting" },
+                { "AppReqExtSetRemoteSetup.FtpSetting", "ReqSetRemoteSetup.FtpSetting" },
+                { "AppReqExtSetRemoteSetup.CertDeviceSetting", "ReqSetRemoteSetup.CertDeviceSetting" },
+                { "AppReqExtSetRemoteSetup.AuthenticationPrintSetting", "ReqSetRemoteSetup.AuthenticationPrintSetting" },
+                { "AppReqExtSetRemoteSetup.PrintWithoutAuthSetting", "ReqSetRemoteSetup.PrintWithoutAuthSetting" },
+                { "AppReqExtSetRemoteSetup.PublicUserFunctionLimitationSetting", "ReqSetRemoteSetup.PublicUserFunctionLimitationSetting" },
+                { "AppReqExtSetRemoteSetup.SoundSetting", "ReqSetRemoteSetup.SoundSetting" },
+                { "AppReqExtSetRemoteSetup.OpenAPISetting", "ReqSetRemoteSetup.OpenAPISetting" },
+                { "AppReqExtSetRemoteSetup.DateTimeSetting", "ReqSetRemoteSetup.DateTimeSetting" },
+                { "AppReqExtSetRemoteSetup.SystemAutoResetSetting", "ReqSetRemoteSetup.SystemAutoResetSetting" },
+                { "AppReqExtSetRemoteSetup.ImageLogTransferSetting", "ReqSetRemoteSetup.ImageLogTransferSetting" },
+                { "AppReqExtSetRemoteSetup.TcpIpSetting", "ReqSetRemoteSetup.TcpIpSetting" },
+                { "AppReqExtSetRemoteSetup.NetWareSetting", "ReqSetRemoteSetup.NetWareSetting" },
+                { "AppReqExtSetRemoteSetup.SmbSetting", "ReqSetRemoteSetup.SmbSetting" },
+                { "AppReqExtSetRemoteSetup.AppleTalkSetting", "ReqSetRemoteSetup.AppleTalkSetting" },
+                { "AppReqExtSetRemoteSetup.BonjourSetting", "ReqSetRemoteSetup.BonjourSetting" },
+                { "AppReqExtSetRemoteSetup.NetworkFaxSetting", "ReqSetRemoteSetup.NetworkFaxSetting" },
+                { "AppReqExtSetRemoteSetup.WebServiceSetting", "ReqSetRemoteSetup.WebServiceSetting" },
+                { "AppReqExtSetRemoteSetup.BmlinksSetting", "ReqSetRemoteSetup.BmlinksSetting" },
+                { "AppReqExtSetRemoteSetup.NetworkDetailSetting", "ReqSetRemoteSetup.NetworkDetailSetting" },
+                { "AppReqExtSetRemoteSetup.WebBrowserEnableSetting", "ReqSetRemoteSetup.WebBrowserEnableSetting" },
+                { "AppReqExtSetRemoteSetup.IWSSetting", "ReqSetRemoteSetup.IWSSetting" },
+                { "AppReqExtSetRemoteSetup.BalanceShortageWarningDisplaySetting", "ReqSetRemoteSetup.BalanceShortageWarningDisplaySetting" },
+                { "AppReqExtSetRemoteSetup.PowerSaveSetting", "ReqSetRemoteSetup.PowerSaveSetting" },
+                { "AppReqExtSetRemoteSetup.PreviewSetting", "ReqSetRemoteSetup.PreviewSetting" },
+                { "AppReqExtSetRemoteSetup.ThinPrintSetting", "ReqSetRemoteSetup.ThinPrintSetting" },
+                { "AppReqExtSetRemoteSetup.MopriaSetting", "ReqSetRemoteSetup.MopriaSetting" },
+                { "AppReqExtSetRemoteSetup.BrowserSecuritySetting", "ReqSetRemoteSetup.BrowserSecuritySetting" },
+                { "AppReqExtSetRemoteSetup.InitialBrowserSetting", "ReqSetRemoteSetup.InitialBrowserSetting" }
+            };
+
+            // A fresh request is created on each call and filled through the table.
+            ReqSetRemoteSetup output = new ReqSetRemoteSetup();
+            // The rows here are identical to the 4.12 converter's, but each version keeps its own
+            // copy. Only the input type differs, coming from the 4.11 message namespace. A setting
+            // group added for one version must be added to the other table separately.
+            new Common.CopyValue().CopyTo(false, ReqParameterTable, input, output);
+
+            return output;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqActivateBrowserNS;
+using DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtActivateBrowserNS;
+using DRADEVIO.OpenAPISDK.MessageSetup4_12Library;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
+{
+    class ActivateBrowserParameter
+    {
+        /// <summary>
+        /// The private constructor means the converter is used only through its static method.
+        /// </summary>
+        private ActivateBrowserParameter()
+        {
+        }
+
+        public static ReqActivateBrowser ToReqSdkIF(AppReqExtActivateBrowser input)
+        {
+            string[,] ReqParameterTable = null;
+            // The table is rebuilt on every call because there is no instance to hold it.
+            ReqParameterTable = new string[,]{
+
+            {"AppReqExtActivateBrowser.WebBrowserFunctionSetting","ReqActivateBrowser.WebBrowserFunctionSetting"},
+            {"AppReqExtActivateBrowser.LicenceCode","ReqActivateBrowser.LicenceCode"},
+
+            };
+            ReqActivateBrowser result = new ReqActivateBrowser();
+
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
+
+            return result;
+        }
+    }
+}

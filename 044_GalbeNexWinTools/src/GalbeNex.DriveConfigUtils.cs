@@ -1,0 +1,535 @@
+using GalbeNex.Business.Enums;
+using GalbeNex.Config;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace GalbeNex.WinTools
+{
+    /// <summary>
+    /// 驱动程序配置
+    /// </summary>
+    public static class DriveConfigUtils
+    {
+        /// <summary>
+        /// 获取当前服务的类型
+        /// </summary>
+        public static ServiceType CurrentType
+        {
+            // AppPath uses the member name as the install folder name.
+            get
+            {
+                return ServiceType.Drive;
+            }
+        }
+
+        public static string ServiceName
+        {
+            get
+            {
+                return "GalbeNex.Drive";
+            }
+        }
+
+        private static string _appPath;
+
+        /// <summary>
+        /// 获取应该程序文件夹（后面带有“\”）
+        /// </summary>
+        public static string AppPath
+        {
+            get
+            {
+                if (_appPath == null)
+                {
+                    // Goes one level up from the running folder, with no WebApis segment. For
+                    // example, "C:\App\Tools\" becomes "C:\App\Drive\".
+                    string path = AppDomain.CurrentDomain.BaseDirectory;
+                    DirectoryInfo dicInfo = new DirectoryInfo(path);
+                    path = Path.Combine(dicInfo.Parent.FullName, CurrentType.ToString());
+                    if (!path.EndsWith("\\"))
+                    {
+                        path += "\\";
+                    }
+                    _appPath = path;
+                }
+                return _appPath;
+            }
+        }
+
+        public static string WebApiPath
+        {
+            get
+            {
+                // Unlike AppPath, this has no trailing separator. For example,
+                // "C:\App\Drive\WebApis".
+                return Path.Combine(AppPath, "WebApis");
+            }
+        }
+
+        /// <summary>
+        /// 获取应用程序文件名
+        /// </summary>
+        public static string AppName
+        {
+            get
+            {
+                // For example, "C:\App\Drive\GalbeNex.Drive.WinServices.exe".
+                return Path.Combine(AppPath, "GalbeNex.Drive.WinServices.exe");
+            }
+        }
+
+        public static string ConfigFile
+        {
+            get
+            {
+                // Config.db sits directly in the service folder, not under App_Code.
+                return Path.Combine(AppPath, "Config.db");
+            }
+        }
+
+        #region 公共配置方法
+
+        private static SQLiteConfig _config;
+        private static SQLiteConfig Config
+        {
+            get
+            {
+                if (_config == null)
+                {
+                    // Opened on first access. The change handler is attached at once, so later
+                    // store changes clear the caches listed in _config_ChangedEvent. A legacy
+                    // Config.xml is imported and deleted once. Failures are swallowed and leave
+                    // the file in place for the next process start.
+                    _config = new SQLiteConfig(ConfigFile, false);
+                    _config.ChangedEvent += _config_ChangedEvent;
+
+                    string oldfile = Path.Combine(AppPath, "Config.xml");
+                    if (File.Exists(oldfile))
+                    {
+                        try
+                        {
+                            ImportConfig.Import(oldfile, _config);
+                            File.Delete(oldfile);
+                        }
+                        catch
+                        { }
+                    }  
+                }
+
+                return _config;
+            }
+        }
+
+        /// <summary>
+        /// Raised after the reloadable caches are cleared, so a subscriber that reads settings sees
+        /// fresh values for those properties.
+        /// </summary>
+        public  static event Action ConfigChangedEvent;
+
+        /// <summary>
+        /// Only Id, Key, ServerIp, LogServerAddress and BusinessAddress are cleared. Port, DesKey,
+        /// IsOld, OldPort and the intervals keep their first-read values until the process restarts
+        /// or they are set here.
+        /// </summary>
+        static void _config_ChangedEvent(SQLiteConfig xmlConfig)
+        {
+            _id = null;
+            _key = null;
+            _serverIp = null;
+            _logServerAddress = null;
+            _businessAddress = null;
+            if (ConfigChangedEvent != null)
+            {
+                try
+                {
+                    // A throwing subscriber is ignored so the store's notification still
+                    // completes. Delegate invocation stops at the first exception, though, so
+                    // later subscribers are skipped.
+                    ConfigChangedEvent();
+                }
+                catch { }
+            }
+        }
+
+        #endregion 公共配置方法
+
+        #region Root
+
+        private static int? _id;
+
+        /// <summary>
+        /// 编号
+        /// </summary>
+        public static int Id
+        {
+            get
+            {
+                if (_id == null)
+                {
+                    // When the key is missing or empty, 0 is stored and cached.
+                    int id = 0;
+                    string str = Config.Get<string>("Root", "Id");
+                    if (!string.IsNullOrEmpty(str) && int.TryParse(str, out id))
+                    {
+                        _id = id;
+                    }
+                    else
+                    {
+                        Id = id;
+                    }
+                }
+                return (int)_id;
+            }
+            set
+            {
+                _id = value;
+                Config.Set("Root", "Id", ((int)_id).ToString());
+            }
+        }
+
+        private static string _key;
+
+        /// <summary>
+        /// 秘钥
+        /// </summary>
+        public static string Key
+        {
+            get
+            {
+                if (_key == null)
+                {
+                    string key = Config.Get<string>("Root", "Key");
+                    // A missing or empty key is saved as an empty string and cached, so the store
+                    // is not read again until a change clears the cache.
+                    if (string.IsNullOrEmpty(key))
+                    {
+                        Key = "";
+                    }
+                    else
+                    {
+                        _key = key;
+                    }
+                }
+                return _key;
+            }
+            set
+            {
+                _key = value;
+                Config.Set("Root", "Key", _key);
+            }
+        }
+
+        private static int? _port;
+
+        /// <summary>
+        /// 服务端口号
+        /// </summary>
+        public static int Port
+        {
+            get
+            {
+                if (_port == null)
+                {
+                    // When the key is missing or empty, 5002 is stored and cached.
+                    int port = 5002;
+                    string str = Config.Get<string>("Root", "Port");
+                    if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
+                    {
+                        _port = port;
+                    }
+                    else
+                    {
+                        Port = port;
+                    }
+                }
+                return (int)_port;
+            }
+            set
+            {
+                _port = value;
+                Config.Set("Root", "Port", ((int)_port).ToString());
+            }
+        }
+
+        private static string _serverIp;
+
+        /// <summary>
+        /// 设置快速考勤服务IP
+        /// </summary>
+        public static string ServerIp
+        {
+            get
+            {
+                if (_serverIp == null)
+                {
+                    // A null stored value is cached as an empty string. Nothing is written back.
+                    _serverIp = Config.Get<string>("Root", "ServerIp") ?? string.Empty;
+                }
+                return _serverIp;
+            }
+            set
+            {
+                if (value == null)
+                    value = string.Empty;
+                _serverIp = value;
+                Config.Set("Root", "ServerIp", _serverIp);
+            }
+        }
+
+        private static string _desKey;
+
+        /// <summary>
+        /// 应用于DES加密解密所使用的秘钥，长度只能是8个字节
+        /// </summary>
+        public static string DesKey
+        {
+            get
+            {
+                if (_desKey == null)
+                {
+                    // Cached, unlike in the business class. The fallback is not persisted, and
+                    // store changes do not clear this cache.
+                    string desKey = Config.Get<string>("Root", "DesKey");
+                    if (string.IsNullOrEmpty(desKey))
+                    {
+                        desKey = "CHANGEME";
+                    }
+                    _desKey = desKey;
+                }
+                return _desKey;
+            }
+            set
+            {
+                _desKey = value;
+                Config.Set("Root", "DesKey", _desKey);
+            }
+        }
+
+        #region Old
+
+        private static bool? isOld;
+        /// <summary>
+        /// 是否是快速考勤设备
+        /// </summary>
+        public static bool IsOld
+        {
+            get
+            {
+                if (isOld == null)
+                {
+                    // Defaults to true when the key is missing, and that value is saved.
+                    bool flag = true;
+                    string str = Config.Get<string>("Root", "IsOld");
+                    if (!string.IsNullOrEmpty(str) && bool.TryParse(str, out flag))
+                    {
+                        isOld = flag;
+                    }
+                    else
+                    {
+                        IsOld = flag;
+                    }
+                }
+                return (bool)isOld;
+            }
+            set
+            {
+                isOld = value;
+                // Written in lowercase, unlike InitDatabase in the business class. bool.TryParse
+                // accepts either case.
+                Config.Set("Root", "IsOld", ((bool)isOld).ToString().ToLower());
+            }
+        }
+
+        private static int? _oldPort;
+        /// <summary>
+        /// 快速考勤设备端口
+        /// </summary>
+        public static int OldPort
+        {
+            get
+            {
+                if (_oldPort == null)
+                {
+                    // When the key is missing or empty, 51001 is stored and cached.
+                    int port = 51001;
+                    string str = Config.Get<string>("Root", "OldPort");
+                    if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
+                    {
+                        _oldPort = port;
+                    }
+                    else
+                    {
+                        OldPort = port;
+                    }
+                }
+                return (int)_oldPort;
+            }
+            set
+            {
+                _oldPort = value;
+                Config.Set("Root", "OldPort", ((int)_oldPort).ToString());
+            }
+        }
+
+        #endregion Old
+
+        private static string _logServerAddress;
+
+        /// <summary>
+        /// 获取或者设置日志服务器地址
+        /// </summary>
+        public static string LogServerAddress
+        {
+            get
+            {
+                if (_logServerAddress == null)
+                {
+                    _logServerAddress = Config.Get<string>("Root", "LogServerAddress");
+                    if (string.IsNullOrEmpty(_logServerAddress))
+                    {
+                        // The default is persisted through the setter.
+                        LogServerAddress = "127.0.0.1:5001";
+                    }
+                }
+                return _logServerAddress;
+            }
+            set
+            {
+                _logServerAddress = value;
+                Config.Set("Root", "LogServerAddress", _logServerAddress);
+            }
+        }
+
+        #endregion Root
+
+        #region Business
+
+        private static List<string> _businessAddress;
+        /// <summary>
+        /// 获取或者设置业务服务器地址
+        /// </summary>
+        public static List<string> BusinessAddress
+        {
+            get
+            {
+                if (_businessAddress == null)
+                {
+                    _businessAddress = new List<string>();
+                    string businessAddress = Config.Get<string>("Business", "Address");
+                    if (!string.IsNullOrEmpty(businessAddress))
+                    {
+                        // Splits on ';', skips empty pieces and keeps the first of exact,
+                        // case-sensitive duplicates, in order. For example, "a:1;;b:2;a:1" gives
+                        // [a:1, b:2].
+                        string[] strs = businessAddress.Split(';');
+                        foreach (string str in strs)
+                        {
+                            if (!string.IsNullOrEmpty(str))
+                            {
+                                if (!_businessAddress.Contains(str))
+                                {
+                                    _businessAddress.Add(str);
+                                }
+                            }
+                        }
+                    }
+                    if (_businessAddress.Count == 0)
+                    {
+                        // This fallback is cached but not written back. It matches the business
+                        // service's default Port of 5000.
+                        _businessAddress.Add("127.0.0.1:5000");
+                    }
+                }
+                // The cached list itself is returned. Changes made to it show up in later reads
+                // but reach the store only through the setter.
+                return _businessAddress;
+            }
+            set
+            {
+                // Null becomes an empty list, which is saved as "". The caller's list is kept by
+                // reference, and entries are saved as given, with empties and duplicates left in.
+                _businessAddress = value == null ? new List<string>() : value;
+
+                // Joins with ';' and removes the final separator, so [x, y] gives "x;y".
+                StringBuilder str = new StringBuilder();
+                _businessAddress.ForEach(item =>
+                {
+                    str.Append(item);
+                    str.Append(";");
+                });
+                if (str.Length > 0)
+                {
+                    str.Remove(str.Length - 1, 1);
+                }
+                Config.Set("Business", "Address", str.ToString());
+            }
+        }
+
+        private static int? _testInterval;
+        /// <summary>
+        /// 连接测试间隔（秒）
+        /// </summary>
+        public static int TestInterval
+        {
+            get
+            {
+                if (_testInterval == null)
+                {
+                    // When the key is missing or empty, 20 is stored and cached.
+                    int interval = 20;
+                    string str = Config.Get<string>("Business", "TestInterval");
+                    if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
+                    {
+                        _testInterval = interval;
+                    }
+                    else
+                    {
+                        TestInterval = interval;
+                    }
+                }
+                return (int)_testInterval;
+            }
+            set
+            {
+                _testInterval = value;
+                Config.Set("Business", "TestInterval", ((int)_testInterval).ToString());
+            }
+        }
+
+        private static int? _serviceRegisterInterval;
+        /// <summary>
+        /// 向业务注册服务的时间间隔
+        /// </summary>
+        public static int ServiceRegisterInterval
+        {
+            get
+            {
+                if (_serviceRegisterInterval == null)
+                {
+                    // When the key is missing or empty, 60 is stored and cached.
+                    int interval = 60;
+                    string str = Config.Get<string>("Business", "ServiceRegisterInterval");
+                    if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
+                    {
+                        _serviceRegisterInterval = interval;
+                    }
+                    else
+                    {
+                        ServiceRegisterInterval = interval;
+                    }
+                }
+                return (int)_serviceRegisterInterval;
+            }
+            set
+            {
+                _serviceRegisterInterval = value;
+                Config.Set("Business", "ServiceRegisterInterval", ((int)_serviceRegisterInterval).ToString());
+            }
+        }
+
+        #endregion Business
+    }
+}

@@ -1,0 +1,7 @@
+namespace GalbeNex.Drive.Controllers
+{
+    interface INetMessageProcess
+    {
+        NetMessage Process(NetMessage netMsg, ClientModel client);
+    }
+}

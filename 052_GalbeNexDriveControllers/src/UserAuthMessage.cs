@@ -1,0 +1,76 @@
+using GalbeNex.Business.Enums;
+using GalbeNex.Drive.Bll;
+using GalbeNex.Drive.DTO;
+
+
+namespace GalbeNex.Drive.Controllers
+{
+    class UserAuthMessage : INetMessageProcess
+    {
+        public NetMessage Process(NetMessage netMsg, ClientModel client)
+        {
+            NetMessage result = new NetMessage();
+            DomainBll.Instance.GetList();
+
+
+            string account_no = netMsg.getFieldValue("account_no");
+            int domain = -1;
+            int.TryParse(account_no, out domain);
+            bool user_exsit_domain = (netMsg.getFieldValue("user_exist_domain") == "1");
+            int authMethod = ServerInfoBll.Instance.GetAuthMethod();
+            UserInfoModel user = null;
+            if (user_exsit_domain && domain > 0)
+            {
+                LoginOtherModel lom = new LoginOtherModel();
+                lom.DomainID = domain;
+                lom.Account = netMsg.getFieldValue("user_name");
+                user = UserInfoBll.Instance.Login(lom);
+            }
+            else if (domain >= 0)
+            {
+                var login = new LoginModel
+                {
+                    Account = netMsg.getFieldValue("user_name"),
+                    Pwd = netMsg.getFieldValue("password"),
+                    Domain = domain
+                };
+                user = UserInfoBll.Instance.Login(login);
+            }
+            else if(authMethod != AuthMethodExtension.GetValue(AuthMethod.Account))
+            {
+                LoginOtherModel lom = new LoginOtherModel();
+                lom.DomainID = domain;
+                switch(authMethod)
+                {
+                    case 1:
+                        lom.Account= netMsg.getFieldValue("user_id");
+                        break;
+                    case 2:
+                        lom.Account = netMsg.getFieldValue("client_ip");
+                        break;
+                    case 3:
+                        lom.Account = netMsg.getFieldValue("client_mac");
+                        break;
+                    case 4:
+                        lom.Account = netMsg.getFieldValue("pc_name");
+                        break;
+                    default:
+                        lom.Account = netMsg.getFieldValue("card_no");
+                        break;
+                }
+                user = UserInfoBll.Instance.Login(lom);
+            }
+            if (user != null)
+            {
+                result.addField("user_id", user.Id.ToString());
+                client.dic.Add("UserID", user.Account);
+                result.addField("auth_result", "1");
+            }
+            else
+            {
+                result.addField("auth_result", "3");
+            }
+            return result;
+        }
+    }
+}

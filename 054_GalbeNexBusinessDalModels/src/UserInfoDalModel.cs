@@ -1,0 +1,45 @@
+using System.Transactions;
+
+namespace GalbeNex.Business.DalModels
+{
+    /// <summary>
+    /// User row with role and department names included. DepartmentId can be null, while RoleId is
+    /// always an int.
+    /// </summary>
+    public class UserInfoDalModel
+    {
+        public int Id { get; set; }
+
+        public string Account { get; set; }
+
+        public string Name { get; set; }
+
+        public string Password { get; set; }
+
+        public int RoleId { get; set; }
+
+        public string RoleName { get; set; }
+
+        public int? DepartmentId { get; set; }
+
+        public string DepartmentName { get; set; }
+
+        public string CardNo { get; set; }
+
+        public string Email { get; set; }
+
+        public string Alias { get; set; }
+
+        public int ColorAuth { get; set; }
+
+        public int PrintAuth { get; set; }
+
+        public int IsSystem { get; set; }
+
+        public int IsColorCopy { get; set; }
+
+        public int IsCopy { get; set; }
+
+        public int IsScan { get; set; }
+    }
+}

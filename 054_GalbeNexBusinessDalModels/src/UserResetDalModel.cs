@@ -1,0 +1,42 @@
+using System;
+
+namespace GalbeNex.Business.DalModels
+{
+    /// <summary>
+    /// Per-user counterpart of DepartmentAmountDalModel with identical quota fields. UserId is not
+    /// nullable, so when it is not set it reads zero.
+    /// </summary>
+    public class UserResetDalModel
+    {
+        public int UserId { get; set; }
+        /// <summary>
+        /// 黑白打印
+        /// </summary>
+        public int? PrintBlack { get; set; }
+
+        /// <summary>
+        /// 彩色打印
+        /// </summary>
+        public int? PrintColor { get; set; }
+
+        /// <summary>
+        /// 黑白复印
+        /// </summary>
+        public int? CopyBlack { get; set; }
+
+        /// <summary>
+        /// 彩色复印
+        /// </summary>
+        public int? CopyColor { get; set; }
+
+        /// <summary>
+		/// 扫描
+		/// </summary>
+		public int? ScanCount { get; set; }
+
+        /// <summary>
+		/// 截至日期(截至日期1999-12-31 23:59:59.999，表示当月)
+		/// </summary>
+		public DateTime? EndTime { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+using ProtoBuf;
+
+namespace GalbeNex.Print.Files
+{
+    [ProtoContract]
+    class GetFileDataModel
+    {
+        private long index;
+        private int dataSize;
+
+        [ProtoMember(1, IsRequired=true)]
+        public long Index
+        {
+            get { return index; }
+            set { index = value; }
+        }
+
+        [ProtoMember(2)]
+        public int DataSize
+        {
+            get { return dataSize; }
+            set { dataSize = value; }
+        }
+    }
+}

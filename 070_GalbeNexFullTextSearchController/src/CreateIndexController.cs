@@ -1,0 +1,20 @@
+using GalbeNex.FullTextSearch.Bll;
+using GalbeNex.FullTextSearch.DTO;
+
+namespace GalbeNex.FullTextSearch.Controllers
+{
+    public class CreateIndexController : BaseController
+    {
+        [Action(MsgCmd.DoIndex)]
+        public ActionResult Add()
+        {
+            var data = GetData<CreateIndexModel>();
+            if (data != null)
+            {
+                CreateIndexBll.Instance.AddQueue(data);
+                return OK();
+            }
+            return Error();
+        }
+    }
+}

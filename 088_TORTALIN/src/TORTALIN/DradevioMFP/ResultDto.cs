@@ -1,0 +1,14 @@
+namespace TORTALIN.DradevioMFP
+{
+    public class ResultDto<T>
+    {
+        /// <summary>
+        /// Data is serialized under the name "Data" and is written even when null.
+        /// </summary>
+        [CSR.Common.Json.JsonProperty(PropertyName = "Data", NullValueHandling = CSR.Common.Json.NullValueHandling.Include)]
+        public T data{get;set;}
+        public int status { get; set; }=1;
+        public string msg { get; set; }="ok";
+    }
+
+}

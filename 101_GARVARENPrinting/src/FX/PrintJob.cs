@@ -1,0 +1,11 @@
+using System.Net.Sockets;
+
+namespace GARVAREN.Printing.FX
+{
+    /// <summary>
+    /// Inherits all Default print-job behaviour without any overrides.
+    /// </summary>
+    public class PrintJob : GARVAREN.Printing.Default.PrintJob, iPrintJob
+    {
+    }
+}

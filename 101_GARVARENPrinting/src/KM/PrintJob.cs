@@ -1,0 +1,12 @@
+using System.Printing;
+using System.Net.Sockets;
+
+namespace GARVAREN.Printing.KM
+{
+    /// <summary>
+    /// Inherits all Default print-job behaviour without any overrides.
+    /// </summary>
+    public class PrintJob : GARVAREN.Printing.Default.PrintJob, iPrintJob
+    {
+    }
+}
