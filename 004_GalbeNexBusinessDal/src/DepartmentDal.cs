@@ -4,8 +4,8 @@ using GalbeNex.Business.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRANEBEX;
-using DRANEBEX.Entity;
+using CSR;
+using CSR.Entity;
 namespace GalbeNex.Business.Dal
 {
     /// <summary>
@@ -210,7 +210,7 @@ namespace GalbeNex.Business.Dal
                     {
                         if (domainId > 0 && type == 1 && isUpdate)
                         {
-                            OperationLogDal.Instance.Add(OperationLogType.RepairVirtualDomain, "域部门更新数量：" + count);
+                            OperationLogDal.Instance.Add(OperationLogType.RepairVirtualDomain, "域部门更新数量：" + count, null, null);
                         }
                         RemoveCache();
                     }

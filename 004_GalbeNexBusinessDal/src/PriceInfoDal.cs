@@ -1,4 +1,4 @@
-using DRANEBEX.Entity;
+using CSR.Entity;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;

@@ -484,7 +484,7 @@ namespace GalbeNex.Business.Dal
             if (uAmount == null)
             {
                 uAmount = new UserAmount() { Id = userId };
-                var list = SysConfigDal.Instance.GetList(ParamType.Amount);
+                var list = SysConfigDal.Instance.GetList((int)ParamType.Amount);
                 if (list.Count > 0)
                 {
                     var isOpen = list.FirstOrDefault(s => s.Key == "IsOpen");

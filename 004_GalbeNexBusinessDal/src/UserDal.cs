@@ -65,7 +65,7 @@ namespace GalbeNex.Business.Dal
                 {
                     using (GalbeNexContext db = CreateDbContext())
                     {
-                        dalModel = db.User.Where(u => u.Id == id && u.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                        dalModel = db.User.Where(u => u.Id == id && u.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                     .Select(u => new UserDalModel
                     {
                         Id = u.Id,
@@ -179,13 +179,13 @@ namespace GalbeNex.Business.Dal
             {
                 using (GalbeNexContext db = CreateDbContext())
                 {
-                    id = db.User.Where(q => q.Account == account && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                    id = db.User.Where(q => q.Account == account && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                         .Select(q => q.Id).FirstOrDefault();
                     if (id == 0)
                     {
                         var ids = from usercard in db.UserCard
                                   join user in db.User on usercard.User_Id equals user.Id
-                                  where user.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && usercard.CardNo == account
+                                  where user.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && usercard.CardNo == account
                                   select user.Id;
                         // If several live users share the card, FirstOrDefault picks one of them.
                         if (ids.Count() > 0)
@@ -212,7 +212,7 @@ namespace GalbeNex.Business.Dal
             int id = 0;
             using (GalbeNexContext db = CreateDbContext())
             {
-                id = db.User.Where(q => q.Name == name && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                id = db.User.Where(q => q.Name == name && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                     .Select(q => q.Id).FirstOrDefault();
             }
             return id;
@@ -228,7 +228,7 @@ namespace GalbeNex.Business.Dal
             int id = 0;
             using (GalbeNexContext db = CreateDbContext())
             {
-                id = db.User.Where(q => q.Alias == Alias && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                id = db.User.Where(q => q.Alias == Alias && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                     .Select(q => q.Id).FirstOrDefault();
             }
             return id;
@@ -244,10 +244,10 @@ namespace GalbeNex.Business.Dal
             dalModel.Email = (dalModel.Email ?? "").ToLower();
             using (GalbeNexContext db = CreateDbContext())
             {
-                var users = db.User.Where(q => q.Email == dalModel.Email && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && q.Id == dalModel.ID).FirstOrDefault();
+                var users = db.User.Where(q => q.Email == dalModel.Email && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && q.Id == dalModel.ID).FirstOrDefault();
                 if (!string.IsNullOrEmpty(dalModel.Email) && (users == null || users.Email != dalModel.Email))
                 {
-                    count = db.User.Where(q => q.Email == dalModel.Email && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                    count = db.User.Where(q => q.Email == dalModel.Email && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                     if (count > 0)
                     {
                         return count;
@@ -290,7 +290,7 @@ namespace GalbeNex.Business.Dal
                 db.Configuration.AutoDetectChangesEnabled = true;
                 using (db.BeginTransaction())
                 {
-                    var user = db.User.Where(q => q.Id == userId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+                    var user = db.User.Where(q => q.Id == userId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
                     if (user != null)
                     {
                         // Takes these cards away from other users before they are stored here.
@@ -367,13 +367,13 @@ namespace GalbeNex.Business.Dal
         {
             msg = UpdateUserMsg.完成;
             int count = 0;
-            int num = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+            int num = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
             if (num > 0)
             {
                 msg = UpdateUserMsg.用户账号重复;
                 return count;
             }
-            num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+            num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
             if (num == 0)
             {
                 msg = UpdateUserMsg.用户角色不存在;
@@ -382,7 +382,7 @@ namespace GalbeNex.Business.Dal
             //新加判断别名是否重复
             if (!string.IsNullOrEmpty(dalModel.Alias))
             {
-                num = db.User.Where(q => q.Alias == dalModel.Alias && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                num = db.User.Where(q => q.Alias == dalModel.Alias && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                 if (num > 0)
                 {
                     msg = UpdateUserMsg.用户别名已存在;
@@ -391,7 +391,7 @@ namespace GalbeNex.Business.Dal
             }
             if (dalModel.DepartmentId.HasValue)
             {
-                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                 if (num == 0)
                 {
                     msg = UpdateUserMsg.科目不存在;
@@ -416,7 +416,7 @@ namespace GalbeNex.Business.Dal
                 PrintAuth = dalModel.PrintAuth,
                 Money = 0,
                 IsSystem = (int)IsSystem.否,
-                IsDelete = (int)GalbeNexClient.Enums.DeleteType.Normal,
+                IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Normal,
                 IsDomain = (int)IsSystem.否,
                 DomainId = 0,
                 IsCopy = dalModel.IsCopy,
@@ -526,21 +526,21 @@ namespace GalbeNex.Business.Dal
         internal int AddOrUpdate(UserDalModel dalModel, GalbeNexContext db)
         {
             int count = 0;
-            int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+            int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
             if (num == 0)
             {
                 return count;
             }
             if (dalModel.DepartmentId.HasValue)
             {
-                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                 if (num == 0)
                 {
                     return count;
                 }
             }
             db.Configuration.AutoDetectChangesEnabled = true;
-            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
             if (user == null)
             {
                 // Defaults for a user seen for the first time: the name is the account, with no
@@ -557,7 +557,7 @@ namespace GalbeNex.Business.Dal
                     Email = string.Empty,
                     Money = 0,
                     IsSystem = (int)IsSystem.否,
-                    IsDelete = (int)GalbeNexClient.Enums.DeleteType.Normal,
+                    IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Normal,
                     Alias = dalModel.Alias,
                     IsDomain = (int)IsSystem.否,
                     DomainId = 0,
@@ -613,21 +613,21 @@ namespace GalbeNex.Business.Dal
         internal int AddOrUpdate4WebApi(UserDalModel dalModel, GalbeNexContext db)
         {
             int count = 0;
-            int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+            int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
             if (num == 0)
             {
                 return count;
             }
             if (dalModel.DepartmentId.HasValue)
             {
-                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                 if (num == 0)
                 {
                     return count;
                 }
             }
             db.Configuration.AutoDetectChangesEnabled = true;
-            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
             if (user == null)
             {
                 user = new User
@@ -641,7 +641,7 @@ namespace GalbeNex.Business.Dal
                     Email = string.Empty,
                     Money = 0,
                     IsSystem = (int)IsSystem.否,
-                    IsDelete = (int)GalbeNexClient.Enums.DeleteType.Normal,
+                    IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Normal,
                     Alias = dalModel.Alias,
                     IsDomain = (int)IsSystem.否,
                     DomainId = 0,
@@ -724,7 +724,7 @@ namespace GalbeNex.Business.Dal
         {
             int count = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
-            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+            var user = db.User.Where(q => q.Account == dalModel.Account && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
             if (!isSyncExist)
             {
                 if (user != null)
@@ -747,7 +747,7 @@ namespace GalbeNex.Business.Dal
                     Password = "",
                     PrintAuth = PrintAuth.Black.GetValue(),
                     Role_Id = commonRole.Id,
-                    IsDelete = (int)GalbeNexClient.Enums.DeleteType.Normal,
+                    IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Normal,
                     IsSystem = (int)IsSystem.否,
                     Name = dalModel.Name,
                     Department_Id = dalModel.DepartmentId,
@@ -860,11 +860,11 @@ namespace GalbeNex.Business.Dal
             int count = 0;
             msg = UpdateUserMsg.完成;
             db.Configuration.AutoDetectChangesEnabled = true;
-            var user = db.User.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+            var user = db.User.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
             // A missing or deleted user returns 0 with msg still set to completed.
             if (user != null)
             {
-                int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                int num = db.Role.Where(q => q.Id == dalModel.RoleId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                 if (num == 0)
                 {
                     msg = UpdateUserMsg.用户角色不存在;
@@ -873,7 +873,7 @@ namespace GalbeNex.Business.Dal
                 //新加判断别名是否重复
                 if (!string.IsNullOrEmpty(dalModel.Alias))
                 {
-                    num = db.User.Where(q => q.Alias == dalModel.Alias && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && q.Id != dalModel.Id).Count();
+                    num = db.User.Where(q => q.Alias == dalModel.Alias && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && q.Id != dalModel.Id).Count();
                     if (num > 0)
                     {
                         msg = UpdateUserMsg.用户别名已存在;
@@ -882,7 +882,7 @@ namespace GalbeNex.Business.Dal
                 }
                 if (dalModel.DepartmentId.HasValue)
                 {
-                    num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                    num = db.Department.Where(q => q.Id == dalModel.DepartmentId.Value && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
                     if (num == 0)
                     {
                         msg = UpdateUserMsg.科目不存在;
@@ -971,7 +971,7 @@ namespace GalbeNex.Business.Dal
             foreach (int userId in dalModel.UserIds)
             {
                 var user = db.User.Where(q =>
-                    q.Id == userId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+                    q.Id == userId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
                 if (user != null)
                 {
                     if (dalModel.ColorAuth.HasValue)
@@ -1028,10 +1028,10 @@ namespace GalbeNex.Business.Dal
                 using (db.BeginTransaction())
                 {
                     db.Configuration.AutoDetectChangesEnabled = true;
-                    var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
+                    var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
                     if (user != null)
                     {
-                        user.IsDelete = (int)GalbeNexClient.Enums.DeleteType.Delete;
+                        user.IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Delete;
                         // Delete is soft: the row stays with IsDelete set to Delete. System users
                         // never match the filter, so they cannot be deleted and the method returns
                         // 0 for them, as it does for missing or already deleted ids.
@@ -1067,10 +1067,10 @@ namespace GalbeNex.Business.Dal
                     // system users are skipped without error.
                     foreach (int id in ids)
                     {
-                        var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
+                        var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
                         if (user != null)
                         {
-                            user.IsDelete = (int)GalbeNexClient.Enums.DeleteType.Delete;
+                            user.IsDelete = (int)GalbeNex.Business.Enums.DataStatus.Delete;
                             count++;
                             // Flagged users are flushed every tenth user. The SaveChanges after
                             // the loop writes the remainder, for example the last 3 when 23 users
@@ -1104,7 +1104,7 @@ namespace GalbeNex.Business.Dal
             using (GalbeNexContext db = CreateDbContext())
             {
                 db.Configuration.AutoDetectChangesEnabled = true;
-                var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+                var user = db.User.Where(q => q.Id == id && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
                 if (user != null)
                 {
                     user.Password = password;
@@ -1127,7 +1127,7 @@ namespace GalbeNex.Business.Dal
             dalModel.PageSize = paramModel.PageSize;
             using (GalbeNexContext db = CreateDbContext())
             {
-                var query = db.User.Where(q => q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                var query = db.User.Where(q => q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                         .Select(q => new UserInfoDalModel
                         {
                             Id = q.Id,
@@ -1259,7 +1259,7 @@ namespace GalbeNex.Business.Dal
             List<UserInfoDalModel> list = null;
             using (GalbeNexContext db = CreateDbContext())
             {
-                var query = db.User.Where(q => q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                var query = db.User.Where(q => q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                         .Select(q => new UserInfoDalModel
                         {
                             Id = q.Id,
@@ -1294,7 +1294,7 @@ namespace GalbeNex.Business.Dal
             List<UserDalModel> list = null;
             using (GalbeNexContext db = CreateDbContext())
             {
-                var query = db.User.Where(q => q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                var query = db.User.Where(q => q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                            .Select(q => new UserDalModel
                            {
                                Id = q.Id,
@@ -1318,7 +1318,7 @@ namespace GalbeNex.Business.Dal
             List<UserInfoDalModel> list = null;
             using (GalbeNexContext db = CreateDbContext())
             {
-                var query = db.User.Where(q => q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal && q.Role_Id == RoleId)
+                var query = db.User.Where(q => q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal && q.Role_Id == RoleId)
                         .Select(q => new UserInfoDalModel
                         {
                             Id = q.Id,
@@ -1350,7 +1350,7 @@ namespace GalbeNex.Business.Dal
                     using (db.BeginTransaction())
                     {
                         cardNo = CheckCardNo(cardNo, userId, db);
-                        var user = db.User.Where(q => q.Id == userId && q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).FirstOrDefault();
+                        var user = db.User.Where(q => q.Id == userId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
                         if (user != null)
                         {
                             // The card is appended only if no UserCard row holds it. A card
@@ -1386,7 +1386,7 @@ namespace GalbeNex.Business.Dal
             int count = 0;
             using (GalbeNexContext db = CreateDbContext())
             {
-                count = db.User.Where(q => q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal).Count();
+                count = db.User.Where(q => q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).Count();
             }
             return count;
         }
@@ -1405,7 +1405,7 @@ namespace GalbeNex.Business.Dal
                          join a in db.Role
                              on q.Role_Id equals a.Id
                          where
-                         q.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal
+                         q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal
                          && a.RoleType == roleType
                          select
                          new UserInfoDalModel
@@ -1437,7 +1437,7 @@ namespace GalbeNex.Business.Dal
                 var q = (from u in db.User
                          join r in db.Role
                          on u.Role_Id equals r.Id
-                         where u.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal
+                         where u.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal
                          && u.Id == uID
                          && r.RoleType == roleType
                          select new UserInfoDalModel
@@ -1467,7 +1467,7 @@ namespace GalbeNex.Business.Dal
         {
             using (GalbeNexContext db = CreateDbContext())
             {
-                return db.User.Where(u => u.Account == account && u.IsDelete == (int)GalbeNexClient.Enums.DeleteType.Normal)
+                return db.User.Where(u => u.Account == account && u.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal)
                     .Select(u => new UserDalModel
                     {
                         Id = u.Id,

@@ -4,8 +4,8 @@ using GalbeNex.Business.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRANEBEX;
-using DRANEBEX.Entity;
+using CSR;
+using CSR.Entity;
 namespace GalbeNex.Business.Dal
 {
     /// <summary>

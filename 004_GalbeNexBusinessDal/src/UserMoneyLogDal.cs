@@ -67,7 +67,7 @@ namespace GalbeNex.Business.Dal
             {
                 list = (from o in db.UserAddMoneyLog
                         join info in db.User on o.User_Id equals info.Id
-                        where o.User_Id == userid && o.AddMoneyType == Enums.AddMoneyType.LimitAdd
+                        where o.User_Id == userid && o.AddMoneyType == (int)Enums.AddMoneyType.LimitAdd
                         select new
                         {
                             // Money comes from the joined User row, so every row in the group has

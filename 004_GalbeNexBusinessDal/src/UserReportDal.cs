@@ -1,3 +1,4 @@
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using System;
 using System.Linq;
@@ -80,6 +81,110 @@ namespace GalbeNex.Business.Dal
             return success;
         }
 
+        /// <summary>
+        /// Rebuilds the UserDayReport rows of one day from the outputs (DocumentOutput) of the
+        /// jobs output that day, grouped by user, department, job type, duplex type, colour and
+        /// page size. The day's earlier rows are deleted first, so a rerun replaces them. Returns
+        /// the number of rows saved.
+        /// </summary>
+        public int UpdateDayReport(DateTime date)
+        {
+            date = date.Date;
+            DateTime endDate = date.AddDays(1);
+            int rowCount = 0;
+            using (var db = this.CreateDbContext())
+            {
+                var query = db.DocumentOutput.Where(q => q.DocumentInfo.OutputTime >= date && q.DocumentInfo.OutputTime < endDate)
+                        .GroupBy(q => new { q.Document.User_Id, q.DocumentInfo.Department_Id, q.Document.JobType, q.SimpleDuplexType, q.ColorType, q.PageSize })
+                        .Select(q => new
+                        {
+                            q.Key.User_Id,
+                            q.Key.Department_Id,
+                            q.Key.JobType,
+                            q.Key.SimpleDuplexType,
+                            q.Key.ColorType,
+                            q.Key.PageSize,
+                            PageCount = q.Sum(m => m.PageCount),
+                            OutputCost = q.Sum(m => m.OutputCost ?? 0)
+                        }).ToList();
 
+                using (var dal = this.CreateDbContext())
+                {
+                    using (dal.BeginTransaction())
+                    {
+                        dal.Database.ExecuteSqlCommand("delete from " + db.GetColumn("UserDayReport") + " where " + db.GetColumn("ReportDate") + "=" + db.GetParamter("p0"),
+                            db.CreateParamter("p0", date));
+                        dal.Configuration.AutoDetectChangesEnabled = true;
+                        foreach (var item in query)
+                        {
+                            dal.UserDayReport.Add(new UserDayReport
+                            {
+                                ReportDate = date,
+                                User_Id = item.User_Id,
+                                Department_Id = item.Department_Id,
+                                JobType = item.JobType,
+                                SimpleDuplexType = item.SimpleDuplexType,
+                                ColorType = item.ColorType,
+                                PageSize = item.PageSize,
+                                PageCount = item.PageCount,
+                                OutputCost = item.OutputCost
+                            });
+                            rowCount += dal.SaveChanges();
+                        }
+                        dal.Commit();
+                    }
+                }
+            }
+            return rowCount;
+        }
+
+        /// <summary>
+        /// Rebuilds the UserDayTotal row of each user and department for one day from that day's
+        /// UserDayReport rows, counted as DepartmentReportDal.UpdateDayTotal counts them. Run
+        /// UpdateDayReport for the day first.
+        /// </summary>
+        public int UpdateDayTotal(DateTime date)
+        {
+            date = date.Date;
+            int rowCount = 0;
+            using (var db = this.CreateDbContext())
+            {
+                var rows = db.UserDayReport.Where(q => q.ReportDate == date).ToList();
+                using (var dal = this.CreateDbContext())
+                {
+                    using (dal.BeginTransaction())
+                    {
+                        dal.Database.ExecuteSqlCommand("delete from " + db.GetColumn("UserDayTotal") + " where " + db.GetColumn("ReportDate") + "=" + db.GetParamter("p0"),
+                            db.CreateParamter("p0", date));
+                        dal.Configuration.AutoDetectChangesEnabled = true;
+                        foreach (var g in rows.GroupBy(q => new { q.User_Id, q.Department_Id }))
+                        {
+                            var model = new UserDayTotal
+                            {
+                                ReportDate = date,
+                                User_Id = g.Key.User_Id,
+                                Department_Id = g.Key.Department_Id,
+                                PrintBlackCount = g.Where(q => q.JobType == (int)JobType.Print && q.ColorType != 2).Sum(q => q.PageCount),
+                                PrintColorCount = g.Where(q => q.JobType == (int)JobType.Print && q.ColorType == 2).Sum(q => q.PageCount),
+                                PrintSimpleCount = g.Where(q => q.JobType == (int)JobType.Print && q.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple).Sum(q => q.PageCount),
+                                PrintDuplexCount = g.Where(q => q.JobType == (int)JobType.Print && (q.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || q.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)).Sum(q => q.PageCount),
+                                CopyBlackCount = g.Where(q => q.JobType == (int)JobType.Copy && q.ColorType != 2).Sum(q => q.PageCount),
+                                CopyColorCount = g.Where(q => q.JobType == (int)JobType.Copy && q.ColorType == 2).Sum(q => q.PageCount),
+                                CopySimpleCount = g.Where(q => q.JobType == (int)JobType.Copy && q.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple).Sum(q => q.PageCount),
+                                CopyDuplexCount = g.Where(q => q.JobType == (int)JobType.Copy && (q.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || q.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)).Sum(q => q.PageCount),
+                                ScanTotalCount = g.Where(q => q.JobType == (int)JobType.Scan).Sum(q => q.PageCount),
+                                OutputTotalCost = g.Where(q => q.JobType != (int)JobType.Manual && q.JobType != (int)JobType.Overtime).Sum(q => q.OutputCost)
+                            };
+                            model.PrintTotalCount = model.PrintBlackCount + model.PrintColorCount;
+                            model.CopyTotalCount = model.CopyBlackCount + model.CopyColorCount;
+                            dal.UserDayTotal.Add(model);
+                            rowCount += dal.SaveChanges();
+                        }
+                        dal.Commit();
+                    }
+                }
+            }
+            return rowCount;
+        }
     }
 }

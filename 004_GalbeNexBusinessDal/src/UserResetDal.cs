@@ -62,6 +62,34 @@ namespace GalbeNex.Business.Dal
 
         #region 公共方法
         /// <summary>
+        /// The reset values of one user (UserReset.Id is the user id), read through the cache in
+        /// the caller's context. Null when the user has none.
+        /// </summary>
+        public UserResetDalModel Get(int userId, GalbeNexContext db)
+        {
+            var dalModel = GetCache(userId);
+            if (dalModel == null)
+            {
+                var m = db.UserReset.Where(q => q.Id == userId).FirstOrDefault();
+                if (m != null)
+                {
+                    dalModel = new UserResetDalModel
+                    {
+                        UserId = m.Id,
+                        PrintBlack = m.PrintBlack,
+                        PrintColor = m.PrintColor,
+                        CopyBlack = m.CopyBlack,
+                        CopyColor = m.CopyColor,
+                        ScanCount = m.ScanCount,
+                        EndTime = m.EndTime
+                    };
+                    SetCache(dalModel);
+                }
+            }
+            return dalModel;
+        }
+
+        /// <summary>
         /// 批量设置用户可用额度
         /// </summary>
         public bool AddOrUpdate(BatchUserResetDalModel dalModel)

@@ -1,6 +1,6 @@
 using GalbeNex.FullTextSearch.Models;
 using System.Linq.Expressions;
-using DRANEBEX.Common;
+using CSR.Common;
 
 namespace GalbeNex.FullTextSearch.Dal
 {

@@ -127,14 +127,14 @@ namespace GalbeNex.Logs.Cilent
                 // One request is sent and one reply is read in turn on the shared socket. The
                 // reply replaces the request object.
                 var request = new MsgData();
-                request.Cmd = MsgCmd.GetList;
+                request.Cmd = MsgCmd.GetPageList;
                 request.SetData<GetPageListParamModel>(param);
 
                 //发送查询请求数据
                 clientSocket.Send(request.Serialize());
                 //接收返回的数据。
                 request = MsgData.Deserialize(clientSocket.Receive());
-                if (request != null && request.Status == MsgStatus.Success)
+                if (request != null && request.Status == MsgStatus.OK)
                 {
                     result = request.GetData<PageDataModel<LogInfoModel>>();
                 }
@@ -162,7 +162,7 @@ namespace GalbeNex.Logs.Cilent
                 clientSocket.Send(request.Serialize());
                 //接收返回的数据。
                 request = MsgData.Deserialize(clientSocket.Receive());
-                if (request != null && request.Status == MsgStatus.Success)
+                if (request != null && request.Status == MsgStatus.OK)
                 {
                     result = request.GetData<List<DateTime>>();
                 }

@@ -98,7 +98,7 @@ namespace GalbeNex.Logs.Cilent
             ThreadPool.QueueUserWorkItem((o) => 
             {
                 var sendData = new MsgData();
-                sendData.Cmd = MsgCmd.SendLog;
+                sendData.Cmd = MsgCmd.WriteLog;
 
                 while (isStart)
                 {

@@ -8,6 +8,7 @@ using GalbeNex.Business.Enums;
 using iTextSharp.text.pdf;
 using System.Drawing.Printing;
 using GalbeNex.Common;
+using Qualetia.InstallUninstall;
 using GalbeNex.Business.DTO;
 using GalbeNex.Print.Common;
 
@@ -170,14 +171,14 @@ namespace GARVAREN.Print
                 {
                     for (int page = 1; page <= reader.NumberOfPages; page++)
                     {
-                        PdfArray array = reader.GetPageN(page).GetAsArray(PdfName.ANNOTS);
+                        PdfArray array = reader.GetPageN(page).GetAsArray(PdfName.Annots);
                         if (array != null)
                         {
                             for (int i = 0; i < array.Size; i++)
                             {
                                 foreach (System.Collections.Generic.KeyValuePair<PdfName, PdfObject> pair in array.GetAsDict(i))
                                 {
-                                    if (pair.Key.ToString() == PdfName.FT.ToString())
+                                    if (pair.Key.ToString() == PdfName.Ft.ToString())
                                     {
                                         return true;
                                     }

@@ -57,7 +57,7 @@ namespace GARVAREN.Print
                         new GARVAREN.Print.XPSPrint().Print(dto.FilePath, dto, dto.PrinterName, dto.PrinterBrand);
                         break;
                     case DocumentType.PCL:
-                        RawPrint rawPrint = new RawPrint();
+                        GARVAREN.Print.Print.RawPrint rawPrint = new GARVAREN.Print.Print.RawPrint();
                         // PCL files are sent raw with RawSendPrinterType 2, and no printer is
                         // added on this path.
                         dto.RawSendPrinterType = 2;

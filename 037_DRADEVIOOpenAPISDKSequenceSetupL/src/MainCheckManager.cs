@@ -60,6 +60,10 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.CheckData;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.CheckData;
 using DRADEVIO.OpenAPISDK.CommonLibrary.CheckData;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData;
+// This library's ParameterError, not CommonLibrary.CheckData's (both namespaces are imported).
+using ParameterError = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData.ParameterError;
+// FunctionVersion stands in IF.Common.FunctionVersionNS and in IF.ReqActivateBrowserNS, both imported.
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary
 {

@@ -2,7 +2,7 @@ using CSR.Common;
 using CSR.Logs;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
 using Lucene.Net.Store;
 using GalbeNex.Business.DTO;
@@ -232,7 +232,7 @@ namespace GalbeNex.FullTextSearch.Bll
         {
             // Opens and closes a writer for each document. When an index already exists,
             // UpdateDocument replaces any entry with the same Id, so re-indexing never leaves
-            // duplicates. Optimize merges all segments on every call.
+            // duplicates. ForceMerge(1) merges all segments on every call, adjacent ones only (LogByteSizeMergePolicy), so documents keep the order they were added in.
             if (doc != null)
             {
                 FSDirectory directory = null;
@@ -241,11 +241,11 @@ namespace GalbeNex.FullTextSearch.Bll
                 try
                 {
                     directory = FSDirectory.Open(new DirectoryInfo(ConfigUtils.TxtIndex));
-                    bool isCreate = !IndexReader.IndexExists(directory);
-                    analyzer = new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30);
+                    bool isCreate = !DirectoryReader.IndexExists(directory);
+                    analyzer = new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30);
                     // LIMITED indexes only the first 10,000 terms of a field. Text beyond that is
                     // stored but cannot be found.
-                    writer = new IndexWriter(directory, analyzer, isCreate, IndexWriter.MaxFieldLength.LIMITED);
+                    writer = new IndexWriter(directory, new IndexWriterConfig(Lucene.Net.Util.LuceneVersion.LUCENE_30, new Lucene.Net.Analysis.Miscellaneous.LimitTokenCountAnalyzer(analyzer, 10000)) { OpenMode = isCreate ? OpenMode.CREATE : OpenMode.APPEND, MergePolicy = new LogByteSizeMergePolicy() });
                     if (isCreate)
                     {
                         writer.AddDocument(doc);
@@ -257,7 +257,7 @@ namespace GalbeNex.FullTextSearch.Bll
                         LogUtils.Debug("【CreateIndex】UpdateDocument, Id: " + id, true);
                     }
 
-                    writer.Optimize();
+                    writer.ForceMerge(1);
                     writer.Commit();
                 }
                 catch (Exception ex)
@@ -268,7 +268,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (analyzer != null)
                     {
-                        analyzer.Close();
+                        analyzer.Dispose();
                     }
                     if (writer != null)
                     {

@@ -1,7 +1,7 @@
 using CSR.Logs;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
 using Lucene.Net.Store;
 using Lucene.Net.Util;
@@ -41,7 +41,7 @@ namespace GalbeNex.FullTextSearch.Bll
             bool isExists = false;
             using (FSDirectory directory = FSDirectory.Open(new DirectoryInfo(ConfigUtils.TxtIndex)))
             {
-                isExists = IndexReader.IndexExists(directory);
+                isExists = DirectoryReader.IndexExists(directory);
             }
             LogUtils.Debug("【Search】IndexExists: " + isExists, true);
             // Without an index the page is empty and TotalCount keeps its default.
@@ -70,7 +70,7 @@ namespace GalbeNex.FullTextSearch.Bll
                     }
 
                     // The index is opened read-only and without a lock.
-                    Searcher search = new IndexSearcher(IndexReader.Open(FSDirectory.Open(new DirectoryInfo(ConfigUtils.TxtIndex), new NoLockFactory()), true));
+                    IndexSearcher search = new IndexSearcher(DirectoryReader.Open(FSDirectory.Open(new DirectoryInfo(ConfigUtils.TxtIndex), NoLockFactory.GetNoLockFactory())));
                     BooleanQuery booleanQuery = new BooleanQuery();
                     // The keyword splits into non-ASCII runs and ASCII words. Every part is a MUST
                     // clause, so a document must match all of them.
@@ -92,19 +92,19 @@ namespace GalbeNex.FullTextSearch.Bll
                         {
                             vm.EndDate = DateTime.Now.AddYears(10).Date;
                         }
-                        rangeQuery = new TermRangeQuery("CreateTime", vm.BeginDate.Value.ToString("yyyy-MM-dd"), vm.EndDate.Value.ToString("yyyy-MM-dd"), true, true);
+                        rangeQuery = TermRangeQuery.NewStringRange("CreateTime", vm.BeginDate.Value.ToString("yyyy-MM-dd"), vm.EndDate.Value.ToString("yyyy-MM-dd"), true, true);
 
                         booleanQuery.Add(rangeQuery, Occur.MUST);
                     }
 
                     //按文档顺序倒序排序
-                    Sort sort = new Sort(new SortField("CreateTime", SortField.DOC, true));
+                    Sort sort = new Sort(new SortField("CreateTime", SortFieldType.DOC, true));
 
                     // Lucene must collect PageIndex × PageSize hits to reach the page. For
                     // example, page 3 of size 20 collects 60 hits and returns hits 40–59. The
                     // count is capped at MaxDoc and kept at least 1. Long arithmetic keeps the
                     // product from overflowing int.
-                    long topCount = Math.Min((long)vm.PageIndex * vm.PageSize, (long)search.MaxDoc);
+                    long topCount = Math.Min((long)vm.PageIndex * vm.PageSize, (long)search.IndexReader.MaxDoc);
                     if (topCount < 1) topCount = 1;
                     var result = search.Search(booleanQuery, null, (int)topCount, sort);
                     ScoreDoc[] docs = result.ScoreDocs;
@@ -118,7 +118,7 @@ namespace GalbeNex.FullTextSearch.Bll
                         for (long i = (long)(vm.PageIndex - 1) * vm.PageSize; i < docs.Length; i++)
                         {
                             int docId = docs[i].Doc;
-                            string idStr = search.Doc(docId).GetField("Id").StringValue;
+                            string idStr = search.Doc(docId).GetField("Id").GetStringValue();
                             int id = 0;
                             if (int.TryParse(idStr, out id))
                             {
@@ -169,7 +169,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (txt != "" && txt != " ")
                     {
-                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.Version.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30));
+                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30));
                         Query query1 = zhParser.Parse(txt.ToString());
                         booleanQuery.Add(query1, Occur.MUST);
                     }
@@ -238,7 +238,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (txt != "" && txt != " ")
                     {
-                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.Version.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30));
+                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30));
                         Query query1 = zhParser.Parse(sb.ToString());
                         booleanQuery.Add(query1, Occur.MUST);
                     }
@@ -270,7 +270,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (txt != "" && txt != " ")
                     {
-                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.Version.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30));
+                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30));
                         Query query1 = zhParser.Parse(sb.ToString());
                         booleanQuery.Add(query1, Occur.MUST);
                     }
@@ -302,7 +302,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (txt != "" && txt != " ")
                     {
-                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.Version.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30));
+                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30));
                         Query query1 = zhParser.Parse(sb.ToString());
                         booleanQuery.Add(query1, Occur.MUST);
                     }
@@ -334,7 +334,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 {
                     if (txt != "" && txt != " ")
                     {
-                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.Version.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30));
+                        MultiFieldQueryParser zhParser = new MultiFieldQueryParser(Lucene.Net.Util.LuceneVersion.LUCENE_30, new string[] { "Content" }, new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30));
                         Query query1 = zhParser.Parse(sb.ToString());
                         booleanQuery.Add(query1, Occur.MUST);
                     }

@@ -13,7 +13,14 @@ namespace GARVAREN.Entity
         Print = 1,
         Scan = 2,
         Copy = 3,
-        Fax = 4
+        Fax = 4,
+        PrintDoc = Print,
+        ScanDoc = Scan,
+        CopyDoc = Copy,
+        FaxDoc = Fax,
+        打印 = Print,
+        扫描 = Scan,
+        复印 = Copy
     }
 
     /// <summary>

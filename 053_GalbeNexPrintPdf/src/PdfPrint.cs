@@ -14,7 +14,7 @@ namespace GalbeNex.Print.Pdf
     /// </summary>
     public class PdfPrint : IPrint
     {
-        public bool Print(DocumentModel doc, PrinterInfoModel printer, bool isSdk, string filePath)
+        public bool Print(DocumentModel doc, PrinterInfoModel printer, bool isSdk, string filePath, TextWatermarkModel watermarkModel)
         {
             bool result = false;
             Process process = null;

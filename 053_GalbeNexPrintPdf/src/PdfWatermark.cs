@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using GalbeNex.Business.DTO;
@@ -108,13 +108,13 @@ namespace GalbeNex.Print.Pdf
         {
             iTextSharp.text.pdf.PdfDictionary pdfDic = reader.GetPageN(iPage);
             int Angles = 90;
-            PdfNumber rotate = pdfDic.GetAsNumber(PdfName.ROTATE);
+            PdfNumber rotate = pdfDic.GetAsNumber(PdfName.Rotate);
             if (rotate != null)
             {
                 Angles += rotate.IntValue;
                 Angles %= 360;
             }
-            pdfDic.Put(PdfName.ROTATE, new PdfNumber(Angles));
+            pdfDic.Put(PdfName.Rotate, new PdfNumber(Angles));
         }
 
 
@@ -286,7 +286,11 @@ namespace GalbeNex.Print.Pdf
                         {
                             // Going through PNG keeps the alpha channel produced by
                             // TransparentImage.
-                            img = iTextSharp.text.Image.GetInstance(srcImage, System.Drawing.Imaging.ImageFormat.Png);
+                            using (MemoryStream png = new MemoryStream())
+                            {
+                                srcImage.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                                img = iTextSharp.text.Image.GetInstance(png.ToArray());
+                            }
                         }
                         if (imageInfo.Zoom != 100)
                         {

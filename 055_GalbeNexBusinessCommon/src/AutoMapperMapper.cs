@@ -4,14 +4,14 @@ namespace GalbeNex.Business.Common {
     /// <summary>
     /// 实体转换帮助类
     /// </summary>
-    public class AutoMapperMapper {
+    public static class AutoMapperMapper {
         /// <summary>
         /// 转换
         /// </summary>
         /// <typeparam name="TTarget"></typeparam>
         /// <param name="source"></param>
         /// <returns></returns>
-        public static TTarget MapTo<TTarget>(object source) {
+        public static TTarget MapTo<TTarget>(this object source) {
             return Mapper.Map<TTarget>(source);
         }
 
@@ -33,8 +33,20 @@ namespace GalbeNex.Business.Common {
         /// <typeparam name="sourceType"></typeparam>
         /// <typeparam name="targetType"></typeparam>
         public static void CreateMapper<sourceType, targetType>() {
-            Mapper.CreateMap<sourceType, targetType>();
-            Mapper.CreateMap<targetType, sourceType>();
+            // The static Mapper takes its maps at Initialize only, so the maps made so far are
+            // kept and the Mapper is set up again with them.
+            lock (maps) {
+                if (!created.Add(typeof(sourceType).FullName + ">" + typeof(targetType).FullName)) {
+                    return;
+                }
+                maps.CreateMap<sourceType, targetType>();
+                maps.CreateMap<targetType, sourceType>();
+                Mapper.Reset();
+                Mapper.Initialize(maps);
+            }
         }
+
+        private static readonly AutoMapper.Configuration.MapperConfigurationExpression maps = new AutoMapper.Configuration.MapperConfigurationExpression();
+        private static readonly System.Collections.Generic.HashSet<string> created = new System.Collections.Generic.HashSet<string>();
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using System.Net;
 using System.IO;
 using System.Xml;

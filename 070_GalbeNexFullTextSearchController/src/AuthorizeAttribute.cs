@@ -35,7 +35,7 @@ namespace GalbeNex.FullTextSearch.Controllers
             }
             authContext.IsAuth = false;
             authContext.Result = new ActionResult();
-            authContext.Result.SetMsg(MsgStatus.Unauthorized, "未登录！");
+            authContext.Result.SetMsg(MsgStatus.NeedLogin, "未登录！");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace GalbeNex.FullTextSearch.Controllers
 {
     public class CreateIndexController : BaseController
     {
-        [Action(MsgCmd.DoIndex)]
+        [Action(MsgCmd.CreateIndex)]
         public ActionResult Add()
         {
             var data = GetData<CreateIndexModel>();

@@ -159,11 +159,11 @@ namespace GalbeNex.FullTextSearch.Controllers
             {
                 try
                 {
-                    if (msg.Cmd == MsgCmd.Heartbeats)
+                    if (msg.Cmd == MsgCmd.None)
                     {
                         msg.Rest();
                         msg.Status = MsgStatus.OK;
-                        client.Send(msg.Serialize());
+                        client.Send(EncryptUtils.Encrypt(msg.Serialize()));
                     }
                     else if (cmdCallbackDic.ContainsKey(msg.Cmd.GetValue()))
                     {
@@ -173,7 +173,7 @@ namespace GalbeNex.FullTextSearch.Controllers
                     else
                     {
                         msg.Rest();
-                        msg.Status = MsgStatus.NotFind;
+                        msg.Status = MsgStatus.Unknown;
                         msgData = msg.Serialize();
                         msgData = EncryptUtils.Encrypt(msgData);
                         client.Send(msgData);
@@ -210,7 +210,7 @@ namespace GalbeNex.FullTextSearch.Controllers
                     try
                     {
                         result = new ActionResult();
-                        result.SetMsg(MsgStatus.Exception, e.Message);
+                        result.SetMsg(MsgStatus.ServerError, e.Message);
                     }
                     catch { }
                 }
@@ -246,7 +246,7 @@ namespace GalbeNex.FullTextSearch.Controllers
                         if (result == null)
                         {
                             result = new ActionResult();
-                            result.SetMsg(MsgStatus.Unauthorized, "无权限请求！");
+                            result.SetMsg(MsgStatus.NeedAuth, "无权限请求！");
                         }
                         return false;
                     }

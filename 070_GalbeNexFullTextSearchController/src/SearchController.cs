@@ -5,7 +5,7 @@ namespace GalbeNex.FullTextSearch.Controllers
 {
     public class SearchController : BaseController
     {
-        [Action(MsgCmd.Search)]
+        [Action(MsgCmd.TextSearch)]
         public ActionResult GetPageList()
         {
             var searchData = GetData<TextSearchParamModel>();

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.CardParsing
     /// <summary>
     /// 卡号格式基类
     /// </summary>
-    public abstract class CardNoBase
+    public abstract class CardNoBase : ICardNo
     {
         /// <summary>
         /// Returns the converted card number. Most implementations return string.Empty instead of

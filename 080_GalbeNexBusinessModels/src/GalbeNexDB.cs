@@ -1,7 +1,7 @@
 using System;
 using System.Data.Entity;
-using DRANEBEX.Entity.Core;
-using DRANEBEX.Entity.Config;
+using CSR.Entity.Core;
+using CSR.Entity.Config;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity.Infrastructure.Annotations;

@@ -1,4 +1,4 @@
-using DRANEBEX.Common;
+using CSR.Common;
 
 namespace GalbeNex.Print.Common
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using DRANEBEX.Common;
-using DRANEBEX.Logs;
+using CSR.Common;
+using CSR.Logs;
 
 namespace GalbeNex.Print.Common
 {

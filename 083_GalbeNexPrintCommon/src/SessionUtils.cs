@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using DRANEBEX.Common;
+using CSR.Common;
 
 namespace GalbeNex.Print.Common
 {

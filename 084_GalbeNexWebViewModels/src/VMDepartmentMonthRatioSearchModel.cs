@@ -6,5 +6,7 @@ namespace GalbeNex.Web.ViewModels
     public class VMDepartmentMonthRatioSearchModel : VMMonthRatioSearchModel
     {
         public string DepartmentName { get; set; }
+        public string BeginDate { get; set; }
+        public string EndDate { get; set; }
     }
 }

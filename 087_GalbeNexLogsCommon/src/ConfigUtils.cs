@@ -48,9 +48,9 @@ namespace GalbeNex.Logs.Common
                 if (_appPath == null)
                 {
                     string path = AppDomain.CurrentDomain.BaseDirectory;
-                    if (!path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }

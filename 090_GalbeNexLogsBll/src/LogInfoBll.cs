@@ -134,9 +134,9 @@ namespace GalbeNex.Logs.Bll
         public bool SetLogLevel(int level)
         {
             bool result = false;
-            // Accepts Info through FatalError, inclusive. Outside that range it returns false and
+            // Accepts Info through Fatal, inclusive. Outside that range it returns false and
             // leaves the level unchanged.
-            if (level >= LogLevel.Info.GetValue() && level <= LogLevel.FatalError.GetValue())
+            if (level >= LogLevel.Info.GetValue() && level <= LogLevel.Fatal.GetValue())
             {
                 ConfigUtils.DbLogLevel = level;
                 result = true;

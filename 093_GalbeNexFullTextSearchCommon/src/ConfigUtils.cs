@@ -343,9 +343,9 @@ namespace GalbeNex.FullTextSearch.Common
                         // 目录不存在时，设置为当前目录下
                         txtPath = Path.Combine(AppPath, "Txt");
                     }
-                    if (!txtPath.EndsWith("\\"))
+                    if (!txtPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        txtPath += "\\";
+                        txtPath += Path.DirectorySeparatorChar;
                     }
                     _txtPath = txtPath;// 指定路径
                 }
@@ -354,9 +354,9 @@ namespace GalbeNex.FullTextSearch.Common
             set
             {
                 _txtPath = value;
-                if (!_txtPath.EndsWith("\\"))
+                if (!_txtPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    _txtPath += "\\";
+                    _txtPath += Path.DirectorySeparatorChar;
                 }
                 Config.Set("Root", "TxtPath", _txtPath);
             }
@@ -377,9 +377,9 @@ namespace GalbeNex.FullTextSearch.Common
                         // 目录不存在时，设置为当前目录下
                         txtIndex = Path.Combine(AppPath, "TxtIndex");
                     }
-                    if (!txtIndex.EndsWith("\\"))
+                    if (!txtIndex.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        txtIndex += "\\";
+                        txtIndex += Path.DirectorySeparatorChar;
                     }
                     _txtIndex = txtIndex;// 指定路径
                 }
@@ -389,9 +389,9 @@ namespace GalbeNex.FullTextSearch.Common
             set
             {
                 _txtIndex = value;
-                if (!_txtIndex.EndsWith("\\"))
+                if (!_txtIndex.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    _txtIndex += "\\";
+                    _txtIndex += Path.DirectorySeparatorChar;
                 }
                 Config.Set("Root", "TxtIndex", _txtIndex);
             }

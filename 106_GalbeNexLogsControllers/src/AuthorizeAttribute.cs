@@ -53,7 +53,7 @@ namespace GalbeNex.Logs.Controllers
 
             authContext.IsAuth = false;
             authContext.Result = new ActionResult();
-            authContext.Result.SetMsg(MsgStatus.NotLogin, "未登录！");
+            authContext.Result.SetMsg(MsgStatus.NeedLogin, "未登录！");
         }
     }
 }

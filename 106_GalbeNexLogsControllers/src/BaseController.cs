@@ -47,7 +47,7 @@ namespace GalbeNex.Logs.Controllers
         protected virtual ActionResult OK<T>(T data)
         {
             ActionResult result = new ActionResult();
-            result.SetMsg(MsgStatus.Success, data, null);
+            result.SetMsg(MsgStatus.OK, data, null);
             return result;
         }
 
@@ -58,7 +58,7 @@ namespace GalbeNex.Logs.Controllers
         protected virtual ActionResult OK()
         {
             ActionResult result = new ActionResult();
-            result.SetMsg(MsgStatus.Success);
+            result.SetMsg(MsgStatus.OK);
             return result;
         }
 
@@ -70,7 +70,7 @@ namespace GalbeNex.Logs.Controllers
         protected virtual ActionResult Error(string error)
         {
             ActionResult result = new ActionResult();
-            result.SetMsg(MsgStatus.Failure, error);
+            result.SetMsg(MsgStatus.Error, error);
             return result;
         }
 
@@ -81,7 +81,7 @@ namespace GalbeNex.Logs.Controllers
         protected virtual ActionResult Error()
         {
             ActionResult result = new ActionResult();
-            result.SetMsg(MsgStatus.Failure);
+            result.SetMsg(MsgStatus.Error);
             return result;
         }
     }

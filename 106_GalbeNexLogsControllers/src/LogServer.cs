@@ -104,7 +104,7 @@ namespace GalbeNex.Logs.Controllers
                     if (msg.Cmd == MsgCmd.HB)
                     {
                         msg.Rest();
-                        msg.Status = MsgStatus.Success;
+                        msg.Status = MsgStatus.OK;
                         client.Send(msg.Serialize());
                         return;
                     }
@@ -117,7 +117,7 @@ namespace GalbeNex.Logs.Controllers
                     else
                     {
                         msg.Rest();
-                        msg.Status = MsgStatus.NotImplement;
+                        msg.Status = MsgStatus.Unknown;
                         networkData = msg.Serialize();
                         client.Send(networkData);
                     }
@@ -162,7 +162,7 @@ namespace GalbeNex.Logs.Controllers
                     try
                     {
                         result = new ActionResult();
-                        result.SetMsg(MsgStatus.Exception, ex.Message);
+                        result.SetMsg(MsgStatus.ServerError, ex.Message);
                     }
                     catch { }
                 }
@@ -207,7 +207,7 @@ namespace GalbeNex.Logs.Controllers
                         if (result == null)
                         {
                             result = new ActionResult();
-                            result.SetMsg(MsgStatus.NotLogin, "无权限请求！");
+                            result.SetMsg(MsgStatus.NeedLogin, "无权限请求！");
                         }
                         return false;
                     }

@@ -11,5 +11,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData
         public DefineItem()
         { 
         }
+
+        public DefineItem(string name, ItemType itemType, KDMSType kdmsType) : base(name, itemType, kdmsType)
+        {
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData
 
             ParameterError result = new ParameterError();
             result.ElementName = input.ElementName;
-            result.ErrorCode = input.ErrorCode;
+            result.ErrorCode = (ParameterError.ErrorCodes)input.ErrorCode;
 
             // A null or empty child list leaves result.ParameterErrorList unset.
             if (input.ParameterErrorList != null && input.ParameterErrorList.Count > 0)

@@ -106,7 +106,7 @@ namespace GARVAREN.XPS
                             string text = arg[12];
                             string fontColor = arg[13];
                             XPSWater.DEBUG = arg.Length == 15;
-                            var result = XPSWater.AddFontWater(fileName, saveFileName, isTwoside, maxIndex, rowIndex, rowCol, isIncline, inclineDir, fontSize, opacity, fillCell, text, fontColor);
+                            var result = XPSWater.AddFontWater(fileName, saveFileName, isTwoside, maxIndex, rowIndex, rowCol, isIncline, inclineDir, fontSize, opacity, fillCell, text);
                             string strResult = "";
                             if (result)
                             {

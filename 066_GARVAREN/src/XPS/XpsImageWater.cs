@@ -8,7 +8,6 @@ using System.Windows;
 using System.Printing;
 using GARVAREN.Print;
 using System.Windows.Xps;
-using GlobalData;
 
 
 namespace GARVAREN.XPS

@@ -1,8 +1,8 @@
-using DRANEBEX.Common;
-using DRANEBEX.Entity.Schema;
-using DRANEBEX.MySql.Entity.Schema;
-using DRANEBEX.Oracle.Entity.Schema;
-using DRANEBEX.SQLite.Entity.Schema;
+using CSR.Common;
+using CSR.Entity.Schema;
+using CSR.MySql.Entity.Schema;
+using CSR.Oracle.Entity.Schema;
+using CSR.SQLite.Entity.Schema;
 using GalbeNex.Business.Enums;
 using System;
 using System.Data.Common;
@@ -13,7 +13,7 @@ using System.Text;
 
 using System.Data.SQLite;
 using Oracle.ManagedDataAccess.Client;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using System.Data.Entity;
 using System.IO;
 
@@ -172,7 +172,7 @@ namespace GalbeNex.Business.Models.Init
                     {
                         // Runs after the index drops, so the builder sees the tables without those
                         // indexes.
-                        using (DRANEBEX.Entity.Schema.Builder bu = new DRANEBEX.Entity.Schema.Builder(db, table, model))
+                        using (CSR.Entity.Schema.Builder bu = new CSR.Entity.Schema.Builder(db, table, model))
                         {
                             bu.BuildDatabase(dbContextType);
                         }

@@ -1,4 +1,4 @@
-using DRANEBEX.Logs;
+using CSR.Logs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

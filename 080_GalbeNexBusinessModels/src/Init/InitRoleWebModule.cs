@@ -15,37 +15,37 @@ namespace GalbeNex.Business.Models.Init
         /// 1-系统预置的普通用户权限角色
         /// </summary>
         static List<int> userRoleList = new List<int> { 
-            (int)DRANEBEX.Logs.Menu.PrintJob,
-            (int)DRANEBEX.Logs.Menu.PrintDoc,
+            (int)CSR.Logs.Menu.PrintJob,
+            (int)CSR.Logs.Menu.PrintDoc,
             305000000,
-            (int)DRANEBEX.Logs.Menu.About,
-            (int)DRANEBEX.Logs.Menu.DownLoads,
-            (int)DRANEBEX.Logs.Menu.HelpDoc
+            (int)CSR.Logs.Menu.About,
+            (int)CSR.Logs.Menu.DownLoads,
+            (int)CSR.Logs.Menu.HelpDoc
         };
         /// <summary>
         /// 2-系统预置的部门主管权限角色
         /// </summary>
         static List<int> deptUserRoleList = new List<int> { 
-            (int)DRANEBEX.Logs.Menu.PrintJob,
-            (int)DRANEBEX.Logs.Menu.PrintDoc,
-            (int)DRANEBEX.Logs.Menu.ApprovalDeno,
+            (int)CSR.Logs.Menu.PrintJob,
+            (int)CSR.Logs.Menu.PrintDoc,
+            (int)CSR.Logs.Menu.ApprovalDeno,
             305000000,
-            (int)DRANEBEX.Logs.Menu.RecordManage,
-            (int)DRANEBEX.Logs.Menu.About,
-            (int)DRANEBEX.Logs.Menu.DownLoads,
-            (int)DRANEBEX.Logs.Menu.HelpDoc
+            (int)CSR.Logs.Menu.RecordManage,
+            (int)CSR.Logs.Menu.About,
+            (int)CSR.Logs.Menu.DownLoads,
+            (int)CSR.Logs.Menu.HelpDoc
         };
         /// <summary>
         /// 3-系统预置的审计员权限角色
         /// </summary>
         static List<int> auditorRoleList = new List<int> { 
-            (int)DRANEBEX.Logs.Menu.PrintJob,
-            (int)DRANEBEX.Logs.Menu.PrintDoc,
+            (int)CSR.Logs.Menu.PrintJob,
+            (int)CSR.Logs.Menu.PrintDoc,
             305000000,
-            (int)DRANEBEX.Logs.Menu.RecordManage,
-            (int)DRANEBEX.Logs.Menu.About,
-            (int)DRANEBEX.Logs.Menu.DownLoads,
-            (int)DRANEBEX.Logs.Menu.HelpDoc
+            (int)CSR.Logs.Menu.RecordManage,
+            (int)CSR.Logs.Menu.About,
+            (int)CSR.Logs.Menu.DownLoads,
+            (int)CSR.Logs.Menu.HelpDoc
         };
         /// <summary>
         /// Must run after InitRole and InitWebModule.Init. Each step finds its role by RoleType

@@ -23,7 +23,7 @@ namespace GalbeNex.Business.Models.Init
             ColorAuth = ColorAuth.简单彩色.GetValue(),
             IsSystem = (int)IsSystem.是,
             IsDelete = (int)IsDelete.否,
-            IsDomain = (int)Business.Enums.IsDomain.否,
+            IsDomain = (int)IsSystem.否,
             DomainId = 0
         };
 

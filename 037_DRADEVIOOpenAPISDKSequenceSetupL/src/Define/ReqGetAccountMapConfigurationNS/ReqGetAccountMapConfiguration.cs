@@ -4,6 +4,9 @@ using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetAccountMapConfigurationNS
 {
+    // CommonLibrary here is the alias above, not the DRADEVIO.OpenAPISDK.CommonLibrary namespace that hides it.
+    using CommonLibrary = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common;
+
     /// <summary>
     /// Requests an application's account map configuration. The application is given by the same
     /// common ApplicationRegistration type that ResGetApplicationDetails returns.

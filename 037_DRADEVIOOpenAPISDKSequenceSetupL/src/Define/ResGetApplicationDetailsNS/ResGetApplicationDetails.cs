@@ -4,6 +4,9 @@ using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ResGetApplicationDetailsNS
 {
+    // CommonLibrary here is the alias above, not the DRADEVIO.OpenAPISDK.CommonLibrary namespace that hides it.
+    using CommonLibrary = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common;
+
     /// <summary>
     /// Reply that carries an application's registration, detail settings and license information.
     /// The constructor sets nothing, so each member keeps its default until assigned.

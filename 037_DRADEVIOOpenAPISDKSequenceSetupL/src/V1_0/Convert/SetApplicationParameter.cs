@@ -8,6 +8,7 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_0Library.Define.AppReqExtSetApplicationNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_0Library.Define.AppReqExtSetApplicationDetailsNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_0Library.Define.AppReqExtSetCustomControlNS;
+using ControlList = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS.ControlList;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_0.Convert
 {

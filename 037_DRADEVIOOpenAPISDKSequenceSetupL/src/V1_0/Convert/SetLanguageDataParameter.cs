@@ -32,9 +32,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_0.Convert
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public ReqSetLanguageDataNS.ReqSetLanguageData ToReqSdkIF(AppReqExtSetLanguageDataNS.AppReqExtSetLanguageData input)
+        public SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData ToReqSdkIF(MessageSetup1_0Library.Define.AppReqExtSetLanguageDataNS.AppReqExtSetLanguageData input)
         {
-            ReqSetLanguageDataNS.ReqSetLanguageData output = new ReqSetLanguageDataNS.ReqSetLanguageData();
+            SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData output = new SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData();
 
             CopyValue acv = new CopyValue();
             acv.CopyTo(false, this.ReqParameterTable, input, output);

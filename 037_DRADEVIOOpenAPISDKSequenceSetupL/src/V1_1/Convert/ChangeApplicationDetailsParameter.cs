@@ -29,9 +29,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_1.Convert
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public ReqSetApplicationDetailsNS.ReqSetApplicationDetails ToReqSdkIF(AppReqExtSetApplicationDetailsNS.AppReqExtSetApplicationDetails input1, AppReqExtSetCustomControlNS.AppReqExtSetCustomControl input2)
+        public SequenceSetupLibrary.Define.ReqSetApplicationDetailsNS.ReqSetApplicationDetails ToReqSdkIF(MessageSetup1_1Library.Define.AppReqExtSetApplicationDetailsNS.AppReqExtSetApplicationDetails input1, MessageSetup1_1Library.Define.AppReqExtSetCustomControlNS.AppReqExtSetCustomControl input2)
         {
-            ReqSetApplicationDetailsNS.ReqSetApplicationDetails output = new ReqSetApplicationDetailsNS.ReqSetApplicationDetails();
+            SequenceSetupLibrary.Define.ReqSetApplicationDetailsNS.ReqSetApplicationDetails output = new SequenceSetupLibrary.Define.ReqSetApplicationDetailsNS.ReqSetApplicationDetails();
 
             // A new CopyValue is made per call, so the flags set below never carry into another
             // conversion.

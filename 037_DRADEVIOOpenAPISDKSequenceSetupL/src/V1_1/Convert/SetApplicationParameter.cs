@@ -8,6 +8,7 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_1Library.Define.AppReqExtSetApplicationNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_1Library.Define.AppReqExtSetApplicationDetailsNS;
 using DRADEVIO.OpenAPISDK.MessageSetup1_1Library.Define.AppReqExtSetCustomControlNS;
+using ControlList = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS.ControlList;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_1.Convert
 {

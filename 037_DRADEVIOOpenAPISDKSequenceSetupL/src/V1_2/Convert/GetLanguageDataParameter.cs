@@ -28,9 +28,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_2.Convert
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
+        public SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(MessageSetup1_2Library.Define.AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
         {
-            ReqGetLanguageDataNS.ReqGetLanguageData output = new ReqGetLanguageDataNS.ReqGetLanguageData();
+            SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData output = new SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData();
 
             CopyValue acv = new CopyValue();
             acv.CopyTo(false, this.ReqParameterTable, input, output);

@@ -512,7 +512,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_3.Convert
         /// <param name="table"></param>
         /// <param name="input"></param>
         /// <param name="output"></param>
-        public void CopyTo(bool bTo, string[,] table, object input, object output)
+        public bool CopyTo(bool bTo, string[,] table, object input, object output)
         {
             if ( input == null )
             {
@@ -558,6 +558,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_3.Convert
                     }
                 }
             }
+            return true;
         }
     
 

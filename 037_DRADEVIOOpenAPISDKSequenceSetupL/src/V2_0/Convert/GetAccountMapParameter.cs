@@ -31,9 +31,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public ReqGetAccountMapNS.ReqGetAccountMap ToReqSdkIF(AppReqExtGetAccountMapNS.AppReqExtGetAccountMap input)
+        public SequenceSetupLibrary.Define.ReqGetAccountMapNS.ReqGetAccountMap ToReqSdkIF(MessageSetup2_0Library.Define.AppReqExtGetAccountMapNS.AppReqExtGetAccountMap input)
         {
-            ReqGetAccountMapNS.ReqGetAccountMap output = new ReqGetAccountMapNS.ReqGetAccountMap();
+            SequenceSetupLibrary.Define.ReqGetAccountMapNS.ReqGetAccountMap output = new SequenceSetupLibrary.Define.ReqGetAccountMapNS.ReqGetAccountMap();
 
             CopyValue acv = new CopyValue();
             acv.CopyTo(false, this.ReqParameterTable, input, output);

@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
         /// <summary>
         /// Each call returns a new ReqReboot, filled by one CopyTo pass.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqRebootNS.ReqReboot ToReqSdkIF(AppReqExtRebootNS.AppReqExtReboot input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqRebootNS.ReqReboot ToReqSdkIF(MessageSetup2_0Library.Define.AppReqExtRebootNS.AppReqExtReboot input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqRebootNS.ReqReboot convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqRebootNS.ReqReboot();
             CopyValue copyValue = new CopyValue();

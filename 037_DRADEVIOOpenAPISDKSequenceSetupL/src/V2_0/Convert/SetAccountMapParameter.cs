@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
         /// <summary>
         /// Each call returns a new ReqSetAccountMap, filled by one CopyTo pass.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap ToReqSdkIF(AppReqExtSetAccountMapNS.AppReqExtSetAccountMap input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap ToReqSdkIF(MessageSetup2_0Library.Define.AppReqExtSetAccountMapNS.AppReqExtSetAccountMap input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap();
             CopyValue copyValue = new CopyValue();

@@ -23,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_1.Convert
         /// <summary>
         /// Each call returns a new ReqGetDeviceSetting.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting ToReqSdkIF(AppReqExtGetDeviceSettingNS.AppReqExtGetDeviceSetting input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting ToReqSdkIF(MessageSetup2_1Library.Define.AppReqExtGetDeviceSettingNS.AppReqExtGetDeviceSetting input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting();
             CopyValue copyValue = new CopyValue();

@@ -30,7 +30,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_1.Convert
         /// <summary>
         /// Each call returns a new ReqSetIcon, filled by one CopyTo pass over the six rows.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon ToReqSdkIF(AppReqExtSetIconNS.AppReqExtSetIcon input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon ToReqSdkIF(MessageSetup2_1Library.Define.AppReqExtSetIconNS.AppReqExtSetIcon input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon();
             CopyValue copyValue = new CopyValue();

@@ -32,10 +32,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_1.Convert
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public ReqSetLanguageDataNS.ReqSetLanguageData ToReqSdkIF(AppReqExtSetLanguageDataNS.AppReqExtSetLanguageData input)
+        public SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData ToReqSdkIF(MessageSetup2_1Library.Define.AppReqExtSetLanguageDataNS.AppReqExtSetLanguageData input)
         {
             // A new request is built on each call, so no output is shared between conversions.
-            ReqSetLanguageDataNS.ReqSetLanguageData output = new ReqSetLanguageDataNS.ReqSetLanguageData();
+            SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData output = new SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData();
 
             CopyValue acv = new CopyValue();
             acv.CopyTo(false, this.ReqParameterTable, input, output);

@@ -557,7 +557,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_5.Convert
         /// paths into output; when bTo is true, the columns swap. A null input or output throws
         /// ArgumentNullException.
         /// </summary>
-        public void CopyTo(Boolean bTo, string[,] table, object input, object output)
+        public bool CopyTo(Boolean bTo, string[,] table, object input, object output)
         {
             if (input == null)
             {
@@ -604,6 +604,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_5.Convert
                 }
 
             }
+            return true;
         }
 
         /// <summary>

@@ -91,13 +91,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.CheckData
             object SetCustomControlWebData = new AppReqExtSetCustomControl();
             Define.Create(ref SetCustomControlWebData);
             //SetApplication
-            ReqSetApplication SetApplicationParam = new SetApplicationParameter().ToReqSdkIF(
+            SequenceSetupLibrary.Define.ReqApplicationRegistrationNS.ReqApplicationRegistration SetApplicationParam = new SetApplicationParameter().ToReqSdkIF(
                 (AppReqExtSetApplication)SetApplicationWebData, (AppReqExtSetApplicationDetails)SetApplicationDetailWebData, (AppReqExtSetCustomControl)SetCustomControlWebData);
             // Registration takes all three filled structures.
             m_ReqApplicationRegistration = SetApplicationParam;
 
             //SetApplicationDetails
-            ReqChangeApplicationDetails chadd = new ChangeApplicationDetailsParameter().ToReqSdkIF(
+            SequenceSetupLibrary.Define.ReqSetApplicationDetailsNS.ReqSetApplicationDetails chadd = new ChangeApplicationDetailsParameter().ToReqSdkIF(
                 (AppReqExtSetApplicationDetails)SetApplicationDetailWebData, (AppReqExtSetCustomControl)SetCustomControlWebData);
             // The details change is built from the same two instances as the registration, without
             // the SetApplication data, so both requests carry the same details and custom-control

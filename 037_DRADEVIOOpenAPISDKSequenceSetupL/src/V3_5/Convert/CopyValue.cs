@@ -628,7 +628,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.Convert
         //-----------------------------------------
         //  CopyTo
         //-----------------------------------------
-        public void CopyTo(bool bTo, string[,] table, object input, object output)
+        public bool CopyTo(bool bTo, string[,] table, object input, object output)
         {
             // table holds one mapping per row as a pair of dotted paths, each starting with a root
             // type Name. bTo false copies column 0 into column 1; true copies column 1 into column
@@ -686,6 +686,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.Convert
                     }
                 }
             }
+            return true;
         }
 
         //--------------------------------

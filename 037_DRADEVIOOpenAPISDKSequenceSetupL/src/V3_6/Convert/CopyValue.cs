@@ -561,7 +561,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
             return true;
         }
 
-        public void CopyTo(bool bTo, string[,] table, object input, object output)
+        public bool CopyTo(bool bTo, string[,] table, object input, object output)
         {
             if (input == null)
             {
@@ -610,6 +610,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
                 }
             }
 
+            return true;
         }
 
         /// <summary>

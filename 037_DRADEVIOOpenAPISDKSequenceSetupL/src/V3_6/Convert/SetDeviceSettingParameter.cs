@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
         /// Each call returns a new ReqSetDeviceSetting. Only the eleven listed paths are passed to
         /// CopyTo.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting ToReqSdkIF(AppReqExtSetDeviceSettingNS.AppReqExtSetDeviceSetting input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting ToReqSdkIF(MessageSetup3_6Library.Define.AppReqExtSetDeviceSettingNS.AppReqExtSetDeviceSetting input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting();
             CopyValue copyValue = new CopyValue();

@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_7.Convert
         /// AppReqExtSetAccountMapのdataの要素をReqSetAccountMapに変換する
         /// </summary>
         /// <param name="input">AppReqExtSetAccountMap</param>
-        public SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap ToReqSdkIF(AppReqExtSetAccountMapNS.AppReqExtSetAccountMap input)
+        public SequenceSetupLibrary.Define.ReqSetAccountMapNS.ReqSetAccountMap ToReqSdkIF(MessageSetup3_7Library.Define.AppReqExtSetAccountMapNS.AppReqExtSetAccountMap input)
         {
             // bTo is false, so column 0 is read from input and column 1 is written to output. A
             // null input throws ArgumentNullException from CopyTo.

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_8.Convert
         public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData result = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData();
-            new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Common.CopyValue().CopyTo(false, ReqParameterTable, input, result);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
             return result;
         }
     }

@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_8.Convert
         {
             // A new result object is built on every call, so no earlier result is reused.
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetBrowserApplicationCertificateNS.ReqSetBrowserApplicationCertificate result = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetBrowserApplicationCertificateNS.ReqSetBrowserApplicationCertificate();
-            new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Common.CopyValue().CopyTo(false, ReqParameterTable, input, result);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
             return result;
         }
     }

@@ -13,7 +13,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_0.CheckData
     /// in a field of the base CheckDataManager. An exception from reading a definition or
     /// converting a request leaves the constructor, so a partly built instance is never returned.
     /// </summary>
-    class CheckData : SequenceSetupLibrary.CheckData.CheckDataManager
+    class CheckData : SequenceSetupLibrary.CheckDataManager
     {
         public CheckData(string folderPath, string wsdlID, string defineFileName)
         {

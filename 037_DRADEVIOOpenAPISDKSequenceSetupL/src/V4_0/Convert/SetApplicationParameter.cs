@@ -7,6 +7,7 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.DetailSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqApplicationRegistrationNS;
+using ControlList = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CustomSettingNS.ControlList;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_0.Convert

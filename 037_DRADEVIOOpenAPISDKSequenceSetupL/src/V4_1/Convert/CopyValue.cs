@@ -765,7 +765,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
         /// <param name="output"></param>
         /// <exception cref="ArgumentNullException">inputがNULL</exception>
         /// <exception cref="ArgumentNullException">outputがnull</exception>
-        public void CopyTo(bool bTo, string[,] table, object input, object output)
+        public bool CopyTo(bool bTo, string[,] table, object input, object output)
         {
             // bTo picks the columns. True reads column 1 and writes column 0; false reads column 0
             // and writes column 1.
@@ -821,6 +821,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
                     }
                 }
             }
+            return true;
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
             // Reqパラメータの作成
             ReqSetLanguageData output = new ReqSetLanguageData();
 
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             convert.CopyTo(false, ReqParameterTable, input, output);
 
             return output;

@@ -669,7 +669,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
         /// <summary>指定された値をコピーを行う</summary>
         /// <param name="input">入力値格納情報</param>
         /// <param name="output">出力比較用情報</param>
-        public void CopyTo(bool bTo,String [,] table, Object input, Object output)
+        public bool CopyTo(bool bTo,String [,] table, Object input, Object output)
         {
             if (input == null)
             {
@@ -723,6 +723,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
             }
             
 
+            return true;
         }
 
         /// <summary>Ａ値からＢ値にコピー</summary>

@@ -23,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
         /// <summary>
         /// Each call returns a new ReqGetLanguageData.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(MessageSetup4_10Library.Define.AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData();
             CopyValue copyValue = new CopyValue();

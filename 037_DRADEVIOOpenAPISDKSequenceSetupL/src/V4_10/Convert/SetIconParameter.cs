@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
         /// <summary>
         /// Each call returns a new ReqSetIcon, filled by one CopyTo pass over all seven rows.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon ToReqSdkIF(AppReqExtSetIconNS.AppReqExtSetIcon input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon ToReqSdkIF(MessageSetup4_10Library.Define.AppReqExtSetIconNS.AppReqExtSetIcon input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon();
             CopyValue copyValue = new CopyValue();

@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
         /// <summary>
         /// Each call returns a new ReqConfirm, filled by one CopyTo pass.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm ToReqSdkIF(AppReqExtConfirmNS.AppReqExtConfirm input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm ToReqSdkIF(MessageSetup4_11Library.Define.AppReqExtConfirmNS.AppReqExtConfirm input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm();
             CopyValue copyValue = new CopyValue();

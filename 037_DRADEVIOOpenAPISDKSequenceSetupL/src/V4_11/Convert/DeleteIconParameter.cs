@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
         /// <summary>
         /// Each call returns a new ReqDeleteIcon, filled by one CopyTo pass over the table.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteIconNS.ReqDeleteIcon ToReqSdkIF(AppReqExtDeleteIconNS.AppReqExtDeleteIcon input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteIconNS.ReqDeleteIcon ToReqSdkIF(MessageSetup4_11Library.Define.AppReqExtDeleteIconNS.AppReqExtDeleteIcon input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteIconNS.ReqDeleteIcon convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteIconNS.ReqDeleteIcon();
             CopyValue copyValue = new CopyValue();

@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
         /// <summary>
         /// Each call returns a new ReqGetIcon. Only the four listed paths are passed to CopyTo.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetIconNS.ReqGetIcon ToReqSdkIF(AppReqExtGetIconNS.AppReqExtGetIcon input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetIconNS.ReqGetIcon ToReqSdkIF(MessageSetup4_11Library.Define.AppReqExtGetIconNS.AppReqExtGetIcon input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetIconNS.ReqGetIcon convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetIconNS.ReqGetIcon();
             CopyValue copyValue = new CopyValue();

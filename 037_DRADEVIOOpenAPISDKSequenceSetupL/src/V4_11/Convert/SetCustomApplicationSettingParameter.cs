@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
         /// <summary>
         /// Each call uses a new CopyValue and a new request, so nothing carries over between calls.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomApplicationSettingNS.ReqSetCustomApplicationSetting ToReqSdkIF(AppReqExtSetCustomApplicationSettingNS.AppReqExtSetCustomApplicationSetting input)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomApplicationSettingNS.ReqSetCustomApplicationSetting ToReqSdkIF(MessageSetup4_11Library.Define.AppReqExtSetCustomApplicationSettingNS.AppReqExtSetCustomApplicationSetting input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomApplicationSettingNS.ReqSetCustomApplicationSetting convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomApplicationSettingNS.ReqSetCustomApplicationSetting();
             CopyValue copyValue = new CopyValue();

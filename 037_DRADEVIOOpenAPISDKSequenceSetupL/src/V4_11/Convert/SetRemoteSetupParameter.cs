@@ -78,7 +78,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
             // The rows here are identical to the 4.12 converter's, but each version keeps its own
             // copy. Only the input type differs, coming from the 4.11 message namespace. A setting
             // group added for one version must be added to the other table separately.
-            new Common.CopyValue().CopyTo(false, ReqParameterTable, input, output);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

@@ -6,6 +6,9 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetApplicationDetailsNS
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// アプリケーション情報表示設定要求入力データクラス
     /// </summary>

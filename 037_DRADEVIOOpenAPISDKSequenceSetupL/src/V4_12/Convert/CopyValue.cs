@@ -532,7 +532,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 		/// </param>
 		/// <param name="input">入力クラスのインスタンス</param>
 		/// <param name="output">出力クラスのインスタンス</param>
-		public void CopyTo(bool bTo, string[,] table, object input, object output){ 
+		public bool CopyTo(bool bTo, string[,] table, object input, object output){ 
 			// チェック
 			if (input == null) throw new ArgumentNullException("input");
 			// Both checks run before any table row is read, so a null argument leaves output
@@ -579,6 +579,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 					}
 				}
 			}
+			return true;
 		}
 
 		/// <summary>

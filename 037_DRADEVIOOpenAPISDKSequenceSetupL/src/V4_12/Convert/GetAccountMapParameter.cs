@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
             // ApplicationRegistration and SpecialUserType are paired only by these strings.
             // Renaming either property on the message or SDK side breaks the pairing without a
             // compile error.
-            new Common.CopyValue().CopyTo(false, this.ReqParameterTable, input, output);
+            new CopyValue().CopyTo(false, this.ReqParameterTable, input, output);
 
             return output;
         }

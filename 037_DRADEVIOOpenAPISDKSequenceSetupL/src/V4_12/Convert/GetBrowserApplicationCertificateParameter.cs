@@ -4,6 +4,9 @@ using DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtGetBrowserAppl
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// Converts the 4.12 certificate request. ApplicationRegistration is the only member mapped, as
     /// in the 4.5 version.

@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
         /// new request, and the call throws InvalidOperationException when the control list cannot
         /// be converted.
         /// </summary>
-        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqApplicationRegistrationNS.ReqApplicationRegistration ToReqSdkIF(AppReqExtSetApplicationNS.AppReqExtSetApplication input1, AppReqExtSetApplicationDetailsNS.AppReqExtSetApplicationDetails input2, AppReqExtSetCustomControlNS.AppReqExtSetCustomControl input3)
+        public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqApplicationRegistrationNS.ReqApplicationRegistration ToReqSdkIF(MessageSetup4_12Library.Define.AppReqExtSetApplicationNS.AppReqExtSetApplication input1, MessageSetup4_12Library.Define.AppReqExtSetApplicationDetailsNS.AppReqExtSetApplicationDetails input2, MessageSetup4_12Library.Define.AppReqExtSetCustomControlNS.AppReqExtSetCustomControl input3)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqApplicationRegistrationNS.ReqApplicationRegistration convItem = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqApplicationRegistrationNS.ReqApplicationRegistration();
             CopyValue copyValue = new CopyValue();
@@ -52,7 +52,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
             // The nested path is checked again after this copy, because this copy targets
             // DetailSetting and may set or replace it.
             copyValue.CopyTo(false, ReqParameterTable, input2, convItem);
-            AppReqExtSetCustomControlNS.ControlList app_CustomControlList = input3.ControlList;
+            MessageSetup4_12Library.Define.AppReqExtSetCustomControlNS.ControlList app_CustomControlList = input3.ControlList;
             // Each level is created only when it is still null, so values placed by the copies
             // above are kept. After these checks the whole path down to ControlList is non-null.
             if(convItem.DetailSetting.Scan == null)

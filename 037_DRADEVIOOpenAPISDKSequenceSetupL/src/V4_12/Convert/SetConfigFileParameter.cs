@@ -4,6 +4,9 @@ using DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetConfigFileN
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// Converts the 4.12 config file request. FunctionVersion, OperatorInfo, FileName and
     /// theSignedForm are the members mapped.

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
             var output = new ReqSetIcon();
             // The seven "Type.Member" strings are not checked by the compiler. Names such as
             // theSignedForm must keep matching the property names exactly on both sides.
-            new Common.CopyValue().CopyTo(false, this.ReqParameterTable, input, output);
+            new CopyValue().CopyTo(false, this.ReqParameterTable, input, output);
 
             return output;
         }

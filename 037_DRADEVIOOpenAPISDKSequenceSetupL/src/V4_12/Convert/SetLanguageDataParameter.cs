@@ -4,6 +4,9 @@ using DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetLanguageDat
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// 4.12版のSetLanguageDataリクエストパラメータ対応変換
     /// </summary>

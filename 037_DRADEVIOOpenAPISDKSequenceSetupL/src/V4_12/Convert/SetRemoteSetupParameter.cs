@@ -77,7 +77,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
             // The 4.11 converter passes an identical 33-row table, but each version has its own
             // copy. A setting group added for one message version has to be added to the other
             // table separately.
-            new Common.CopyValue().CopyTo(false, ReqParameterTable, input, output);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             // Reqパラメータの作成
             ReqDeleteBrowserCertificate output = new ReqDeleteBrowserCertificate();
 
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             convert.CopyTo(false, ReqParameterTable, input, output);
 
             return output;

@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
 		/// </summary>
 		/// <param name="input">GetApplicationDetailsParameter Value</param>
 		/// <returns>GetApplicationDetailsReqIF</returns>
-		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails ToReqSdkIF(AppReqExtGetApplicationDetailsNS.AppReqExtGetApplicationDetails input)
+		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails ToReqSdkIF(MessageSetup4_2Library.Define.AppReqExtGetApplicationDetailsNS.AppReqExtGetApplicationDetails input)
 		{
 			// A new output is built per call and handed to the caller.
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails();

@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
 		/// </summary>
 		/// <param name="input">GetBrowserApplicationCertificateParameter Value</param>
 		/// <returns>GetBrowserApplicationCertificateReqIF</returns>
-		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetBrowserApplicationCertificateNS.ReqGetBrowserApplicationCertificate ToReqSdkIF(AppReqExtGetBrowserApplicationCertificateNS.AppReqExtGetBrowserApplicationCertificate input)
+		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetBrowserApplicationCertificateNS.ReqGetBrowserApplicationCertificate ToReqSdkIF(MessageSetup4_2Library.Define.AppReqExtGetBrowserApplicationCertificateNS.AppReqExtGetBrowserApplicationCertificate input)
 		{
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetBrowserApplicationCertificateNS.ReqGetBrowserApplicationCertificate output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetBrowserApplicationCertificateNS.ReqGetBrowserApplicationCertificate();
 			CopyValue copyTo = new CopyValue();

@@ -50,7 +50,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             // Reqパラメータの作成
             ReqGetIcon output = new ReqGetIcon();
 
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             convert.CopyTo(false, ReqParameterTable, input, output);
 
             return output;

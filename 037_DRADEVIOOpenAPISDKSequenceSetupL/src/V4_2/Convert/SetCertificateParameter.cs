@@ -58,7 +58,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             // A new output object is built per call, so no request object is shared between
             // conversions.
             ReqSetCertificate output = new ReqSetCertificate();
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             convert.CopyTo(false, ReqParameterTable, input, output);
             return output;
         }

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
             // Reqパラメータの作成
             ReqSetApplicationDetails output = new ReqSetApplicationDetails();
 
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             // bOutFlg3 is set before the table copy, and bOutFlg only before the control-list
             // copy. Each assignment must stay ahead of the call that follows it.
             convert.bOutFlg3 = true;

@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
 		/// </summary>
 		/// <param name="input">ConfirmParameter Value</param>
 		/// <returns>ConfirmReqIF</returns>
-		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm ToReqSdkIF(AppReqExtConfirmNS.AppReqExtConfirm input)
+		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm ToReqSdkIF(MessageSetup4_5Library.Define.AppReqExtConfirmNS.AppReqExtConfirm input)
 		{
 			// A fresh output on every call, so separate calls never share an instance.
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm();

@@ -496,7 +496,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
         }
 
         //テーブルにしたがってオブジェクトを設定する
-        public void CopyTo(Boolean bTo, string[,] table, object input, object output)
+        public bool CopyTo(Boolean bTo, string[,] table, object input, object output)
         {
             // Each row of table pairs two member paths, one per column, and each path starts with
             // the short class name of its side.
@@ -532,6 +532,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
                         SetValue(output, table[i, Out].Split('.'), OutValue);
                 }
             }
+            return true;
         }
 
         //AからBにコピーする

@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
 		/// </summary>
 		/// <param name="input">DeleteApplicationParameter Value</param>
 		/// <returns>DeleteApplicationReqIF</returns>
-		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteApplicationNS.ReqDeleteApplication ToReqSdkIF(AppReqExtDeleteApplicationNS.AppReqExtDeleteApplication input)
+		public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteApplicationNS.ReqDeleteApplication ToReqSdkIF(MessageSetup4_5Library.Define.AppReqExtDeleteApplicationNS.AppReqExtDeleteApplication input)
 		{
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteApplicationNS.ReqDeleteApplication output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteApplicationNS.ReqDeleteApplication();
 			CopyValue copyTo = new CopyValue();

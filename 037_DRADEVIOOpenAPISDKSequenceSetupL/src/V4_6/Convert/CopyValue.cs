@@ -1130,7 +1130,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
         /// <param name="table">対象設定値配列</param>
         /// <param name="input">入力用object</param>
         /// <param name="output">出力用object</param>
-        public void CopyTo(bool bTo, string[,] table, object input, object output)
+        public bool CopyTo(bool bTo, string[,] table, object input, object output)
         {
             // The table is not checked here. A null table throws NullReferenceException when its
             // length is first read.
@@ -1187,6 +1187,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
                     }
                 }
             }
+            return true;
         }
 
         /// <summary>

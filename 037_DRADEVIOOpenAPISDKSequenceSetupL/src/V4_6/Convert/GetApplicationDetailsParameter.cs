@@ -4,6 +4,9 @@ using DRADEVIO.OpenAPISDK.MessageSetup4_6Library.Define.AppReqExtGetApplicationD
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// 4.6版のGetApplicationDetailsリクエストパラメータ対応変換
     /// </summary>

@@ -49,7 +49,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
             // Reqパラメータの作成
             ReqSetAccountMap output = new ReqSetAccountMap();
 
-            convert.CopyValue convert = new convert.CopyValue();
+            Convert.CopyValue convert = new Convert.CopyValue();
             convert.CopyTo(false, ReqParameterTable, input, output);
 
             return output;

@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_7.CheckData
     /// <summary>
     /// チェック用データ生成クラス
     /// </summary>
-    class CheckData : DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckData.CheckDataManager
+    class CheckData : DRADEVIO.OpenAPISDK.SequenceSetupLibrary.CheckDataManager
     {
         #region constructor
 

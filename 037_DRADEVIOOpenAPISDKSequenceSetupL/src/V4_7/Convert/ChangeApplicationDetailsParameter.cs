@@ -7,6 +7,9 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomControlNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_7.Convert
 {
+    // Define here is the library's Define, not the Vx_y.Define namespace other files import.
+    using Define = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define;
+
     /// <summary>
     /// Converts the 4.7 set-application-details request. The separate custom control request is
     /// merged into the scan detail settings of the same result.

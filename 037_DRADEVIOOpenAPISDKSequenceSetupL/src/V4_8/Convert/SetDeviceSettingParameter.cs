@@ -38,7 +38,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
         {
             // A fresh result is created on each call, so no earlier conversion's object is reused.
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting result = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetDeviceSettingNS.ReqSetDeviceSetting();
-            new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Common.CopyValue().CopyTo(false, ReqParameterTable, input, result);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
             return result;
         }
     }

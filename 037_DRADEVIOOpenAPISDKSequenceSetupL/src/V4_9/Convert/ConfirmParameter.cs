@@ -23,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_9.Convert
         public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageSetup4_9Library.Define.AppReqExtConfirmNS.AppReqExtConfirm input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm result = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqConfirmNS.ReqConfirm();
-            new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Common.CopyValue().CopyTo(false, ReqParameterTable, input, result);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
             return result;
         }
     }

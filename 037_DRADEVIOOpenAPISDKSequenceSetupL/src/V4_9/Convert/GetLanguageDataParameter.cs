@@ -23,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_9.Convert
         public DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageSetup4_9Library.Define.AppReqExtGetLanguageDataNS.AppReqExtGetLanguageData input)
         {
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData result = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetLanguageDataNS.ReqGetLanguageData();
-            new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Common.CopyValue().CopyTo(false, ReqParameterTable, input, result);
+            new CopyValue().CopyTo(false, ReqParameterTable, input, result);
             return result;
         }
     }

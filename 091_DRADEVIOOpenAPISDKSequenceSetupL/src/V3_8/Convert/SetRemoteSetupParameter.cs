@@ -4,6 +4,9 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.Common.ConvertUtility;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_8.Convert
 {
+    // IF here is the library's IF, not the V3_8.IF namespace other files import.
+    using IF = DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF;
+
     /// <summary>
     /// Holds only static conversions for the V3_8 remote setup messages; the private constructor
     /// keeps it from being instantiated.

@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetSetupInfoNS.ResGetSetupInfo output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetSetupInfoNS.ResGetSetupInfo();
 
 			//新規値コピー
-			new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert.Common.CopyValue().CopyTo(false, mappingTable, input, output);
+			new CopyValue().CopyTo(false, mappingTable, input, output);
 
 			return output;
 		}

@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
 
 			DRADEVIO.OpenAPISDK.MessageSetup4_8Library.IF.AppReqExtSetRemoteBrowserSetupNS.AppReqExtSetRemoteBrowserSetup output = new DRADEVIO.OpenAPISDK.MessageSetup4_8Library.IF.AppReqExtSetRemoteBrowserSetupNS.AppReqExtSetRemoteBrowserSetup();
 			//新規値コピー
-			new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert.Common.CopyValue().CopyTo(true, mappingTable, input, output);
+			new CopyValue().CopyTo(true, mappingTable, input, output);
 			return output;
 		}
 
@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
 
 			DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResSetRemoteBrowserSetupNS.ResSetRemoteBrowserSetup output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResSetRemoteBrowserSetupNS.ResSetRemoteBrowserSetup();
 			//新規値コピー
-			new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert.Common.CopyValue().CopyTo(false, mappingTable, input, output);
+			new CopyValue().CopyTo(false, mappingTable, input, output);
 			return output;
 		}
 

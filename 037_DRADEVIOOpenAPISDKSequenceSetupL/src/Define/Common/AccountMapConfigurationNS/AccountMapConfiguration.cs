@@ -11,8 +11,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapConfi
     public class AccountMapConfiguration
 {
  private CheckData.DefineItem m_ThisItem;
- private CommonLibrary.PrintConfigurationNS.PrintConfiguration m_PrintConfiguration;
- private CommonLibrary.ScanConfigurationNS.ScanConfiguration m_ScanConfiguration;
+ private PrintConfiguration m_PrintConfiguration;
+ private ScanConfiguration m_ScanConfiguration;
         public AccountMapConfiguration(){
         }
 
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapConfi
             }
         }
 
-        public CommonLibrary.PrintConfigurationNS.PrintConfiguration PrintConfiguration
+        public PrintConfiguration PrintConfiguration
         {
             get
             {
@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapConfi
             }
         }
 
-        public CommonLibrary.ScanConfigurationNS.ScanConfiguration ScanConfiguration
+        public ScanConfiguration ScanConfiguration
         {
             get
             {

@@ -1,0 +1,20 @@
+namespace GalbeNex.Business.DTO
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class AccreditSet
+    {
+        public int CCopyAuth { get; set; }
+
+        public int ColorAuth { get; set; }
+
+        public int CopyAuth { get; set; }
+
+        public int OperationUserId { get; set; }
+
+        public int PrintAuth { get; set; }
+
+        public int ScanAuth { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace GalbeNex.Business.DTO
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class ApprovalDelegateModel
+    {
+        public DateTime BeginDate { get; set; }
+
+        public string DelegateUserAccount { get; set; }
+
+        public int DelegateUserId { get; set; }
+
+        public string DelegateUserName { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public int Id { get; set; }
+
+        public int UserId { get; set; }
+    }
+}

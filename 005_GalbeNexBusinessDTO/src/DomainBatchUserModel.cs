@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace GalbeNex.Business.DTO
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class DomainBatchUserModel
+    {
+        public List<DomainUserModel> List { get; set; }
+
+        public int OperationUserId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalbeNex.Business.Enums
+{
+	/// <summary>
+	/// Members as the callers name them. The callers show no codes: they are numbered in order.
+	/// </summary>
+	public enum CacheTableNameEnum
+	{
+		User = 1,
+		UserId = 2,
+		UserIdAlias = 3
+	}
+}

@@ -1,0 +1,14 @@
+namespace GalbeNex.Business.Enums
+{
+	/// <summary>
+	/// Members as the callers name them. The callers show no codes: they are numbered in order of the Extension labels.
+	/// Other spellings found in the callers share the code of the member they name.
+	/// </summary>
+	public enum LockStatus
+	{
+		UnLocked = 0,
+		Locked = 1,
+		Unlock = UnLocked,
+		Lock = Locked
+	}
+}

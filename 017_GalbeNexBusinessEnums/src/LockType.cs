@@ -1,0 +1,10 @@
+namespace GalbeNex.Business.Enums
+{
+	/// <summary>
+	/// Codes implied by the callers: One code space with LockExecType and LockExecStatusType (all go to LockExecStatusDal), so the codes differ.
+	/// </summary>
+	public enum LockType
+	{
+		DomainDepartmentSync = 3
+	}
+}

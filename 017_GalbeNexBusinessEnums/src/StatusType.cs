@@ -1,0 +1,11 @@
+namespace GalbeNex.Business.Enums
+{
+	/// <summary>
+	/// Members as the callers name them. The callers show no codes: they are numbered in order.
+	/// </summary>
+	public enum StatusType
+	{
+		Stop = 0,
+		Running = 1
+	}
+}

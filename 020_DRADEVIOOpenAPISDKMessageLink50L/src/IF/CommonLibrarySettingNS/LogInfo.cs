@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink5_0Library.IF.CommonLibrarySettingNS
+{
+    public class LogInfo
+    {
+        public string OutputFolder { get; set; }
+        public DRADEVIO.OpenAPISDK.CommonLibrary.Facade.SDKLogLevel OutputType { get; set; }
+        public int MaxSize { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_13Library
+{
+    public class DevExtNotifySetApplicationInfoEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtNotifySetApplicationInfoNS.DevReqExtNotifySetApplicationInfo Request;
+        public IF.DevResExtNotifySetApplicationInfoNS.DevResExtNotifySetApplicationInfo Response;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.DevReqExtNotifyGetApplicationInfoNS
+{
+    public class User
+    {
+        public string Name { get; set; }
+        public string GUID { get; set; }
+    }
+}

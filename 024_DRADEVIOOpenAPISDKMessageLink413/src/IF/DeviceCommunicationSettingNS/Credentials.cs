@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.DeviceCommunicationSettingNS
+{
+    public class Credentials
+    {
+        public string UserName { get; set; }
+        public string Password { get; set; }
+    }
+}

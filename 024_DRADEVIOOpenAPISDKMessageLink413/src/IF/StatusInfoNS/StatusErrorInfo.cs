@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.StatusInfoNS
+{
+    public class StatusErrorInfo
+    {
+        public string ProcessName { get; set; }
+        public string StatusID { get; set; }
+        public DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.Common.FaultNS.Fault Fault { get; set; }
+        public DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.Common.ResultNS.Result Result { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
+{
+    /// <summary>
+    /// Codes written as decimal text into the shortcut elements. Undefined stands for a code read
+    /// back that this version does not name; the setters refuse it.
+    /// </summary>
+    public enum CopyFunctionShortcutType
+    {
+        Color = 0,
+        Undefined = -1
+    }
+}

@@ -1,0 +1,7 @@
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.ShortCutListNS
+{
+    public class OpenAPIApplication
+    {
+        public OpenAPIApplicationRegistration OpenAPIApplicationRegistration { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_10Library.IF.DeviceCommunicationSettingNS
+{
+    public class OpenAPIVersion
+    {
+        public DRADEVIO.OpenAPISDK.MessageLink4_10Library.IF.Common.OpenAPIVersionNS.ProtocolVersion ProtocolVersion { get; set; }
+        public DRADEVIO.OpenAPISDK.MessageLink4_10Library.IF.Common.OpenAPIVersionNS.ImplementVersion ImplementVersion { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+namespace GalbeNex.Business.DalModels
+{
+    /// <summary>
+    /// Data model of the data access layer
+    /// </summary>
+    public class UserReportSetDalModel
+    {
+        public int BeginMonth { get; set; }
+
+        public int Id { get; set; }
+
+        public int IsOpen { get; set; }
+
+        public string LastSendDate { get; set; }
+
+        public string Name { get; set; }
+
+        public int PeriodType { get; set; }
+
+        public string ReportRecvAddress { get; set; }
+
+        public string ReportSetData { get; set; }
+
+        public int ReportType { get; set; }
+
+        public int SendDay { get; set; }
+
+        public string UserName { get; set; }
+
+        public int User_Id { get; set; }
+    }
+}

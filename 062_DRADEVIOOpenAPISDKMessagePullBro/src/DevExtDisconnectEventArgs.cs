@@ -1,0 +1,14 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser4_9Library
+{
+    /// <summary>
+    /// Event data of the DevExtDisconnect message: the device's address with its request and the reply.
+    /// </summary>
+    public class DevExtDisconnectEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtDisconnectNS.DevReqExtDisconnect Request;
+        public IF.DevResExtDisconnectNS.DevResExtDisconnect Response;
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser4_9Library
+{
+    /// <summary>
+    /// Event data of the DevExtGetScreen message: the device's address with its request and the reply.
+    /// </summary>
+    public class DevExtGetScreenEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtGetScreenNS.DevReqExtGetScreen Request;
+        public IF.DevResExtGetScreenNS.DevResExtGetScreen Response;
+    }
+}

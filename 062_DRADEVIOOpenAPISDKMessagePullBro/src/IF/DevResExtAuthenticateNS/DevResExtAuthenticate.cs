@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser4_9Library.IF.DevResExtAuthenticateNS
+{
+    /// <summary>
+    /// DevResExtAuthenticate message of the device (its fields are not used by this library's code).
+    /// </summary>
+    public class DevResExtAuthenticate
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser1_1Library
+{
+    /// <summary>
+    /// Event data of the DevExtConnect message: the device's address with its request and the reply.
+    /// </summary>
+    public class DevExtConnectEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtConnectNS.DevReqExtConnect Request;
+        public IF.DevResExtConnectNS.DevResExtConnect Response;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink5_1Library.IF.Common.ResultNS
+{
+    public class Result
+    {
+        public string ResultInfo { get; set; }
+        public ErrorInfo ErrorInfo { get; set; }
+    }
+}

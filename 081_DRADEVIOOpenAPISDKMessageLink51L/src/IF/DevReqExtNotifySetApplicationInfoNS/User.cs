@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink5_1Library.IF.DevReqExtNotifySetApplicationInfoNS
+{
+    public class User
+    {
+        public string Name { get; set; }
+        public string GUID { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace GalbeNex.Web.ViewModels
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class SecurityRelationInfo
+    {
+        public int FalseLevel { get; set; }
+
+        public int OperationUserId { get; set; }
+
+        public int SecuritylevelId { get; set; }
+    }
+}

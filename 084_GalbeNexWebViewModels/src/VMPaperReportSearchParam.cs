@@ -1,0 +1,16 @@
+namespace GalbeNex.Web.ViewModels
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class VMPaperReportSearchParam
+    {
+        public string BeginDate { get; set; }
+
+        public int? DepartmentId { get; set; }
+
+        public string EndDate { get; set; }
+
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+namespace GalbeNex.Web.ViewModels
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class VMUser
+    {
+        public string Alias { get; set; }
+
+        public string CardNo { get; set; }
+
+        public int ColorAuth { get; set; }
+
+        public int? DepartmentId { get; set; }
+
+        public string DepartmentName { get; set; }
+
+        public string Email { get; set; }
+
+        public int Id { get; set; }
+
+        public int IsColorCopy { get; set; }
+
+        public int IsCopy { get; set; }
+
+        public int IsScan { get; set; }
+
+        public int IsSystem { get; set; }
+
+        public string Password { get; set; }
+
+        public int PrintAuth { get; set; }
+
+        public int RoleId { get; set; }
+
+        public string RoleName { get; set; }
+
+        public string UserCode { get; set; }
+
+        public string UserName { get; set; }
+    }
+}

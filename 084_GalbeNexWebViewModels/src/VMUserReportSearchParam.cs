@@ -1,0 +1,20 @@
+namespace GalbeNex.Web.ViewModels
+{
+    /// <summary>
+    /// Data model exchanged with the business service
+    /// </summary>
+    public class VMUserReportSearchParam : PageParameter
+    {
+        public string Account { get; set; }
+
+        public string BeginDate { get; set; }
+
+        public int? DepartmentId { get; set; }
+
+        public string EndDate { get; set; }
+
+        public string Name { get; set; }
+
+        public int UserId { get; set; }
+    }
+}

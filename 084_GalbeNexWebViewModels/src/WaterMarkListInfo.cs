@@ -1,0 +1,12 @@
+namespace GalbeNex.Web.ViewModels
+{
+    /// <summary>
+    /// View model mapped to and from WaterMarkListModel
+    /// </summary>
+    public class WaterMarkListInfo
+    {
+        public int Id { get; set; }
+
+        public string Department { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser4_12Library.IF.DevReqExtDisconnectNS
+{
+    /// <summary>
+    /// DevReqExtDisconnect message of the device (its fields are not used by this library's code).
+    /// </summary>
+    public class DevReqExtDisconnect
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessagePullBrowser4_12Library.IF.DevReqExtGetScreenNS
+{
+    /// <summary>
+    /// DevReqExtGetScreen message of the device (its fields are not used by this library's code).
+    /// </summary>
+    public class DevReqExtGetScreen
+    {
+    }
+}

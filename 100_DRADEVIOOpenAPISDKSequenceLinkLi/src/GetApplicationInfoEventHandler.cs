@@ -1,0 +1,4 @@
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
+{
+    public delegate void GetApplicationInfoEventHandler(object sender, GetApplicationInfoEventArgs e);
+}

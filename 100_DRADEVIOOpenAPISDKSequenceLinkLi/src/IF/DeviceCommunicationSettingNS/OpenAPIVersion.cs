@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS
+{
+    public class OpenAPIVersion
+    {
+        public ProtocolVersion ProtocolVersion { get; set; }
+        public ImplementVersion ImplementVersion { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS
+{
+    public class DeviceInformation
+    {
+        public String DeviceID { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
+{
+    public delegate void NotifyCompleteSetApplicationInfoEventHandler(object sender, NotifyCompleteSetApplicationInfoEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
+{
+    public delegate void NotifyGetApplicationInfoEventHandler(object sender, NotifyGetApplicationInfoEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
+{
+    public delegate void NotifySetApplicationInfoEventHandler(object sender, NotifySetApplicationInfoEventArgs e);
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_11Library
+{
+    public class DevExtGetApplicationInfoEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtGetApplicationInfoNS.DevReqExtGetApplicationInfo Request;
+        public IF.DevResExtGetApplicationInfoNS.DevResExtGetApplicationInfo Response;
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_11Library
+{
+    public class DevExtNotifyGetApplicationInfoEventArgs : EventArgs
+    {
+        public string IPAddress;
+        public IF.DevReqExtNotifyGetApplicationInfoNS.DevReqExtNotifyGetApplicationInfo Request;
+        public IF.DevResExtNotifyGetApplicationInfoNS.DevResExtNotifyGetApplicationInfo Response;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_11Library.IF.DeviceCommunicationSettingNS
+{
+    public class ProxySetting
+    {
+        public bool Enable { get; set; }
+        public string ProxyAddress { get; set; }
+        public Credentials Credentials { get; set; }
+    }
+}

@@ -1,0 +1,152 @@
+// Stand-in for the in-house CSR framework (not served): a node/name/value store in a plain XML file.
+using System;
+using System.IO;
+using System.Xml;
+
+namespace CSR.Common
+{
+    /// <summary>
+    /// File format (the one 002's ImportConfig reads): the root element holds one element per node,
+    /// each holding one element per name whose text is the value:
+    /// <code>&lt;config&gt;&lt;Url&gt;&lt;Business&gt;http://127.0.0.1:8001/&lt;/Business&gt;&lt;/Url&gt;&lt;/config&gt;</code>
+    /// Set creates the file, node and name as needed and saves at once. With enableFileWatcher the
+    /// file is watched: an outside change reloads it and raises ChangedEvent (handler exceptions are
+    /// swallowed); the config's own Set does not raise it.
+    /// </summary>
+    public class XmlConfig
+    {
+        private readonly object sync = new object();
+        private XmlDocument doc;
+        private FileSystemWatcher fileWatcher;
+        private readonly bool enableFileWatcher;
+
+        private string FileName { get; set; }
+
+        public event ChangedXmlConfigEvent ChangedEvent;
+
+        public XmlConfig(string fileName, bool enableFileWatcher)
+        {
+            FileName = Path.GetFullPath(fileName);
+            this.enableFileWatcher = enableFileWatcher;
+            if (enableFileWatcher && Directory.Exists(Path.GetDirectoryName(FileName)))
+            {
+                fileWatcher = new FileSystemWatcher(Path.GetDirectoryName(FileName), Path.GetFileName(FileName));
+                fileWatcher.NotifyFilter = NotifyFilters.CreationTime | NotifyFilters.LastWrite | NotifyFilters.Size;
+                fileWatcher.Changed += fileWatcher_Changed;
+                fileWatcher.Created += fileWatcher_Changed;
+                fileWatcher.EnableRaisingEvents = true;
+            }
+        }
+
+        private void fileWatcher_Changed(object sender, FileSystemEventArgs e)
+        {
+            lock (sync)
+            {
+                doc = null;
+            }
+            var handler = ChangedEvent;
+            if (handler != null)
+            {
+                try
+                {
+                    handler(this);
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private XmlDocument Load()
+        {
+            if (doc == null)
+            {
+                var d = new XmlDocument();
+                d.XmlResolver = null;
+                if (File.Exists(FileName))
+                {
+                    try
+                    {
+                        using (var fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        {
+                            d.Load(fs);
+                        }
+                    }
+                    catch
+                    {
+                        d = new XmlDocument();
+                    }
+                }
+                if (d.DocumentElement == null)
+                {
+                    d.AppendChild(d.CreateElement("config"));
+                }
+                doc = d;
+            }
+            return doc;
+        }
+
+        public string Get(string node, string name)
+        {
+            return Get(node, name, null);
+        }
+
+        public string Get(string node, string name, string defaultValue)
+        {
+            if (string.IsNullOrEmpty(node) || string.IsNullOrEmpty(name))
+            {
+                return defaultValue;
+            }
+            lock (sync)
+            {
+                XmlElement n = Load().DocumentElement[node];
+                XmlElement v = n == null ? null : n[name];
+                return v == null ? defaultValue : v.InnerText.Trim();
+            }
+        }
+
+        public void Set(string node, string name, string value)
+        {
+            if (string.IsNullOrEmpty(node) || string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            lock (sync)
+            {
+                XmlDocument d = Load();
+                XmlElement n = d.DocumentElement[node];
+                if (n == null)
+                {
+                    n = (XmlElement)d.DocumentElement.AppendChild(d.CreateElement(node));
+                }
+                XmlElement v = n[name];
+                if (v == null)
+                {
+                    v = (XmlElement)n.AppendChild(d.CreateElement(name));
+                }
+                v.InnerText = value ?? string.Empty;
+
+                if (fileWatcher != null)
+                {
+                    fileWatcher.EnableRaisingEvents = false;
+                }
+                try
+                {
+                    string dir = Path.GetDirectoryName(FileName);
+                    if (!Directory.Exists(dir))
+                    {
+                        Directory.CreateDirectory(dir);
+                    }
+                    d.Save(FileName);
+                }
+                finally
+                {
+                    if (fileWatcher != null)
+                    {
+                        fileWatcher.EnableRaisingEvents = enableFileWatcher;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_12Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.Common.OpenAPIVersionNS
+{
+    public class ImplementVersion
+    {
+        public string Core { get; set; }
+        public string DeviceCustomize { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_6Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtNotifySetApplicationInfoNS
+{
+    public class DevReqExtNotifySetApplicationInfo : DRADEVIO.OpenAPISDK.CommonLibrary.IF.DataModelsBase
+    {
+        public DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public User User { get; set; }
+        [XmlIgnore]
+        public System.IO.Stream FileStream { get; set; }
+
+        public new string XmlSerialize()
+        {
+            return base.XmlSerialize();
+        }
+
+        public new DevReqExtNotifySetApplicationInfo XmlDeserialize(string s)
+        {
+            return (DevReqExtNotifySetApplicationInfo)base.XmlDeserialize(s);
+        }
+
+        public DevReqExtNotifySetApplicationInfo Clone()
+        {
+            DevReqExtNotifySetApplicationInfo copy = XmlDeserialize(XmlSerialize());
+            copy.FileStream = FileStream;
+            return copy;
+        }
+    }
+}

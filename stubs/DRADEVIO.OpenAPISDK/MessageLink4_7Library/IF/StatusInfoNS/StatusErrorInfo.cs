@@ -1,0 +1,13 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_7Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.StatusInfoNS
+{
+    public class StatusErrorInfo
+    {
+        public string ProcessName { get; set; }
+        public string StatusID { get; set; }
+        public DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.Common.FaultNS.Fault Fault { get; set; }
+        public DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.Common.ResultNS.Result Result { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_8Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_8Library.IF.DevReqExtNotifySetApplicationInfoNS
+{
+    public class User
+    {
+        public string Name { get; set; }
+        public string GUID { get; set; }
+    }
+}

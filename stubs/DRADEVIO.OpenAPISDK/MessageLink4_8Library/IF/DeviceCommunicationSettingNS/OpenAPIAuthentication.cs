@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_8Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_8Library.IF.DeviceCommunicationSettingNS
+{
+    public class OpenAPIAuthentication
+    {
+        public string UserName { get; set; }
+        public string Password { get; set; }
+    }
+}

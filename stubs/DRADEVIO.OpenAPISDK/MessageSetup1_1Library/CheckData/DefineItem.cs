@@ -1,0 +1,14 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup1_1Library (not served): this library's definition item.
+namespace DRADEVIO.OpenAPISDK.MessageSetup1_1Library.CheckData
+{
+    public class DefineItem : DRADEVIO.OpenAPISDK.CommonLibrary.CheckData.DefineItem
+    {
+        public DefineItem()
+        {
+        }
+
+        public DefineItem(string name, ItemType itemType, KDMSType kdmsType) : base(name, itemType, kdmsType)
+        {
+        }
+    }
+}

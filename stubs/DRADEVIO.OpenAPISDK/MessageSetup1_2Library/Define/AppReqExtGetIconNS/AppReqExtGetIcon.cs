@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup1_2Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetIconNS.ReqGetIcon, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup1_2Library.Define.AppReqExtGetIconNS
+{
+    public class AppReqExtGetIcon
+    {
+    }
+}

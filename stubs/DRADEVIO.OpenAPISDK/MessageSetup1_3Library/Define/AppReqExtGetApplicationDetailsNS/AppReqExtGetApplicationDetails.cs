@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup1_3Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup1_3Library.Define.AppReqExtGetApplicationDetailsNS
+{
+    public class AppReqExtGetApplicationDetails
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_5Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetCustomControlNS.ControlList, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_5Library.Define.AppReqExtSetCustomControlNS
+{
+    public class ControlList
+    {
+    }
+}

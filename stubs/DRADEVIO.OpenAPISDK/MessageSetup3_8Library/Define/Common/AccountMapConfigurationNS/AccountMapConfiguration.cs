@@ -1,0 +1,13 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapConfigurationNS.AccountMapConfiguration, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.AccountMapConfigurationNS
+{
+    public class AccountMapConfiguration
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.AccountMapConfigurationNS.PrintConfiguration PrintConfiguration { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.AccountMapConfigurationNS.ScanConfiguration ScanConfiguration { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapNS.CopyMap, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.AccountMapNS
+{
+    public class CopyMap
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DocumentAccountListNS.DocumentAccountList DocumentAccountList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.GeneralDocumentAccountListNS.GeneralDocumentAccountList GeneralDocumentAccountList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.FinishUpAccountNS.FinishUpAccount FinishUpAccount { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ControlNS.NumericControl, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ControlNS
+{
+    public class NumericControl
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem DisplayType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem InputType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem Min { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem Max { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.DetailSettingNS.ScanEventSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS
+{
+    public class ScanEventSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem PreviewSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ScanStart { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ScanTemporaryStop { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ScanComplete { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem SendStart { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem JobComplete { get; set; }
+    }
+}

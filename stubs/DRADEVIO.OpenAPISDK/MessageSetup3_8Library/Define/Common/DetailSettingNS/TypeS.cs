@@ -1,0 +1,19 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.DetailSettingNS.TypeS, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS
+{
+    public class TypeS
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScanSettingNS.ScanSetting ScanSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS.ScanTypeSFunction ScanTypeSFunction { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ListType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS.CustomSettingList CustomSettingList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS.ScreenList ScreenList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScreenNS.Screen Screen { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.DetailSettingNS.SearchablePdfAdditionalFileName SearchablePdfAdditionalFileName { get; set; }
+    }
+}

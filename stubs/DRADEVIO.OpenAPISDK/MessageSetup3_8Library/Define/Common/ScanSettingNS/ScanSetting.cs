@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ScanSettingNS.ScanSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScanSettingNS
+{
+    public class ScanSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem Entry { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScanSettingNS.FileTypeSetting FileTypeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScanSettingNS.ResolutionSetting ResolutionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ScanSettingNS.ColorSetting ColorSetting { get; set; }
+    }
+}

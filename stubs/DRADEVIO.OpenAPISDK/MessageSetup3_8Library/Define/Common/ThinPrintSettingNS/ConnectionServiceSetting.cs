@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup3_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ThinPrintSettingNS.ConnectionServiceSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup3_8Library.Define.Common.ThinPrintSettingNS
+{
+    public class ConnectionServiceSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem Enable { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ConnectionServerAddress { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ConnectionServerPortNo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem AYTInterval { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem ClientID { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup3_8Library.CheckData.DefineItem AuthenticationKey { get; set; }
+    }
+}

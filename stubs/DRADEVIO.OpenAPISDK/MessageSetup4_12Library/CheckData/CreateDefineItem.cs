@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): fills this library's definition trees from the definition file.
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData
+{
+    public class CreateDefineItem : DRADEVIO.OpenAPISDK.CommonLibrary.CheckData.CreateDefineItem
+    {
+        public CreateDefineItem(string wsdlID, string folderPath, string defineFileName) : base(wsdlID, folderPath, defineFileName)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetLanguageDataNS.ReqSetLanguageData, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetLanguageDataNS
+{
+    public class AppReqExtSetLanguageData
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem SpecifiedLanguage { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetLanguageDataNS.ControlList ControlList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetLanguageDataNS.Screen Screen { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.AppReqExtSetLanguageDataNS.ScreenList ScreenList { get; set; }
+    }
+}

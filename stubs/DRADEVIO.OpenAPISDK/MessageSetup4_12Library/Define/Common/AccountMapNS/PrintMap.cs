@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.AccountMapNS.PrintMap, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.AccountMapNS
+{
+    public class PrintMap
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DocumentAccountListNS.DocumentAccountList DocumentAccountList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.GeneralDocumentAccountListNS.GeneralDocumentAccountList GeneralDocumentAccountList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.SpecialAddressAccountListNS.SpecialAddressAccountList SpecialAddressAccountList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.FinishUpAccountNS.FinishUpAccount FinishUpAccount { get; set; }
+    }
+}

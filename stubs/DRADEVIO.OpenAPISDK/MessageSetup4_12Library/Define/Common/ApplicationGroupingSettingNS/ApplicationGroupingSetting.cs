@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ApplicationGroupingSettingNS.ApplicationGroupingSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.ApplicationGroupingSettingNS
+{
+    public class ApplicationGroupingSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Enable { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem GroupNo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem GroupName { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.ApplicationGroupingSettingNS.ApplicationRegistrationList ApplicationRegistrationList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.ApplicationGroupingSettingNS.GeneralApplicationRegistrationList GeneralApplicationRegistrationList { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.BmlinksSettingNS.BmlinksSetupPlace, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.BmlinksSettingNS
+{
+    public class BmlinksSetupPlace
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Country { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Organization { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Branch { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Building { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Floor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Block { get; set; }
+    }
+}

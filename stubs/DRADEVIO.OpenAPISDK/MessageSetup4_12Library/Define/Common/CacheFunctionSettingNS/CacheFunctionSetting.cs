@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CacheFunctionSettingNS.CacheFunctionSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.CacheFunctionSettingNS
+{
+    public class CacheFunctionSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Enable { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ConnectionRetryTiming { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem RetryIntervalTime { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem CacheValidityDateSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem CacheValidityDate { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem OverwriteUserInfo { get; set; }
+    }
+}

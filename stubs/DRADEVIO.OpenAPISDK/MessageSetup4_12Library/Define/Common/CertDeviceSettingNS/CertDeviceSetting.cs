@@ -1,0 +1,14 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.CertDeviceSettingNS.CertDeviceSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.CertDeviceSettingNS
+{
+    public class CertDeviceSetting
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem AuthenticationDeviceType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.CertDeviceSettingNS.Card Card { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.CertDeviceSettingNS.Biometrics Biometrics { get; set; }
+    }
+}

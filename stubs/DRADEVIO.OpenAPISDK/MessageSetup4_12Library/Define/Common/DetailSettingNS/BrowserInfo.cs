@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.DetailSettingNS.BrowserInfo, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS
+{
+    public class BrowserInfo
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem FolderID { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem TimeOut { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem Cookie { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem PrimaryURL { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem SecondaryURL { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS.StatusBarSetting StatusBarSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem CacheFunctionUsageSetting { get; set; }
+    }
+}

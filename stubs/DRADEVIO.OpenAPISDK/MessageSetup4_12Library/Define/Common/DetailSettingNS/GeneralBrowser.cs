@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.DetailSettingNS.GeneralBrowser, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS
+{
+    public class GeneralBrowser
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ThisItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS.OpenAPIProtocolSetting OpenAPIProtocolSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem AuthenticationType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem ScanJobEnable { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.CheckData.DefineItem PullPrintJobEnable { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS.GeneralBrowserPullFunction GeneralBrowserPullFunction { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS.JobNotifySetting JobNotifySetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.Define.Common.DetailSettingNS.SearchablePdfAdditionalFileName SearchablePdfAdditionalFileName { get; set; }
+    }
+}

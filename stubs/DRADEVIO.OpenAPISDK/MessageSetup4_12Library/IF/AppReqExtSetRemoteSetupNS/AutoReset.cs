@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqSetRemoteSetupNS.AutoReset, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.AppReqExtSetRemoteSetupNS
+{
+    public class AutoReset
+    {
+        public System.String Enable { get; set; }
+        public System.String Time { get; set; }
+
+        public AutoReset Clone()
+        {
+            AutoReset copy = (AutoReset)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqSetRemoteSetupNS.OperatorInfo, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.AppReqExtSetRemoteSetupNS
+{
+    public class OperatorInfo
+    {
+        public string AuthKey { get; set; }
+
+        public OperatorInfo Clone()
+        {
+            OperatorInfo copy = (OperatorInfo)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteSetupNS.FtpSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.AppResExtGetRemoteSetupNS
+{
+    public class FtpSetting
+    {
+        public string Enable { get; set; }
+
+        public FtpSetting Clone()
+        {
+            FtpSetting copy = (FtpSetting)MemberwiseClone();
+            return copy;
+        }
+    }
+}

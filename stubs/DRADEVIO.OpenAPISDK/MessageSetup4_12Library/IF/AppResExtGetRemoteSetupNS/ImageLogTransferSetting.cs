@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteSetupNS.ImageLogTransferSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.AppResExtGetRemoteSetupNS
+{
+    public class ImageLogTransferSetting
+    {
+        public String Enable { get; set; }
+
+        public ImageLogTransferSetting Clone()
+        {
+            ImageLogTransferSetting copy = (ImageLogTransferSetting)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResSetCertificateNS.ResSetCertificate, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.AppResExtSetCertificateNS
+{
+    public class AppResExtSetCertificate
+    {
+        public System.IO.Stream FileStream { get; set; }
+        public string Result { get; set; }
+        public string RebootType { get; set; }
+        public string CertificateCreateID { get; set; }
+        public string CertificateCreateState { get; set; }
+        public string CertificateID { get; set; }
+        public string FileName { get; set; }
+        public string theSignedForm { get; set; }
+
+        public AppResExtSetCertificate Clone()
+        {
+            AppResExtSetCertificate copy = (AppResExtSetCertificate)MemberwiseClone();
+            return copy;
+        }
+    }
+}

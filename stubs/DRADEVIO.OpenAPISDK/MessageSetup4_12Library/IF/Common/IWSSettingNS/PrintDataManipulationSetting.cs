@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.IWSSettingNS.PrintDataManipulationSetting, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.IWSSettingNS
+{
+    public class PrintDataManipulationSetting
+    {
+        public string Enable { get; set; }
+        public string ApplicationID { get; set; }
+
+        public PrintDataManipulationSetting Clone()
+        {
+            PrintDataManipulationSetting copy = (PrintDataManipulationSetting)MemberwiseClone();
+            return copy;
+        }
+    }
+}

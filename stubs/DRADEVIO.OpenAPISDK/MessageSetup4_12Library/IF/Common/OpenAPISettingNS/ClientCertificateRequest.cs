@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.OpenAPISettingNS.ClientCertificateRequest, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.OpenAPISettingNS
+{
+    public class ClientCertificateRequest
+    {
+        public string Enable { get; set; }
+
+        public ClientCertificateRequest Clone()
+        {
+            ClientCertificateRequest copy = (ClientCertificateRequest)MemberwiseClone();
+            return copy;
+        }
+    }
+}

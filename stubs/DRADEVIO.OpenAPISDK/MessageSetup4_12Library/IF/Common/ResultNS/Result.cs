@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ResultNS.Result, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.ResultNS
+{
+    public class Result
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.ResultNS.ErrorInfo ErrorInfo { get; set; }
+
+        public Result Clone()
+        {
+            Result copy = (Result)MemberwiseClone();
+            if (ErrorInfo != null) copy.ErrorInfo = ErrorInfo.Clone();
+            return copy;
+        }
+    }
+}

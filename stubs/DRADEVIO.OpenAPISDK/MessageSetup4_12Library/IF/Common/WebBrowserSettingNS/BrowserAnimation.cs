@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.WebBrowserSettingNS.BrowserAnimation, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.WebBrowserSettingNS
+{
+    public class BrowserAnimation
+    {
+        public string Enable { get; set; }
+
+        public BrowserAnimation Clone()
+        {
+            BrowserAnimation copy = (BrowserAnimation)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.WebBrowserSettingNS.BrowserAuthenticationInformation, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.WebBrowserSettingNS
+{
+    public class BrowserAuthenticationInformation
+    {
+        public string DeleteTiming { get; set; }
+        public string Delete { get; set; }
+
+        public BrowserAuthenticationInformation Clone()
+        {
+            BrowserAuthenticationInformation copy = (BrowserAuthenticationInformation)MemberwiseClone();
+            return copy;
+        }
+    }
+}

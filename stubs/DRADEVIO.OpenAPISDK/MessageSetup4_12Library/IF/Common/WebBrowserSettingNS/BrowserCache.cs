@@ -1,0 +1,19 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.WebBrowserSettingNS.BrowserCache, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.WebBrowserSettingNS
+{
+    public class BrowserCache
+    {
+        public string Enable { get; set; }
+        public string DeleteTiming { get; set; }
+        public string Delete { get; set; }
+
+        public BrowserCache Clone()
+        {
+            BrowserCache copy = (BrowserCache)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_12Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.WebBrowserSettingNS.BrowserTLS11, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_12Library.IF.Common.WebBrowserSettingNS
+{
+    public class BrowserTLS11
+    {
+        public string Enable { get; set; }
+
+        public BrowserTLS11 Clone()
+        {
+            BrowserTLS11 copy = (BrowserTLS11)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_1Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqSetRemoteSetupNS.ReqSetRemoteSetup, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_1Library.IF.AppReqExtSetRemoteSetupNS
+{
+    public class AppReqExtSetRemoteSetup
+    {
+
+        public AppReqExtSetRemoteSetup Clone()
+        {
+            AppReqExtSetRemoteSetup copy = (AppReqExtSetRemoteSetup)MemberwiseClone();
+            return copy;
+        }
+    }
+}

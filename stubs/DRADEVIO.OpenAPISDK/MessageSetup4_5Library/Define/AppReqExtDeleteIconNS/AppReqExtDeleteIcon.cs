@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_5Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqDeleteIconNS.ReqDeleteIcon, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_5Library.Define.AppReqExtDeleteIconNS
+{
+    public class AppReqExtDeleteIcon
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_5Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResSetConfigFileNS.ResSetConfigFile, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_5Library.IF.AppResExtSetConfigFileNS
+{
+    public class AppResExtSetConfigFile
+    {
+
+        public AppResExtSetConfigFile Clone()
+        {
+            AppResExtSetConfigFile copy = (AppResExtSetConfigFile)MemberwiseClone();
+            return copy;
+        }
+    }
+}

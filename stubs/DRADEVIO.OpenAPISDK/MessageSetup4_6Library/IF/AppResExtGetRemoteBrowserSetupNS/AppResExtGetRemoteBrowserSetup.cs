@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_6Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_6Library.IF.AppResExtGetRemoteBrowserSetupNS
+{
+    public class AppResExtGetRemoteBrowserSetup
+    {
+
+        public AppResExtGetRemoteBrowserSetup Clone()
+        {
+            AppResExtGetRemoteBrowserSetup copy = (AppResExtGetRemoteBrowserSetup)MemberwiseClone();
+            return copy;
+        }
+    }
+}

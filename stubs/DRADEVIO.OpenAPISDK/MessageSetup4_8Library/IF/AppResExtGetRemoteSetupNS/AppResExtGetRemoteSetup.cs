@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library MessageSetup4_8Library (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteSetupNS.ResGetRemoteSetup, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageSetup4_8Library.IF.AppResExtGetRemoteSetupNS
+{
+    public class AppResExtGetRemoteSetup
+    {
+
+        public AppResExtGetRemoteSetup Clone()
+        {
+            AppResExtGetRemoteSetup copy = (AppResExtGetRemoteSetup)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ApplicationGroupingSettingNS.ApplicationRegistration, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.ApplicationRegistration
+{
+    public class ApplicationRegistration
+    {
+        public string No { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.LinkButtonNS.LinkButton, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.Common.LinkButtonNS
+{
+    public class LinkButton
+    {
+        public string Name { get; set; }
+    }
+}

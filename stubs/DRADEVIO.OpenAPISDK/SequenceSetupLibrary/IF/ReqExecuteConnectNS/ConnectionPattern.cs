@@ -1,0 +1,16 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqExecuteConnectNS.ConnectionPattern, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqExecuteConnectNS
+{
+    public class ConnectionPattern
+    {
+
+        public ConnectionPattern Clone()
+        {
+            ConnectionPattern copy = (ConnectionPattern)MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): mirror of the repo's DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Define.ReqSetBrowserApplicationCertificateNS.OperatorInfo, same short name and property names, for CopyValue's name-based copying.
+
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqSetBrowserApplicationCertificateNS
+{
+    public class OperatorInfo
+    {
+        public string AuthKey { get; set; }
+
+        public OperatorInfo Clone()
+        {
+            OperatorInfo copy = (OperatorInfo)MemberwiseClone();
+            return copy;
+        }
+    }
+}

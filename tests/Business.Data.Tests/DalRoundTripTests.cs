@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalbeNex.Business.Dal;
+using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
+using GalbeNex.Business.Models;
+using Xunit;
+
+namespace Business.Data.Tests
+{
+    /// <summary>
+    /// Round trips through the DAL as the hub's jobs make them: each DAL call opens its own
+    /// context from the run folder's settings (BaseDal.CreateDbContext).
+    /// </summary>
+    [Collection("BusinessDb")]
+    public class DalRoundTripTests
+    {
+        private readonly BusinessDbFixture db;
+
+        public DalRoundTripTests(BusinessDbFixture db)
+        {
+            this.db = db;
+        }
+
+        private int UserRoleId()
+        {
+            using (GalbeNexContext context = db.Open())
+            {
+                return context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
+            }
+        }
+
+        private int AddDepartment(string name)
+        {
+            Assert.True(DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 }) > 0);
+            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
+        }
+
+        [Fact]
+        public void UserWithCardIsAddedAndFoundByCard()
+        {
+            int depId = AddDepartment("Dept-Card");
+            var model = new UserDalModel { Account = "Alice", Name = "Alice", RoleId = UserRoleId(), DepartmentId = depId, CardNo = "AB12CD;99887766", Email = "alice@example.test" };
+            UpdateUserMsg msg;
+            Assert.Equal(1, UserDal.Instance.Add(model, out msg));
+            Assert.Equal(UpdateUserMsg.完成, msg);
+
+            // Account and cards are stored lower-case; each card gets its UserCard row.
+            UserDalModel read = UserDal.Instance.Get(model.Id);
+            Assert.Equal("alice", read.Account);
+            Assert.Equal(depId, read.DepartmentId);
+            Assert.Equal(model.Id, UserCardDal.Instance.Get("ab12cd").UserId);
+            Assert.Equal(model.Id, UserCardDal.Instance.Get("99887766").UserId);
+            Assert.Equal(model.Id, UserDal.Instance.GetId("alice"));
+        }
+
+        [Fact]
+        public void UserRulesRefuseDuplicateAccountAndUnknownRole()
+        {
+            UpdateUserMsg msg;
+            Assert.Equal(1, UserDal.Instance.Add(new UserDalModel { Account = "bob", Name = "Bob", RoleId = UserRoleId() }, out msg));
+            Assert.Equal(0, UserDal.Instance.Add(new UserDalModel { Account = "BOB", Name = "Bob 2", RoleId = UserRoleId() }, out msg));
+            Assert.Equal(UpdateUserMsg.用户账号重复, msg);
+            Assert.Equal(0, UserDal.Instance.Add(new UserDalModel { Account = "carol", Name = "Carol", RoleId = 987654 }, out msg));
+            Assert.Equal(UpdateUserMsg.用户角色不存在, msg);
+        }
+
+        [Fact]
+        public void CardTakenByNewUserIsRemovedFromOldOwner()
+        {
+            UpdateUserMsg msg;
+            var first = new UserDalModel { Account = "dave", Name = "Dave", RoleId = UserRoleId(), CardNo = "c0ffee" };
+            UserDal.Instance.Add(first, out msg);
+            var second = new UserDalModel { Account = "erin", Name = "Erin", RoleId = UserRoleId(), CardNo = "C0FFEE" };
+            UserDal.Instance.Add(second, out msg);
+            Assert.Equal(second.Id, UserCardDal.Instance.Get("c0ffee").UserId);
+        }
+
+        [Fact]
+        public void DepartmentQuotaIsSetForLiveDepartmentsOnly()
+        {
+            int depId = AddDepartment("Dept-Quota");
+            var quota = new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { depId, 424242 }, PrintBlack = 500, PrintColor = 50, CopyBlack = 200, CopyColor = null, ScanCount = 10 };
+            Assert.True(DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(quota));
+
+            quota.PrintBlack = 800;
+            Assert.True(DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(quota));
+            using (GalbeNexContext context = db.Open())
+            {
+                DepartmentLimits limits = context.DepartmentLimits.Single(q => q.Id == depId);
+                Assert.Equal(800, limits.PrintBlack);
+                Assert.Equal(50, limits.PrintColor);
+                Assert.Null(limits.CopyColor);
+                Assert.False(context.DepartmentLimits.Any(q => q.Id == 424242));
+            }
+            // Only unknown departments: nothing written.
+            Assert.False(DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { 424243 } }));
+        }
+
+        [Fact]
+        public void MonthTotalSumsTheDaysAndARerunReplacesIt()
+        {
+            int depId = AddDepartment("Dept-Report");
+            UpdateUserMsg msg;
+            var user = new UserDalModel { Account = "frank", Name = "Frank", RoleId = UserRoleId(), DepartmentId = depId };
+            UserDal.Instance.Add(user, out msg);
+
+            var month = new DateTime(2021, 3, 1);
+            using (GalbeNexContext context = db.Open())
+            {
+                context.UserDayTotal.Add(Day(user.Id, depId, month.AddDays(0), 10, 100));
+                context.UserDayTotal.Add(Day(user.Id, depId, month.AddDays(30).AddHours(23), 5, 50));
+                context.UserDayTotal.Add(Day(user.Id, depId, month.AddMonths(1), 7, 70)); // April: not counted
+                context.SaveChanges();
+            }
+
+            Assert.True(UserReportDal.Instance.UpdateMonthTotal(month.AddDays(14)) >= 1);
+            using (GalbeNexContext context = db.Open())
+            {
+                UserMonthTotal total = context.UserMonthTotal.Single(q => q.User_Id == user.Id && q.ReportYear == 2021 && q.ReportMonth == 3);
+                Assert.Equal(15, total.PrintBlackCount);
+                Assert.Equal(15, total.PrintTotalCount);
+                Assert.Equal(150, total.OutputTotalCost);
+                Assert.Equal(depId, total.Department_Id);
+            }
+
+            // A later day joins the month: the rerun overwrites the one row with the new sums.
+            using (GalbeNexContext context = db.Open())
+            {
+                context.UserDayTotal.Add(Day(user.Id, depId, month.AddDays(14), 3, 30));
+                context.SaveChanges();
+            }
+            Assert.Equal(1, UserReportDal.Instance.UpdateMonthTotal(month));
+            using (GalbeNexContext context = db.Open())
+            {
+                UserMonthTotal total = context.UserMonthTotal.Single(q => q.User_Id == user.Id && q.ReportYear == 2021 && q.ReportMonth == 3);
+                Assert.Equal(18, total.PrintTotalCount);
+                Assert.Equal(180, total.OutputTotalCost);
+            }
+        }
+
+        [Fact]
+        public void DayReportSumsTheDaysOutputsPerUserAndSplitsColour()
+        {
+            int depId = AddDepartment("Dept-Day");
+            UpdateUserMsg msg;
+            var user = new UserDalModel { Account = "grace", Name = "Grace", RoleId = UserRoleId(), DepartmentId = depId };
+            UserDal.Instance.Add(user, out msg);
+
+            var day = new DateTime(2021, 5, 10);
+            using (GalbeNexContext context = db.Open())
+            {
+                // Two print jobs output that day (black simplex, colour duplex), one the next day.
+                Output(context, user.Id, depId, day.AddHours(9), (int)JobType.Print, 1, (int)PrintSimpleDuplexType.Simple, 12, 120);
+                Output(context, user.Id, depId, day.AddHours(17), (int)JobType.Print, 2, (int)PrintSimpleDuplexType.LongEdge, 4, 200);
+                Output(context, user.Id, depId, day.AddDays(1).AddHours(8), (int)JobType.Print, 1, (int)PrintSimpleDuplexType.Simple, 50, 500);
+                context.SaveChanges();
+            }
+
+            ReportDal.Instance.UpdateDay(day.AddHours(14));
+            ReportDal.Instance.UpdateDay(day);
+            using (GalbeNexContext context = db.Open())
+            {
+                Assert.Equal(2, context.UserDayReport.Count(q => q.User_Id == user.Id && q.ReportDate == day));
+                UserDayTotal total = context.UserDayTotal.Single(q => q.User_Id == user.Id && q.ReportDate == day);
+                Assert.Equal(12, total.PrintBlackCount);
+                Assert.Equal(4, total.PrintColorCount);
+                Assert.Equal(16, total.PrintTotalCount);
+                Assert.Equal(4, total.PrintDuplexCount);
+                Assert.Equal(320, total.OutputTotalCost);
+                Assert.Equal(depId, total.Department_Id);
+            }
+        }
+
+        private static void Output(GalbeNexContext context, int userId, int depId, DateTime outputTime, int jobType, int colorType, int duplex, int pages, long cost)
+        {
+            var doc = new Document { User_Id = userId, DocNo = "D" + outputTime.Ticks, Name = "doc", JobType = jobType, ColorType = colorType, SimpleDuplexType = duplex, PageSize = "A4", PageCount = pages, Copies = 1, CreateTime = outputTime };
+            context.Document.Add(doc);
+            context.SaveChanges();
+            context.DocumentInfo.Add(new DocumentInfo { Id = doc.Id, UserAccount = "u", UserName = "u", Department_Id = depId, OutputTime = outputTime, OutputTotalCount = pages, TotalCost = cost });
+            context.DocumentOutput.Add(new DocumentOutput { Document_Id = doc.Id, ColorType = colorType, SimpleDuplexType = duplex, PageSize = "A4", PageCount = pages, OutputCost = cost });
+        }
+
+        private static UserDayTotal Day(int userId, int depId, DateTime date, int pages, long cost)
+        {
+            return new UserDayTotal
+            {
+                User_Id = userId,
+                Department_Id = depId,
+                ReportDate = date,
+                PrintBlackCount = pages,
+                PrintTotalCount = pages,
+                PrintSimpleCount = pages,
+                OutputTotalCost = cost
+            };
+        }
+    }
+}
