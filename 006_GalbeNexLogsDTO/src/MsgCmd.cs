@@ -56,6 +56,11 @@ namespace GalbeNex.Logs.DTO
         /// 获取日志保留天数
         /// </summary>
         GetLogDay = 9,
+
+        /// <summary>
+        /// 心跳
+        /// </summary>
+        HB = 10,
     }
 
     /// <summary>
@@ -85,9 +90,9 @@ namespace GalbeNex.Logs.DTO
         /// </summary>
         public static MsgCmd GetCmd(this int value)
         {
-            // Undeclared numbers map to None instead of throwing; for example 10 gives None.
+            // Undeclared numbers map to None instead of throwing; for example 11 gives None.
             var result = MsgCmd.None;
-            // Only the declared values 0 to 9 pass.
+            // Only the declared values 0 to 10 pass.
             if (Enum.IsDefined(typeof(MsgCmd), value))
             {
                 result = (MsgCmd)value;
