@@ -11,7 +11,7 @@ namespace GalbeNex.Business.Dal
     /// <summary>
     ///     部门额度管理
     /// </summary>
-    public class DepartmentLimitsDal : BaseDal
+    public partial class DepartmentLimitsDal : BaseDal
     {
         /// <summary>
         /// 限制数据访问层的创建

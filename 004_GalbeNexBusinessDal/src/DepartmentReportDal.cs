@@ -14,7 +14,7 @@ namespace GalbeNex.Business.Dal
     /// Builds and reads department print, copy and scan statistics. It is used through the single
     /// Instance, since the constructor is private.
     /// </summary>
-    public class DepartmentReportDal : BaseDal
+    public partial class DepartmentReportDal : BaseDal
     {
         public static readonly DepartmentReportDal Instance = new DepartmentReportDal();
         private DepartmentReportDal() { }

@@ -8,7 +8,7 @@ using CSR.Logs;
 
 namespace GalbeNex.Business.Dal
 {
-    public class DepartmentResetDal : BaseDal
+    public partial class DepartmentResetDal : BaseDal
     {
         private DepartmentResetDal()
         { }

@@ -9,7 +9,7 @@ using GalbeNex.Business.Common;
 
 namespace GalbeNex.Business.Dal
 {
-    public class PrintResultDal : BaseDal
+    public partial class PrintResultDal : BaseDal
     {
         /// <summary>
         /// Registers both mappings before Add and AddPrintResultSendMail use them. Instance creates

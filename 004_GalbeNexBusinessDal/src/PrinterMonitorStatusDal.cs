@@ -12,7 +12,7 @@ namespace GalbeNex.Business.Dal
     /// <summary>
     /// 设备监控--打印机 数据库操作
     /// </summary>
-    public class PrinterMonitorStatusDal : BaseDal
+    public partial class PrinterMonitorStatusDal : BaseDal
     {
         private PrinterMonitorStatusDal() { }
 

@@ -12,7 +12,7 @@ namespace GalbeNex.Business.Dal
     /// Builds and reads printer print, copy and scan statistics, as UserReportDal and
     /// DepartmentReportDal do for users and departments. It is used through the single Instance.
     /// </summary>
-    public class PrinterReportDal : BaseDal
+    public partial class PrinterReportDal : BaseDal
     {
         public static readonly PrinterReportDal Instance = new PrinterReportDal();
         private PrinterReportDal() { }

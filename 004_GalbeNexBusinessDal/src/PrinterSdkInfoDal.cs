@@ -6,7 +6,7 @@ namespace GalbeNex.Business.Dal
     /// <summary>
     /// SDK打印机数据访问类
     /// </summary>
-    public class PrinterSdkInfoDal : BaseDal
+    public partial class PrinterSdkInfoDal : BaseDal
     {
         public static readonly PrinterSdkInfoDal Instance = new PrinterSdkInfoDal();
 

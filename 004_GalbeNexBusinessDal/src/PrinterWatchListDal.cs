@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace GalbeNex.Business.Dal
 {
-    public class PrinterWatchListDal:BaseDal
+    public partial class PrinterWatchListDal:BaseDal
     {
         public static readonly PrinterWatchListDal Instance = new PrinterWatchListDal();
 

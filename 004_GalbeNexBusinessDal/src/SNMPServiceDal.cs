@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace GalbeNex.Business.Dal
 {
-    public class SNMPServiceDal : BaseDal
+    public partial class SNMPServiceDal : BaseDal
     {
         /// <summary>
         /// Private so that Instance is the only object of this type.

@@ -8,7 +8,7 @@ using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
 {
-    public class UserAmountDal : BaseDal
+    public partial class UserAmountDal : BaseDal
     {
         /// <summary>
         /// Single shared instance; the private constructor blocks any other.

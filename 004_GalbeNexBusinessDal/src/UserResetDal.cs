@@ -14,7 +14,7 @@ namespace GalbeNex.Business.Dal
     /// <summary>
     /// 用户批量重置数据控制层
     /// </summary>
-    public class UserResetDal : BaseDal
+    public partial class UserResetDal : BaseDal
     {
         #region 私有构造器
         /// <summary>

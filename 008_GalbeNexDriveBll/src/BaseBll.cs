@@ -260,6 +260,11 @@ namespace GalbeNex.Drive.Bll
             return result.Data;
         }
 
+        public static T Get<T>(string url)
+        {
+            return Get<T>(url, null);
+        }
+
         public static T Get<T>(string url, object data, out ResultStatus status, out string error)
         {
 

@@ -4,6 +4,7 @@ using GalbeNex.Drive.Common;
 using GalbeNex.Drive.DTO;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.DTO;
+using ServerInfoModel = GalbeNex.Drive.DTO.ServerInfoModel;
 
 namespace GalbeNex.Drive.Bll
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using SnmpSharpNet;
 using System.Linq;
 using System.Net;
-using GARVAREN.Entity.CommEnum;
+using static GARVAREN.Entity.CommEnum;
 
 namespace GARVAREN.SNMP
 {

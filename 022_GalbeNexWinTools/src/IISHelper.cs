@@ -1,5 +1,5 @@
 using GalbeNex.WinTools;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using Microsoft.Win32;
 using Microsoft.Web.Administration;
 using System;

@@ -1,4 +1,4 @@
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.WinTools;
 using System;
 using System.Windows.Forms;

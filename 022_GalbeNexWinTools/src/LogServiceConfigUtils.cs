@@ -7,6 +7,7 @@ using System.IO;
 using CSR.Common;
 using GalbeNex.Business.Enums;
 using System.ServiceProcess;
+using ServiceType = GalbeNex.Business.Enums.ServiceType;
 using CSR.DataAccess;
 using GalbeNex.Licence;
 using System.Diagnostics;
@@ -58,7 +59,7 @@ namespace GalbeNex.WinTools
                     // The folder name is fixed as "LogServer". A tool in C:\App\WinTools\ gives
                     // C:\App\LogServer\, always with a trailing backslash.
                     strPath = Path.Combine(di.Parent.FullName, "LogServer");
-                    if (!strPath.EndsWith("\\")) { strPath += "\\"; }
+                    if (!strPath.EndsWith(Path.DirectorySeparatorChar.ToString())) { strPath += Path.DirectorySeparatorChar; }
                     _appPath = strPath;
                 }
 

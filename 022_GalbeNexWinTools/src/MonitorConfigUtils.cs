@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using GalbeNex.Business.Enums;
 using System.Diagnostics;
 using System.ServiceProcess;
+using ServiceType = GalbeNex.Business.Enums.ServiceType;
 using CSR.Common;
 using CSR.HttpClient;
 using CSR.Logs;
@@ -56,7 +57,7 @@ namespace GalbeNex.WinTools
                     // tool in C:\App\WinTools\ gives C:\App\Monitor\, always with a trailing
                     // backslash.
                     string strPath = Path.Combine((new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory)).Parent.FullName, "Monitor");
-                    if (!strPath.EndsWith("\\")) { strPath += "\\"; }
+                    if (!strPath.EndsWith(Path.DirectorySeparatorChar.ToString())) { strPath += Path.DirectorySeparatorChar; }
                     _appPath = strPath;
                 }
 

@@ -6,9 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using GalbeNex.Logs.Cilent;
-using GalbeNex.WinTools.Left.MenuControl;
 using GalbeNex.Logs.DTO;
-using DRANEBEX.Common;
+using CSR.Common;
 using GalbeNex.Config;
 
 namespace GalbeNex.WinTools

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.ServiceProcess;
+using ServiceType = GalbeNex.Business.Enums.ServiceType;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -176,7 +177,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = exeFile,
                             Port = port,
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = false,
@@ -187,7 +188,7 @@ namespace GalbeNex.WinTools
                         // state.
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动MySQL服务......");
                                 model.Start();
                                 model.Refresh();
@@ -227,13 +228,13 @@ namespace GalbeNex.WinTools
                             service = service,
                             IsSetting = false,
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             WebPort = 0,
                         };
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动Redis服务......");
                                 model.Start();
                                 model.Refresh();
@@ -270,7 +271,7 @@ namespace GalbeNex.WinTools
                             service = service,
                             IsSetting = true,
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             WebPort = 0,
                             frmType = typeof(MonitorForm)
                         };
@@ -309,13 +310,13 @@ namespace GalbeNex.WinTools
                             service = service,
                             IsSetting = true,
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             WebPort = 0,
                             frmType = typeof(LogServiceForm)
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动日志服务......");
                                 model.Start();
                                 model.Refresh();
@@ -354,7 +355,7 @@ namespace GalbeNex.WinTools
                             ServicePath = BusinessConfigUtils.AppPath,
                             Port = BusinessConfigUtils.Port.ToString(),
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = BusinessConfigUtils.ServiceName,
                             WebPort = BusinessConfigUtils.Port,
                             IsSetting = true,
@@ -367,7 +368,7 @@ namespace GalbeNex.WinTools
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动业务服务......");
                                 model.Start();
                                 model.Refresh();
@@ -379,7 +380,7 @@ namespace GalbeNex.WinTools
                         }
                         // The HTTP probe runs on a pool thread and only when the site is running
                         // after the start attempt, so loading does not wait for it.
-                        if (model.Status == StatusType.Running) {
+                        if (model.Status == ServiceStatuEnum.Started) {
                             ThreadPool.QueueUserWorkItem(new WaitCallback(WebTest), model);
                         }
                         model.ErrorCall = OnServiceErrorEvent;
@@ -392,7 +393,7 @@ namespace GalbeNex.WinTools
                             ServicePath = "",
                             Port = "",
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = BusinessConfigUtils.ServiceName,
                             WebPort = 0,
                             IsSetting = false,
@@ -410,7 +411,7 @@ namespace GalbeNex.WinTools
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动业务支持服务......");
                                 model.Start();
                                 model.Refresh();
@@ -446,7 +447,7 @@ namespace GalbeNex.WinTools
                             ServicePath = WebConfigUtils.AppPath,
                             Port = WebConfigUtils.Port.ToString(),
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = WebConfigUtils.ServiceName,
                             WebPort = WebConfigUtils.Port,
                             IsSetting = true,
@@ -457,13 +458,13 @@ namespace GalbeNex.WinTools
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动WEB服务......");
                                 model.Start();
                                 model.Refresh();
                             }
                         }
-                        if (model.Status == StatusType.Running) {
+                        if (model.Status == ServiceStatuEnum.Started) {
                             ThreadPool.QueueUserWorkItem(new WaitCallback(WebTest), model);
                         }
                         model.ErrorCall = OnServiceErrorEvent;
@@ -494,7 +495,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = DriveConfigUtils.AppName,
                             Port = DriveConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = DriveConfigUtils.Port,
                             IsSetting = true,
@@ -502,7 +503,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动驱动服务......");
                                 model.Start();
                                 model.Refresh();
@@ -532,13 +533,13 @@ namespace GalbeNex.WinTools
                             }
                             model.Refresh();
                             if (ServiceIsStart(model.ServiceName)) {
-                                if (model.Status == StatusType.Stop) {
+                                if (model.Status == ServiceStatuEnum.Stoped) {
                                     OnMessageEvent("启动驱动服务WebApi......");
                                     model.Start();
                                     model.Refresh();
                                 }
                             }
-                            if (model.Status == StatusType.Running) {
+                            if (model.Status == ServiceStatuEnum.Started) {
                                 // This probe waits 5000 ms before calling WebTest, unlike the
                                 // other site probes, which run immediately.
                                 ThreadPool.QueueUserWorkItem(o => {
@@ -578,7 +579,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = PrintConfigUtils.AppName,
                             Port = PrintConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -586,7 +587,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动打印服务......");
                                 model.Start();
                                 model.Refresh();
@@ -623,7 +624,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SNMPConfigUtils.AppName,
                             Port = SNMPConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -631,7 +632,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动SNMP服务......");
                                 model.Start();
                                 model.Refresh();
@@ -667,7 +668,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = FileBackupConfigUtils.AppName,
                             Port = FileBackupConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -675,7 +676,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("正在启动文件服务......");
                                 model.Start();
                                 model.Refresh();
@@ -711,7 +712,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = FullTextSearchConfigUtils.AppName,
                             Port = FullTextSearchConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -719,7 +720,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动全文检索服务......");
                                 model.Start();
                                 model.Refresh();
@@ -754,7 +755,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SwipingCardConfigUtils.AppName,
                             Port = SwipingCardConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -762,7 +763,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动刷卡服务......");
                                 model.Start();
                                 model.Refresh();
@@ -797,7 +798,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = ServerInfoConfigUtils.AppName,
                             Port = "",
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -805,7 +806,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动服务器信息服务......");
                                 model.Start();
                                 model.Refresh();
@@ -840,7 +841,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKDradevioConfigUtils.AppName,
                             Port = SDKDradevioConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -848,7 +849,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动柯美SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -885,7 +886,7 @@ namespace GalbeNex.WinTools
                             ServicePath = SDKSamsungConfigUtils.AppPath,
                             Port = SDKSamsungConfigUtils.Port.ToString(),
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = SDKSamsungConfigUtils.ServiceName,
                             WebPort = SDKSamsungConfigUtils.Port,
                             IsSetting = true,
@@ -896,13 +897,13 @@ namespace GalbeNex.WinTools
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动三星SDK服务......");
                                 model.Start();
                                 model.Refresh();
                             }
                         }
-                        if (model.Status == StatusType.Running) {
+                        if (model.Status == ServiceStatuEnum.Started) {
                             ThreadPool.QueueUserWorkItem(new WaitCallback(WebTest), model);
                         }
                         model.ErrorCall = OnServiceErrorEvent;
@@ -933,7 +934,7 @@ namespace GalbeNex.WinTools
                             ServicePath = SDKRalvirixConfigUtils.AppPath,
                             Port = SDKRalvirixConfigUtils.Port.ToString(),
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = SDKRalvirixConfigUtils.ServiceName,
                             WebPort = SDKRalvirixConfigUtils.Port,
                             IsSetting = true,
@@ -944,13 +945,13 @@ namespace GalbeNex.WinTools
                         iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动理光SDK服务......");
                                 model.Start();
                                 model.Refresh();
                             }
                         }
-                        if (model.Status == StatusType.Running) {
+                        if (model.Status == ServiceStatuEnum.Started) {
                             ThreadPool.QueueUserWorkItem(new WaitCallback(WebTest), model);
                         }
                         model.ErrorCall = OnServiceErrorEvent;
@@ -981,7 +982,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKHewlettPackardConfigUtils.AppName,
                             Port = SDKHewlettPackardConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -989,7 +990,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动惠普SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1023,7 +1024,7 @@ namespace GalbeNex.WinTools
                             ServicePath = SDKFujiXeroxConfigUtils.WebServicePath,
                             Port = SDKFujiXeroxConfigUtils.Port.ToString(),
                             StatusText = "",
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             ServiceName = SDKFujiXeroxConfigUtils.ServiceName,
                             WebPort = SDKFujiXeroxConfigUtils.Port,
                             IsSetting = true,
@@ -1033,13 +1034,13 @@ namespace GalbeNex.WinTools
                         model.startSite = model.webManager.Sites[SDKFujiXeroxConfigUtils.ServiceName];
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动富士施乐AA服务......");
                                 model.Start();
                                 model.Refresh();
                             }
                         }
-                        if (model.Status == StatusType.Running) {
+                        if (model.Status == ServiceStatuEnum.Started) {
                             ThreadPool.QueueUserWorkItem(new WaitCallback(WebTest), model);
                         }
                         model.ErrorCall = OnServiceErrorEvent;
@@ -1062,7 +1063,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKFujiXeroxConfigUtils.AppName,
                             Port = SDKFujiXeroxConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1070,7 +1071,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动富士施乐SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1105,7 +1106,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKSindohConfigUtils.AppName,
                             Port = SDKSindohConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1113,7 +1114,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动新都SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1148,7 +1149,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKEpsonConfigUtils.AppName,
                             Port = SDKEpsonConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1156,7 +1157,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动爱普生SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1191,7 +1192,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKKyoceraConfigUtils.AppName,
                             Port = SDKKyoceraConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1199,7 +1200,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动京瓷SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1234,7 +1235,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKGalrevioConfigUtils.AppName,
                             Port = SDKGalrevioConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1242,7 +1243,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动奔图SDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1277,7 +1278,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKGalrevioIIConfigUtils.AppName,
                             Port = SDKGalrevioIIConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1285,7 +1286,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动奔图SDK服务II......");
                                 model.Start();
                                 model.Refresh();
@@ -1321,7 +1322,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = SDKLdapConfigUtils.AppName,
                             Port = SDKLdapConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1329,7 +1330,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动Ldap.SDKSDK服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1361,7 +1362,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = OCRConfigUtils.AppName,
                             Port = OCRConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1369,7 +1370,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动OCR服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1401,7 +1402,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = EmailRelayConfigUtils.AppName,
                             Port = EmailRelayConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1409,7 +1410,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动邮件中转服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1441,7 +1442,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = LPDServiceConfigUtils.AppName,
                             Port = LPDServiceConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1449,7 +1450,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动LPD服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1481,7 +1482,7 @@ namespace GalbeNex.WinTools
                             ServiceFile = WebApiServiceConfigUtils.AppName,
                             Port = WebApiServiceConfigUtils.Port.ToString(),
                             service = service,
-                            Status = StatusType.Stop,
+                            Status = ServiceStatuEnum.Stoped,
                             StatusText = "",
                             WebPort = 0,
                             IsSetting = true,
@@ -1489,7 +1490,7 @@ namespace GalbeNex.WinTools
                         };
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
-                            if (model.Status == StatusType.Stop) {
+                            if (model.Status == ServiceStatuEnum.Stoped) {
                                 OnMessageEvent("启动WebAPI服务......");
                                 model.Start();
                                 model.Refresh();
@@ -1510,7 +1511,7 @@ namespace GalbeNex.WinTools
             var monitor = iList.Find(q => q.ServiceType == ServiceType.Monitor.GetValue());
             if (monitor != null) {
                 monitor.Refresh();
-                if (monitor.Status == StatusType.Stop) {
+                if (monitor.Status == ServiceStatuEnum.Stoped) {
                     OnMessageEvent("启动监控服务......");
                     monitor.Start();
                     monitor.Refresh();
@@ -1610,7 +1611,7 @@ namespace GalbeNex.WinTools
         /// </summary>
         private bool ServiceIsStart(string name)
         {
-            return !File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"status\" + name + ".s"));
+            return !File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "status", name + ".s"));
         }
 
 

@@ -1,4 +1,4 @@
-using DRANEBEX.Logs;
+using CSR.Logs;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.IO;

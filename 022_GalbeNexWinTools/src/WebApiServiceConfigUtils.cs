@@ -57,7 +57,7 @@ namespace GalbeNex.WinTools
                     // CurrentType. For example, a tool in C:\App\WinTools\ gives
                     // C:\App\WebApiService\. The result always ends with a backslash.
                     strPath = Path.Combine(di.Parent.FullName, CurrentType.ToString());
-                    if (!strPath.EndsWith("\\")) { strPath += "\\"; }
+                    if (!strPath.EndsWith(Path.DirectorySeparatorChar.ToString())) { strPath += Path.DirectorySeparatorChar; }
                     _appPath = strPath;
                 }
 

@@ -972,7 +972,7 @@ namespace GalbeNex.Monitor.Bll
             // under the setup folder. Its presence means do not start, and its absence means keep
             // it running. For example, "GalbeNex.Print.s" stops GalbeNex.Print being restarted. The
             // name must match ServiceName exactly.
-            string file2 = System.IO.Path.Combine(setupPath, "WinTools\\status\\" + name + ".s");
+            string file2 = System.IO.Path.Combine(setupPath, "WinTools", "status", name + ".s");
             if (System.IO.File.Exists(file2))
             {
                 return false;

@@ -62,7 +62,7 @@ namespace GalbeNex.SdkConfig
                     DirectoryInfo info = new System.IO.DirectoryInfo(path);
                     path = System.IO.Path.Combine(info.Parent.FullName, "SDK.Epson");
 
-                    if (!path.EndsWith("\\")) path += "\\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) path += Path.DirectorySeparatorChar;
 
                     _appPath = path;
                 }

@@ -39,8 +39,8 @@ namespace GalbeNex.Monitor.Common
                 if (_appPath == null)
                 {
                     var baseDir = AppDomain.CurrentDomain.BaseDirectory;
-                    if (!baseDir.EndsWith("\\"))
-                        baseDir += "\\";
+                    if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                        baseDir += Path.DirectorySeparatorChar;
                     _appPath = baseDir;
                 }
                 return _appPath;

@@ -49,7 +49,7 @@ namespace GalbeNex.WinTools
                     str = Path.Combine(info.Parent.FullName, "FileBackup");
                     // The trailing backslash lets callers append a file name by plain
                     // concatenation.
-                    if (!str.EndsWith("\\"))
+                    if (!str.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         str = str + "\\";
                     }

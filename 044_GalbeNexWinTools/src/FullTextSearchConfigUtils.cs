@@ -38,7 +38,7 @@ namespace GalbeNex.WinTools
                     value = Path.Combine(info.Parent.FullName, "FullTextSearch");
                     // The trailing backslash lets callers append a file name by plain
                     // concatenation.
-                    if (!value.EndsWith("\\"))
+                    if (!value.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         value = value + "\\";
                     }

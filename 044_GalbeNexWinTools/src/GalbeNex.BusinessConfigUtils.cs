@@ -51,9 +51,9 @@ namespace GalbeNex.WinTools
                     path = Path.Combine(dicInfo.Parent.FullName, CurrentType.ToString(), "WebApis");
                     // Guarantees the trailing separator the summary promises. Path.Combine below
                     // works with or without it.
-                    if (!path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }
@@ -134,7 +134,7 @@ namespace GalbeNex.WinTools
                 // 5000 is written back and returned. The default business address in the other two
                 // classes uses the same port.
                 int port = 5000;
-                string str = Config.Get<string>("Root", "Port");
+                string str = Config.Get("Root", "Port");
                 if (string.IsNullOrEmpty(str) || !int.TryParse(str, out port))
                 {
                     Port = port;
@@ -156,7 +156,7 @@ namespace GalbeNex.WinTools
             {
                 // Not cached. A missing key reads as an empty string, never null, and nothing is
                 // written back.
-                return Config.Get<string>("Root", "ServerIp") ?? string.Empty;
+                return Config.Get("Root", "ServerIp") ?? string.Empty;
             }
             set
             {
@@ -175,7 +175,7 @@ namespace GalbeNex.WinTools
             {
                 // Not cached. The fallback is returned but never stored, so the key stays absent
                 // until it is set. It has 8 characters, the length the summary requires.
-                string desKey = Config.Get<string>("Root", "DesKey");
+                string desKey = Config.Get("Root", "DesKey");
                 if (string.IsNullOrEmpty(desKey))
                 {
                     desKey = "CHANGEME";
@@ -202,7 +202,7 @@ namespace GalbeNex.WinTools
                     // Read once and then cached. When the key is missing or empty, 60 is stored
                     // and cached. No unit conversion is done here.
                     int interval = 60;
-                    string str = Config.Get<string>("Root", "UpdateReportInterval");
+                    string str = Config.Get("Root", "UpdateReportInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _updateReportInterval = interval;
@@ -234,7 +234,7 @@ namespace GalbeNex.WinTools
                 {
                     // Same read-once pattern as UpdateReportInterval, with a default of 60.
                     int timeout = 60;
-                    string str = Config.Get<string>("Root", "UpdateReportTimeout");
+                    string str = Config.Get("Root", "UpdateReportTimeout");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out timeout))
                     {
                         _updateReportTimeout = timeout;
@@ -266,7 +266,7 @@ namespace GalbeNex.WinTools
                 {
                     // Same read-once pattern, with a default of 60.
                     int timeout = 60;
-                    string str = Config.Get<string>("Root", "DomainSyncUserTimeout");
+                    string str = Config.Get("Root", "DomainSyncUserTimeout");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out timeout))
                     {
                         _domainSyncUserTimeout = timeout;
@@ -296,7 +296,7 @@ namespace GalbeNex.WinTools
             {
                 if (_logServerAddress == null)
                 {
-                    _logServerAddress = Config.Get<string>("Root", "LogServerAddress");
+                    _logServerAddress = Config.Get("Root", "LogServerAddress");
                     if (string.IsNullOrEmpty(_logServerAddress))
                     {
                         LogServerAddress = "127.0.0.1:5001";
@@ -328,7 +328,7 @@ namespace GalbeNex.WinTools
                     // Written with bool.ToString as "True" or "False". bool.TryParse ignores case,
                     // so "true" also reads. A missing key saves false.
                     bool b = false;
-                    string str = Config.Get<string>("Database", "Init");
+                    string str = Config.Get("Database", "Init");
                     if (!string.IsNullOrEmpty(str) && bool.TryParse(str, out b))
                     {
                         _initDatabase = b;
@@ -362,7 +362,7 @@ namespace GalbeNex.WinTools
                     // the member name exactly as ToString writes it. A missing key saves
                     // SqlServer.
                     DatabaseType type = DatabaseType.SqlServer;
-                    string str = Config.Get<string>("Database", "Type");
+                    string str = Config.Get("Database", "Type");
                     if (!string.IsNullOrEmpty(str) && Enum.TryParse<DatabaseType>(str, out type))
                     {
                         _databaseType = type;
@@ -396,7 +396,7 @@ namespace GalbeNex.WinTools
                     // own connection string under "Database". Reading it may persist the default
                     // DatabaseType first. There is no default here: a missing value returns null
                     // and the store is read again next time.
-                    string conn = Config.Get<string>("Database", DatabaseType.ToString());
+                    string conn = Config.Get("Database", DatabaseType.ToString());
                     if (!string.IsNullOrEmpty(conn))
                     {
                         _connectionString = conn;
@@ -428,7 +428,7 @@ namespace GalbeNex.WinTools
                 if (_cacheType == null)
                 {
                     CacheType type = CacheType.Memory;
-                    string str = Config.Get<string>("Cache", "Type");
+                    string str = Config.Get("Cache", "Type");
                     // Same case-sensitive parse as DatabaseType. A missing key saves Memory.
                     if (!string.IsNullOrEmpty(str) && Enum.TryParse<CacheType>(str, out type))
                     {
@@ -461,7 +461,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 6379 is stored and cached.
                     int port = 6379;
-                    string str = Config.Get<string>("Cache", "RedisPort");
+                    string str = Config.Get("Cache", "RedisPort");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
                     {
                         _redisPort = port;
@@ -491,7 +491,7 @@ namespace GalbeNex.WinTools
             {
                 if (_redisHost == null)
                 {
-                    string host = Config.Get<string>("Cache", "RedisHost");
+                    string host = Config.Get("Cache", "RedisHost");
                     if (!string.IsNullOrEmpty(host))
                     {
                         _redisHost = host;

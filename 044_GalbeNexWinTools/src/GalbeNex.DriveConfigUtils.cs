@@ -49,9 +49,9 @@ namespace GalbeNex.WinTools
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo dicInfo = new DirectoryInfo(path);
                     path = Path.Combine(dicInfo.Parent.FullName, CurrentType.ToString());
-                    if (!path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }
@@ -171,7 +171,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 0 is stored and cached.
                     int id = 0;
-                    string str = Config.Get<string>("Root", "Id");
+                    string str = Config.Get("Root", "Id");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out id))
                     {
                         _id = id;
@@ -201,7 +201,7 @@ namespace GalbeNex.WinTools
             {
                 if (_key == null)
                 {
-                    string key = Config.Get<string>("Root", "Key");
+                    string key = Config.Get("Root", "Key");
                     // A missing or empty key is saved as an empty string and cached, so the store
                     // is not read again until a change clears the cache.
                     if (string.IsNullOrEmpty(key))
@@ -235,7 +235,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 5002 is stored and cached.
                     int port = 5002;
-                    string str = Config.Get<string>("Root", "Port");
+                    string str = Config.Get("Root", "Port");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
                     {
                         _port = port;
@@ -266,7 +266,7 @@ namespace GalbeNex.WinTools
                 if (_serverIp == null)
                 {
                     // A null stored value is cached as an empty string. Nothing is written back.
-                    _serverIp = Config.Get<string>("Root", "ServerIp") ?? string.Empty;
+                    _serverIp = Config.Get("Root", "ServerIp") ?? string.Empty;
                 }
                 return _serverIp;
             }
@@ -292,7 +292,7 @@ namespace GalbeNex.WinTools
                 {
                     // Cached, unlike in the business class. The fallback is not persisted, and
                     // store changes do not clear this cache.
-                    string desKey = Config.Get<string>("Root", "DesKey");
+                    string desKey = Config.Get("Root", "DesKey");
                     if (string.IsNullOrEmpty(desKey))
                     {
                         desKey = "CHANGEME";
@@ -322,7 +322,7 @@ namespace GalbeNex.WinTools
                 {
                     // Defaults to true when the key is missing, and that value is saved.
                     bool flag = true;
-                    string str = Config.Get<string>("Root", "IsOld");
+                    string str = Config.Get("Root", "IsOld");
                     if (!string.IsNullOrEmpty(str) && bool.TryParse(str, out flag))
                     {
                         isOld = flag;
@@ -355,7 +355,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 51001 is stored and cached.
                     int port = 51001;
-                    string str = Config.Get<string>("Root", "OldPort");
+                    string str = Config.Get("Root", "OldPort");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
                     {
                         _oldPort = port;
@@ -387,7 +387,7 @@ namespace GalbeNex.WinTools
             {
                 if (_logServerAddress == null)
                 {
-                    _logServerAddress = Config.Get<string>("Root", "LogServerAddress");
+                    _logServerAddress = Config.Get("Root", "LogServerAddress");
                     if (string.IsNullOrEmpty(_logServerAddress))
                     {
                         // The default is persisted through the setter.
@@ -418,7 +418,7 @@ namespace GalbeNex.WinTools
                 if (_businessAddress == null)
                 {
                     _businessAddress = new List<string>();
-                    string businessAddress = Config.Get<string>("Business", "Address");
+                    string businessAddress = Config.Get("Business", "Address");
                     if (!string.IsNullOrEmpty(businessAddress))
                     {
                         // Splits on ';', skips empty pieces and keeps the first of exact,
@@ -480,7 +480,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 20 is stored and cached.
                     int interval = 20;
-                    string str = Config.Get<string>("Business", "TestInterval");
+                    string str = Config.Get("Business", "TestInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _testInterval = interval;
@@ -511,7 +511,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 60 is stored and cached.
                     int interval = 60;
-                    string str = Config.Get<string>("Business", "ServiceRegisterInterval");
+                    string str = Config.Get("Business", "ServiceRegisterInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _serviceRegisterInterval = interval;

@@ -49,9 +49,9 @@ namespace GalbeNex.WinTools
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo dicInfo = new DirectoryInfo(path);
                     path = Path.Combine(dicInfo.Parent.FullName, CurrentType.ToString());
-                    if (!path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }
@@ -159,7 +159,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 0 is stored and cached.
                     int id = 0;
-                    string str = Config.Get<string>("Root", "Id");
+                    string str = Config.Get("Root", "Id");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out id))
                     {
                         _id = id;
@@ -189,7 +189,7 @@ namespace GalbeNex.WinTools
             {
                 if (_key == null)
                 {
-                    string key = Config.Get<string>("Root", "Key");
+                    string key = Config.Get("Root", "Key");
                     // A missing or empty key is saved as an empty string and cached, so the store
                     // is not read again until a change clears it.
                     if (string.IsNullOrEmpty(key))
@@ -223,7 +223,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 5025 is stored and cached.
                     int port = 5025;
-                    string str = Config.Get<string>("Root", "Port");
+                    string str = Config.Get("Root", "Port");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
                     {
                         _port = port;
@@ -254,7 +254,7 @@ namespace GalbeNex.WinTools
                 if (_serverIp == null)
                 {
                     // A null stored value is cached as an empty string. Nothing is written back.
-                    _serverIp = Config.Get<string>("Root", "ServerIp") ?? string.Empty;
+                    _serverIp = Config.Get("Root", "ServerIp") ?? string.Empty;
                 }
                 return _serverIp;
             }
@@ -279,7 +279,7 @@ namespace GalbeNex.WinTools
                 if (_desKey == null)
                 {
                     // The fallback is cached but not persisted, and store changes do not clear it.
-                    string desKey = Config.Get<string>("Root", "DesKey");
+                    string desKey = Config.Get("Root", "DesKey");
                     if (string.IsNullOrEmpty(desKey))
                     {
                         desKey = "CHANGEME";
@@ -306,7 +306,7 @@ namespace GalbeNex.WinTools
             {
                 if (_logServerAddress == null)
                 {
-                    _logServerAddress = Config.Get<string>("Root", "LogServerAddress");
+                    _logServerAddress = Config.Get("Root", "LogServerAddress");
                     if (string.IsNullOrEmpty(_logServerAddress))
                     {
                         LogServerAddress = "127.0.0.1:5001";
@@ -334,7 +334,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 25 is stored and cached.
                     int port = 25;
-                    string str = Config.Get<string>("Root", "EmailPort");
+                    string str = Config.Get("Root", "EmailPort");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out port))
                     {
                         _emailPort = port;
@@ -367,7 +367,7 @@ namespace GalbeNex.WinTools
                     // When the key is missing or empty, 5 is stored and cached. The value is
                     // returned unconverted, whatever unit callers apply.
                     int time = 5;
-                    string str = Config.Get<string>("Root", "CycleTime");
+                    string str = Config.Get("Root", "CycleTime");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out time))
                     {
                         _cycleTime = time;
@@ -401,7 +401,7 @@ namespace GalbeNex.WinTools
                     // throws, for example on a null or empty value, an invalid path or missing
                     // rights, the folder falls back to AppPath\temp. A relative stored path
                     // resolves against the process's current directory, not AppPath.
-                    string temp = Config.Get<string>("Root", "FolderName");
+                    string temp = Config.Get("Root", "FolderName");
                     try
                     {
                         if (!Directory.Exists(temp))
@@ -441,7 +441,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 24 is stored and cached.
                     int fileExpirationDate = 24;
-                    string str = Config.Get<string>("Root", "FileExpirationDate");
+                    string str = Config.Get("Root", "FileExpirationDate");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out fileExpirationDate))
                     {
                         _fileExpirationDate = fileExpirationDate;
@@ -474,7 +474,7 @@ namespace GalbeNex.WinTools
                 if (_businessAddress == null)
                 {
                     _businessAddress = new List<string>();
-                    string businessAddress = Config.Get<string>("Business", "Address");
+                    string businessAddress = Config.Get("Business", "Address");
                     if (!string.IsNullOrEmpty(businessAddress))
                     {
                         // Splits on ';', skips empty pieces and keeps the first of exact,
@@ -536,7 +536,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 20 is stored and cached.
                     int interval = 20;
-                    string str = Config.Get<string>("Business", "TestInterval");
+                    string str = Config.Get("Business", "TestInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _testInterval = interval;
@@ -567,7 +567,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 60 is stored and cached.
                     int interval = 60;
-                    string str = Config.Get<string>("Business", "ServiceRegisterInterval");
+                    string str = Config.Get("Business", "ServiceRegisterInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _serviceRegisterInterval = interval;
@@ -598,7 +598,7 @@ namespace GalbeNex.WinTools
                 {
                     // When the key is missing or empty, 60 is stored and cached.
                     int interval = 60;
-                    string str = Config.Get<string>("Business", "UpdatePrinterInterval");
+                    string str = Config.Get("Business", "UpdatePrinterInterval");
                     if (!string.IsNullOrEmpty(str) && int.TryParse(str, out interval))
                     {
                         _updatePrinterInterval = interval;

@@ -50,8 +50,8 @@ namespace GalbeNex.WinTools {
                     string path = System.AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo dir = new DirectoryInfo(path);
                     path = Path.Combine(dir.Parent.FullName, "OCRServer");
-                    if (!path.EndsWith("\\")) {
-                        path += "\\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }

@@ -57,8 +57,8 @@ namespace GalbeNex.WinTools {
                     // C:\X\Tools\ gives C:\X\PrintServer\PrintService\. The result ends with a
                     // backslash.
                     path = Path.Combine(dir.Parent.FullName, "PrintServer\\PrintService");
-                    if (!path.EndsWith("\\")) {
-                        path += "\\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }

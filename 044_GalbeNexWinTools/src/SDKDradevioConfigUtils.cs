@@ -65,7 +65,7 @@ namespace GalbeNex.WinTools
                     str = Path.Combine(info.Parent.FullName, @"SDK.Dradevio");
                     // The trailing backslash lets callers append a file name by plain
                     // concatenation, as AppName does.
-                    if (!str.EndsWith(@"\"))
+                    if (!str.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         str = str + @"\";
                     }

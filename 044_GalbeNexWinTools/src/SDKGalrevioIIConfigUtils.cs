@@ -52,9 +52,9 @@ namespace GalbeNex.WinTools
                     strPath = Path.Combine(dir.Parent.FullName, "SDK.GalrevioII");
                     // Kept with a trailing backslash so callers can append file names by plain
                     // concatenation.
-                    if (!strPath.EndsWith("\\"))
+                    if (!strPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        strPath += "\\";
+                        strPath += Path.DirectorySeparatorChar;
                     }
 
                     _appPath = strPath;

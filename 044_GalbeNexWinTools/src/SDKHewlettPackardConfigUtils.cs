@@ -43,8 +43,8 @@ namespace GalbeNex.WinTools
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo info = new DirectoryInfo(path);
                     path = Path.Combine(info.Parent.FullName, "SDK.HewlettPackard");
-                    if (!path.EndsWith("\\"))
-                        path += "\\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                        path += Path.DirectorySeparatorChar;
 
                     _appPath = path;
                 }

@@ -83,9 +83,9 @@ namespace GalbeNex.WinTools
                     var s = AppDomain.CurrentDomain.BaseDirectory;
                     var d = new System.IO.DirectoryInfo(s);
                     s = System.IO.Path.Combine(d.Parent.FullName, "SDK.Ldap");
-                    if (!s.EndsWith("\\"))
+                    if (!s.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                     {
-                        s += "\\";
+                        s += System.IO.Path.DirectorySeparatorChar;
                     }
                     _appPath = s;
                 }

@@ -47,9 +47,9 @@ namespace GalbeNex.WinTools
                     strPath = Path.Combine(dir.Parent.FullName, "SDK.Ralvirix");
                     // Kept with a trailing backslash so callers can append file names by plain
                     // concatenation.
-                    if (!strPath.EndsWith("\\"))
+                    if (!strPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        strPath += "\\";
+                        strPath += Path.DirectorySeparatorChar;
                     }
 
                     _appPath = strPath;

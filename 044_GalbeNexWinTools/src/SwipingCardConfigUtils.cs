@@ -82,7 +82,7 @@ namespace GalbeNex.WinTools
                     path = Path.Combine(di.Parent.FullName, CurrentType.ToString());
                     // Path.Combine adds no trailing separator, so it is appended here to keep the
                     // "ends with backslash" rule other paths rely on.
-                    if (!path.EndsWith(@"\")) path += @"\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) path += Path.DirectorySeparatorChar;
                     _appPath = path;
                 }
 

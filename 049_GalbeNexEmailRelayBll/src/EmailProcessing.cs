@@ -198,7 +198,7 @@ namespace GalbeNex.EmailRelay.Bll
                         smtpClient.EnableSsl = emailModel.IsSSL;
                         smtpClient.Host = emailModel.ServerAddress;
                         smtpClient.Port = emailModel.Port;
-                        smtpClient.UseDefaultCredentials = true;
+                        // No UseDefaultCredentials = true here: the Credentials set below replace it on .NET, and Mono throws on it.
                         smtpClient.Timeout = 30000;
                         smtpClient.Credentials = new NetworkCredential(emailModel.Account, emailModel.Password);
                         if (isAttachment)

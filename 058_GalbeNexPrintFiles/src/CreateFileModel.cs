@@ -1,9 +1,9 @@
 using ProtoBuf;
 
-namespace GalbeNex.Print.Files
+namespace GalbeNex.FileBackup.DTO
 {
     [ProtoContract]
-    class CreateFileModel
+    public class CreateFileModel
     {
         private string filePath;
         private long fileLength;

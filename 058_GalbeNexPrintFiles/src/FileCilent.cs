@@ -4,6 +4,7 @@ using CSR.Sockets;
 using System.Threading;
 using CSR.Common;
 using System.IO;
+using GalbeNex.FileBackup.DTO;
 
 namespace GalbeNex.Print.Files
 {
@@ -190,6 +191,100 @@ namespace GalbeNex.Print.Files
                             }
                         }
                     }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// 获取文件
+        /// </summary>
+        /// <param name="remoteFile">服务器文件</param>
+        /// <param name="localFile">保存至本地文件</param>
+        /// <returns>是否获取成功</returns>
+        public bool GetFile(string remoteFile, string localFile, FilePositionCallback call = null)
+        {
+            bool result = false;
+            try
+            {
+                if (clientSocket.IsConnected)
+                {
+                    MsgData msg = new MsgData();
+                    msg.Cmd = MsgCmd.OpenFile;
+                    msg.SetData<string>(remoteFile);
+
+                    msg = Send(msg);
+                    if (msg != null && msg.Status == MsgStatus.OK)
+                    {
+                        long length = msg.GetData<long>();
+                        long index = 0;
+                        OnFilePositionCallback(call, length, 0);
+
+                        using (FileStream fs = File.Create(localFile))
+                        {
+                            GetFileDataModel gfdm = new GetFileDataModel();
+                            while (index < length)
+                            {
+                                gfdm.Index = index;
+                                gfdm.DataSize = FILE_DATA_SIZE;
+
+                                msg.Rest();
+                                msg.Cmd = MsgCmd.GetFileData;
+                                msg.SetData<GetFileDataModel>(gfdm);
+
+                                msg = Send(msg);
+                                if (msg == null || msg.Status != MsgStatus.OK)
+                                    break;
+
+                                FileDataModel fdm = msg.GetData<FileDataModel>();
+                                if (fdm == null || fdm.DataLength <= 0)
+                                    break;
+
+                                fs.Seek(fdm.Index, SeekOrigin.Begin);
+                                fs.Write(fdm.Data, 0, fdm.DataLength);
+                                index = fdm.Index + fdm.DataLength;
+
+                                OnFilePositionCallback(call, length, index);
+                            }
+                        }
+
+                        msg = new MsgData();
+                        msg.Cmd = MsgCmd.CloseFile;
+                        Send(msg);
+
+                        result = index == length;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// 删除服务器文件
+        /// </summary>
+        /// <param name="remoteFile">服务器文件</param>
+        /// <returns>是否删除成功</returns>
+        public bool DeleteFile(string remoteFile)
+        {
+            bool result = false;
+            try
+            {
+                if (clientSocket.IsConnected)
+                {
+                    MsgData msg = new MsgData();
+                    msg.Cmd = MsgCmd.DeleteFile;
+                    msg.SetData<string>(remoteFile);
+
+                    msg = Send(msg);
+                    result = msg != null && msg.Status == MsgStatus.OK;
                 }
             }
             catch (Exception)

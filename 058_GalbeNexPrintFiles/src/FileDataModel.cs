@@ -2,10 +2,10 @@ using System;
 
 using ProtoBuf;
 
-namespace GalbeNex.Print.Files
+namespace GalbeNex.FileBackup.DTO
 {
     [ProtoContract]
-    class FileDataModel
+    public class FileDataModel
     {
         private long index;
         private int dataLength;

@@ -3,9 +3,9 @@ using System;
 using ProtoBuf;
 using System.IO;
 
-namespace GalbeNex.Print.Files
+namespace GalbeNex.FileBackup.DTO
 {
-    enum MsgStatus
+    public enum MsgStatus
     {
         None = 0,
         OK = 1,
@@ -21,9 +21,15 @@ namespace GalbeNex.Print.Files
         NeedAuth = 5,
 
         Unknown = 6,
+
+        // 文件备份服务器(076)对同一状态的叫法：与日志服务器(106)在同一处所用的 OK/ServerError/NeedLogin/Unknown 同值
+        Succ = OK,
+        Exception = ServerError,
+        TokenError = NeedLogin,
+        NotSupport = Unknown,
     }
 
-    enum MsgCmd
+    public enum MsgCmd
     {
         None = 0,
         Login = 1,
@@ -31,11 +37,22 @@ namespace GalbeNex.Print.Files
         CreateFile = 3,
         UploadFileData = 4,
         CloseFile = 5,
+        OpenFile = 6,
+        GetFileData = 7,
+        DeleteFile = 8,
+
+        // 文件备份服务器(076)专用命令；从 15 起编号，不与打印服务器的 9–14 (GalbeNex.Print.DTO.MsgCmd) 重号
+        DeleteOpenFile = 15,
+        DownLoadOCRFile = 16,
+        GetKeywordHighlightFile = 17,
+        GetLocalFilePath = 18,
+        IsExistFile = 19,
+        HeartBeat = 20,
     }
 
     [Serializable]
     [ProtoContract]
-    class MsgData
+    public class MsgData
     {
         [ProtoMember(1, IsRequired = true)]
         private int cmd;

@@ -111,7 +111,7 @@ namespace GalbeNex.Lpd.Common
         /// </summary>
         public static ServiceType CurrentType
         {
-            get { return ServiceType.JJYGPrinter; }
+            get { return ServiceType.PrintServiceLpd; }
         }
 
         /// <summary>
@@ -133,8 +133,8 @@ namespace GalbeNex.Lpd.Common
                 {
                     String path = AppDomain.CurrentDomain.BaseDirectory;
 
-                    if (!path.EndsWith("\\"))
-                        path += "\\";
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                        path += Path.DirectorySeparatorChar;
 
                     _appPath = path;
                 }

@@ -448,7 +448,7 @@ namespace GalbeNex.SwipingCard.Controllers
                             string ke1 = GetHexString(bytRecv.Skip(14).Take(8).ToArray());
                             byte[] reader = bytRecv.Skip(6).Take(2).ToArray();
                             byte[] id = bytRecv.Skip(8).Take(2).ToArray();
-                            byte[] rid = new byte[] { 0x69 }.Concat(ipTemp).Concat(id).Concat(reader.Reverse()).ToArray();
+                            byte[] rid = new byte[] { 0x69 }.Concat(ipTemp).Concat(id).Concat(Enumerable.Reverse(reader)).ToArray();
                             IPEndPoint iP = new IPEndPoint(ip1, 39169);
                             UdpClient uu = new UdpClient(0);
                             uu.Send(rid, rid.Length, iP);

@@ -27,11 +27,11 @@ namespace GalbeNex.DelUselessFiles
             try
             {
                 var path = "";
-                path = Path.Combine(root.Parent.FullName, @"Web\Preview");
+                path = Path.Combine(root.Parent.FullName, "Web", "Preview");
                 DelFiles(path, days);
 
                 // An exception while cleaning the preview folder skips this folder.
-                path = Path.Combine(root.Parent.FullName, @"PrintServer\PrintService\Doc");
+                path = Path.Combine(root.Parent.FullName, "PrintServer", "PrintService", "Doc");
                 DelFiles(path, days);
             }
             catch (System.Exception)

@@ -41,9 +41,9 @@ namespace GalbeNex.SNMP.Common
                     {
                         path = Path.Combine(path, @"PrintServer\SNMPService");
                     }
-                    if (!path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }

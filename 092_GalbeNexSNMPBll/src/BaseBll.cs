@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using CSR.Common;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using CSR.HttpClients;
 
 using CSR.Logs;

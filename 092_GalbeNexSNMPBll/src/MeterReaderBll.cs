@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Collections.Generic;
 using CSR.HttpClients;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using System.Linq;
 
 namespace GalbeNex.SNMP.Bll

@@ -1,4 +1,4 @@
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using CSR.HttpClients;
 using CSR.Logs;
 using GalbeNex.Business.DTO;

@@ -479,7 +479,7 @@ namespace GalbeNex.Business.WinService
             bool b = false;
             // Licence data is used only when the status is OK and Data is not null. Otherwise the
             // day's pass is skipped and tried again on the next loop.
-            ResultModel<LicenceModel> result = Get<LicenceModel>("/Service/GetLicence");
+            ResultModel<LicenceModel> result = Get<LicenceModel>("/Service/GetLicence", null, false);
             if (result.Status == ResultStatus.OK.GetValue())
             {
                 licenceModel = result.Data;

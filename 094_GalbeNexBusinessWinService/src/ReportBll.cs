@@ -206,7 +206,7 @@ namespace GalbeNex.Business.WinService
                     DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                      // The tool is looked up two directories above the service's base directory,
                      // under WinTools.
-                     string strFile = Path.Combine(dir.Parent.Parent.FullName, "WinTools\\GalbeNex.DelUselessFiles.exe");
+                     string strFile = Path.Combine(dir.Parent.Parent.FullName, "WinTools", "GalbeNex.DelUselessFiles.exe");
                     using (Process processDelUseless = new Process())
                     {
                          processDelUseless.StartInfo.FileName = strFile; //可执行文件文件路径

@@ -267,10 +267,9 @@ namespace GalbeNex.Business.WinService
                         client.EnableSsl = info.IsSSL;
                         client.Host = info.ServerAddress;
                         client.Port = info.Port;
-                        // The order matters. Setting UseDefaultCredentials to true replaces
-                        // Credentials with the process's default credentials, so the explicit
-                        // NetworkCredential must be assigned after it to take effect.
-                        client.UseDefaultCredentials = true;
+                        // The explicit NetworkCredential assigned next is what is sent. Mono's
+                        // SmtpClient throws on UseDefaultCredentials = true, so it is set false.
+                        client.UseDefaultCredentials = false;
                         client.Credentials = new NetworkCredential(info.Account, info.Password);
                         MailMessage message = new MailMessage();
                         message.Priority = MailPriority.Normal;

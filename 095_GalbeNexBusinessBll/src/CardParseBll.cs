@@ -6,7 +6,7 @@ using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using System.Collections.Generic;
 using System.Linq;
-using DRANEBEX.Logs;
+using CSR.Logs;
 
 //卡号解析BLL
 namespace GalbeNex.Business.Bll

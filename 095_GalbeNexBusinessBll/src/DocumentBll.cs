@@ -1,13 +1,13 @@
-using DRANEBEX.Common;
-using DRANEBEX.Logs;
-using GalbeNex.Business.BackupService;
+using CSR.Common;
+using CSR.Logs;
 using GalbeNex.Business.Common;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using GalbeNex.FileBackup.Client;
-using GalbeNex.FullTextSearch.DTO;
+using CreateIndexModel = GalbeNex.FullTextSearch.DTO.CreateIndexModel;
+using TextSearchParamModel = GalbeNex.FullTextSearch.DTO.TextSearchParamModel;
 using GalbeNex.Print.DTO;
 using System;
 using System.Collections.Generic;
@@ -34,7 +34,7 @@ namespace GalbeNex.Business.Bll
             LogUtils.Debug("【提交文档】" + vm.DocNo, true);
             var result = false;
             UserInfoModel userInfo = UserBll.Instance.Get(vm.UserId);
-            LogUtils.Debug("【***********】" + DRANEBEX.Common.JsonUtils.Serialize(userInfo), true);
+            LogUtils.Debug("【***********】" + CSR.Common.JsonUtils.Serialize(userInfo), true);
 
             //根据人员彩色属性强制设置打印文档颜色类型
             if(userInfo != null && userInfo.ColorAuth == ColorAuth.Black.GetValue())
@@ -270,7 +270,7 @@ namespace GalbeNex.Business.Bll
                     docModel.IsOfficeCopy = 0;
                 }
                 #endregion
-                LogUtils.Debug("【***********】" + DRANEBEX.Common.JsonUtils.Serialize(docModel), true);
+                LogUtils.Debug("【***********】" + CSR.Common.JsonUtils.Serialize(docModel), true);
                 // ProcessDoc sends docModel.Id, which is read only after Add has returned.
                 if (DocumentDal.Instance.Add(docModel) > 0)
                 {
@@ -1631,7 +1631,7 @@ namespace GalbeNex.Business.Bll
                             };
                             // Stop at the first service that acknowledges the command, so the same
                             // jobs are never pushed to a second service after a success.
-                            if (client.Get<PrintDocModel>(MsgCmd.Print, printDocModel))
+                            if (client.Get<PrintDocModel>(MsgCmd.PrintDoc, printDocModel))
                             {
                                 result = true;
                                 LogUtils.Debug("【推送打印作业成功】userId: " + userId + ", printer: " + printer.Id + ", Name" + printer.Name, true);

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.Business.Common;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;

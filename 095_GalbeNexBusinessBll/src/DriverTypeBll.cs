@@ -6,7 +6,7 @@ using GalbeNex.Business.Dal;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
-using DRANEBEX.Logs;
+using CSR.Logs;
 
 namespace GalbeNex.Business.Bll
 {

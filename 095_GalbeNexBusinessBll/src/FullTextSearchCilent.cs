@@ -3,7 +3,7 @@ using GalbeNex.Business.Common;
 using GalbeNex.FullTextSearch.DTO;
 using System;
 
-namespace GalbeNex.Business.Bll
+namespace GalbeNex.Business.Bll.Sdk.FullTextSearch
 {
     public class FullTextSearchCilent : IDisposable
     {
@@ -70,10 +70,10 @@ namespace GalbeNex.Business.Bll
         {
             // Requests are serialized then encrypted, and replies decrypted then deserialized. The
             // server must use the same order. Each send waits for exactly one reply.
-            var tem = msg.Serialize().Encrypt();
+            var tem = EncryptUtils.Encrypt(msg.Serialize());
             clientSocket.Send(tem);
             tem = clientSocket.Receive();
-            tem = tem.Decrypt();
+            tem = EncryptUtils.Decrypt(tem);
             msg = MsgData.Deserialize(tem);
             return msg;
         }
@@ -104,8 +104,8 @@ namespace GalbeNex.Business.Bll
             };
             msg.SetData(param);
             msg = Send(msg);
-            // True only for a reply whose status is Normal.
-            if (msg != null && msg.Status == MsgStatus.Normal)
+            // True only for a reply whose status is OK.
+            if (msg != null && msg.Status == MsgStatus.OK)
             {
                 rlt = true;
             }
@@ -126,7 +126,7 @@ namespace GalbeNex.Business.Bll
             // A null parameter returns null without contacting the server.
             if (vm != null)
             {
-                rlt = Get<PageDataModel<int>, TextSearchParamModel>(MsgCmd.SearchPage, vm);
+                rlt = Get<PageDataModel<int>, TextSearchParamModel>(MsgCmd.TextSearch, vm);
             }
             return rlt;
         }

@@ -52,7 +52,7 @@ namespace GalbeNex.Business.Bll
             return result;
         }
 
-        public int Add(int opUserId, OperationLogType logType, string content, object oldData, object newData)
+        public int Add(int opUserId, OperationLogType logType, string content, object oldData = null, object newData = null)
         {
             int result = 0;
             try

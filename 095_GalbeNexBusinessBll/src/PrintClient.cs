@@ -87,7 +87,7 @@ namespace GalbeNex.Business.Bll
             var msg = new MsgData() { Cmd = cmd };
             msg.SetData(param);
             msg = Send(msg);
-            if(msg!=null && msg.Status == MsgStatus.Success)
+            if(msg!=null && msg.Status == MsgStatus.OK)
             {
                 result = true;
             }

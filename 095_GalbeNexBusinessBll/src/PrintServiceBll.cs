@@ -7,9 +7,9 @@ using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.Enums;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.Business.Common;
-using DRANEBEX.Common;
+using CSR.Common;
 using GalbeNex.Print.DTO;
 
 namespace GalbeNex.Business.Bll
@@ -301,7 +301,7 @@ namespace GalbeNex.Business.Bll
                 }
                 if (client.Connect(dalModel.Address, dalModel.Port, 5000))
                 {
-                    printModels = client.Get<List<PrinterModel>, object>(GalbeNex.Print.DTO.MsgCmd.GetInstallPrinterList, null);
+                    printModels = client.Get<List<PrinterModel>, object>(GalbeNex.Print.DTO.MsgCmd.GetPrinterList, null);
                     LogUtils.Debug($"【获取到打印服务安装打印机】count:{printModels.Count}", true);
                 }
             }

@@ -5,7 +5,7 @@ using GalbeNex.Business.DTO;
 using GalbeNex.Business.DTO.Models;
 using GalbeNex.Business.Enums;
 using CSR.Common;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -219,7 +219,7 @@ namespace GalbeNex.Business.Bll
                 return result;
             }
 
-            List<UserRoleModel> userRoleList = UserBll.Instance.GetUserRoleList(deleteModel.Id);
+            List<UserSelectModel> userRoleList = UserBll.Instance.GetUserRoleList(deleteModel.Id);
 
             // A role still assigned to any user is refused with OtherTableLinkUsed. The checks run
             // in this order, so a system role that is in use reports CanNotDelete.

@@ -1,5 +1,5 @@
-using DRANEBEX.ActiveDirectory;
-using DRANEBEX.Logs;
+using CSR.ActiveDirectory;
+using CSR.Logs;
 using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using GalbeNex.Business.Common;

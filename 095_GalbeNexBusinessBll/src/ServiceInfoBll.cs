@@ -1,4 +1,4 @@
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.Business.Common;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;

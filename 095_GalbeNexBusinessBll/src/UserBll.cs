@@ -1590,7 +1590,7 @@ namespace GalbeNex.Business.Bll
             }
 
             var Card = string.Empty;
-            if (dalModel.CardNo != null && Dal.UserDal.Instance.UpdateCardNo(dalModel.UserId, cardNo.ToString(), ref Card) > 0)
+            if (dalModel.CardNo != null && Dal.UserDal.Instance.UpdateCardNo(dalModel.UserId, cardNo.ToString(), out Card) > 0)
             {
                 string description = string.Format("账号【{0}】添加卡号【{1}】", dalModel.UserId.ToString(), cardNo);
                 var dal = Dal.UserDal.Instance.Get(dalModel.UserId);

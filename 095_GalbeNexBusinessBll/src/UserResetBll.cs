@@ -60,7 +60,7 @@ namespace GalbeNex.Business.Bll
                     CopyBlack = q.CopyBlack,
                     CopyColor = q.CopyColor,
                     Scan = q.Scan,
-                    EndDate = q.EndTime,
+                    EndDate = q.EndTime.GetValueOrDefault(),
 
                 }).ToList()
             };

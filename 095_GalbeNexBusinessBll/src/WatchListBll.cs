@@ -6,7 +6,7 @@ using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Common;
-using DRANEBEX.Common;
+using CSR.Common;
 
 namespace GalbeNex.Business.Bll
 {

@@ -1,4 +1,4 @@
-using DRANEBEX.Common;
+using CSR.Common;
 using System;
 using System.Collections.Generic;
 using GalbeNex.Business.DTO;

@@ -1,4 +1,5 @@
 using GalbeNex.Business.Dal;
+using GalbeNex.Business.Dal.Caches;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Common;

@@ -295,9 +295,9 @@ namespace GalbeNex.FileBackup.Common
                     {
                         filePath = Path.Combine(AppPath, "Files");
                     }
-                    if (!filePath.EndsWith("\\"))
+                    if (!filePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        filePath += "\\";
+                        filePath += Path.DirectorySeparatorChar;
                     }
                     _filePath = filePath;
                 }
@@ -306,9 +306,9 @@ namespace GalbeNex.FileBackup.Common
             set
             {
                 _filePath = value;
-                if (!_filePath.EndsWith("\\"))
+                if (!_filePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    _filePath += "\\";
+                    _filePath += Path.DirectorySeparatorChar;
                 }
                 Config.Set("Root", "Files", _filePath);
             }
@@ -511,9 +511,9 @@ namespace GalbeNex.FileBackup.Common
                     {
                         _filePath = Path.Combine(AppPath, "TransFile");
                     }
-                    if (!_filePath.EndsWith("\\"))
+                    if (!_filePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        _filePath += "\\";
+                        _filePath += Path.DirectorySeparatorChar;
                     }
                     _transferFilesPath = _filePath;
                 }
@@ -522,9 +522,9 @@ namespace GalbeNex.FileBackup.Common
             set
             {
                 _transferFilesPath = value;
-                if (!_transferFilesPath.EndsWith("\\"))
+                if (!_transferFilesPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    _transferFilesPath += "\\";
+                    _transferFilesPath += Path.DirectorySeparatorChar;
                 }
                 Config.Set("Root", "TransferFilesPath", _transferFilesPath);
             }
@@ -812,9 +812,9 @@ namespace GalbeNex.FileBackup.Common
                 if (_appPath == null)
                 {
                     string temp = AppDomain.CurrentDomain.BaseDirectory;
-                    if (!temp.EndsWith("\\"))
+                    if (!temp.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        temp += "\\";
+                        temp += Path.DirectorySeparatorChar;
                     }
                     _appPath = temp;
                 }

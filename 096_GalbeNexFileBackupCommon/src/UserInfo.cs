@@ -14,7 +14,7 @@ namespace GalbeNex.FileBackup.Common
         /// <summary>
         /// 写入模式
         /// </summary>
-        Write = 1,
+        Upload = 1,
 
         /// <summary>
         /// 读取模式

@@ -93,7 +93,7 @@ namespace GalbeNex.Update
                     catch { }
                 }
 
-                ExecCmd(Path.Combine(this.unzipTempPath, "Cmd\\BeforeCmd.txt"));
+                ExecCmd(Path.Combine(this.unzipTempPath, "Cmd", "BeforeCmd.txt"));
 
                 this.sync.Send((o) =>
                 {
@@ -554,7 +554,7 @@ namespace GalbeNex.Update
                 {
                     this.progressBar1.Value = this.progressBar1.Maximum;
                 }, null);
-                ExecCmd(Path.Combine(this.unzipTempPath, "Cmd\\AfterCmd.txt"));
+                ExecCmd(Path.Combine(this.unzipTempPath, "Cmd", "AfterCmd.txt"));
 
                 this.sync.Send((o) =>
                 {
@@ -686,7 +686,7 @@ namespace GalbeNex.Update
         {
             try
             {
-                string updateFile = Path.Combine(this.unzipTempPath, "Cmd\\FileUpdate.txt");
+                string updateFile = Path.Combine(this.unzipTempPath, "Cmd", "FileUpdate.txt");
                 if (File.Exists(updateFile))
                 {
                     using (StreamReader sr = File.OpenText(updateFile))
@@ -711,7 +711,7 @@ namespace GalbeNex.Update
             catch { }
             try
             {
-                string updateFile = Path.Combine(this.unzipTempPath, "Cmd\\DirectoryUpdate.txt");
+                string updateFile = Path.Combine(this.unzipTempPath, "Cmd", "DirectoryUpdate.txt");
                 if (File.Exists(updateFile))
                 {
                     using (StreamReader sr = File.OpenText(updateFile))
@@ -745,7 +745,7 @@ namespace GalbeNex.Update
                 if (value.StartsWith(this.setupPath, StringComparison.OrdinalIgnoreCase))
                 {
                     value = value.Substring(this.setupPath.Length);
-                    value = value.TrimStart('\\');
+                    value = value.TrimStart('\\', Path.DirectorySeparatorChar);
                 }
 
                 OpModel model = this.updateFile.Find(q =>
@@ -784,7 +784,7 @@ namespace GalbeNex.Update
         {
             try
             {
-                string delFile = Path.Combine(this.unzipTempPath, "Cmd\\FileDelete.txt");
+                string delFile = Path.Combine(this.unzipTempPath, "Cmd", "FileDelete.txt");
                 if (File.Exists(delFile))
                 {
                     using (StreamReader sr = File.OpenText(delFile))
@@ -839,7 +839,7 @@ namespace GalbeNex.Update
         {
             try
             {
-                string delDir = Path.Combine(this.unzipTempPath, "Cmd\\DirectoryDelete.txt");
+                string delDir = Path.Combine(this.unzipTempPath, "Cmd", "DirectoryDelete.txt");
                 if (File.Exists(delDir))
                 {
                     using (StreamReader sr = File.OpenText(delDir))

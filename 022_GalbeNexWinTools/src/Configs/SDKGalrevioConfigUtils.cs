@@ -51,9 +51,9 @@ namespace GalbeNex.WinTools.Configs
 
                     // The trailing backslash is guaranteed, so callers that concatenate strings
                     // instead of using Path.Combine still get a separator.
-                    if (!_appPath.EndsWith("\\"))
+                    if (!_appPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        _appPath += "\\";
+                        _appPath += Path.DirectorySeparatorChar;
                     }
                 }
                 return _appPath;

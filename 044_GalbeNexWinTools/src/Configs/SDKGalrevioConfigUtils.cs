@@ -59,9 +59,9 @@ namespace GalbeNex.WinTools.Configs
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo directoryInfo = new DirectoryInfo(path);
                     path = Path.Combine(directoryInfo.Parent.FullName, "SDK.Galrevio");
-                    if (!path.EndsWith(@"\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += @"\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
                 }

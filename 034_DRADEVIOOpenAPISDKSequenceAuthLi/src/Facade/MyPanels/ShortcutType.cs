@@ -2,7 +2,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
 {
     /// <summary>
     /// Codes written as decimal text into the shortcut elements. Undefined stands for a code read
-    /// back that this version does not name; the setters refuse it.
+    /// back that this version does not name; the setters refuse it. ScanFaxFunction is the same
+    /// code as ScanFax, the code ShortcutPanel reads back into a ScanFaxFunctionShortcut.
     /// </summary>
     public enum ShortcutType
     {
@@ -10,7 +11,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
         Function = 1,
         CopyFunction = 2,
         ScanFax = 3,
-        ScanFaxFunction = 4,
+        ScanFaxFunction = ScanFax,
         CopyProgram = 5,
         ScanFaxProgram = 6,
         OpenAPIApplication = 7,

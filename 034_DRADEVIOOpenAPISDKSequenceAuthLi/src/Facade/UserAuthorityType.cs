@@ -1,0 +1,10 @@
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
+{
+    /// <summary>
+    /// Authority type of a user.
+    /// </summary>
+    public enum UserAuthorityType
+    {
+        GeneralUser = 0
+    }
+}

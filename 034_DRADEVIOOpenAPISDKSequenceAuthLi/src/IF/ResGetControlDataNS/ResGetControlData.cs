@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.ResGetControlDataNS
+{
+    /// <summary>
+    /// Response message for control data, carried by GetControlDataEventArgs.
+    /// </summary>
+    public class ResGetControlData
+    {
+    }
+}

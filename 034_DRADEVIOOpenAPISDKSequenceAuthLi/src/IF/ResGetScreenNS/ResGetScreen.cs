@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.ResGetScreenNS
+{
+    /// <summary>
+    /// Response message for a screen, carried by GetScreenEventArgs.
+    /// </summary>
+    public class ResGetScreen
+    {
+    }
+}

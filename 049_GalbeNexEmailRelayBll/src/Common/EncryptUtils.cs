@@ -1,0 +1,57 @@
+using CSR.Common;
+
+namespace GalbeNex.EmailRelay.Common
+{
+    public static class EncryptUtils
+    {
+        /// <summary>
+        /// 字符串加密
+        /// </summary>
+        /// <param name="input"></param>
+        /// <returns>加密后</returns>
+        public static string Encrypt(string input)
+        {
+            return DESUtils.Encrypt(input, ConfigUtils.DesKey);
+        }
+
+        /// <summary>
+        /// 字符串解密
+        /// </summary>
+        /// <param name="input"></param>
+        /// <returns>解密后的结果</returns>
+        public static string Decrypt(string input)
+        {
+            return DESUtils.Decrypt(input, ConfigUtils.DesKey);
+        }
+
+        /// <summary>
+        /// 字节加密
+        /// </summary>
+        /// <param name="buffer"></param>
+        /// <returns></returns>
+        public static byte[] Encrypt(byte[] buffer)
+        {
+            return DESUtils.Encrypt(buffer, ConfigUtils.DesKey);
+        }
+
+        /// <summary>
+        /// 字节解密
+        /// </summary>
+        /// <param name="buffer"></param>
+        /// <returns></returns>
+        public static byte[] Decrypt(byte[] buffer)
+        {
+            return DESUtils.Decrypt(buffer, ConfigUtils.DesKey);
+        }
+
+        /// <summary>
+        ///  获取字符串的Md5
+        /// </summary>
+        /// <param name="input"></param>
+        /// <returns></returns>
+        public static string Md5(string input)
+        {
+            return Md5Utils.GetMd5Hash(input);
+        }
+    }
+}

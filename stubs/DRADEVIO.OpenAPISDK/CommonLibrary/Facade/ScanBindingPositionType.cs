@@ -1,0 +1,8 @@
+// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): scan setting values used by the panel library.
+namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
+{
+    public enum ScanBindingPositionType
+    {
+        Edge,
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for the LumiSoft.Net mail library (not served): one server log entry.
+using System;
+
+namespace LumiSoft.Net.Log
+{
+    public class WriteLogEventArgs : EventArgs
+    {
+        public WriteLogEventArgs(string sessionId, string remoteEndPoint, string text)
+        {
+            SessionID = sessionId;
+            RemoteEndPoint = remoteEndPoint;
+            Text = text;
+            Time = DateTime.Now;
+        }
+
+        public string SessionID { get; private set; }
+        public string RemoteEndPoint { get; private set; }
+        public string Text { get; private set; }
+        public DateTime Time { get; private set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the LumiSoft.Net mail library (not served): a session the server has just created.
+using System;
+
+namespace LumiSoft.Net.TCP
+{
+    public class TCP_ServerSessionEventArgs<T> : EventArgs
+    {
+        public TCP_ServerSessionEventArgs(object server, T session)
+        {
+            Server = server;
+            Session = session;
+        }
+
+        public object Server { get; private set; }
+        public T Session { get; private set; }
+    }
+}

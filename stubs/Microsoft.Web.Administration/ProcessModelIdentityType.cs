@@ -1,0 +1,12 @@
+// Stand-in for IIS's Microsoft.Web.Administration (not served): the account a pool runs under.
+namespace Microsoft.Web.Administration
+{
+    public enum ProcessModelIdentityType
+    {
+        LocalSystem = 0,
+        LocalService = 1,
+        NetworkService = 2,
+        SpecificUser = 3,
+        ApplicationPoolIdentity = 4
+    }
+}

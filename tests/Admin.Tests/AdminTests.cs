@@ -1,0 +1,119 @@
+using Microsoft.Web.Administration;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Xunit;
+
+// The ConfigUtils caches and the IIS stand-in's store path are process-wide: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Admin.Tests
+{
+    public class AdminTests
+    {
+        static string NewDir()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "admin-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static void SetStatic(Type type, string field, object value)
+        {
+            type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static void SetField(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        [Fact]
+        public void WinTools_LogServer_port_is_read_by_the_log_service()
+        {
+            // WinTools edits LogServer\Config.db; the Logs service (087) reads it from its own folder.
+            var logServer = Path.Combine(NewDir(), "LogServer") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(logServer);
+            SetStatic(typeof(GalbeNex.WinTools.LogServiceConfigUtils), "_appPath", logServer);
+            SetStatic(typeof(GalbeNex.Logs.Common.ConfigUtils), "_appPath", logServer);
+
+            GalbeNex.WinTools.LogServiceConfigUtils.Port = 5123;
+
+            Assert.Equal(5123, GalbeNex.Logs.Common.ConfigUtils.Port);
+        }
+
+        [Fact]
+        public void Updater_copies_the_package_and_honours_FileUpdate_rules()
+        {
+            var root = NewDir();
+            var unzip = Path.Combine(root, "unziptemp");
+            var setup = Path.Combine(root, "setup");
+            Directory.CreateDirectory(Path.Combine(unzip, "WinTools", "Sub"));
+            Directory.CreateDirectory(Path.Combine(unzip, "Cmd"));
+            Directory.CreateDirectory(Path.Combine(setup, "WinTools"));
+            File.WriteAllText(Path.Combine(unzip, "WinTools", "a.txt"), "new a");
+            File.WriteAllText(Path.Combine(unzip, "WinTools", "Sub", "b.txt"), "new b");
+            File.WriteAllText(Path.Combine(unzip, "WinTools", "keep.txt"), "new keep");
+            File.WriteAllText(Path.Combine(setup, "WinTools", "a.txt"), "old a");
+            File.WriteAllText(Path.Combine(setup, "WinTools", "keep.txt"), "old keep");
+            // keep.txt: type 1 = copy only when the target is missing.
+            File.WriteAllText(Path.Combine(unzip, "Cmd", "FileUpdate.txt"), "WinTools" + Path.DirectorySeparatorChar + "keep.txt:1\n");
+
+            var form = FormatterServices.GetUninitializedObject(typeof(GalbeNex.Update.MainForm));
+            SetField(form, "unzipTempPath", unzip);
+            SetField(form, "setupPath", setup);
+            SetField(form, "updateFile", new System.Collections.Generic.List<GalbeNex.Update.OpModel>());
+            SetField(form, "updateDir", new System.Collections.Generic.List<GalbeNex.Update.OpModel>());
+            Call(form, "ExecReadUpdate");
+            Call(form, "CopyFiles", Path.Combine(unzip, "WinTools"), Path.Combine(setup, "WinTools"));
+
+            Assert.Equal("new a", File.ReadAllText(Path.Combine(setup, "WinTools", "a.txt")));
+            Assert.Equal("new b", File.ReadAllText(Path.Combine(setup, "WinTools", "Sub", "b.txt")));
+            Assert.Equal("old keep", File.ReadAllText(Path.Combine(setup, "WinTools", "keep.txt")));
+        }
+
+        [Fact]
+        public void Watchdog_starts_a_stopped_site_unless_it_is_marked_off()
+        {
+            var setup = NewDir();
+            Environment.SetEnvironmentVariable("IIS_STANDIN_CONFIG", Path.Combine(setup, "applicationHost.xml"));
+            Directory.CreateDirectory(Path.Combine(setup, "Web"));
+            File.WriteAllText(Path.Combine(setup, "Web", "Global.asax"), "");
+            using (var manager = new ServerManager())
+            {
+                var pool = manager.ApplicationPools.Add("GalbeNex.Web");
+                var site = manager.Sites.Add("GalbeNex.Web", Path.Combine(setup, "Web"), 8080);
+                site.ApplicationDefaults.ApplicationPoolName = "GalbeNex.Web";
+                manager.CommitChanges();
+            }
+            Func<ObjectState> siteState = () => new ServerManager().Sites["GalbeNex.Web"].State;
+            Action stop = () =>
+            {
+                var m = new ServerManager();
+                m.Sites["GalbeNex.Web"].Stop();
+                m.ApplicationPools["GalbeNex.Web"].Stop();
+            };
+            stop();
+
+            var factoryType = typeof(GalbeNex.Monitor.Bll.ServiceBll).Assembly.GetType("GalbeNex.Monitor.Bll.ServiceFactory");
+            var factory = Activator.CreateInstance(factoryType, true);
+            SetField(factory, "setupPath", setup);
+
+            Call(factory, "GetAll");
+            Assert.Equal(ObjectState.Started, siteState());
+
+            // WinTools' stop writes WinTools\status\<name>.s: the watchdog leaves the site stopped.
+            stop();
+            Directory.CreateDirectory(Path.Combine(setup, "WinTools", "status"));
+            File.WriteAllText(Path.Combine(setup, "WinTools", "status", "GalbeNex.Web.s"), "1");
+            Call(factory, "GetAll");
+            Assert.Equal(ObjectState.Stopped, siteState());
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using GalbeNex.Business.Common;
+using GalbeNex.Business.Enums;
+using GalbeNex.Business.Models;
+using Xunit;
+
+namespace Business.Bll.Tests
+{
+    /// <summary>
+    /// One SQLite file per run, set up as the hub sets it: the settings go into the run folder's
+    /// App_Code\Config.db through ConfigUtils (Database/Type, Database/SQLite, Database/Init,
+    /// Cache/Type), then a first context with Init on builds the schema and the seed of 080/Init.
+    /// The seed runs once per process (InitDataBase keeps the connection strings it has done), so
+    /// all tests share this one database.
+    /// </summary>
+    public sealed class BusinessDbFixture : IDisposable
+    {
+        public string Folder { get; }
+        public string ConnectionString { get; }
+
+        public BusinessDbFixture()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "galbenex-business-bll-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            // As the run folder's Config.xml sets it, with the file in the temp folder.
+            ConnectionString = "Data Source=" + Path.Combine(Folder, "GalbeNex.db") + ";Version=3;Pooling=True;UseUTF16Encoding=False;DateTimeKind=Local;Journal Mode=Wal";
+
+            ConfigUtils.DatabaseType = DatabaseType.SQLite;
+            ConfigUtils.ConnectionString = ConnectionString;
+            ConfigUtils.InitDatabase = true;
+            ConfigUtils.CacheType = CacheType.Memory;
+
+            using (var context = new GalbeNexContext(ConfigUtils.ConnectionString, ConfigUtils.DatabaseType, ConfigUtils.InitDatabase))
+            {
+            }
+        }
+
+        public GalbeNexContext Open()
+        {
+            return new GalbeNexContext(ConnectionString, DatabaseType.SQLite, true);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                System.Data.SQLite.SQLiteConnection.ClearAllPools();
+                Directory.Delete(Folder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+
+    [CollectionDefinition("BusinessDb")]
+    public class BusinessDbCollection : ICollectionFixture<BusinessDbFixture>
+    {
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalbeNex.Business.Bll;
+using GalbeNex.Business.DTO;
+using GalbeNex.Business.Dal;
+using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
+using GalbeNex.Business.Models;
+using Xunit;
+
+namespace Business.Bll.Tests
+{
+    /// <summary>
+    /// The hub's quota, SDK-licence and report reads through 095's own classes on a real SQLite
+    /// file (each call opens its context from ConfigUtils, as the hub does).
+    /// </summary>
+    [Collection("BusinessDb")]
+    public class QuotaAndReportTests
+    {
+        private readonly BusinessDbFixture db;
+
+        public QuotaAndReportTests(BusinessDbFixture db)
+        {
+            this.db = db;
+        }
+
+        private int AddDepartment(string name)
+        {
+            Assert.True(DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 }) > 0);
+            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
+        }
+
+        private int AddUser(string account, int depId)
+        {
+            int roleId;
+            using (GalbeNexContext context = db.Open())
+            {
+                roleId = context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
+            }
+            var model = new UserDalModel { Account = account, Name = account, RoleId = roleId, DepartmentId = depId, Email = account + "@example.test" };
+            UpdateUserMsg msg;
+            Assert.Equal(1, UserDal.Instance.Add(model, out msg));
+            return model.Id;
+        }
+
+        [Fact]
+        public void DepartmentQuotaPageListsLimitsAndDepartmentsWithout()
+        {
+            int withLimits = AddDepartment("Quota-With");
+            int without = AddDepartment("Quota-Without");
+            using (GalbeNexContext context = db.Open())
+            {
+                // Adding a department gives it a limits row; the quota is set on it.
+                context.Configuration.AutoDetectChangesEnabled = true;
+                var limits = context.DepartmentLimits.Single(q => q.Id == withLimits);
+                limits.PrintBlack = 100; limits.PrintColor = 20; limits.ScanCount = 5;
+                context.DepartmentLimits.Remove(context.DepartmentLimits.Single(q => q.Id == without));
+                context.SaveChanges();
+            }
+
+            var page = DepartmentLimitsBll.Instance.GetPageList(new DepartmentAmountPageParamModel
+            {
+                DepartmentName = "Quota-",
+                DepartmentIds = withLimits + "," + without,
+                PageIndex = 1,
+                PageSize = 10
+            });
+
+            Assert.Equal(2, page.TotalCount);
+            var row = page.Data.Single(q => q.Id == withLimits);
+            Assert.Equal(100, row.PrintBlack);
+            Assert.Equal(20, row.PrintColor);
+            Assert.Equal(5, row.Scan);
+            Assert.Null(page.Data.Single(q => q.Id == without).PrintBlack);
+
+            // DepartmentIds narrows the list to the ids it names.
+            var one = DepartmentLimitsBll.Instance.GetPageList(new DepartmentAmountPageParamModel { DepartmentIds = without.ToString(), PageIndex = 1, PageSize = 10 });
+            Assert.Equal(without, one.Data.Single().Id);
+        }
+
+        [Fact]
+        public void UserQuotaIsReadOnlyWhenTheUserHasARow()
+        {
+            int depId = AddDepartment("Quota-Users");
+            int bob = AddUser("quotabob", depId);
+            int eve = AddUser("quotaeve", depId);
+            using (GalbeNexContext context = db.Open())
+            {
+                // Adding a user gives it a quota row; bob's is set, eve's removed.
+                context.Configuration.AutoDetectChangesEnabled = true;
+                var amount = context.UserAmount.Single(q => q.Id == bob);
+                amount.PrintBlack = 30; amount.PrintColor = 0;
+                context.UserAmount.Remove(context.UserAmount.Single(q => q.Id == eve));
+                context.SaveChanges();
+            }
+
+            UserAmountModel quota = UserAmountBll.Instance.Get(bob);
+            Assert.Equal(bob, quota.Id);
+            Assert.Equal(30, quota.PrintBlack);
+            Assert.Null(UserAmountBll.Instance.Get(eve));
+
+            var page = UserAmountBll.Instance.GetPageList(new UserAmountPageDataParamModel { DepartmentId = depId, PageIndex = 1, PageSize = 10 });
+            Assert.Equal(2, page.TotalCount);
+            Assert.Equal("Quota-Users", page.Data.First().DepartmentName);
+        }
+
+        [Fact]
+        public void SdkSettingsCountAgainstLicenceAndMergeConfig()
+        {
+            int before = PrinterSdkInfoDal.Instance.GetCount();
+            var row = new PrinterSdkInfoDalModel { Id = 9001, PrinterBrand = 2, SdkServiceId = 7, IsNetAuth = 1, ConfigData = "" };
+            Assert.Equal(1, PrinterSdkInfoDal.Instance.AddOrUpdate(row));
+            Assert.Equal(before + 1, PrinterSdkInfoDal.Instance.GetCount());
+
+            // The BLL merges keys into the stored JSON: new keys are added, repeated ones replaced.
+            Assert.True(PrinterSdkInfoBll.Instance.UpdateConfigData(9001, new List<KeyValueModel> { new KeyValueModel { Key = "a", Value = "1" } }));
+            Assert.True(PrinterSdkInfoBll.Instance.UpdateConfigData(9001, new List<KeyValueModel> { new KeyValueModel { Key = "a", Value = "2" }, new KeyValueModel { Key = "b", Value = "3" } }));
+            Assert.Equal("{\"a\":\"2\",\"b\":\"3\"}", PrinterSdkInfoDal.Instance.Get(9001).ConfigData);
+            Assert.False(PrinterSdkInfoBll.Instance.UpdateConfigData(9002, new List<KeyValueModel>()));
+
+            Assert.Equal(1, PrinterSdkInfoDal.Instance.Delete(9001));
+            Assert.Null(PrinterSdkInfoDal.Instance.Get(9001));
+            Assert.Equal(before, PrinterSdkInfoDal.Instance.GetCount());
+        }
+
+        [Fact]
+        public void UserChartRanksByTheChosenMeasureAndMonthRatioFiltersTheRange()
+        {
+            int depId = AddDepartment("Report-Dept");
+            int ann = AddUser("reportann", depId);
+            int ben = AddUser("reportben", depId);
+            var day = new DateTime(2024, 3, 5);
+            using (GalbeNexContext context = db.Open())
+            {
+                context.UserDayTotal.Add(new UserDayTotal { ReportDate = day, User_Id = ann, Department_Id = depId, PrintTotalCount = 10, PrintSimpleCount = 2, PrintDuplexCount = 8, CopyTotalCount = 50 });
+                context.UserDayTotal.Add(new UserDayTotal { ReportDate = day.AddDays(1), User_Id = ben, Department_Id = depId, PrintTotalCount = 30, PrintSimpleCount = 30, CopyTotalCount = 1 });
+                context.UserDayTotal.Add(new UserDayTotal { ReportDate = day.AddDays(40), User_Id = ann, Department_Id = depId, PrintTotalCount = 500 });
+                context.DepartmentMonthRatio.Add(new DepartmentMonthRatio { ReportYear = 2024, ReportMonth = 2, Department_Id = depId, PrintTotalCount = 1 });
+                context.DepartmentMonthRatio.Add(new DepartmentMonthRatio { ReportYear = 2024, ReportMonth = 3, Department_Id = depId, PrintTotalCount = 2, PrintChainRatio = 1f });
+                context.SaveChanges();
+            }
+
+            // Print pages: ben 30 before ann 10; the day outside the range is left out.
+            var chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 1, TopCount = 5 });
+            Assert.Equal(new List<string> { "reportben", "reportann" }, chart.Single().xAxis);
+            Assert.Equal(new List<int> { 30, 10 }, chart.Single().Values);
+            // Print sheets: ann's 8 duplex pages are 4 sheets, 2 + 4 = 6; TopCount 1 keeps ben.
+            chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 4, TopCount = 1 });
+            Assert.Equal(new List<int> { 30 }, chart.Single().Values);
+            Assert.Null(ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "not a date", EndDate = "2024-03-31" }));
+
+            var ratio = ReportDataBll.Instance.GetDepartmentMonthRatio(new DepartmentMonthRatioSearchModel { DepartmentName = "Report-Dept", BeginYear = 2024, BeginMonth = 3, EndYear = 2024, EndMonth = 12, PageIndex = 1, PageSize = 10 });
+            Assert.Equal(3, ratio.Data.Single().ReportMonth);
+            Assert.Equal(1f, ratio.Data.Single().PrintChainRatio);
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
+using System.Text;
+using GalbeNex.Drive.Controllers;
+using Xunit;
+
+namespace Drive.Tests
+{
+    /// <summary>
+    /// The older socket protocol: 052's NetMessageServer (the host's server) on a free port, its 008 BLL
+    /// calling the hub stand-in.
+    /// </summary>
+    public class DriveSocketTests : IDisposable
+    {
+        private readonly HubStandIn hub = new HubStandIn();
+        private readonly NetMessageServer server = new NetMessageServer();
+        private readonly int port = TestSupport.FreePort();
+
+        public DriveSocketTests()
+        {
+            GalbeNex.Drive.Common.ConfigUtils.Port = port;
+            GalbeNex.Drive.Bll.BaseBll.BusinessAddress = "127.0.0.1:" + hub.Port;
+            server.Start();
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            hub.Dispose();
+        }
+
+        /// <summary>One request per connection, as the handlers' per-connection dic implies.</summary>
+        private NetMessage Send(params string[] fields)
+        {
+            var parser = new NetMessageParser();
+            var msg = new NetMessage();
+            for (int i = 0; i < fields.Length; i += 2) msg.addField(fields[i], fields[i + 1]);
+            using (var client = new TcpClient("127.0.0.1", port))
+            {
+                client.ReceiveTimeout = 20000;
+                NetworkStream stream = client.GetStream();
+                byte[] package = parser.getPackage(msg);
+                stream.Write(package, 0, package.Length);
+                var reply = new List<byte>();
+                byte[] buffer = new byte[4096];
+                while (!parser.Encoding.GetString(reply.ToArray()).Contains(NetMessageParser.EndTag))
+                {
+                    int n = stream.Read(buffer, 0, buffer.Length);
+                    Assert.True(n > 0, "connection closed without a reply");
+                    for (int i = 0; i < n; i++) reply.Add(buffer[i]);
+                }
+                return parser.getMessage(reply.ToArray());
+            }
+        }
+
+        [Fact]
+        public void UserAuth_logs_in_through_the_hub()
+        {
+            NetMessage reply = Send("biz_flag", "UserAuth", "account_no", "0", "user_exist_domain", "0", "user_name", "alice", "password", "secret");
+            Assert.Equal("1", reply.getFieldValue("auth_result"));
+            Assert.Equal("12", reply.getFieldValue("user_id"));
+        }
+
+        [Fact]
+        public void UserAuth_with_wrong_password_answers_auth_result_3()
+        {
+            NetMessage reply = Send("biz_flag", "UserAuth", "account_no", "0", "user_exist_domain", "0", "user_name", "alice", "password", "wrong");
+            Assert.Equal("3", reply.getFieldValue("auth_result"));
+            Assert.Null(reply.getFieldValue("user_id"));
+        }
+    }
+}
