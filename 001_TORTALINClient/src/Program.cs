@@ -56,7 +56,7 @@ namespace TORTALIN.Client
                 
                     if (Environment.CommandLine.Contains("="))
                     {
-                        string[] commandline = Environment.CommandLine.Split('*');
+                        string[] commandline = Environment.CommandLine.Substring(Environment.CommandLine.IndexOf('=')).Split('*');
                         globalValue.raw_path = commandline[0].Substring(1);
                         globalValue.PrinterName = commandline[2];
                         mjobID = Convert.ToInt32(commandline[1]);
@@ -132,17 +132,17 @@ namespace TORTALIN.Client
                             globalValue.getDriverName(globalValue.PrinterName);
                         }
                         if (globalValue.ClientPrinterDrive.ToString().ToLower().Contains("xps"))
-                            globalValue.Job_Type =  JobType.Xps;
+                            globalValue.Job_Type =  JobType.xps;
                         else if (globalValue.ClientPrinterDrive.ToString().ToLower().Contains("garvaren driver") && !globalValue.ClientPrinterDrive.ToString().ToLower().Contains("xps"))
-                            globalValue.Job_Type =  JobType.PostScript;
+                            globalValue.Job_Type =  JobType.ps;
                         else if (globalValue.ClientPrinterDrive.ToString().ToLower().Contains("pcl"))
-                            globalValue.Job_Type =  JobType.Pcl;
+                            globalValue.Job_Type =  JobType.pcl;
                         else
-                            globalValue.Job_Type =  JobType.Pcl;
+                            globalValue.Job_Type =  JobType.pcl;
 
                         if (globalValue.ClientPrinterDrive.ToString().Contains("SZBraroDex GARVAREN Printer"))
                         {
-                            globalValue.Job_Type = JobType.PostScript;
+                            globalValue.Job_Type = JobType.ps;
                         }
                         string printerType = ConfigHelper.getConfigValue("cache", "printerType").ToUpper();
                         if (string.IsNullOrEmpty(printerType))
@@ -158,7 +158,7 @@ namespace TORTALIN.Client
                                     globalValue.PrinterBrand = PrinterBrand.KM;
                                     break;
                                 case "CANON":
-                                    globalValue.PrinterBrand = PrinterBrand.CANON;
+                                    globalValue.PrinterBrand = PrinterBrand.Canon;
                                     break;
                                 case "FX":
                                     globalValue.PrinterBrand = PrinterBrand.FX;
@@ -170,25 +170,25 @@ namespace TORTALIN.Client
                                     globalValue.PrinterBrand = PrinterBrand.KYOCERA;
                                     break;
                                 case "SHARP":
-                                    globalValue.PrinterBrand = PrinterBrand.SHARP;
+                                    globalValue.PrinterBrand = PrinterBrand.Sharp;
                                     break;
                                 case "SS":
                                     globalValue.PrinterBrand = PrinterBrand.SS;
                                     break;
                                 default:
-                                    globalValue.PrinterBrand = PrinterBrand.OTHER;
+                                    globalValue.PrinterBrand = PrinterBrand.unknow;
                                     break;
                 
                             }
                         }
-                        if (globalValue.PrinterBrand == PrinterBrand.OTHER)
+                        if (globalValue.PrinterBrand == PrinterBrand.unknow)
                         {
                             globalValue.thisPathLog("未知打印机品牌，无法处理！?" + globalValue.PrinterBrand.ToString());
                             
                         }
-                        if (globalValue.Job_Type ==  JobType.Xps)
+                        if (globalValue.Job_Type ==  JobType.xps)
                             globalValue.printTicket = JobParser.GetPrintTicket(new FileInfo(globalValue.raw_path));
-                        if (globalValue.Job_Type == JobType.PostScript)
+                        if (globalValue.Job_Type == JobType.ps)
                         {
                             try
                             {
@@ -509,14 +509,14 @@ namespace TORTALIN.Client
                             globalValue.TxtFilePath = "";
                         }
 
-                        if (globalValue.Job_Type ==  JobType.Xps)
+                        if (globalValue.Job_Type ==  JobType.xps)
                         {
                             globalValue.PrintFilePath = System.IO.Path.Combine(pp, globalValue.Doc_NO.ToString() + ".xps");
                             File.Copy(globalValue.raw_path, globalValue.PrintFilePath);
                             File.Delete(globalValue.raw_path);
                             globalValue.DocumentType = 2;
                         }
-                        else if (globalValue.Job_Type ==  JobType.PostScript)
+                        else if (globalValue.Job_Type ==  JobType.ps)
                         {
                             globalValue.PrintFilePath = System.IO.Path.Combine(pp, globalValue.Doc_NO.ToString() + ".pdf");
                             if(JobConvertor.Job2PDF(globalValue.raw_path, globalValue.PrintFilePath, globalValue.Job_Type, globalValue.PrinterBrand))

@@ -106,7 +106,7 @@ namespace TORTALIN.Client
             try
             {
                 List<DomainModel> list = new List<DomainModel>();
-                List<GalbeNex.DriveServer.ViewModels.IdAndNameModel> cmbList = ServerBiz.GetDomainList();
+                var cmbList = ServerBiz.GetDomainList();
                 if (cmbList != null)
                 {
                     foreach (var item in cmbList)

@@ -42,7 +42,7 @@ namespace TORTALIN.Client
 
         public static List<ServiceInformationModel> ServerList = null;
         //打印机驱动国内外品牌
-        public static PrinterBrand PrinterBrand = PrinterBrand.normal;
+        public static PrinterBrand PrinterBrand = PrinterBrand.unknow;
         public static ResultStatus Status = ResultStatus.Fail;
         public static string Error = null;
         public static int AuthMethod = 0;
@@ -65,7 +65,7 @@ namespace TORTALIN.Client
         public static string UserName = null;
         public static int isSwipingCard = 0;
         public static string cost = null;
-        public static JobType Job_Type = JobType.Default;
+        public static JobType Job_Type = JobType.unknow;
         public static int UserID = 0;
         public static int Output_Type = 1;//输出模式 1：黑白，2：彩色
         /// <summary>

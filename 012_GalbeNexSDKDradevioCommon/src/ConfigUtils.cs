@@ -624,9 +624,9 @@ namespace GalbeNex.SDK.Dradevio.Common
                     {
                         _ScanFileSavaPath = Path.Combine(AppPath, "ftp");
                     }
-                    if (!_ScanFileSavaPath.EndsWith("\\"))
+                    if (!_ScanFileSavaPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        _ScanFileSavaPath = _ScanFileSavaPath + "\\";
+                        _ScanFileSavaPath = _ScanFileSavaPath + Path.DirectorySeparatorChar;
                     }
                 }
                 return _ScanFileSavaPath;
@@ -638,9 +638,9 @@ namespace GalbeNex.SDK.Dradevio.Common
                 if (string.IsNullOrEmpty(_ScanFileSavaPath))
                 {
                     _ScanFileSavaPath = Path.Combine(AppPath, "ftp");
-                    if (!_ScanFileSavaPath.EndsWith("\\"))
+                    if (!_ScanFileSavaPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        _ScanFileSavaPath = _ScanFileSavaPath + "\\";
+                        _ScanFileSavaPath = _ScanFileSavaPath + Path.DirectorySeparatorChar;
                     }
                 }
             }

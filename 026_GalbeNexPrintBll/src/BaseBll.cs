@@ -4,9 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 
-using DRANEBEX.Common;
-using DRANEBEX.HttpClients;
-using DRANEBEX.Logs;
+using CSR.Common;
+using CSR.HttpClients;
+using CSR.Logs;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using GalbeNex.Print.Common;

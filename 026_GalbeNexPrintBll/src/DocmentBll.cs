@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 
-using DRANEBEX.Logs;
-using DRANEBEX.HttpClients;
+using CSR.Logs;
+using CSR.HttpClients;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using GalbeNex.Print.DTO;
@@ -341,9 +341,9 @@ namespace GalbeNex.Print.Bll
                 // DocNo needs at least 8 characters: 4, 2 and 2 form the folders. "ABCDEFGH01"
                 // gives "ABCD\EF\GH\ABCDEFGH01.txt". A shorter DocNo throws, and the catch leaves
                 // TxtFilePath empty.
-                string path = doc.DocNo.Substring(0, 4) + "\\"
-                        + doc.DocNo.Substring(4, 2) + "\\"
-                        + doc.DocNo.Substring(6, 2) + "\\"
+                string path = doc.DocNo.Substring(0, 4) + Path.DirectorySeparatorChar
+                        + doc.DocNo.Substring(4, 2) + Path.DirectorySeparatorChar
+                        + doc.DocNo.Substring(6, 2) + Path.DirectorySeparatorChar
                         + doc.DocNo + ".txt";
 
                 string tempPath = ConfigUtils.GetTempFilePath(path);
@@ -391,9 +391,9 @@ namespace GalbeNex.Print.Bll
                     bool isLockSuccess = false; //是否锁定成功
                     // Same DocNo folder layout as the text file, with the extension taken from the
                     // server-reported PrintFilePath.
-                    string path = doc.DocNo.Substring(0, 4) + "\\"
-                            + doc.DocNo.Substring(4, 2) + "\\"
-                            + doc.DocNo.Substring(6, 2) + "\\"
+                    string path = doc.DocNo.Substring(0, 4) + Path.DirectorySeparatorChar
+                            + doc.DocNo.Substring(4, 2) + Path.DirectorySeparatorChar
+                            + doc.DocNo.Substring(6, 2) + Path.DirectorySeparatorChar
                             + doc.DocNo + Path.GetExtension(doc.PrintFilePath);
                     string tempPath = ConfigUtils.GetTempFilePath(path);
                     // Full processing needs the uploaded file in this machine's temp folder and a
@@ -675,7 +675,7 @@ namespace GalbeNex.Print.Bll
                     int direction = 0; //PdfPrintDirection 0横向，1纵向
 
                     //获取：在临时文件目录的pdf文件的打印信息【页码数、纸张大小、打印方向】
-                    if (PdfPrintDocment.GetPageSizeAndCount(pdfTempPath, ref pageSize, ref pageCount, ref direction))
+                    if (PdfPrintDocment.GetPageSizeAndCount(pdfTempPath, out pageSize, out pageCount, out direction))
                     {
                         model = new WordToPdfInfoModel()
                         {
@@ -725,7 +725,7 @@ namespace GalbeNex.Print.Bll
                 int pageCount = 0;
                 int direction = 0;  //PdfPrintDirection 0横向，1纵向
                 //获取PDF的信息
-                if (PdfPrintDocment.GetPageSizeAndCount(tempPath, ref pageSize, ref pageCount, ref direction))
+                if (PdfPrintDocment.GetPageSizeAndCount(tempPath, out pageSize, out pageCount, out direction))
                 {
                     model = new PdfInfoModel()
                     {

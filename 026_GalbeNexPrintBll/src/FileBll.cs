@@ -1,6 +1,6 @@
 namespace GalbeNex.Print.Bll
 {
-    using DRANEBEX.Logs;
+    using CSR.Logs;
     using GalbeNex.Print.Common;
     using GalbeNex.Print.DTO;
     using System;

@@ -1,7 +1,7 @@
 namespace GalbeNex.Print.Bll
 {
-    using DRANEBEX.Common;
-    using DRANEBEX.Logs;
+    using CSR.Common;
+    using CSR.Logs;
     using GalbeNex.Business.DTO;
     using GalbeNex.Business.Enums;
     using GalbeNex.FileBackup.Client;
@@ -92,7 +92,7 @@ namespace GalbeNex.Print.Bll
                                 try
                                 {
                                     //读取配置
-                                    var ret = Get<bool>(ConfigUtils.GetBusinessUrl("GetFileBackEncrypt"));
+                                    var ret = Get<bool>(ConfigUtils.GetBusinessUrl("GetFileBackEncrypt"), null, false);
                                     if (ret.Data)
                                     {
                                         EncryptTool.AES_Decrypt(file, file + ".aes", "<AES_KEY>", CipherMode.CBC, PaddingMode.PKCS7);

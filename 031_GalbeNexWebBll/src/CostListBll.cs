@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRANEBEX.HttpClient;
+using CSR.HttpClient;
 using GalbeNex.Business.DTO;
 using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;

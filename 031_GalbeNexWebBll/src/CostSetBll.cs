@@ -1,4 +1,4 @@
-using DRANEBEX.HttpClient;
+using CSR.HttpClient;
 using GalbeNex.Business.DTO;
 using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;

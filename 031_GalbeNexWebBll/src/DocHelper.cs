@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using GalbeNex.Business.Enums;
 using System.IO;
-using DRANEBEX.Logs;
+using CSR.Logs;
 
 namespace GalbeNex.Web.Bll
 {
@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.Business.DTO;
 using GalbeNex.FileBackup.Client;
 using GalbeNex.Web.Common;

@@ -57,7 +57,7 @@ namespace GalbeNex.Web.Bll
         /// <returns></returns>
         public List<DriverTypeModel> GetList()
         {
-            return BaseBll.Get<List<DriverTypeModel>>(ConfigUtils.GetBusinessUrl("GetListDriverTypes"));
+            return BaseBll.Get<List<DriverTypeModel>>(ConfigUtils.GetBusinessUrl("GetListDriverTypes"), null);
         }
     }
 }

@@ -1,5 +1,5 @@
-using DRANEBEX.Common;
-using DRANEBEX.Logs;
+using CSR.Common;
+using CSR.Logs;
 using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using GalbeNex.Business.DTO;

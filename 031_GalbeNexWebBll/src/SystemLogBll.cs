@@ -19,7 +19,7 @@ namespace GalbeNex.Web.Bll
             {
                 // Only services of type LogService are listed; a null response gives an empty
                 // list.
-                result = services.Where(q => q.ServiceType == ServiceType.LogService).Select(q => new ValueTextViewModel
+                result = services.Where(q => q.ServiceType == (int)GalbeNex.Business.Enums.ServiceType.Logs).Select(q => new ValueTextViewModel
                 {
                     Value = q.Id, 
                     Text = q.Name
@@ -110,9 +110,9 @@ namespace GalbeNex.Web.Bll
                 Keyword = param.Keyword,
             };
 
-            // All or a value outside LogType leaves TypeList empty; otherwise it holds just the
-            // one chosen type.
-            if (param.Type != LogType.All.GetValue() &&
+            // All (None, 0) or a value outside LogType leaves TypeList empty; otherwise it holds
+            // just the one chosen type.
+            if (param.Type != LogType.None.GetValue() &&
                 Enum.IsDefined(typeof(LogType), param.Type))
             {
                 paramDto.TypeList.Add(param.Type);

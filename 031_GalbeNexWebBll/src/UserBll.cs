@@ -91,7 +91,7 @@ namespace GalbeNex.Web.Bll
             }
             catch (Exception ex)
             {
-                DRANEBEX.Logs.LogUtils.Error("【Controller.Exception】", ex, true);
+                CSR.Logs.LogUtils.Error("【Controller.Exception】", ex, true);
                 return string.Empty;
             }
         }
@@ -111,7 +111,7 @@ namespace GalbeNex.Web.Bll
             }
             catch (Exception ex)
             {
-                DRANEBEX.Logs.LogUtils.Debug("导入用户出错！", ex, true);
+                CSR.Logs.LogUtils.Debug("导入用户出错！", ex, true);
             }
         }
 

@@ -9,6 +9,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Threading;
+using MsgStatus = GalbeNex.Print.DTO.MsgStatus;
 
 
 namespace GalbeNex.Web.Bll
@@ -235,7 +236,7 @@ namespace GalbeNex.Web.Bll
                                 file.Data = data;
 
                                 msg.Rest();
-                                msg.Cmd = MsgCmd.FileData;
+                                msg.Cmd = MsgCmd.UploadFileData;
                                 msg.SetData(file);
                                 msg = Send(msg);
 
@@ -247,7 +248,7 @@ namespace GalbeNex.Web.Bll
 
                             //发送完成 通知PrintServer
                             msg = new MsgData();
-                            msg.Cmd = MsgCmd.FinishSendData;
+                            msg.Cmd = MsgCmd.CloseFile;
                             Send(msg);
                             
 
@@ -332,7 +333,7 @@ namespace GalbeNex.Web.Bll
                 if (clientSocket.IsConnected)
                 {
                     MsgData msg = new MsgData();
-                    msg.Cmd = MsgCmd.FileServerPath;
+                    msg.Cmd = MsgCmd.GetSendFilePath;
                     msg.SetData(filePath);
                     msg = Send(msg);
 

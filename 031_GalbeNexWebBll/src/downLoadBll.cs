@@ -1,4 +1,4 @@
-using DRANEBEX.Logs;
+using CSR.Logs;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.DTO;
 using GalbeNex.Web.Common;
@@ -13,7 +13,7 @@ namespace GalbeNex.Web.Bll
        
         public static string GetDriveInfo()
         {
-            return Get<string>(ConfigUtils.GetBusinessUrl("GetDriveIP"));
+            return Get<string>(ConfigUtils.GetBusinessUrl("GetDriveIP"), null);
         }
     }
 }

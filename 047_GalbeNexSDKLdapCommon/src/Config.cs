@@ -62,9 +62,9 @@ namespace GalbeNex.SDK.Ldap.Common
                     string path = AppDomain.CurrentDomain.BaseDirectory;
                     DirectoryInfo directoryInfo = new DirectoryInfo(path);
                     path = Path.Combine(directoryInfo.Parent.FullName,"SDK.Ldap");
-                    if (!path.EndsWith(@"\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += @"\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     _appPath = path;
 

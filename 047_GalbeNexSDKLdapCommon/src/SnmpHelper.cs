@@ -5,7 +5,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using SnmpSharpNet;
 using System.Text;
-using DRANEBEX.Logs;
+using CSR.Logs;
 namespace GalbeNex.SDK.Ldap.Common
 {
     /// <summary>

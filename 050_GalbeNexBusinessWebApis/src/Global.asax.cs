@@ -124,7 +124,7 @@ namespace GalbeNex.Business.WebApis
             {
                 ip = ConfigUtils.GetAllIp();
             }
-            LogWriteClient.Write(LogType.系统日志, _level, Environment.MachineName, ip, msg);
+            LogWriteClient.Write(LogType.Business, _level, Environment.MachineName, ip, msg);
         }
 
         protected void Application_End(object sender, EventArgs e)

@@ -30,13 +30,13 @@ namespace GalbeNex.Business.Controllers
             authContext.IsAuth = true;
             string key = SessionUtils.Key;
             string errMsg = null;
-            if (!ServiceInfoBll.Instance.Validate(key, SessionUtils.UserHostAddress, serviceType, ref errMsg))//非法请求
+            if (!ServiceInfoBll.Instance.Validate(key, SessionUtils.UserHostAddress, serviceType, out errMsg))//非法请求
             {
                 authContext.IsAuth = false;
                 authContext.State = new ResultModel<string>() { Status = ResultStatus.Error.GetValue(), Msg = (!string.IsNullOrEmpty(errMsg) ? errMsg : "非法请求！") };
                 LogUtils.Debug("【非法请求】" + authContext.Context.Request.RawUrl);
             }
-            else if (!LicenseBll.Instance.ValidateKey(licenseKey, ref errMsg))//未授权
+            else if (!LicenseBll.Instance.ValidateKey(licenseKey, out errMsg))//未授权
             {
                 authContext.IsAuth = false;
                 authContext.State = new ResultModel<string>() { Status = ResultStatus.ErrorLicense.GetValue(), Msg = (!string.IsNullOrEmpty(errMsg) ? errMsg : "请求未授权！") };

@@ -304,7 +304,7 @@ namespace KMMfpConfig
 
                 // The administrator user name is fixed, and only the password comes from the
                 // command line.
-                deviceComSetting.DeviceLoginSetting.OperatorInfo = new OperatorInfo();
+                deviceComSetting.DeviceLoginSetting.OperatorInfo = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.DeviceLoginSettingNS.OperatorInfo();
 
                 // 用户名
                 deviceComSetting.DeviceLoginSetting.OperatorInfo.UserName = "Admin";
@@ -329,7 +329,7 @@ namespace KMMfpConfig
                 deviceComSetting.SendSetting.OpenAPIVersion = new OpenAPIVersion();
 
                 // 通信协议版本信息
-                deviceComSetting.SendSetting.OpenAPIVersion.ProtocolVersion = new ProtocolVersion();
+                deviceComSetting.SendSetting.OpenAPIVersion.ProtocolVersion = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.DeviceCommunicationSettingNS.ProtocolVersion();
                 // Protocol version 101.0 must stay in step with OpenAPIVersion.Major and Minor set
                 // at the top of Main.
                 deviceComSetting.SendSetting.OpenAPIVersion.ProtocolVersion.Major = "101";
@@ -355,7 +355,7 @@ namespace KMMfpConfig
                 deviceComSetting.FunctionVersionSetting = new FunctionVersionSetting();
                 // ApplicationType, Major and Minor are all sent as strings. The version split
                 // above yields strings directly.
-                deviceComSetting.FunctionVersionSetting.FunctionVersion = new FunctionVersion();
+                deviceComSetting.FunctionVersionSetting.FunctionVersion = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.FunctionVersionNS.FunctionVersion();
 
                 // 机器的应用名称
                 deviceComSetting.FunctionVersionSetting.FunctionVersion.ApplicationType = "6";

@@ -1,7 +1,7 @@
-using DRANEBEX.Web.Mvc;
+using CSR.Web.Mvc;
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
-using DRANEBEX.Common;
+using CSR.Common;
 using GalbeNex.Business.Enums;
 using System.Linq;
 using GalbeNex.Web.Common;

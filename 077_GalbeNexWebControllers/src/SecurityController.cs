@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
-using DRANEBEX.Common;
-using DRANEBEX.Web.Mvc;
+using CSR.Common;
+using CSR.Web.Mvc;
 using GalbeNex.Web.Common;
 using GalbeNex.FileBackup.Client;
 

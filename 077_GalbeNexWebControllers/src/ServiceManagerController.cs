@@ -1,7 +1,7 @@
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
-using DRANEBEX.Web.Mvc;
-using DRANEBEX.Common;
+using CSR.Web.Mvc;
+using CSR.Common;
 
 namespace GalbeNex.Web.Controllers
 {

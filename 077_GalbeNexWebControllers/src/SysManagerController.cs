@@ -1,11 +1,11 @@
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
-using DRANEBEX.Web.Mvc;
+using CSR.Web.Mvc;
 using System.Linq;
 using GalbeNex.FileBackup.Client.Common;
-using DRANEBEX.Common;
+using CSR.Common;
 using GalbeNex.Web.Common;
-using DRANEBEX.Web;
+using CSR.Web;
 
 namespace GalbeNex.Web.Controllers
 {

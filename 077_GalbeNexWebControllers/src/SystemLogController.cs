@@ -1,7 +1,7 @@
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
 using System.Collections.Generic;
-using DRANEBEX.Web.Mvc;
+using CSR.Web.Mvc;
 
 namespace GalbeNex.Web.Controllers
 {

@@ -1,13 +1,13 @@
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.ViewModels;
-using DRANEBEX.Common;
-using DRANEBEX.Logs;
+using CSR.Common;
+using CSR.Logs;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web;
-using DRANEBEX.Web.Mvc;
-using DRANEBEX.Web;
+using CSR.Web.Mvc;
+using CSR.Web;
 using GalbeNex.Web.Common;
 
 namespace GalbeNex.Web.Controllers

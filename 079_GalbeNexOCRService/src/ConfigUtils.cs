@@ -47,9 +47,9 @@ namespace GalbeNex.OCRService
                     {
                         currPath = Path.Combine(currPath, "OCRServer");
                     }
-                    if (!currPath.EndsWith("\\"))
+                    if (!currPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        currPath += "\\";
+                        currPath += Path.DirectorySeparatorChar;
                     }
                     _appPath = currPath;
                 }

@@ -55,9 +55,9 @@ namespace GalbeNex.Print.Common
                         s = info.Parent.FullName;
                     }
 
-                    if (!s.EndsWith(@"\"))
+                    if (!s.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        s = s + @"\";
+                        s = s + Path.DirectorySeparatorChar;
                     }
                     _appPath = s;
                 }
@@ -319,9 +319,9 @@ namespace GalbeNex.Print.Common
                     {
                         s = Path.Combine(AppPath, "Doc");
                     }
-                    if (!s.EndsWith(@"\"))
+                    if (!s.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        s = s + @"\";
+                        s = s + Path.DirectorySeparatorChar;
                     }
                     _docPath = s;
                 }

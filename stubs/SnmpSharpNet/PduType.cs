@@ -11,6 +11,7 @@ namespace SnmpSharpNet
         GetBulk = 0xA5,
         V2GetBulk = GetBulk,
         Inform = 0xA6,
+        V2Inform = Inform,
         V2Trap = 0xA7,
         Report = 0xA8
     }

@@ -54,13 +54,13 @@ namespace SnmpSharpNet
             return offset;
         }
 
-        /// <summary>The version field of a received message, read without decoding the rest.</summary>
-        public static SnmpVersion GetProtocolVersion(byte[] buffer, int length)
+        /// <summary>The version field of a received message (an SnmpVersion value), read without decoding the rest.</summary>
+        public static int GetProtocolVersion(byte[] buffer, int length)
         {
             int offset = 0;
             int seqLength;
             Ber.ReadHeader(buffer, ref offset, out seqLength);
-            return (SnmpVersion)((Integer32)AsnType.Decode(buffer, ref offset)).Value;
+            return ((Integer32)AsnType.Decode(buffer, ref offset)).Value;
         }
     }
 }

@@ -63,7 +63,7 @@ namespace SnmpSharpNet
                     }
                     try
                     {
-                        if (SnmpPacket.GetProtocolVersion(reply, reply.Length) != agentParameters.Version)
+                        if (SnmpPacket.GetProtocolVersion(reply, reply.Length) != (int)agentParameters.Version)
                         {
                             continue;
                         }

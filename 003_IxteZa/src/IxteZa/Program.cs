@@ -574,7 +574,7 @@ namespace IxteZa
 
         static int ps2pdf(string psfile, string pdffile, string color)
         {
-            string command = " -q -dCompatibilityLevel=1.4 -dNOPAUSE -dBATCH -dSAFER -sDEVICE=pdfwrite -sOutputFile=\"{1}\" -dAutoRotatePages=/PageByPage -dAutoFilterColorImages=false -dColorImageFilter=/FlateEncode -dPDFSETTINGS=/prepress -c .setpdfwrite -f {0}";
+            string command = " -q -dCompatibilityLevel=1.4 -dNOPAUSE -dBATCH -dSAFER -sDEVICE=pdfwrite -sOutputFile=\"{1}\" -dAutoRotatePages=/PageByPage -dAutoFilterColorImages=false -dColorImageFilter=/FlateEncode -dPDFSETTINGS=/prepress -f {0}";
             RunCommand RunCmd1 = new RunCommand("/usr/bin/gs", string.Format(command, psfile, pdffile), "/usr/bin");
 
             RunCmd1.Execute(10000);

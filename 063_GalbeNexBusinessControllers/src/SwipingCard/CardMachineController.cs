@@ -38,7 +38,7 @@ namespace GalbeNex.Business.Controllers.SwipingCard
             if (swipingCard != null && ModelState.IsValid(swipingCard))
             {
                 string message = null;
-                var result = CardMachineBll.Instance.SwipingCard(swipingCard, ref message);
+                var result = CardMachineBll.Instance.SwipingCard(swipingCard, out message);
                 return OK(result, message);
             }
             return Error();

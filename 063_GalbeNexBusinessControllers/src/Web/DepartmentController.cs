@@ -23,7 +23,7 @@ namespace GalbeNex.Business.Controllers.Web
             string error = string.Empty;
             if (param != null && !string.IsNullOrWhiteSpace(param.Name))
             {
-                DepartmentInfoModel result = DepartmentBll.Instance.Add(param, ref error);
+                DepartmentInfoModel result = DepartmentBll.Instance.Add(param, out error);
                 if (result != null)
                 {
                     return OK(result);
@@ -75,7 +75,7 @@ namespace GalbeNex.Business.Controllers.Web
             DepartmentAddModel param = GetData<DepartmentAddModel>();
             if (param != null && !string.IsNullOrWhiteSpace(param.Name))
             {
-                bool result = DepartmentBll.Instance.Update(param, ref error);
+                bool result = DepartmentBll.Instance.Update(param, out error);
                 if (result)
                 {
                     return OK(true);

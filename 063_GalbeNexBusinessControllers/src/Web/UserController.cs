@@ -77,7 +77,7 @@ namespace GalbeNex.Business.Controllers.Web
             string msg = string.Empty;
             if (data != null && ModelState.IsValid<UserAddModel>(data) && !string.IsNullOrEmpty(data.Account))
             {
-                var result = UserBll.Instance.Add(data, ref msg);
+                var result = UserBll.Instance.Add(data, out msg);
                 if (result)
                 {
                     return OK(result);
@@ -115,7 +115,7 @@ namespace GalbeNex.Business.Controllers.Web
             string msg = string.Empty;
             if (data != null && ModelState.IsValid<UserAddModel>(data))
             {
-                var result = UserBll.Instance.Update(data, ref msg);
+                var result = UserBll.Instance.Update(data, out msg);
                 if (result != null)
                 {
                     return OK(result);
@@ -153,7 +153,7 @@ namespace GalbeNex.Business.Controllers.Web
             string message = null;
             if (data != null && ModelState.IsValid<UserPasswordModel>(data))
             {
-                var result = UserBll.Instance.UpdatePassword(data, ref message);
+                var result = UserBll.Instance.UpdatePassword(data, out message);
                 return OK(result, message);
             }
 

@@ -88,7 +88,7 @@ namespace GalbeNex.Business.Controllers.WebApi
             var message = string.Empty;
             if (!string.IsNullOrEmpty(name))
             {
-                var userId = UserBll.Instance.GetUserIdByName(name, ref message);
+                var userId = UserBll.Instance.GetUserIdByName(name, out message);
                 if (userId > 0) return OK(userId);
             }
             return Error(message);
@@ -105,7 +105,7 @@ namespace GalbeNex.Business.Controllers.WebApi
             var message = string.Empty;
             if (!string.IsNullOrEmpty(alias))
             {
-                var userId = UserBll.Instance.GetUserIdByAlias(alias, ref message);
+                var userId = UserBll.Instance.GetUserIdByAlias(alias, out message);
                 if (userId > 0) return OK(userId);
             }
             return Error(message);
@@ -121,7 +121,7 @@ namespace GalbeNex.Business.Controllers.WebApi
             var message = string.Empty;
             if (userAdd != null && ModelState.IsValid(userAdd) && !string.IsNullOrEmpty(userAdd.Account))
             {
-                var result = UserBll.Instance.Add(userAdd, ref message);
+                var result = UserBll.Instance.Add(userAdd, out message);
                 if (result) return OK(result);
             }
             return Error(message);
@@ -153,7 +153,7 @@ namespace GalbeNex.Business.Controllers.WebApi
             var message = string.Empty;
             if (userUpdateModel != null && ModelState.IsValid(userUpdateModel))
             {
-                var result = UserBll.Instance.Update(userUpdateModel, ref message);
+                var result = UserBll.Instance.Update(userUpdateModel, out message);
                 if (result != null) return OK(result);
             }
             return Error(message);
@@ -184,7 +184,7 @@ namespace GalbeNex.Business.Controllers.WebApi
             string message = null;
             if (userPasswordModel != null && ModelState.IsValid(userPasswordModel))
             {
-                var result = UserBll.Instance.UpdatePassword(userPasswordModel, ref message);
+                var result = UserBll.Instance.UpdatePassword(userPasswordModel, out message);
                 return OK(result, message);
             }
             if (string.IsNullOrEmpty(message)) message = "修改密码失败！";

@@ -23,7 +23,7 @@ namespace IxteZa
 
         private bool _isLinux = true;
 
-        private string DesKey = "<DESKEY>";
+        internal static string DesKey = "<DESKEY>";
 
         public ServerBiz(string sServerAddr, int iPort, bool isSSL = true, bool isLinux = true)
         {
@@ -810,5 +810,111 @@ namespace IxteZa
                 return null;
             }
         }
+
+        #region 打印客户端 (TORTALIN.Client) 的静态调用
+
+        /// <summary>
+        /// The Windows print client's mode and Drive server, set once it has found a server that answers.
+        /// </summary>
+        public static bool isLinux;
+
+        public static string serverIp;
+
+        public static string serverPort;
+
+        private static ServerBiz Client
+        {
+            get { return new ServerBiz(serverIp, int.Parse(serverPort), isLinux, isLinux); }
+        }
+
+        /// <summary>
+        /// Whether the server at ip answers: a token in Linux mode (port from the client's settings), else a TCP
+        /// connection to the Drive server's port 5002.
+        /// </summary>
+        public static bool isConnetedBiz(string ip)
+        {
+            if (isLinux)
+            {
+                return new ServerBiz(ip, int.Parse(TORTALIN.Common.ConfigHelper.getConfigValue("communication", "port")), true, true).IsServerConnected();
+            }
+            return new ServerBiz(ip, 5002, false, false).IsServerConnected();
+        }
+
+        public static string getServerAddr()
+        {
+            return serverIp + ":" + serverPort;
+        }
+
+        /// <summary>
+        /// The user's id, or 0 when the account, password and domain are refused.
+        /// </summary>
+        public static int Login(string sAccount, string sPwd, int? domainId)
+        {
+            if (isLinux)
+            {
+                UserDto u = Client.Login(sAccount, sPwd, "");
+                return u != null ? u.Id : 0;
+            }
+            return Client.VerifyLogin(serverIp, new LoginViewModel() { Account = sAccount, Password = sPwd, DomainId = domainId });
+        }
+
+        /// <summary>
+        /// The id of the user with this account (in any domain), or 0.
+        /// </summary>
+        public static int LoginByAccount(string sAccount)
+        {
+            if (isLinux)
+            {
+                UserDto u = Client.LoginByAccount(sAccount, "");
+                return u != null ? u.Id : 0;
+            }
+            return Client.getUserIDbyName(serverIp, sAccount);
+        }
+
+        public static List<IdAndNameModel> GetDomainList()
+        {
+            return Client.getDomainList(serverIp);
+        }
+
+        /// <summary>
+        /// Whether the system asks for strong passwords (Drive server User/GetPwdComplex).
+        /// </summary>
+        public static bool IsOpenStrongPwd()
+        {
+            return new TORTALIN.Common.ServiceRequest(serverIp + ":5002").Get<bool>("User/GetPwdComplex", null);
+        }
+
+        /// <summary>
+        /// Changes the user's password (Drive server User/UpdatePassword); true when it was changed.
+        /// </summary>
+        public static bool ChangePwd(int userId, string oldPwd, string newPwd)
+        {
+            return new TORTALIN.Common.ServiceRequest(serverIp + ":5002").Get<bool>("User/UpdatePassword",
+                new { Id = userId, OldPassword = oldPwd, NewPassword = newPwd });
+        }
+
+        /// <summary>
+        /// A new document number, "" when the server gives none.
+        /// </summary>
+        public static string GetDocNo()
+        {
+            if (isLinux)
+            {
+                return Client.CreateDocId().ToString();
+            }
+            return Client.GetDocNo_win();
+        }
+
+        public static bool UploadFile_Linux(string filePath)
+        {
+            return Client.UpLoadFile(0, filePath);
+        }
+
+        public static bool SubmitDocument_Linux(SubmitDocumentModel sdm)
+        {
+            return Client.SubmitDoc(sdm);
+        }
+
+        #endregion
     }
 }

@@ -139,7 +139,7 @@ namespace SnmpAgent
         /// <summary>The encoded response to one request, or null when there is none to give.</summary>
         public byte[] Answer(byte[] request)
         {
-            SnmpVersion version = SnmpPacket.GetProtocolVersion(request, request.Length);
+            SnmpVersion version = (SnmpVersion)SnmpPacket.GetProtocolVersion(request, request.Length);
             SnmpPacket packet = version == SnmpVersion.Ver1 ? (SnmpPacket)new SnmpV1Packet() : new SnmpV2Packet();
             packet.decode(request, request.Length);
             if (packet.Community.ToString() != _community)

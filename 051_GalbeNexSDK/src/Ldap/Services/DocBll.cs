@@ -95,8 +95,8 @@ namespace GalbeNex.SDK.Ldap.Services
                     var bl = Get<bool>(
                         ConfigUtils.GetBusinessUrl("DocAdd"),
                         addModel,
-                        ref resultCode,
-                        ref msg);
+                        out resultCode,
+                        out msg);
                     if (bl)
                     {
                         status = GalrevioResultStatus.Success;
@@ -145,7 +145,7 @@ namespace GalbeNex.SDK.Ldap.Services
                     model.PageSize = docDto.PageSize;
                     model.PageCount = docDto.PageCount;
                     model.Copies = docDto.Copies;
-                    var bl = Get<bool>(ConfigUtils.GetBusinessUrl("PrintComplete"), model, ref resultCode, ref msg);
+                    var bl = Get<bool>(ConfigUtils.GetBusinessUrl("PrintComplete"), model, out resultCode, out msg);
                     if (bl)
                     {
                         status = GalrevioResultStatus.Success;
@@ -199,8 +199,8 @@ namespace GalbeNex.SDK.Ldap.Services
             msg = null;
             var lstModel = Get<List<DocumentModel>>(
                 ConfigUtils.GetBusinessUrl("GetDocumentListV2"), userDto.Id,
-                ref resultCode,
-                ref msg);
+                out resultCode,
+                out msg);
             // With the null-conditional, a null list compares as false, so null and empty both
             // take the failure path.
             if (lstModel?.Count() > 0)

@@ -162,9 +162,9 @@ namespace GalbeNex.SDK.Ldap.Services
                         stream.Write(msg, 0, msg.Length);
 
 
-                        Business.DTO.PrinterInfoModel printerInfo = Galrevio.Business.UserBll.Instance.GetPrinterInfo(ip.ToString());
+                        Business.DTO.PrinterInfoModel printerInfo = UserBll.Instance.GetPrinterInfo(ip.ToString());
 
-                        Galrevio.Business.DocBll.Instance.PrintJobsAfterLogin(userDto, printerInfo, out returnStatus, out returnMsg);
+                        DocBll.Instance.PrintJobsAfterLogin(userDto, printerInfo, out returnStatus, out returnMsg);
 
                         LogUtils.Debug($"查询功能,绑定邮箱成功,UserName：{userName}", true);
                     }
@@ -182,11 +182,11 @@ namespace GalbeNex.SDK.Ldap.Services
 
                 UserCardDto userCard = new UserCardDto();
                 userCard.CardNo = cardNo;
-                Business.DTO.PrinterInfoModel printerInfo = Galrevio.Business.UserBll.Instance.GetPrinterInfo(ip.ToString());
+                Business.DTO.PrinterInfoModel printerInfo = UserBll.Instance.GetPrinterInfo(ip.ToString());
                 if (printerInfo != null)
                 {
 
-                    user = Galrevio.Business.UserCardBll.Instance.CardLogin(userCard, printerInfo.Id, out returnStatus, out returnMsg);
+                    user = UserCardBll.Instance.CardLogin(userCard, printerInfo.Id, out returnStatus, out returnMsg);
                     if (user != null)
                     {
                         UserLoginAddOrUpdate(IPAddress.ToString(),user);
@@ -198,7 +198,7 @@ namespace GalbeNex.SDK.Ldap.Services
                         byte[] msg = responseMessage.GetBytes();
                         stream.Write(msg, 0, msg.Length);
 
-                        Galrevio.Business.DocBll.Instance.PrintJobsAfterLogin(user, printerInfo, out returnStatus, out returnMsg);
+                        DocBll.Instance.PrintJobsAfterLogin(user, printerInfo, out returnStatus, out returnMsg);
 
                         LogUtils.Debug($"刷卡登录成,卡号：{cardNo}, 登录名：{user.Account}", true);
                     }
@@ -452,7 +452,7 @@ namespace GalbeNex.SDK.Ldap.Services
             else
             {
                 user = new UserDto() { Account = name, Password = password };
-                user = Galrevio.Business.UserBll.Instance.Login(user, IPAddress.ToString(), out returnStatus, out returnMsg);
+                user = UserBll.Instance.Login(user, IPAddress.ToString(), out returnStatus, out returnMsg);
                 if (user != null)
                 {
                     UserLoginAddOrUpdate(IPAddress.ToString(), user);

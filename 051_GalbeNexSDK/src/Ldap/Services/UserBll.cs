@@ -107,7 +107,7 @@ namespace GalbeNex.SDK.Ldap.Services
                     Password = userDto.Password,
                     PrinterId = printerInfo.Id,
                 };
-                var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("UserLogin"), model, ref resultCode, ref msg);
+                var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("UserLogin"), model, out resultCode, out msg);
                 // Error codes are checked before loginInfo, so a matching code wins even if a body
                 // came back. A null loginInfo means plain failure only when no code matches.
                 if (resultCode == ResultStatus.NoPrintAuthority)

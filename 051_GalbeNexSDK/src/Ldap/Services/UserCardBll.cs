@@ -57,7 +57,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 CardNo = userCardDto.CardNo,
                 PrinterInfoId = printerId
             };
-            var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("CardLogin"), model, ref resultCode, ref msg);
+            var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("CardLogin"), model, out resultCode, out msg);
             // loginInfo is checked before the result code, the reverse of UserBll.Login. A
             // returned body counts as success whatever code came with it.
             if (loginInfo != null)
@@ -130,8 +130,8 @@ namespace GalbeNex.SDK.Ldap.Services
 
                 // A successful bind returns login info, so the caller gets the user back as if
                 // signed in.
-                var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("BindCard"), model, ref resultCode,
-                    ref msg);
+                var loginInfo = Get<LoginInfoModel>(ConfigUtils.GetBusinessUrl("BindCard"), model, out resultCode,
+                    out msg);
                 if (loginInfo != null)
                 {
                     status = GalrevioResultStatus.Success;

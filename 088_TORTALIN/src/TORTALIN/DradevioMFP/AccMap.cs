@@ -1,4 +1,6 @@
+using TMPX; //TMPX
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
+using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.ChargeSettings;
 
 namespace TORTALIN.DradevioMFP
 {

@@ -1,3 +1,4 @@
+using TMPX; //TMPX
 using System;
 using System.Linq;
 using GARVAREN.Entity;

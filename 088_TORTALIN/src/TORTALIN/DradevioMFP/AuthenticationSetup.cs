@@ -1,3 +1,4 @@
+using TMPX; //TMPX
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade.DeviceInfos;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;

@@ -3,7 +3,7 @@ using CSR.Logs;
 using System;
 using System.Collections.Generic;
 using System.Net;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -94,7 +94,7 @@ namespace TORTALIN.DradevioMFP
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
             }
             
-            HttpContent content = new StringContent(CSR.Common.Json.JsonConvert.SerializeObject(dicPsotData));
+            HttpContent content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(dicPsotData));
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
            
             using (var httpClient = new System.Net.Http.HttpClient())

@@ -2,7 +2,6 @@ using CSR.Common;
 using CSR.Sockets;
 using GalbeNex.Business.DTO;
 using GalbeNex.SDK.DradevioMFP;
-using GalbeNex.SDK.DradevioMFP.PersonalDeviceServices.Printing;
 using GARVAREN.Entity;
 using System;
 using System.Collections.Generic;
@@ -55,6 +54,7 @@ namespace TORTALIN.DradevioMFP
 
                 InitSockt();
                 _Socket.Start(ConfigUtils.Port);
+                StartRemote();
                 LogHelper.WriteInfo("服务器初始化开始" + ConfigUtils.Port);
                 OpenServerInit mfpServerInit = new OpenServerInit();
 

@@ -1,6 +1,5 @@
 using CSR.Common;
 using GalbeNex.SDK.DradevioMFP;
-using GalbeNex.SDK.DradevioMFP.PersonalDeviceServices.Printing;
 using GARVAREN.Entity;
 using System;
 using System.Collections.Generic;

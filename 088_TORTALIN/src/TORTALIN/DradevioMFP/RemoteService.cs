@@ -1,7 +1,7 @@
 using GARVAREN.Entity;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
-using GalbeNex.Log;
+using JobType = GARVAREN.Entity.JobType;
 using GalbeNex.SDK.Dradevio.Common;
 using GalbeNex.SDK.DradevioMFP.Common;
 

@@ -5,7 +5,7 @@ namespace TORTALIN.DradevioMFP
         /// <summary>
         /// Data is serialized under the name "Data" and is written even when null.
         /// </summary>
-        [CSR.Common.Json.JsonProperty(PropertyName = "Data", NullValueHandling = CSR.Common.Json.NullValueHandling.Include)]
+        [Newtonsoft.Json.JsonProperty(PropertyName = "Data", NullValueHandling = Newtonsoft.Json.NullValueHandling.Include)]
         public T data{get;set;}
         public int status { get; set; }=1;
         public string msg { get; set; }="ok";

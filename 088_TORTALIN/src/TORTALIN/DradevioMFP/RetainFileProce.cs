@@ -1,8 +1,5 @@
 using CSR.Sockets;
-using GARVAREN.BLL;
-using GARVAREN.BLL.Dradevio.Common;
 using GARVAREN.Entity;
-using GARVAREN.Entity.Dradevio.Common;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using GalbeNex.FileBackup.Client;

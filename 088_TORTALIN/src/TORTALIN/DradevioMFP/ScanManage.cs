@@ -1,3 +1,4 @@
+using TMPX; //TMPX
 using CSR.Common;
 using CSR.HttpClient;
 using CSR.Logs;
@@ -11,6 +12,7 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevResponses;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary;
+using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
 using DRADEVIO.OpenAPISDK.SequencePullLibrary;
 using DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.DevRequests;
@@ -29,6 +31,7 @@ using DRADEVIO.OpenAPISDK.UtilityLibrary.Facade.DevResponses;
 using GalbeNex.Business.Common;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
+using JobType = GalbeNex.Business.Enums.JobType;
 using GalbeNex.Config;
 using GalbeNex.SDK.Dradevio.Common;
 using System;

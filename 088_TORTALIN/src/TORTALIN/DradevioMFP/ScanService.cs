@@ -1,6 +1,5 @@
-using GARVAREN.Common.Util;
+using TMPX; //TMPX
 using GARVAREN.Entity;
-using GARVAREN.Logic;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;

@@ -2,7 +2,6 @@ using CSR.Common;
 using CSR.Sockets;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
-using GalbeNex.SDK.DradevioMFP.PersonalDeviceServices.Printing;
 using GARVAREN.Entity;
 using System;
 using System.Net;

@@ -5,13 +5,10 @@ using GARVAREN.Entity;
 using GalbeNex.SDK.Dradevio.Common;
 using System.Text;
 using CSR.Sockets;
-using GARVAREN.BLL.Dradevio.Common;
 using CSR.Common;
 using CSR.Logs;
 using CSR.HttpClient;
-using GARVAREN.Entity.Dradevio.Common;
 using GalbeNex.Business.DTO;
-using GalbeNex.Business;
 
 
 namespace TORTALIN.DradevioMFP

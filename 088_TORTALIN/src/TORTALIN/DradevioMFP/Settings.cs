@@ -1,5 +1,3 @@
-using TORTALIN.Common;
-using TORTALIN.DBAccess;
 
 namespace TORTALIN.DradevioMFP
 {

@@ -1,7 +1,8 @@
+using TMPX; //TMPX
 using TORTALIN.DradevioMFP;
 using TORTALIN.DradevioMFP.Localized;
-using TORTALIN.DradevioMFP.PrinIcon;
-using TORTALIN.DradevioMFP.RemoteService;
+using static TORTALIN.DradevioMFP.PrinIcon;
+using static TORTALIN.DradevioMFP.RemoteService;
 using GARVAREN.Entity;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls;

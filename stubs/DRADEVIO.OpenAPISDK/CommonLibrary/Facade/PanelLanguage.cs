@@ -6,5 +6,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         English,
         Japanese,
         SimplifiedChinese,
+        EnUs,
+        ZhCn,
     }
 }

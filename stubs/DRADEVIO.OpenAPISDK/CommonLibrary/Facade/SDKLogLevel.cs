@@ -9,5 +9,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         Warning,
         Information,
         Trace,
+        Debug,
+        OutputLogAllLevel,
     }
 }

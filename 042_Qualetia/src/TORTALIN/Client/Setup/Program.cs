@@ -1,4 +1,5 @@
 using Qualetia.InstallUninstall;
+using PrtSet = Qualetia.InstallUninstall.PrtSet;
 using System;
 using System.Diagnostics;
 using System.IO;

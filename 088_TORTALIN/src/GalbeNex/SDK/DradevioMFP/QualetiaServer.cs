@@ -1,5 +1,5 @@
 using TORTALIN.DradevioMFP;
-using CSR.Common.Json;
+using Newtonsoft.Json;
 using CSR.Logs;
 using GARVAREN.Entity;
 using GalbeNex.Business.DTO;

@@ -13,13 +13,26 @@ namespace Qualetia.Client.Common
         /// </summary>
         OK = 1,
         /// <summary>
+        /// OK under the names the print client (TORTALIN.Client) uses
+        /// </summary>
+        SUCCESS = OK,
+        Succeeded = OK,
+        /// <summary>
         /// 服务处理错误
         /// </summary>
         Error = 2,
         /// <summary>
+        /// Error under the print client's name
+        /// </summary>
+        Fail = Error,
+        /// <summary>
         /// 因为抛出异常等服务端问题，导致过程终止，数据不可用，错误信息不可直接使用
         /// </summary>
         ServerError = 3,
+        /// <summary>
+        /// ServerError under the print client's name: the request itself failed
+        /// </summary>
+        RequestError = ServerError,
         /// <summary>
         /// 未知调用方法
         /// </summary>

@@ -1,5 +1,3 @@
-using TORTALIN.Common;
-using TORTALIN.Config;
 using GalbeNex.Business.DTO;
 using GalbeNex.Common.CSRPrint;
 using GalbeNex.Config;

@@ -2,9 +2,9 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using System;
 using GalbeNex.Business.Enums;
+using JobType = GalbeNex.Business.Enums.JobType;
 using TORTALIN.DradevioMFP;
-using TORTALIN.DradevioMFP.RemoteService;
-using GARVAREN.Entity.Attributes;
+using static TORTALIN.DradevioMFP.RemoteService;
 using GARVAREN.Entity;
 using System.Collections.Generic;
 using GalbeNex.SDK.DradevioMFP.Common;
@@ -154,9 +154,9 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             // The session keeps this DocNo before the printer lookup. If the lookup throws, the
             // entry stays.
             SessionManager.AddOrUpdateDocNo(JobID, MfpNode, doc.DocNo);
-            doc.DocumentStatus = DocumentStatus.FileOutStart;
-            doc.JobType = JobType.Copy;
-            doc.DocumentType = DocumentType.MFPJob;
+            doc.DocumentStatus = (int)DocumentStatus.FileOutStart;
+            doc.JobType = (int)JobType.Copy;
+            doc.DocumentType = (int)DocumentType.MFPJob;
             doc.ColorType = (copyType == 1 || copyType == 3) ? 1 : 2;
             doc.SimpleDuplexType = isDuplex ? 2 : 1;
             doc.PageSize = (copyType == 1 || copyType == 2) ? "A4" : "A3";

@@ -1,11 +1,11 @@
 using TORTALIN.DradevioMFP;
-using TORTALIN.DradevioMFP.RemoteService;
+using static TORTALIN.DradevioMFP.RemoteService;
 using GARVAREN.Entity;
-using GARVAREN.Entity.Attributes;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using GalbeNex.SDK.DradevioMFP.Common;
 using GalbeNex.Business.Enums;
+using JobType = GalbeNex.Business.Enums.JobType;
 using GalbeNex.Business.DTO;
 
 namespace GalbeNex.SDK.DradevioMFP.Auth
@@ -47,9 +47,9 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                         doc.DocNo = MfpService.GenerateNo();
                         doc.UserId = user.S_USER_ID;
                         doc.Name = e.Request.Job.JobID;
-                        doc.DocumentStatus = DocumentStatus.FileOutStart;
-                        doc.JobType = JobType.Fax;
-                        doc.DocumentType = DocumentType.MFPJob;
+                        doc.DocumentStatus = (int)DocumentStatus.FileOutStart;
+                        doc.JobType = (int)JobType.Fax;
+                        doc.DocumentType = (int)DocumentType.MFPJob;
                         doc.PageCount = (int)faxpages.DocumentCount;
                         doc.Copies = 1;
 

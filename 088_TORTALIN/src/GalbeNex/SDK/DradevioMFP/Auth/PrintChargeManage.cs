@@ -1,10 +1,11 @@
-using TORTALIN.DradevioMFP.RemoteService;
+using static TORTALIN.DradevioMFP.RemoteService;
 using TORTALIN.DradevioMFP;
 using GARVAREN.Entity;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
+using JobType = GalbeNex.Business.Enums.JobType;
 using System;
 using System.Collections.Generic;
 using System.IO;

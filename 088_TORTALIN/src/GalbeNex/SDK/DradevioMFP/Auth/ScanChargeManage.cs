@@ -1,5 +1,5 @@
 using TORTALIN.DradevioMFP;
-using TORTALIN.DradevioMFP.RemoteService;
+using static TORTALIN.DradevioMFP.RemoteService;
 using CSR.Common;
 using CSR.Logs;
 using GARVAREN.Entity;

@@ -1,13 +1,12 @@
 using TORTALIN.DradevioMFP;
-using TORTALIN.DradevioMFP.DTO;
-using TORTALIN.DradevioMFP.JWT;
-using TORTALIN.DradevioMFP.RemoteService;
+using static TORTALIN.DradevioMFP.RemoteService;
 using GARVAREN.Entity;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceUtilityLibrary.Results;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
+using JobType = GalbeNex.Business.Enums.JobType;
 using System;
 
 namespace GalbeNex.SDK.DradevioMFP.Auth

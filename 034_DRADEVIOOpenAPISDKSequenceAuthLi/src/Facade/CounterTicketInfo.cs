@@ -1,0 +1,7 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceAuthLibrary (not served): the counter ticket handed to the device.
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
+{
+    public class CounterTicketInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceAuthLibrary (not served): the application the panel opens first.
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
+{
+    public class DefaultApplicationInfo
+    {
+        public bool Enabled { get; set; }
+        public string OpenAPIApplicationName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceAuthLibrary (not served): the counter notification message, serialized through DataModelsBase.
+using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
+
+namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.ReqNotifyCounterNS
+{
+    public class ReqNotifyCounter : DataModelsBase
+    {
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="GalbeNex.Business.WebApis.Global" Language="C#" %>

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequencePanelLibrary (not served): handler of the PanelDialogItemsRequest event.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+
+namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
+{
+    public delegate void PanelDialogItemsRequestEventHandler(object sender, PanelDialogItemsRequestEventArgs e);
+}

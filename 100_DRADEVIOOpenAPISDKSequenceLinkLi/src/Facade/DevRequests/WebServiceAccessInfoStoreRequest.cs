@@ -1,0 +1,17 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceLinkLibrary (not served): what the device sends with WebServiceAccessInfoStoreRequest.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
+{
+    public class WebServiceAccessInfoStoreRequest : FacadeRequest
+    {
+        public string GUID { get; set; }
+        public string UserName { get; set; }
+        public Stream FileStream { get; set; }
+    }
+}

@@ -1,0 +1,257 @@
+// Stand-in for the device vendor's OpenAPI SDK library DeviceStandIn (not served): the device side of the setup messages: its description, administrator login/logout, device info and the remote setup it keeps.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml;
+
+namespace DRADEVIO.OpenAPISDK.DeviceStandIn
+{
+    /// <summary>
+    /// Two listeners on 127.0.0.1: GET /DeviceDescription on descriptionPort (a device serves it on
+    /// port 80) names openApiPort, no SSL, and the setup function versions SetupVersions; SOAP on
+    /// openApiPort answers AppReqLogin (user "Admin" with the administrator password gives an
+    /// AuthKey; while one is out, another login is refused), AppReqLogout (that AuthKey),
+    /// AppReqGetDeviceInfo, AppReqExtSetRemoteSetup (needs OperatorInfo/AuthKey; each setting
+    /// element replaces the kept one of that name) and AppReqExtGetRemoteSetup (the kept settings).
+    /// A refused request gets Result/ResultInfo "Nack" with ErrorInfo; an unknown one a soap:Fault.
+    /// </summary>
+    public class StandInSetupDevice : IDisposable
+    {
+        public const string SOAP_ENV = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        private readonly HttpListener m_Description = new HttpListener();
+        private readonly HttpListener m_OpenApi = new HttpListener();
+        private readonly object m_Lock = new object();
+        private readonly Dictionary<string, string> m_RemoteSetup = new Dictionary<string, string>();
+        private string m_AuthKey;
+
+        public StandInSetupDevice(string adminPassword, int openApiPort, int descriptionPort)
+        {
+            AdminPassword = adminPassword;
+            OpenApiPort = openApiPort;
+            DescriptionPort = descriptionPort;
+            SerialNumber = "A0000000" + openApiPort;
+            ModelName = "Stand-in MFP";
+            SetupVersions = new[] { "4.12" };
+            m_Description.Prefixes.Add("http://127.0.0.1:" + descriptionPort + "/");
+            m_OpenApi.Prefixes.Add("http://127.0.0.1:" + openApiPort + "/");
+        }
+
+        public string AdminPassword { get; set; }
+        public int OpenApiPort { get; private set; }
+        public int DescriptionPort { get; private set; }
+        public string SerialNumber { get; set; }
+        public string ModelName { get; set; }
+        /// <summary>Setup function versions ("Major.Minor") the description lists.</summary>
+        public string[] SetupVersions { get; set; }
+
+        /// <summary>The AuthKey of the current login, or null.</summary>
+        public string LoggedInKey
+        {
+            get { lock (m_Lock) return m_AuthKey; }
+        }
+
+        /// <summary>The kept remote setup element of that name (e.g. "OpenAPISetting"), or null.</summary>
+        public string GetRemoteSetup(string name)
+        {
+            lock (m_Lock)
+            {
+                string xml;
+                return m_RemoteSetup.TryGetValue(name, out xml) ? xml : null;
+            }
+        }
+
+        public void Start()
+        {
+            foreach (HttpListener listener in new[] { m_Description, m_OpenApi })
+            {
+                listener.Start();
+                HttpListener l = listener;
+                Thread thread = new Thread(() => Loop(l));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (HttpListener listener in new[] { m_Description, m_OpenApi })
+            {
+                if (listener.IsListening)
+                    listener.Stop();
+                listener.Close();
+            }
+        }
+
+        private void Loop(HttpListener listener)
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                try
+                {
+                    if (listener == m_Description)
+                        Describe(context);
+                    else
+                        Handle(context);
+                }
+                catch (Exception ex)
+                {
+                    Write(context, 500, Envelope(Fault("soap:Server", ex.Message)));
+                }
+            }
+        }
+
+        private void Describe(HttpListenerContext context)
+        {
+            if (context.Request.HttpMethod != "GET" || context.Request.Url.AbsolutePath.TrimEnd('/') != "/DeviceDescription")
+            {
+                Write(context, 404, "");
+                return;
+            }
+            StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><DeviceDescription><device><UDN>uuid:stand-in-")
+                .Append(OpenApiPort.ToString("x12")).Append("</UDN></device><Configuration><OpenApiConfiguration><PortNo>")
+                .Append(OpenApiPort).Append("</PortNo><Ssl>false</Ssl></OpenApiConfiguration><SupportVersionList><SupportVersion><SupportVersion><OpenApiVersion>")
+                .Append("<ProtocolVersion><Major>101</Major><Minor>0</Minor></ProtocolVersion></OpenApiVersion></SupportVersion></SupportVersion></SupportVersionList>")
+                .Append("</Configuration><External><FunctionInfoList><ArraySize>").Append(SetupVersions.Length).Append("</ArraySize><FunctionInfo>");
+            foreach (string version in SetupVersions)
+            {
+                string[] parts = version.Split('.');
+                xml.Append("<FunctionInfo><Type>6</Type><FunctionVersion><Major>").Append(parts[0]).Append("</Major><Minor>")
+                   .Append(parts[1]).Append("</Minor></FunctionVersion></FunctionInfo>");
+            }
+            xml.Append("</FunctionInfo></FunctionInfoList></External></DeviceDescription>");
+            Write(context, 200, xml.ToString());
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            string body;
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(body);
+            XmlElement message = null;
+            XmlNodeList bodies = doc.GetElementsByTagName("Body", SOAP_ENV);
+            if (bodies.Count > 0)
+            {
+                foreach (XmlNode node in bodies[0].ChildNodes)
+                {
+                    if (node is XmlElement) { message = (XmlElement)node; break; }
+                }
+            }
+            if (message == null)
+            {
+                Write(context, 500, Envelope(Fault("soap:Client", "The SOAP body holds no message.")));
+                return;
+            }
+
+            string reply;
+            lock (m_Lock)
+                reply = Answer(message);
+            if (reply == null)
+                Write(context, 500, Envelope(Fault("soap:Client", "The device does not serve " + message.LocalName + ".")));
+            else
+                Write(context, 200, Envelope(reply));
+        }
+
+        private string Answer(XmlElement message)
+        {
+            string name = message.LocalName;
+            string resName = name.Replace("AppReq", "AppRes");
+            switch (name)
+            {
+                case "AppReqLogin":
+                    XmlElement op = message["OperatorInfo"];
+                    if (op == null || Text(op, "UserName") != "Admin" || Text(op, "UserPassword") != AdminPassword)
+                        return Nack(resName, "AuthenticationError", "The administrator name or password is wrong.");
+                    if (m_AuthKey != null)
+                        return Nack(resName, "DeviceLocked", "Another administrator is logged in.");
+                    m_AuthKey = Guid.NewGuid().ToString("N");
+                    return "<" + resName + ">" + Ack() + "<AuthKey>" + m_AuthKey + "</AuthKey></" + resName + ">";
+                case "AppReqLogout":
+                    if (m_AuthKey == null || Text(message, "AuthKey") != m_AuthKey)
+                        return Nack(resName, "AuthKeyError", "The AuthKey is not the one logged in.");
+                    m_AuthKey = null;
+                    return "<" + resName + ">" + Ack() + "</" + resName + ">";
+                case "AppReqGetDeviceInfo":
+                    return "<" + resName + ">" + Ack() + "<DeviceInfo><ModelName>" + Escape(ModelName) + "</ModelName><SerialNumber>"
+                        + Escape(SerialNumber) + "</SerialNumber><HDD><Installed>2</Installed></HDD></DeviceInfo></" + resName + ">";
+                case "AppReqExtSetRemoteSetup":
+                    XmlElement key = message["OperatorInfo"];
+                    if (m_AuthKey == null || key == null || Text(key, "AuthKey") != m_AuthKey)
+                        return Nack(resName, "AuthKeyError", "Log in as administrator first.");
+                    foreach (XmlNode node in message.ChildNodes)
+                    {
+                        XmlElement setting = node as XmlElement;
+                        if (setting != null && setting.LocalName != "OperatorInfo" && setting.LocalName != "FunctionVersion")
+                            m_RemoteSetup[setting.LocalName] = setting.OuterXml;
+                    }
+                    return "<" + resName + ">" + Ack() + "<RebootType>1</RebootType></" + resName + ">";
+                case "AppReqExtGetRemoteSetup":
+                    StringBuilder kept = new StringBuilder("<" + resName + ">" + Ack());
+                    foreach (string xml in m_RemoteSetup.Values)
+                        kept.Append(xml);
+                    return kept.Append("</" + resName + ">").ToString();
+                default:
+                    return null;
+            }
+        }
+
+        private static string Ack()
+        {
+            return "<Result><ResultInfo>Ack</ResultInfo></Result>";
+        }
+
+        private static string Nack(string resName, string code, string description)
+        {
+            return "<" + resName + "><Result><ResultInfo>Nack</ResultInfo><ErrorInfo><Code>" + code + "</Code><Description>"
+                + Escape(description) + "</Description></ErrorInfo></Result></" + resName + ">";
+        }
+
+        private static string Text(XmlElement parent, string name)
+        {
+            return parent[name] == null ? null : parent[name].InnerText;
+        }
+
+        private static string Escape(string text)
+        {
+            return System.Security.SecurityElement.Escape(text ?? "");
+        }
+
+        private static string Fault(string code, string text)
+        {
+            return "<soap:Fault><faultcode>" + code + "</faultcode><faultstring>" + Escape(text)
+                + "</faultstring><detail><Result><ErrorDetails>" + code + "</ErrorDetails><ErrorDescription>" + Escape(text)
+                + "</ErrorDescription></Result></detail></soap:Fault>";
+        }
+
+        private static string Envelope(string inner)
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + SOAP_ENV + "\"><soap:Body>"
+                + inner + "</soap:Body></soap:Envelope>";
+        }
+
+        private static void Write(HttpListenerContext context, int status, string text)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.OutputStream.Close();
+        }
+    }
+}

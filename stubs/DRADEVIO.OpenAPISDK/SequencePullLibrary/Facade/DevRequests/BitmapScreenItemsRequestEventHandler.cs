@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequencePullLibrary (not served): handler of the BitmapScreenItemsRequest event.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+
+namespace DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.DevRequests
+{
+    public delegate void BitmapScreenItemsRequestEventHandler(object sender, BitmapScreenItemsRequestEventArgs e);
+}

@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequencePullLibrary (not served): what the handler answers to DirectoryScreenItemsRequest.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+using DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade;
+
+namespace DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.DevRequests
+{
+    public class DirectoryScreenItemsResponse : FacadeResponse
+    {
+        public List<DirectoryControl> DirectoryControls { get; set; } = new List<DirectoryControl>();
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequencePullLibrary (not served): what the device sends with JobStart.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+using DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade;
+
+namespace DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.DevRequests
+{
+    public class JobStartRequest : FacadeRequest
+    {
+        public List<string> PrintObjectIDs { get; set; } = new List<string>();
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceScanLibrary (not served): what the handler answers to ImageTransferSettingRequest.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;
+
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
+{
+    public class ImageTransferSettingResponse : FacadeResponse
+    {
+        public ImageTransferSetting ImageTransferSetting { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceScanLibrary (not served): handler of the WebServiceAccessInfoWithOptionalScreen event.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Receive;
+
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
+{
+    public delegate void WebServiceAccessInfoWithOptionalScreenEventHandler(object sender, WebServiceAccessInfoWithOptionalScreenEventArgs e);
+}
