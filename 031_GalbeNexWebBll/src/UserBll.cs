@@ -368,6 +368,22 @@ namespace GalbeNex.Web.Bll
             return Get<bool>(ConfigUtils.GetBusinessUrl("BatchUpdateUser"), model);
         }
 
+        /// <summary>
+        /// 面板注册——批量维护面板密码
+        /// </summary>
+        public bool BatchUpdatePanelPwd(VMBatchPanelPwdModel data)
+        {
+            return Get<bool>(ConfigUtils.GetBusinessUrl("BatchUpdatePanelPwd"), data);
+        }
+
+        /// <summary>
+        /// 面板注册——批量维护面板状态
+        /// </summary>
+        public bool BatchUpdatePanelState(VMBatchPanelStateModel data)
+        {
+            return Get<bool>(ConfigUtils.GetBusinessUrl("BatchUpdatePanelState"), data);
+        }
+
         public bool DeleteUser(string selects)
         {
             var ss = selects.Split(',');

@@ -2,6 +2,7 @@ using CSR.Common;
 using CSR.Web.Mvc;
 using GalbeNex.Business.Enums;
 using GalbeNex.Web.Bll;
+using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
 using System;
 using System.Linq;

@@ -2,6 +2,7 @@ using CSR.Common;
 using CSR.Logs;
 using CSR.Web.Mvc;
 using GalbeNex.Web.Bll;
+using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
 
 namespace GalbeNex.Web.Controllers

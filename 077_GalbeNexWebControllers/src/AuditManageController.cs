@@ -1,6 +1,7 @@
 using CSR.Web.Mvc;
 using GalbeNex.Business.Enums;
 using GalbeNex.Web.Bll;
+using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
 using System;
 using System.Linq;

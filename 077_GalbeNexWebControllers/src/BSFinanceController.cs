@@ -1,6 +1,7 @@
 using CSR.Common;
 using CSR.Web.Mvc;
 using GalbeNex.Web.Bll;
+using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
 using System.Collections.Generic;
 

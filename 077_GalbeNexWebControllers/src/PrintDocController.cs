@@ -310,7 +310,7 @@ public class PrintDocController : BaseController
 
                 SessionUtils.UserInfo.Account, dno);
 
-            ActionLogBll.AddOperationLog(SessionUtils.UserInfo.Id, (int)LogMethod.PreviewDoc, operateLog);
+            ActionLogBll.AddOperationLog(SessionUtils.UserInfo.Id, (int)LogMethod.PreviewDoc, operateLog, null, null);
 
             #endregion
 

@@ -9,6 +9,7 @@ using System.Web;
 using CSR.Web.Mvc;
 using CSR.Web;
 using GalbeNex.Web.Common;
+using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Web.Controllers
 {

@@ -10,7 +10,6 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Web;
-using System.Web.Mvc;
 using System.Threading;
 
 namespace GalbeNex.Web.Controllers
@@ -119,7 +118,7 @@ namespace GalbeNex.Web.Controllers
             {
                 return OK(userInfo);
             }
-            return Error(MsgStatus.LoginInfoFault);
+            return Error(MsgStatus.LoginInfoFault, MsgStatus.LoginInfoFault.GetText(SessionUtils.Language));
         }
 
         [Auth]

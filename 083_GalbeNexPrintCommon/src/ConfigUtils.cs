@@ -330,9 +330,9 @@ namespace GalbeNex.Print.Common
             set
             {
                 _docPath = value;
-                if (!_docPath.EndsWith(@"\"))
+                if (!_docPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    _docPath = _docPath + @"\";
+                    _docPath = _docPath + Path.DirectorySeparatorChar;
                 }
                 Config.Set("Root", "DocPath", _docPath);
             }

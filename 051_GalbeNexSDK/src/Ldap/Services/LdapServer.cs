@@ -46,8 +46,8 @@ namespace GalbeNex.SDK.Ldap.Services
         }
         public void Stop()
         {
-            _server.Stop();
             Running = false;
+            _server.Stop();
             
         }
 

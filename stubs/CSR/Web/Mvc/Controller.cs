@@ -66,6 +66,16 @@ namespace CSR.Web.Mvc
             return new ContentResult { Content = content, ContentType = contentType, ContentEncoding = contentEncoding };
         }
 
+        protected FilePathResult File(string fileName)
+        {
+            return new FilePathResult { FileName = fileName };
+        }
+
+        protected FilePathResult File(string fileName, string fileDownloadName, string contentType)
+        {
+            return new FilePathResult { FileName = fileName, FileDownloadName = fileDownloadName, ContentType = contentType };
+        }
+
         protected ViewResult View()
         {
             return new ViewResult();
