@@ -11,14 +11,9 @@ namespace GalbeNex.Business.Enums
 		Business = 2,
 		BusinessHost = 3,
 		BusinessService = 4,
-		Client = 5,
-		ClientDrive = 6,
-		ClientMeterRead = 7,
 		ClientOCR = 8,
-		Cloud = 9,
 		DradeVioSDK = 10,
 		Drive = 11,
-		DriveHttp = 12,
 		EmailRelay = 13,
 		EpsonSdkService = 14,
 		FaxProcessClient = 15,
@@ -28,8 +23,6 @@ namespace GalbeNex.Business.Enums
 		GalbeNexOCRService = 19,
 		GalbeNexPrint = 20,
 		GalrevioSDK = 21,
-		HttpRestService = 22,
-		JJYGPrinter = 23,
 		KyoceraSdk = 24,
 		LPDService = 25,
 		LdapSdk = 26,
@@ -38,15 +31,11 @@ namespace GalbeNex.Business.Enums
 		MBPOS = 29,
 		MailModeOfScanGateway = 30,
 		MailMonitorClient = 31,
-		Manage = 32,
 		Monitor = 33,
 		OCR = 34,
 		OCRServer = 35,
 		OrderService = 36,
-		PrinSdkV1 = 37,
-		PrintSdk = 38,
 		PrintService = 39,
-		PrintServiceLpd = 40,
 		SDK = 41,
 		SDKDradevio = 42,
 		SDK_FX = 43,
@@ -73,6 +62,23 @@ namespace GalbeNex.Business.Enums
 		WebApiService = WebApi,
 		FileServer = FileBackup,
 		FileService = FileBackup,
-		UnKnow = None
+		UnKnow = None,
+		// One service under the names its callers give it: the hub's Auth types compare the registered number exactly.
+		// Drive: the socket service and its HTTP site (the Drive folder, 025/044) call all of Drive/*.
+		Client = Drive,
+		ClientDrive = Drive,
+		DriveHttp = Drive,
+		// SNMP meter reading calls MeterRead/*.
+		ClientMeterRead = SNMP,
+		// LPD (067 registers JJYGPrinter, 044 names it LPDService) calls LPD/*.
+		PrintServiceLpd = LPDService,
+		JJYGPrinter = LPDService,
+		// MFP SDK services register through Service/SdkRegister; ServiceInfoBll.Validate looks their keys up for Sdk.
+		PrintSdk = SDK,
+		PrinSdkV1 = SDK,
+		// The web portal (031 registers Web) calls all of Web/*.
+		Cloud = Web,
+		HttpRestService = Web,
+		Manage = Web
 	}
 }

@@ -111,7 +111,7 @@ namespace GalbeNex.Lpd.Common
         /// </summary>
         public static ServiceType CurrentType
         {
-            get { return ServiceType.PrintServiceLpd; }
+            get { return ServiceType.JJYGPrinter; }
         }
 
         /// <summary>

@@ -120,7 +120,7 @@ namespace GalbeNex.Web
                 // With no configured server IP, all of the machine's addresses are sent instead.
                 ip = ConfigUtils.GetAllIp();
             }
-            LogWriteClient.Write(LogType.Portal, l, Environment.MachineName, ip, msg);
+            LogWriteClient.Write(LogType.Web, l, Environment.MachineName, ip, msg);
         }
         
         protected void Session_Start(object sender, EventArgs e)

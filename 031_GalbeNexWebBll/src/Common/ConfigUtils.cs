@@ -54,7 +54,10 @@ namespace GalbeNex.Web.Common
             }
         }
 
-        public static string ConfigFile { get { return Path.Combine(AppPath, "App_Code", "Config.db"); } }
+        /// <summary>
+        /// 站点配置：放在 App_Data 下（改动不会让站点重启；App_Code 下任何文件的改动都会）
+        /// </summary>
+        public static string ConfigFile { get { return Path.Combine(AppPath, "App_Data", "Config.db"); } }
 
         /// <summary>
         /// Config配置文件
@@ -70,7 +73,7 @@ namespace GalbeNex.Web.Common
                     _config.ChangedEvent += _config_ChangedEvent;
 
 
-                    string configPath = Path.Combine(AppPath, "App_Code", "Config.xml");
+                    string configPath = Path.Combine(AppPath, "App_Data", "Config.xml");
                     if (File.Exists(configPath))
                     {
                         try

@@ -2,6 +2,7 @@ using CSR.Logs;
 using GalbeNex.Logs.Cilent;
 using GalbeNex.Print.Common;
 using System;
+using System.IO;
 using System.ServiceProcess;
 
 namespace GalbeNex.Print.WinService
@@ -20,6 +21,8 @@ namespace GalbeNex.Print.WinService
             ConfigUtils.ConfigChangedEvent += ConfigUtils_ConfigChangedEvent;
             ConfigUtils_ConfigChangedEvent();
 
+            // Uploads (TCP CreateFile and the site's UploadFile) land in DocPath\temp, so it must exist.
+            Directory.CreateDirectory(ConfigUtils.GetTempPath());
             LogUtils.Info("【GalbeNex.Print】Port " + ConfigUtils.Port + ", DocPath " + ConfigUtils.DocPath);
 
             ServiceBase.Run(new ServiceBase[] { new MainService() });

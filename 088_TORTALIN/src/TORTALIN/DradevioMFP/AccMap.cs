@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.ChargeSettings;
 

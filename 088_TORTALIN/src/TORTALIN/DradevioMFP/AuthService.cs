@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using System;
 using System.Collections.Generic;
 using System.Globalization;

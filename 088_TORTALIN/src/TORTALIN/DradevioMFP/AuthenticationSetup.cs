@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade.DeviceInfos;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;

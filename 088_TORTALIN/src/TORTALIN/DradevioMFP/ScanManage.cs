@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using CSR.Common;
 using CSR.HttpClient;
 using CSR.Logs;

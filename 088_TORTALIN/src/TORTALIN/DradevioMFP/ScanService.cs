@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using GARVAREN.Entity;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;

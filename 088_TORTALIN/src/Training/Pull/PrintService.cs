@@ -1,4 +1,3 @@
-using TMPX; //TMPX
 using TORTALIN.DradevioMFP;
 using TORTALIN.DradevioMFP.Localized;
 using static TORTALIN.DradevioMFP.PrinIcon;

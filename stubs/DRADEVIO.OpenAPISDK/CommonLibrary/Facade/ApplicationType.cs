@@ -8,5 +8,10 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         AccountCooperation,
         SelfSmallMFP,
         SelfSmallBrowser,
+        SetupApp,
+        JobManagement,
+        PullScanUnits,
+        PullScanWithBrowser,
+        USER_DEFINED,
     }
 }

@@ -1,0 +1,220 @@
+// Stand-in for the device vendor's OpenAPI SDK library DeviceStandIn (not served): the device side of the setup Facade requests: the registered applications, their icons and the settings it was sent.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml;
+
+namespace DRADEVIO.OpenAPISDK.DeviceStandIn
+{
+    /// <summary>
+    /// Listens on http://127.0.0.1:port/. A request is a POST of &lt;Name&gt; to /Name and is answered
+    /// &lt;NameResult&gt; with ResultInfo Ack or Nack (ErrorCode, Description). LoginAdmin and every
+    /// request that carries AdminPassword need the administrator password. SetApplication keeps the
+    /// Application element under the next free number (AutoNumbering) or its own No, and refuses an
+    /// ID already registered; GetApplicationInfos lists them; GetApplication gives one back;
+    /// DeleteApplication removes one; GetDefaultPanelSetting gives the DefaultPanel last set; SetCommonIcon keeps the file under the next icon number; any
+    /// other Set*/Delete* request is kept by name (Settings). Unknown requests are refused.
+    /// </summary>
+    public class StandInFacadeSetupDevice : IDisposable
+    {
+        private readonly HttpListener m_Listener = new HttpListener();
+        private readonly object m_Lock = new object();
+        private readonly SortedDictionary<int, XmlElement> m_Applications = new SortedDictionary<int, XmlElement>();
+        private readonly Dictionary<string, string> m_Settings = new Dictionary<string, string>();
+        private int m_IconNo;
+
+        public StandInFacadeSetupDevice(string adminPassword, int port)
+        {
+            AdminPassword = adminPassword;
+            Port = port;
+            m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        }
+
+        public string AdminPassword { get; set; }
+        public int Port { get; private set; }
+
+        /// <summary>The last kept request of that name (e.g. "SetJobLogSetting"), or null.</summary>
+        public string GetSetting(string name)
+        {
+            lock (m_Lock)
+            {
+                string xml;
+                return m_Settings.TryGetValue(name, out xml) ? xml : null;
+            }
+        }
+
+        /// <summary>The numbers of the registered applications.</summary>
+        public int[] ApplicationNumbers
+        {
+            get { lock (m_Lock) return new List<int>(m_Applications.Keys).ToArray(); }
+        }
+
+        public void Start()
+        {
+            m_Listener.Start();
+            Thread thread = new Thread(Loop);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public void Dispose()
+        {
+            if (m_Listener.IsListening)
+                m_Listener.Stop();
+            m_Listener.Close();
+        }
+
+        private void Loop()
+        {
+            while (m_Listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = m_Listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                string name = context.Request.Url.AbsolutePath.Trim('/');
+                string reply;
+                try
+                {
+                    string body;
+                    using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        body = reader.ReadToEnd();
+                    XmlDocument doc = new XmlDocument();
+                    doc.XmlResolver = null;
+                    doc.LoadXml(body);
+                    lock (m_Lock)
+                        reply = Answer(name, doc.DocumentElement);
+                }
+                catch (Exception ex)
+                {
+                    reply = Nack(name, "InvalidMessage", ex.Message);
+                }
+                byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.ContentLength64 = bytes.Length;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.OutputStream.Close();
+            }
+        }
+
+        private string Answer(string name, XmlElement message)
+        {
+            if (message.LocalName != name)
+                return Nack(name, "InvalidMessage", "The message is not " + name + ".");
+            XmlElement password = message["AdminPassword"];
+            if ((password != null || name == "LoginAdmin") && (password == null || password.InnerText != AdminPassword))
+                return Nack(name, "AuthenticationError", "The administrator password is wrong.");
+            switch (name)
+            {
+                case "LoginAdmin":
+                case "LogoutAdmin":
+                    return Ack(name, "");
+                case "GetApplicationInfos":
+                    StringBuilder list = new StringBuilder("<Applications>");
+                    foreach (KeyValuePair<int, XmlElement> app in m_Applications)
+                        list.Append("<ApplicationInfo><No>").Append(app.Key).Append("</No>")
+                            .Append(Child(app.Value, "ID")).Append(Child(app.Value, "Name")).Append(Child(app.Value, "FunctionVersion"))
+                            .Append("</ApplicationInfo>");
+                    return Ack(name, list.Append("</Applications>").ToString());
+                case "GetApplication":
+                {
+                    XmlElement app;
+                    if (!m_Applications.TryGetValue(Number(message, "ApplicationNo"), out app))
+                        return Nack(name, "ApplicationNotFound", "No application has that number.");
+                    return Ack(name, app.OuterXml);
+                }
+                case "SetApplication":
+                {
+                    XmlElement app = message["Application"];
+                    if (app == null)
+                        return Nack(name, "InvalidParameter", "The request holds no Application.");
+                    string id = Text(app, "ID");
+                    foreach (XmlElement kept in m_Applications.Values)
+                        if (Text(kept, "ID") == id)
+                            return Nack(name, "ApplicationAlreadyRegistered", "An application with ID " + id + " is registered.");
+                    int no = Text(message, "AutoNumbering") == "true" ? 1 : Number(app, "No");
+                    if (Text(message, "AutoNumbering") == "true")
+                        while (m_Applications.ContainsKey(no)) no++;
+                    else if (no <= 0 || m_Applications.ContainsKey(no))
+                        return Nack(name, "InvalidParameter", "The application number is taken or invalid.");
+                    XmlElement copy = (XmlElement)app.CloneNode(true);
+                    XmlElement noElement = copy["No"] ?? (XmlElement)copy.AppendChild(copy.OwnerDocument.CreateElement("No"));
+                    noElement.InnerText = no.ToString();
+                    m_Applications[no] = copy;
+                    return Ack(name, "<ApplicationNo>" + no + "</ApplicationNo>");
+                }
+                case "DeleteApplication":
+                {
+                    int no = Number(message, "ApplicationNo");
+                    XmlElement app;
+                    if (!m_Applications.TryGetValue(no, out app))
+                        return Nack(name, "ApplicationNotFound", "No application has that number.");
+                    m_Applications.Remove(no);
+                    return Ack(name, "<ApplicationID>" + Escape(Text(app, "ID")) + "</ApplicationID>");
+                }
+                case "GetDefaultPanelSetting":
+                {
+                    string kept;
+                    if (!m_Settings.TryGetValue("SetDefaultPanelSetting", out kept))
+                        return Ack(name, "<DefaultPanel/>");
+                    XmlDocument doc = new XmlDocument();
+                    doc.LoadXml(kept);
+                    return Ack(name, Child(doc.DocumentElement, "DefaultPanel"));
+                }
+                case "SetCommonIcon":
+                {
+                    XmlElement icon = message["CommonIcon"];
+                    int no = icon != null && Text(icon, "AutoNumbering") == "false" ? Number(icon, "IconNo") : ++m_IconNo;
+                    m_IconNo = Math.Max(m_IconNo, no);
+                    m_Settings[name + "." + no] = message.OuterXml;
+                    return Ack(name, "<IconNo>" + no + "</IconNo>");
+                }
+                default:
+                    if (!name.StartsWith("Set") && !name.StartsWith("Delete") && !name.StartsWith("Change"))
+                        return Nack(name, "NotSupported", "The device does not serve " + name + ".");
+                    m_Settings[name] = message.OuterXml;
+                    return Ack(name, "");
+            }
+        }
+
+        private static string Child(XmlElement parent, string name)
+        {
+            return parent[name] == null ? "" : parent[name].OuterXml;
+        }
+
+        private static string Text(XmlElement parent, string name)
+        {
+            return parent[name] == null ? null : parent[name].InnerText;
+        }
+
+        private static int Number(XmlElement parent, string name)
+        {
+            int value;
+            return int.TryParse(Text(parent, name), out value) ? value : 0;
+        }
+
+        private static string Ack(string name, string content)
+        {
+            return "<" + name + "Result><ResultInfo>Ack</ResultInfo>" + content + "</" + name + "Result>";
+        }
+
+        private static string Nack(string name, string code, string description)
+        {
+            return "<" + name + "Result><ResultInfo>Nack</ResultInfo><ErrorCode>" + Escape(code) + "</ErrorCode><Description>"
+                + Escape(description) + "</Description></" + name + "Result>";
+        }
+
+        private static string Escape(string text)
+        {
+            return System.Security.SecurityElement.Escape(text ?? "");
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): a server the device calls for an application.
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
+{
+    public class ServerSetting
+    {
+        public string Address { get; set; }
+        public int PortNo { get; set; }
+        public bool Ssl { get; set; }
+        /// <summary>Seconds.</summary>
+        public int TimeOut { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): sets the icon of an application group from a panel icon file.
+namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
+{
+    public class SetGroupIconRequest : SetupRequest
+    {
+        public GroupingSetting GroupingSetting { get; set; }
+        public IconType IconType { get; set; }
+
+        public bool Send(string ipAddress, string adminPassword, string filePath)
+        {
+            return Post(ipAddress, adminPassword, filePath) != null;
+        }
+    }
+}
