@@ -8,5 +8,9 @@ namespace GalbeNex.Web.ViewModels
         public string ImagePath { get; set; }
 
         public string PdfPath { get; set; }
+
+        public string ImgIsChange { get; set; }
+
+        public int OperationUserId { get; set; }
     }
 }

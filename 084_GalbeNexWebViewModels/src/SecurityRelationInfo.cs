@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeNex.Web.ViewModels
 {
     /// <summary>
@@ -5,7 +7,7 @@ namespace GalbeNex.Web.ViewModels
     /// </summary>
     public class SecurityRelationInfo
     {
-        public int FalseLevel { get; set; }
+        public List<int> FalseLevel { get; set; }
 
         public int OperationUserId { get; set; }
 

@@ -12,5 +12,7 @@ namespace GalbeNex.Web.ViewModels
         public string Text { get; set; }
 
         public int Transparent { get; set; }
+
+        public int OperationUserId { get; set; }
     }
 }

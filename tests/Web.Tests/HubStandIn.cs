@@ -112,6 +112,8 @@ namespace Web.Tests
                     {
                         var u = Data<UserInfoModel>(data);
                         u.Id = Users.Count + 100;
+                        // As the hub lists users: with their department's path name.
+                        if (u.DepartmentId != null) u.DepartmentName = "总部";
                         Users[u.Id] = u;
                         return OK(true);
                     }

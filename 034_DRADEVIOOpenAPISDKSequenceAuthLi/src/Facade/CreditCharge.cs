@@ -6,5 +6,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
         public bool Enabled { get; set; }
         public decimal Remaining { get; set; }
         public decimal Return { get; set; }
+        /// <summary>The amount the user may still spend on the job.</summary>
+        public decimal Rental { get; set; }
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the device vendor's OpenAPI SDK library CoreLib (not served): the entries of a tar archive that was written or read.
+using System.Collections.Generic;
+
+namespace DRADEVIO.CoreLib.IO
+{
+    public class TarArchive
+    {
+        public List<TarItem> TarItems { get; set; }
+    }
+}
