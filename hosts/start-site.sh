@@ -8,6 +8,8 @@ set -e
 SITE=$(cd "$1" && pwd); PORT=$2; FCGI=$3; WORK=$4
 mkdir -p "$WORK"; WORK=$(cd "$WORK" && pwd)
 export MONO_IOMAP=all
+# The sites write their Config.db under App_Code; Mono restarts an application on any change there.
+export MONO_MANAGED_WATCHER=disabled
 cat > "$WORK/nginx.conf" <<CONF
 daemon off;
 worker_processes 1;

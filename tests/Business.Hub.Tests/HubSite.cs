@@ -15,8 +15,9 @@ namespace Business.Hub.Tests
     /// <summary>
     /// A copy of the built hub site (050_GalbeNexBusinessWebApis/bin/Release/site) in a temp folder, its
     /// App_Code/Config.xml pointing the SQLite database into that folder, served by hosts/start-site.sh on
-    /// free ports. The first request imports Config.xml into App_Code/Config.db, which makes Mono restart
-    /// the application once (App_Code is watched); the wait below rides that out.
+    /// free ports. The hub writes App_Code/Config.db at start (Config.xml import, its own Root/Id and Key);
+    /// Mono's System.Web restarts the application on any change under App_Code, so the server runs with
+    /// MONO_MANAGED_WATCHER=disabled (no file watching in the process, as the README's start command).
     /// </summary>
     public sealed class HubSite : IDisposable
     {
@@ -31,15 +32,19 @@ namespace Business.Hub.Tests
             Folder = Path.Combine(Path.GetTempPath(), "hub-site-" + Guid.NewGuid().ToString("N"));
             string site = Path.Combine(Folder, "site");
             Copy(built, site);
+            // A fresh install: settings only from Config.xml (a Config.db left by a run of the built folder is dropped).
+            File.Delete(Path.Combine(site, "App_Code", "Config.db"));
             string config = Path.Combine(site, "App_Code", "Config.xml");
             File.WriteAllText(config, File.ReadAllText(config).Replace("Data Source=GalbeNex.db", "Data Source=" + Path.Combine(Folder, "GalbeNex.db")));
 
             Port = FreePort();
             int fcgi = FreePort();
             // setsid: the script, nginx and fastcgi-mono-server4 share one process group, ended together.
-            process = Process.Start(new ProcessStartInfo("setsid",
+            var start = new ProcessStartInfo("setsid",
                 string.Format("sh \"{0}\" \"{1}\" {2} {3} \"{4}\"", Path.Combine(repo, "hosts", "start-site.sh"), site, Port, fcgi, Path.Combine(Folder, "work")))
-            { UseShellExecute = false, WorkingDirectory = Folder });
+            { UseShellExecute = false, WorkingDirectory = Folder };
+            start.EnvironmentVariables["MONO_MANAGED_WATCHER"] = "disabled";
+            process = Process.Start(start);
 
             DateTime end = DateTime.Now.AddSeconds(120);
             while (DateTime.Now < end)

@@ -6,5 +6,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
     public class ChargeJobInfo
     {
         public List<ChargeDocument> Documents { get; set; } = new List<ChargeDocument>();
+        /// <summary>The name of the job's file (print).</summary>
+        public string FileName { get; set; }
+        /// <summary>The documents the job holds.</summary>
+        public long DocumentCount { get; set; }
     }
 }

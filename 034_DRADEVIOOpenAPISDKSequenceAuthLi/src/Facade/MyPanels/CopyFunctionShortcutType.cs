@@ -7,6 +7,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
     public enum CopyFunctionShortcutType
     {
         Color = 0,
+        DepulexAndCombine = 1,
+        Finishing = 2,
+        Paper = 3,
+        Zoom = 4,
         Undefined = -1
     }
 }

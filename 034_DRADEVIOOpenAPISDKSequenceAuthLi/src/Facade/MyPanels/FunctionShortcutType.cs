@@ -7,6 +7,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
     public enum FunctionShortcutType
     {
         Copy = 0,
+        Box = 1,
+        ImagePanel = 2,
+        ScanFax = 3,
+        WebBrowser = 4,
         Undefined = -1
     }
 }

@@ -7,6 +7,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.MyPanels
     public enum SystemBoxShortcutType
     {
         SecurityDocument = 0,
+        ForcibleMemoryReceive = 1,
+        AuthenticationPrint = 2,
         Undefined = -1
     }
 }

@@ -5,5 +5,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.ReqNotifyCounterNS
 {
     public class ReqNotifyCounter : DataModelsBase
     {
+        public string UserName { get; set; }
+        public string FileName { get; set; }
+        public DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CounterNS.Counter Counter { get; set; } = new DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CounterNS.Counter();
     }
 }

@@ -102,7 +102,7 @@ namespace TORTALIN.DradevioMFP
             try
             {
                 ds.IPAddress = this.Address;
-                DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ResultStatusInfoNS.ResultStatusInfo rsi = dm.GetDeviceDescription(ds, ref dd);
+                DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ResultStatusNS.ResultStatus rsi = dm.GetDeviceDescription(ds, ref dd);
                 if (rsi.ResultStatusInfo == "1")
                 {
                     this.Port = dd.Configuration.OpenApiConfiguration.PortNo;

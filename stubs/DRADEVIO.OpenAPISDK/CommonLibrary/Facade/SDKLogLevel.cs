@@ -11,5 +11,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         Trace,
         Debug,
         OutputLogAllLevel,
+        /// <summary>The older name of Debug.</summary>
+        LOG_DEBUG = Debug,
     }
 }

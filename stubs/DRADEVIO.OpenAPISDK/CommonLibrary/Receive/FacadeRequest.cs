@@ -7,5 +7,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
         public string MfpNode { get; set; }
         public string OpenAPIMessageName { get; set; }
         public string SessionID { get; set; }
+        /// <summary>The ID of the user the message is about, where the message names one.</summary>
+        public string UserID { get; set; }
     }
 }

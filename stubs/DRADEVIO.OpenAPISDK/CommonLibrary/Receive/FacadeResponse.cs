@@ -7,5 +7,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
     {
         public bool Result { get; set; }
         public string ErrorMessage { get; set; }
+        /// <summary>The functions the user may use (answer to FunctionLimitationRequest).</summary>
+        public DRADEVIO.OpenAPISDK.SequenceUtilityLibrary.Results.FunctionLimitationInfo FunctionLimitation { get; set; } = new DRADEVIO.OpenAPISDK.SequenceUtilityLibrary.Results.FunctionLimitationInfo();
     }
 }

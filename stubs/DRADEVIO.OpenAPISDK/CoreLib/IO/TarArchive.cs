@@ -5,6 +5,11 @@ namespace DRADEVIO.CoreLib.IO
 {
     public class TarArchive
     {
+        public TarArchive()
+        {
+            TarItems = new List<TarItem>();
+        }
+
         public List<TarItem> TarItems { get; set; }
     }
 }

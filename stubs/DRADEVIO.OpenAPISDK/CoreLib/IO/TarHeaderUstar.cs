@@ -57,8 +57,12 @@ namespace DRADEVIO.CoreLib.IO
         }
 
         public string Name { get { return m_Header.Name; } }
-        public long Size { get { return m_Header.Size; } }
-        public byte TypeFlag { get { return m_Header.TypeFlag; } }
+        public int Size { get { return (int)m_Header.Size; } }
+        /// <summary>The entry type as its number: 0 a file (also the old NUL flag), 5 a directory.</summary>
+        public byte TypeFlag
+        {
+            get { return m_Header.TypeFlag >= (byte)'0' && m_Header.TypeFlag <= (byte)'9' ? (byte)(m_Header.TypeFlag - '0') : m_Header.TypeFlag; }
+        }
         public DateTime Mtime { get { return m_Header.ModTime; } }
         /// <summary>The checksum stored in the block.</summary>
         public int Checksum { get { return m_Header.Checksum; } }

@@ -5,5 +5,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.DeviceDescriptionNS
     {
         public OpenApiConfiguration OpenApiConfiguration { get; set; }
         public SupportVersionList SupportVersionList { get; set; }
+        public DeviceConfiguration DeviceConfiguration { get; set; }
     }
 }

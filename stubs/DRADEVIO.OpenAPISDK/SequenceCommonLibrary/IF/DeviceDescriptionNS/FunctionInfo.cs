@@ -4,6 +4,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.DeviceDescriptionNS
     public class FunctionInfo
     {
         public int Type { get; set; }
+        /// <summary>The function's name, e.g. "PullPrint", "Authentication", "Setup".</summary>
+        public string FunctionName { get; set; }
         public FunctionVersion FunctionVersion { get; set; }
     }
 }

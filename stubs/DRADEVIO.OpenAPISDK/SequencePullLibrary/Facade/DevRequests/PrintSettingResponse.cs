@@ -5,5 +5,7 @@ namespace DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.DevRequests
 {
     public class PrintSettingResponse : FacadeResponse
     {
+        /// <summary>The print settings the panel offers for the released job.</summary>
+        public PrintSettings.PrintSetting PrintSetting { get; set; } = new PrintSettings.PrintSetting();
     }
 }

@@ -8,5 +8,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.DeviceInfoNS
         public string ModelName { get; set; }
         public string SerialNumber { get; set; }
         public HDD HDD { get; set; }
+        public AuthenticationDeviceList AuthenticationDeviceList { get; set; } = new AuthenticationDeviceList();
     }
 }

@@ -5,8 +5,6 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary;
 using static TORTALIN.DradevioMFP.RemoteService;
 using GalbeNex.Business.Enums;
 using AppCommLib;
-using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Info;
-using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Info;
 using GalbeNex.SDK.DradevioMFP.Common;
 using TORTALIN.DradevioMFP;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade;

@@ -3,7 +3,6 @@ namespace GalbeNex.Business.Enums
 	/// <summary>
 	/// Copy/scan permission of a user (UserInfoModel.IsCopy / IsScan), as PrintSdk/UserController reads it.
 	/// The field carries PermissionsType codes; SysConfig is the code of PermissionsType.System ("系统默认").
-	/// Belongs with the enums of 017; kept here while 063 is its only caller.
 	/// </summary>
 	public enum IsOperationAuth
 	{

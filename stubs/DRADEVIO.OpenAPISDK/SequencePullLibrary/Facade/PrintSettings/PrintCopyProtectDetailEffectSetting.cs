@@ -1,0 +1,8 @@
+// Stand-in for the device vendor's OpenAPI SDK library SequencePullLibrary (not served): the "CopyProtect.Detail.Effect" group of the print settings: shown, editable, its choices and starting value.
+namespace DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.PrintSettings
+{
+    public class PrintCopyProtectDetailEffectSetting
+    {
+        public PrintCopyProtectEffectType Default { get; set; }
+    }
+}
