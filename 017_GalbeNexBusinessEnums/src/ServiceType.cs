@@ -11,7 +11,6 @@ namespace GalbeNex.Business.Enums
 		Business = 2,
 		BusinessHost = 3,
 		BusinessService = 4,
-		ClientOCR = 8,
 		DradeVioSDK = 10,
 		Drive = 11,
 		EmailRelay = 13,
@@ -20,7 +19,6 @@ namespace GalbeNex.Business.Enums
 		FileBackup = 16,
 		FullTextSearch = 17,
 		GalbeNex3DriverService = 18,
-		GalbeNexOCRService = 19,
 		GalbeNexPrint = 20,
 		GalrevioSDK = 21,
 		KyoceraSdk = 24,
@@ -33,7 +31,6 @@ namespace GalbeNex.Business.Enums
 		MailMonitorClient = 31,
 		Monitor = 33,
 		OCR = 34,
-		OCRServer = 35,
 		OrderService = 36,
 		PrintService = 39,
 		SDK = 41,
@@ -56,7 +53,7 @@ namespace GalbeNex.Business.Enums
 		设备SDK_奔图 = 58,
 		Print = PrintService,
 		Sdk = SDK,
-		OcrServer = OCRServer,
+		OcrServer = OCR,
 		Log = Logs,
 		SNMPService = SNMP,
 		WebApiService = WebApi,
@@ -70,6 +67,10 @@ namespace GalbeNex.Business.Enums
 		DriveHttp = Drive,
 		// SNMP meter reading calls MeterRead/*.
 		ClientMeterRead = SNMP,
+		// OCR: 079 registers OCR, 044 names it GalbeNexOCRService, 063 authorizes ClientOCR, 095 lists OcrServer.
+		ClientOCR = OCR,
+		GalbeNexOCRService = OCR,
+		OCRServer = OCR,
 		// LPD (067 registers JJYGPrinter, 044 names it LPDService) calls LPD/*.
 		PrintServiceLpd = LPDService,
 		JJYGPrinter = LPDService,
