@@ -11,6 +11,9 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 		private ScanStandardSizeType m_StandardSize;
 		private ScanPhotoSizeType m_PhotoSize;
 		private ScanCustomSize m_CustomSize = new ScanCustomSize();
+		private bool m_Visible;
+		private bool m_AllowEdit;
+		private bool m_GrayOut;
 
 		/// <summary>
 		/// Indicates the default ScanSizeType.
@@ -43,6 +46,30 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 		{
 			get { return m_CustomSize; }
 			set { m_CustomSize = value; }
+		}
+		/// <summary>
+		/// Visible or Invisible
+		/// </summary>
+		public bool Visible
+		{
+			get { return m_Visible; }
+			set { m_Visible = value; }
+		}
+		/// <summary>
+		/// Allow or deny editing
+		/// </summary>
+		public bool AllowEdit
+		{
+			get { return m_AllowEdit; }
+			set { m_AllowEdit = value; }
+		}
+		/// <summary>
+		/// Shown but greyed out
+		/// </summary>
+		public bool GrayOut
+		{
+			get { return m_GrayOut; }
+			set { m_GrayOut = value; }
 		}
 	}
 }

@@ -5,6 +5,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
     /// </summary>
     public enum UserAuthorityType
     {
-        GeneralUser = 0
+        GeneralUser = 0,
+        User,
+        Enable
     }
 }

@@ -3,6 +3,15 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
 {
     public class PanelDialog
     {
+        public PanelDialog() { }
+
+        public PanelDialog(string dialogID, string title)
+        {
+            DialogID = dialogID;
+            Title = title;
+        }
+
+        public string Title { get; set; }
         public string DialogID { get; set; }
     }
 }

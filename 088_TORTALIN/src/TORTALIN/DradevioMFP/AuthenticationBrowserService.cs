@@ -14,6 +14,7 @@ using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
 using GalbeNex.SDK.DradevioMFP;
 using GalbeNex.SDK.DradevioMFP.Common;
 using CSR.Logs;
+using AppContext = GalbeNex.SDK.DradevioMFP.Common.AppContext;
 
 namespace TORTALIN.DradevioMFP
 {

@@ -1,6 +1,5 @@
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade.DeviceInfos;
-using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.ChargeSettings;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.Input;

@@ -11,10 +11,7 @@ namespace TORTALIN.DradevioMFP
         {
             CSR.Logs.LogUtils.Debug(sInfo, true);
         }
-        /// <summary>
-        /// Takes a plain array, not params, so callers must pass an object[] explicitly.
-        /// </summary>
-        public static void Debug(string sInfoo, object[] obj)
+        public static void Debug(string sInfoo, params object[] obj)
         {
             CSR.Logs.LogUtils.Debug(string.Format(sInfoo, obj), true);
         }

@@ -14,6 +14,7 @@ using GalbeNex.SDK.DradevioMFP;
 using CSR.SDK.Konica;
 using System.IO;
 using CSR.Common;
+using AppContext = GalbeNex.SDK.DradevioMFP.Common.AppContext;
 
 namespace TORTALIN.DradevioMFP
 {

@@ -18,6 +18,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using AppContext = GalbeNex.SDK.DradevioMFP.Common.AppContext;
 
 namespace Training.Pull
 {

@@ -4,5 +4,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     public enum ScanDuplexType
     {
         Single,
+        /// <summary>Two-sided, bound on the long edge.</summary>
+        Long,
     }
 }

@@ -13,5 +13,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         XPS,
         CompactXPS,
         UNDEFINED,
+        /// <summary>The other spelling of PDF.</summary>
+        Pdf = PDF,
     }
 }

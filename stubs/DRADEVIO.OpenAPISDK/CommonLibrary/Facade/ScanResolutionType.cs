@@ -9,5 +9,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         Dpi400x400,
         Dpi600x600,
         UNDEFINED,
+        /// <summary>The other name of Dpi300x300.</summary>
+        Value300x300 = Dpi300x300,
     }
 }

@@ -7,6 +7,7 @@ using GalbeNex.SDK.Dradevio.Common;
 using GalbeNex.SDK.DradevioMFP.Common;
 using System;
 using System.Collections.Generic;
+using AppContext = GalbeNex.SDK.DradevioMFP.Common.AppContext;
 
 namespace GalbeNex.SDK.DradevioMFP
 {

@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Interface;
 using GalbeNex.SDK.Dradevio.Common;
 using TORTALIN.DradevioMFP;
 
