@@ -16,6 +16,7 @@ namespace GalbeNex.Business.Enums
 		MFPJob = 8,
 		Normal = 9,
 		PCL = 10,
+		Scan = 11,
 		PDF = Pdf,
 		XPS = Xps,
 		RAW = Raw

@@ -1,6 +1,5 @@
 using CloudOfficeInstallTool.Common;
 using CloudOfficeInstallTool.Dto;
-using CloudOfficeInstallTool.Enum;
 using CloudOfficeInstallTool.KM.AuthBrowser;
 using CloudOfficeInstallTool.KM.AuthOpenApi;
 using CloudOfficeInstallTool.KM.Common;

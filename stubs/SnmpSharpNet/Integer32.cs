@@ -13,6 +13,11 @@ namespace SnmpSharpNet
             Value = value;
         }
 
+        public Integer32(string value)
+            : this(int.Parse(value))
+        {
+        }
+
         public override void encode(List<byte> buffer)
         {
             Ber.WriteTlv(buffer, Type, Ber.SignedBytes(Value));

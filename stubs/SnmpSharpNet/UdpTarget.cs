@@ -20,6 +20,22 @@ namespace SnmpSharpNet
             _retry = retry;
         }
 
+        public UdpTarget(IpAddress peer, int port, int timeout, int retry)
+            : this((IPAddress)peer, port, timeout, retry)
+        {
+        }
+
+        /// <summary>Port 161, 2000 ms timeout, 2 retries.</summary>
+        public UdpTarget(IPAddress peer)
+            : this(peer, 161, 2000, 2)
+        {
+        }
+
+        public UdpTarget(IpAddress peer)
+            : this((IPAddress)peer)
+        {
+        }
+
         /// <summary>
         /// Sends the PDU (a zero RequestId is first replaced by a random one) and returns the
         /// response packet, SnmpV1Packet or SnmpV2Packet as the parameters' version says. Each try

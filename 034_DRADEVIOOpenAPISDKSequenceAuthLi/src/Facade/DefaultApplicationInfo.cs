@@ -5,5 +5,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade
     {
         public bool Enabled { get; set; }
         public string OpenAPIApplicationName { get; set; }
+
+        /// <summary>The default application as the authentication result carries it (a copy of these values).</summary>
+        public DefaultApplicationInfo ToDefaultApplication()
+        {
+            return new DefaultApplicationInfo { Enabled = Enabled, OpenAPIApplicationName = OpenAPIApplicationName };
+        }
     }
 }

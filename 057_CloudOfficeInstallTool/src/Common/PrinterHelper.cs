@@ -32,7 +32,7 @@ namespace CloudOfficeInstallTool.Common
                 foreach (var item in OIDValue)
                 {
                     // 根据第7个id获取制造厂商
-                    var id = Convert.ToInt32(item.Value.ToString().Split(".")[6]);
+                    var id = Convert.ToInt32(item.Value.ToString().Split('.')[6]);
                     // Example: the value 1.3.6.1.4.1.18334.1.1 has 18334 (0x47ba) at index 6,
                     // which gives DradeVio.
                     if (id == 0x47ba) //柯尼卡 18334

@@ -4,6 +4,7 @@ using CloudOfficeInstallTool.KM.Dto;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
+using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade;
 using System;
 using System.Collections.Generic;

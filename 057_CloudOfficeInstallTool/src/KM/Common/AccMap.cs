@@ -1,4 +1,5 @@
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
+using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.ChargeSettings;
 
 #nullable enable
 

@@ -34,10 +34,8 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
                 //进程启动信息 
                 ProcessStartInfo startInfo = new ProcessStartInfo(AppDomain.CurrentDomain.BaseDirectory + @"mfpconfig/KMMfpConfig.exe");
                 // A null ip or password becomes an empty string, so the version stays the third
-                // argument. ArgumentList quotes each value separately.
-                startInfo.ArgumentList.Add(ip ?? string.Empty);
-                startInfo.ArgumentList.Add(passwrod ?? string.Empty);
-                startInfo.ArgumentList.Add(mfpClient.OpenApiSetupVersion.Major + "." + mfpClient.OpenApiSetupVersion.Minor);
+                // argument. Each value is quoted separately.
+                startInfo.Arguments = "\"" + (ip ?? string.Empty) + "\" \"" + (passwrod ?? string.Empty) + "\" \"" + mfpClient.OpenApiSetupVersion.Major + "." + mfpClient.OpenApiSetupVersion.Minor + "\"";
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
                 startInfo.RedirectStandardOutput = true;

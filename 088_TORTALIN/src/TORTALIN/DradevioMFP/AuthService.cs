@@ -22,7 +22,6 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.ResAuthenticateNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.Input;
-using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Facade;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
 using TORTALIN.DradevioMFP.Localized;
 using GalbeNex.Business.DTO;

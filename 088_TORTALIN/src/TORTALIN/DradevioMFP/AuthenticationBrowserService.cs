@@ -509,7 +509,7 @@ namespace TORTALIN.DradevioMFP
             if (e.Request.AuthenticationParameters != null && e.Request.AuthenticationParameters.Length != 0)
             {
                 string authinfo = "           Authentication Parameters: ";
-                foreach (int ap in e.Request.AuthenticationParameters)
+                foreach (string ap in e.Request.AuthenticationParameters)
                 {
                     authinfo = authinfo + ap.ToString() + ", ";
                 }

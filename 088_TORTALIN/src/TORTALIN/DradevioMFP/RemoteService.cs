@@ -133,7 +133,7 @@ namespace TORTALIN.DradevioMFP
         /// <returns></returns>
         public string GenerateNo()
         {
-            return Get<string>(ConfigUtils.GetBusinessUrl("CreateDocNo"));
+            return Get<string>(ConfigUtils.GetBusinessUrl("CreateDocNo"), null);
         }
 
         /// <summary>
@@ -637,14 +637,14 @@ namespace TORTALIN.DradevioMFP
 
         public EmailModel GetSendEmailSetting()
         {
-            return Get<EmailModel>(ConfigUtils.GetBusinessUrl("GetSendEmailSetting"));
+            return Get<EmailModel>(ConfigUtils.GetBusinessUrl("GetSendEmailSetting"), null);
         }
 
         public DateTime GetServerDateTimeNow()
         {
             // The server sends its time as text, which DateTime.Parse reads with the current
             // culture and throws on if it cannot. This call also serves as the connection probe.
-            return DateTime.Parse(Get<string>(ConfigUtils.GetBusinessUrl("GetServerDateTimeNow")));
+            return DateTime.Parse(Get<string>(ConfigUtils.GetBusinessUrl("GetServerDateTimeNow"), null));
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace TORTALIN.DradevioMFP
         /// <returns></returns>
         public List<MfpScanInfoModel> GetMfpScanList()
         {
-            return Get<List<MfpScanInfoModel>>(ConfigUtils.GetBusinessUrl("GetMfpScanList"));
+            return Get<List<MfpScanInfoModel>>(ConfigUtils.GetBusinessUrl("GetMfpScanList"), null);
         }
 
         /// <summary>

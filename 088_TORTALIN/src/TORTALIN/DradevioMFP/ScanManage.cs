@@ -18,6 +18,7 @@ using GalbeNex.Business.Common;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using JobType = GalbeNex.Business.Enums.JobType;
+using DocType = GalbeNex.Business.Enums.DocumentType;
 using GalbeNex.Config;
 using GalbeNex.SDK.Dradevio.Common;
 using System;

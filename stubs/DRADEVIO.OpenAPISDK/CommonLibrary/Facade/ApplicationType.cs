@@ -13,5 +13,10 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         PullScanUnits,
         PullScanWithBrowser,
         USER_DEFINED,
+        MachineToolNetworkService,
+        AuthenticationBrowser,
+        PullPrint,
+        Application,
+        ApplicationWithAuth,
     }
 }

@@ -6,5 +6,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         None,
         Card,
         ExternalServerAuthentication,
+        UserName,
     }
 }

@@ -10,5 +10,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         GroupingIcon,
         BackGround,
         Content,
+        Common,
+        GroupList,
+        Group,
+        Logo,
     }
 }

@@ -1,18 +1,31 @@
 namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.AnyParameterListNS
 {
     /// <summary>
-    /// Any information for the log. The library's files read none of its content and only copy and compare it, so an
-    /// instance holds no values: a clone is a new instance and any non-null instance is equal.
+    /// Any information for the log: the values the application added, in order.
     /// </summary>
     public class AnyParameterList
     {
+        private readonly System.Collections.Generic.List<string> m_Values = new System.Collections.Generic.List<string>();
+
+        public System.Collections.Generic.List<string> Values
+        {
+            get { return m_Values; }
+        }
+
+        public void Add(string value)
+        {
+            m_Values.Add(value);
+        }
+
         /// <summary>
         /// Clone
         /// </summary>
         /// <returns>Class</returns>
         public AnyParameterList Clone()
         {
-            return new AnyParameterList();
+            var clone = new AnyParameterList();
+            clone.m_Values.AddRange(m_Values);
+            return clone;
         }
 
         /// <summary>
@@ -22,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.AnyParameterListNS
         /// <returns>true : Comparison successful false : Comparison failed</returns>
         public bool Equals(AnyParameterList obj)
         {
-            return obj != null;
+            return obj != null && System.Linq.Enumerable.SequenceEqual(m_Values, obj.m_Values);
         }
     }
 }

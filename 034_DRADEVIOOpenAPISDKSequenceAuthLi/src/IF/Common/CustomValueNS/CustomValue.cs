@@ -1,18 +1,19 @@
 namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CustomValueNS
 {
     /// <summary>
-    /// Custom value element of the authentication messages. The library's files read none of its content and only copy and compare it, so an
-    /// instance holds no values: a clone is a new instance and any non-null instance is equal.
+    /// Custom value element of the authentication messages: the ID of the custom authentication screen it came from.
     /// </summary>
     public class CustomValue
     {
+        public string ID { get; set; }
+
         /// <summary>
         /// Clone
         /// </summary>
         /// <returns>Class</returns>
         public CustomValue Clone()
         {
-            return new CustomValue();
+            return new CustomValue { ID = ID };
         }
 
         /// <summary>
@@ -22,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CustomValueNS
         /// <returns>true : Comparison successful false : Comparison failed</returns>
         public bool Equals(CustomValue obj)
         {
-            return obj != null;
+            return obj != null && ID == obj.ID;
         }
     }
 }

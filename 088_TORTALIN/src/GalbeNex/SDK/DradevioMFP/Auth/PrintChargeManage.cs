@@ -6,6 +6,7 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
 using JobType = GalbeNex.Business.Enums.JobType;
+using DocumentFileType = GalbeNex.Business.Enums.DocumentType;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -7,6 +7,8 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CounterNS;
 using GalbeNex.Business.DTO;
+using DocumentStatus = GalbeNex.Business.Enums.DocumentStatus;
+using DocumentFileType = GalbeNex.Business.Enums.DocumentType;
 using System.Collections.Generic;
 
 namespace GalbeNex.SDK.DradevioMFP.Auth
