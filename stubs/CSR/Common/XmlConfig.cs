@@ -17,6 +17,9 @@ namespace CSR.Common
     {
         private readonly object sync = new object();
         private XmlDocument doc;
+        // Set by the watcher: the file changed and is read again on the next Get; a read that fails (the
+        // file caught half written) keeps the values read before.
+        private bool stale;
         private FileSystemWatcher fileWatcher;
         private readonly bool enableFileWatcher;
 
@@ -42,7 +45,7 @@ namespace CSR.Common
         {
             lock (sync)
             {
-                doc = null;
+                stale = true;
             }
             var handler = ChangedEvent;
             if (handler != null)
@@ -59,8 +62,9 @@ namespace CSR.Common
 
         private XmlDocument Load()
         {
-            if (doc == null)
+            if (doc == null || stale)
             {
+                stale = false;
                 var d = new XmlDocument();
                 d.XmlResolver = null;
                 if (File.Exists(FileName))
@@ -74,6 +78,10 @@ namespace CSR.Common
                     }
                     catch
                     {
+                        if (doc != null)
+                        {
+                            return doc;
+                        }
                         d = new XmlDocument();
                     }
                 }
