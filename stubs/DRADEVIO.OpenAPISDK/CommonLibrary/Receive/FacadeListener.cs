@@ -1,5 +1,6 @@
-// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): HTTP listener on 127.0.0.1 for the Facade servers: each POST /<message> carries one XML message, the server's handler answers with XML.
+// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): HTTP listener on 127.0.0.1 for the Facade servers: each POST /<message> carries one XML message, the started server on that port that has the event of that name answers with XML.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -8,26 +9,57 @@ using System.Xml;
 
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
 {
-    /// <summary>Turns one device message (its name, the sender's address, the XML element) into the reply XML.</summary>
-    public delegate string FacadeMessageHandler(string messageName, string ipAddress, XmlElement message);
-
     /// <summary>
-    /// Listens on http://127.0.0.1:port/ (the stand-in has no TLS). The message name is the path;
-    /// the reply is 200 with the handler's XML, or 500 with &lt;Fault&gt;text&lt;/Fault&gt; when the
-    /// handler throws or knows no such message.
+    /// Listens on http://127.0.0.1:port/ (the stand-in has no TLS), one listener per port shared by the
+    /// servers started on it. The message name is the path; the reply is 200 with the server's XML, or
+    /// 500 with &lt;Fault&gt;text&lt;/Fault&gt; when the handler throws or no server on the port knows the message.
     /// </summary>
     public class FacadeListener : IDisposable
     {
+        private static readonly Dictionary<int, FacadeListener> s_Listeners = new Dictionary<int, FacadeListener>();
         private readonly HttpListener m_Listener = new HttpListener();
-        private readonly FacadeMessageHandler m_Handler;
+        private readonly List<FacadeServerBase> m_Servers = new List<FacadeServerBase>();
+        private readonly int m_Port;
 
-        public FacadeListener(int port, FacadeMessageHandler handler)
+        private FacadeListener(int port)
         {
-            m_Handler = handler;
+            m_Port = port;
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
-        public void Start()
+        /// <summary>Adds the server to the listener of its port, opening that listener if it is the first.</summary>
+        internal static FacadeListener Join(int port, FacadeServerBase server)
+        {
+            lock (s_Listeners)
+            {
+                FacadeListener listener;
+                if (!s_Listeners.TryGetValue(port, out listener))
+                {
+                    listener = new FacadeListener(port);
+                    listener.Start();
+                    s_Listeners[port] = listener;
+                }
+                if (!listener.m_Servers.Contains(server))
+                    listener.m_Servers.Add(server);
+                return listener;
+            }
+        }
+
+        /// <summary>Removes the server; closes the listener when it was the last one on the port.</summary>
+        internal void Leave(FacadeServerBase server)
+        {
+            lock (s_Listeners)
+            {
+                m_Servers.Remove(server);
+                if (m_Servers.Count == 0)
+                {
+                    s_Listeners.Remove(m_Port);
+                    Dispose();
+                }
+            }
+        }
+
+        private void Start()
         {
             m_Listener.Start();
             Thread thread = new Thread(Loop);
@@ -68,7 +100,12 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
                 string name = context.Request.Url.AbsolutePath.Trim('/');
                 if (name.Length == 0)
                     name = doc.DocumentElement.LocalName;
-                reply = m_Handler(name, context.Request.RemoteEndPoint.Address.ToString(), doc.DocumentElement);
+                FacadeServerBase server;
+                lock (s_Listeners)
+                    server = m_Servers.Find(x => x.Knows(name));
+                if (server == null)
+                    throw new NotSupportedException("No server on port " + m_Port + " knows the message " + name + ".");
+                reply = server.Dispatch(name, context.Request.RemoteEndPoint.Address.ToString(), doc.DocumentElement);
             }
             catch (Exception ex)
             {

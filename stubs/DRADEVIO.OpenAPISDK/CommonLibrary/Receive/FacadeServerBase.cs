@@ -1,4 +1,4 @@
-// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): the device-facing side of a Facade server: listens on its port and raises, for each device message, the event of the same name, answering with what the handler set.
+// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): the device-facing side of a Facade server: listens on its port (shared with the other servers given that port) and raises, for each device message, the event of the same name, answering with what the handler set.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -33,20 +33,25 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
                 if (ps.Length == 2)
                     m_Messages[ev.Name] = ps[1].ParameterType;
             }
-            m_Listener = new FacadeListener(Port, Dispatch);
-            m_Listener.Start();
+            m_Listener = FacadeListener.Join(Port, this);
         }
 
         public void StopService()
         {
             if (m_Listener != null)
             {
-                m_Listener.Dispose();
+                m_Listener.Leave(this);
                 m_Listener = null;
             }
         }
 
-        private string Dispatch(string messageName, string ipAddress, XmlElement message)
+        /// <summary>True when the server has a public event of that name.</summary>
+        internal bool Knows(string messageName)
+        {
+            return m_Messages.ContainsKey(messageName);
+        }
+
+        internal string Dispatch(string messageName, string ipAddress, XmlElement message)
         {
             Type argsType;
             if (!m_Messages.TryGetValue(messageName, out argsType))

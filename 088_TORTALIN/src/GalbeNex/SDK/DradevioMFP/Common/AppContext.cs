@@ -65,7 +65,7 @@ namespace GalbeNex.SDK.DradevioMFP.Common
         /// Built once at type initialization, so a later change to IPSC.ServerIp is not shown here.
         /// </summary>
         public static readonly string AtuoInfo = SoftName + "(" + Versions + ")\r\n" + Company + "\r\n 当前服务器地址:" + IPSC.ServerIp;
-        public static string CertificateFilePath = AppDomain.CurrentDomain.BaseDirectory + @"Cert/cert.p12";
+        public static string CertificateFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cert", "cert.p12");
         public static int OwinServerPort = 9527;
     }
 }
