@@ -13,7 +13,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
-using P = GalbeNex.Print.DTO;
+using P = GalbeNex.FileBackup.DTO;
 
 // ConfigUtils and the Bll singletons are process-wide statics: run the tests one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
