@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink5_0Library.IF.AppReqExtSetApplicationInfoNS
-{
-    public class SetOperationRequest
-    {
-        public string Value { get; set; }
-    }
-}

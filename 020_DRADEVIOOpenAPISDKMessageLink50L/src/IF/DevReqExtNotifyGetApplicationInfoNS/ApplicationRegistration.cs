@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink5_0Library.IF.DevReqExtNotifyGetApplicationInfoNS
-{
-    public class ApplicationRegistration
-    {
-        public string No { get; set; }
-    }
-}

@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink5_0Library.IF.DeviceCommunicationSettingNS
-{
-    public class FunctionVersionSetting
-    {
-        public DRADEVIO.OpenAPISDK.MessageLink5_0Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-    }
-}

@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink4_13Library.IF.DevReqExtNotifyGetApplicationInfoNS
-{
-    public class DeviceInformation
-    {
-        public string DeviceID { get; set; }
-    }
-}

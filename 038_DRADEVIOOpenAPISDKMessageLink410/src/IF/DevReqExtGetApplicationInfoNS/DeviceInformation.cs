@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink4_10Library.IF.DevReqExtGetApplicationInfoNS
-{
-    public class DeviceInformation
-    {
-        public string DeviceID { get; set; }
-    }
-}

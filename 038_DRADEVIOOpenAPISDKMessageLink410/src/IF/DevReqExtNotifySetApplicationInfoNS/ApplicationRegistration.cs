@@ -1,9 +1,0 @@
-using System.Xml.Serialization;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink4_10Library.IF.DevReqExtNotifySetApplicationInfoNS
-{
-    public class ApplicationRegistration
-    {
-        public string No { get; set; }
-    }
-}

@@ -1,9 +1,0 @@
-// Stand-in for the device vendor's OpenAPI SDK library MessageLink4_5Library (not served): the same class as in MessageLink5_1Library (part 081), under this version's namespace.
-using System.Collections.Generic;
-
-namespace DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.StatusInfoNS
-{
-    public class ErrorInfoList : List<StatusErrorInfo>
-    {
-    }
-}
