@@ -9,6 +9,7 @@ namespace GalbeNex.Business.Enums
 		None = 0,
 		Memory = 1,
 		Redis = 2,
-		Local = Memory
+		Local = Memory,
+		Proc = Memory
 	}
 }

@@ -37,12 +37,21 @@ namespace GalbeNex.WinTools
             //日志服务
             txt_LogServer.Text = BusinessConfigUtils.LogServerAddress;
             //缓存类型
-            comboBox_CacheType.SelectedItem = BusinessConfigUtils.CacheType.ToString();
+            // Matched by value, as the database type below: CacheType has alias names (Memory, Local, Proc).
+            foreach (string item in comboBox_CacheType.Items)
+            {
+                if (Enum.TryParse(item, true, out CacheType itemType) && itemType == BusinessConfigUtils.CacheType) comboBox_CacheType.SelectedItem = item;
+            }
             //Redis
             txt_RedisIp.Text = BusinessConfigUtils.RedisHost;
             txt_RedisPort.Text = BusinessConfigUtils.RedisPort.ToString();
             //数据库类型
-            comboBox_DbType.SelectedItem = BusinessConfigUtils.DatabaseType.ToString();
+            // Matched by value: DatabaseType has alias names (SQLServer, MsSql, ORACLE), and ToString
+            // may give an alias the list does not hold (the form then failed to open).
+            foreach (string item in comboBox_DbType.Items)
+            {
+                if (Enum.TryParse(item, out DatabaseType itemType) && itemType == BusinessConfigUtils.DatabaseType) comboBox_DbType.SelectedItem = item;
+            }
             // This runs after the database type is selected because selecting it fires
             // SelectedIndexChanged, which resets the port to that engine's default. The fields are
             // then cleared and refilled from the stored connection string, so a saved port

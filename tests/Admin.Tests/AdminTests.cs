@@ -1,6 +1,8 @@
 using Microsoft.Web.Administration;
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Xunit;
@@ -114,6 +116,72 @@ namespace Admin.Tests
             File.WriteAllText(Path.Combine(setup, "WinTools", "status", "GalbeNex.Web.s"), "1");
             Call(factory, "GetAll");
             Assert.Equal(ObjectState.Stopped, siteState());
+        }
+
+        static void CopyDir(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (var f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (var d in Directory.GetDirectories(from)) CopyDir(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+
+        static bool Answers(int port, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            do
+            {
+                try
+                {
+                    using (var client = new TcpClient("127.0.0.1", port)) return true;
+                }
+                catch (SocketException)
+                {
+                    System.Threading.Thread.Sleep(300);
+                }
+            } while (DateTime.Now < end);
+            return false;
+        }
+
+        [Fact]
+        public void Watchdog_starts_a_stopped_service_unless_it_is_marked_off()
+        {
+            // The built Logs service installed as <setup>\LogServer on a free port and registered as
+            // "GalbeNex.Logs" with the service stand-in; net.exe (copied beside the tests) is on PATH.
+            var setup = NewDir();
+            var repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+            CopyDir(Path.Combine(repo, "hosts", "GalbeNex.Logs.WinService", "bin", "Release"), Path.Combine(setup, "LogServer"));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            File.WriteAllText(Path.Combine(setup, "LogServer", "Config.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Root><Port>" + port + "</Port><ServerIp>127.0.0.1</ServerIp><LogServerAddress>127.0.0.1:" + port + "</LogServerAddress></Root></Config>");
+            var services = Path.Combine(setup, "services");
+            Directory.CreateDirectory(services);
+            File.WriteAllText(Path.Combine(services, "GalbeNex.Logs.service"), Path.Combine(setup, "LogServer", "GalbeNex.Logs.WinService.exe"));
+            Environment.SetEnvironmentVariable("WINDOWS_SERVICES_STANDIN", services);
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
+            var factoryType = typeof(GalbeNex.Monitor.Bll.ServiceBll).Assembly.GetType("GalbeNex.Monitor.Bll.ServiceFactory");
+            var factory = Activator.CreateInstance(factoryType, true);
+            SetField(factory, "setupPath", setup);
+            try
+            {
+                Call(factory, "GetAll");
+                Assert.True(Answers(port, 30));
+
+                // Stopped through WinTools' path, and marked off: the watchdog leaves it stopped.
+                GalbeNex.WinTools.ServiceUtils.Stop("GalbeNex.Logs");
+                Directory.CreateDirectory(Path.Combine(setup, "WinTools", "status"));
+                File.WriteAllText(Path.Combine(setup, "WinTools", "status", "GalbeNex.Logs.s"), "1");
+                Call(factory, "GetAll");
+                Assert.False(Answers(port, 3));
+            }
+            finally
+            {
+                GalbeNex.WinTools.ServiceUtils.Stop("GalbeNex.Logs");
+                Directory.Delete(setup, true);
+            }
         }
     }
 }

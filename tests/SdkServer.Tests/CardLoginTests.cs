@@ -10,27 +10,38 @@ using Xunit;
 
 namespace SdkServer.Tests
 {
-    /// <summary>088's authentication server (AuthServer + LinkServer + network card port) against the hub stand-in.</summary>
+    /// <summary>
+    /// 088's authentication server (AuthServer + LinkServer + network card port) and pull-print server
+    /// against the hub stand-in. One per run: 088 keeps the hub address in statics.
+    /// </summary>
     public sealed class AuthFixture : IDisposable
     {
         public readonly HubStandIn Hub = new HubStandIn();
         public readonly int AuthPort = HubStandIn.FreePort();
+        public readonly int PrintPort = HubStandIn.FreePort();
         private readonly AuthService service = new AuthService();
+        private readonly Training.Pull.PrintService printService = new Training.Pull.PrintService();
 
         public AuthFixture()
         {
             ConfigUtils.DesKey = HubStandIn.DesKey;
             ConfigUtils.BusinessAddress = new List<string> { "127.0.0.1:" + Hub.Port };
             service.StartAuthService(AuthPort, HubStandIn.FreePort(), HubStandIn.FreePort());
+            printService.StartService(PrintPort);
         }
 
         public void Dispose()
         {
+            printService.StopService();
             Hub.Dispose();
         }
     }
 
-    public class CardLoginTests : IClassFixture<AuthFixture>
+    [CollectionDefinition("SdkServer")]
+    public class SdkServerCollection : ICollectionFixture<AuthFixture> { }
+
+    [Collection("SdkServer")]
+    public class CardLoginTests
     {
         private readonly AuthFixture fx;
 

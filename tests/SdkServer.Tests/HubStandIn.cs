@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -17,7 +18,10 @@ namespace SdkServer.Tests
     /// BusinessConfig.xml that a panel card login uses, as 063 would: form fields id/key/data, data and
     /// reply DES-encrypted with the shared key, ResultModel JSON.
     /// Seeded: printer 5 at 127.0.0.1 (job list on, so nothing is released at login); user alice
-    /// (id 12) with card 12345678. Any other card: NotFoundUser.
+    /// (id 12) with card 12345678. Any other card: NotFoundUser. Alice holds job 301 (report.pdf) on
+    /// printer 5 until Document/Print releases it. The user signed in at a device node is kept as
+    /// the hub keeps it (Dradevio/AddNodeUser, GetUserByNode). An SDK server of brand 1 registers as
+    /// service 7.
     /// </summary>
     public sealed class HubStandIn : IDisposable
     {
@@ -27,6 +31,13 @@ namespace SdkServer.Tests
         public readonly int Port;
         /// <summary>Every call: route and decrypted data, in order.</summary>
         public readonly List<KeyValuePair<string, string>> Calls = new List<KeyValuePair<string, string>>();
+        private readonly Dictionary<string, MfpNodeUserModel> nodeUsers = new Dictionary<string, MfpNodeUserModel>();
+        private readonly List<DocumentModel> docs = new List<DocumentModel>
+        {
+            new DocumentModel { Id = 301, UserId = 12, PrinterInfoId = 5, DocNo = "D0301", Name = "report.pdf", ColorType = 1, SimpleDuplexType = 1, PageSize = "A4", PageCount = 3, Copies = 1, CreateTime = new DateTime(2026, 1, 5, 9, 30, 0) }
+        };
+        /// <summary>Ids of the documents Document/Print released (no longer held); lock docs to read.</summary>
+        public readonly List<int> Released = new List<int>();
 
         public HubStandIn()
         {
@@ -70,10 +81,13 @@ namespace SdkServer.Tests
                     if (m.Success) data = m.Groups[1].Value;
                 }
             }
-            if (!string.IsNullOrEmpty(data)) data = DESUtils.Decrypt(data, DesKey);
+            // Registration is sent and answered in clear (BaseBll.ServiceRegister); everything else with the DES key.
+            bool encrypted = route != "Service/SdkRegister";
+            if (encrypted && !string.IsNullOrEmpty(data)) data = DESUtils.Decrypt(data, DesKey);
             lock (Calls) Calls.Add(new KeyValuePair<string, string>(route, data));
 
-            string reply = DESUtils.Encrypt(JsonConvert.SerializeObject(Route(route, data)), DesKey);
+            string reply = JsonConvert.SerializeObject(Route(route, data));
+            if (encrypted) reply = DESUtils.Encrypt(reply, DesKey);
             byte[] bytes = Encoding.UTF8.GetBytes(reply);
             ctx.Response.ContentType = "text/html; charset=utf-8";
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -102,6 +116,53 @@ namespace SdkServer.Tests
                     return OK(true);
                 case "PrintSdk/Dradevio/GetUserIdByParam":
                     return OK(12);
+                case "Service/SdkRegister":
+                    return Data<SdkRegisterModel>(data).PrinterBrand == 1 ? OK(new ServiceIdKeyModel { Id = 7, Key = "sdk-service-key" }) : Fail(2, "请求错误");
+                case "PrintSdk/Dradevio/AddNodeUser":
+                    {
+                        var m = Data<MfpNodeUserModel>(data);
+                        lock (nodeUsers) nodeUsers[m.MfpNode] = m;
+                        return OK(true);
+                    }
+                case "PrintSdk/Dradevio/GetUserByNode":
+                    {
+                        MfpNodeUserModel m;
+                        lock (nodeUsers) nodeUsers.TryGetValue(Data<string>(data) ?? "", out m);
+                        return m != null ? OK(m) : Fail(2, "请求错误");
+                    }
+                case "PrintSdk/Document/GetPageList":
+                    {
+                        var p = Data<SdkPrintJobPageParamModel>(data);
+                        lock (docs)
+                        {
+                            var jobs = docs.FindAll(d => d.UserId == p.UserId && d.PrinterInfoId == p.PrinterInfoId && !Released.Contains(d.Id));
+                            var page = jobs.Skip((p.PageIndex - 1) * p.PageSize).Take(p.PageSize)
+                                .Select(d => new SdkPrintJobModel { Id = d.Id, UserId = d.UserId, DocNo = d.DocNo, Name = d.Name, PageCount = d.PageCount, Copies = d.Copies, CreateTime = d.CreateTime }).ToList();
+                            return OK(new PageDataModel<SdkPrintJobModel> { PageIndex = p.PageIndex, PageSize = p.PageSize, TotalCount = jobs.Count, Data = page });
+                        }
+                    }
+                case "PrintSdk/Document/Get":
+                    {
+                        int id = Data<int>(data);
+                        lock (docs)
+                        {
+                            var d = docs.Find(x => x.Id == id);
+                            return d != null ? OK(d) : Fail(2, "请求错误");
+                        }
+                    }
+                case "PrintSdk/Document/Print":
+                    {
+                        var p = Data<SdkPrintModel>(data);
+                        if (p == null || p.DocIdList == null || p.DocIdList.Count == 0)
+                            return Fail(2, "请求错误");
+                        lock (docs)
+                        {
+                            if (!p.DocIdList.All(id => !Released.Contains(id) && docs.Exists(d => d.Id == id && d.UserId == p.UserId && d.PrinterInfoId == p.PrinterInfoId)))
+                                return OK(false);
+                            Released.AddRange(p.DocIdList);
+                        }
+                        return OK(true);
+                    }
             }
             return Fail(2, "unknown route " + route);
         }

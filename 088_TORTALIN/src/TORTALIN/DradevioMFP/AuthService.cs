@@ -56,12 +56,12 @@ namespace TORTALIN.DradevioMFP
             m_LinkServer = new LinkServer("_@_ANY_DEVICE_@_",ApplicationType.SelfSmallMFP);   //应用通信
 
             #region SSL 安全连接证书
-            if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "Cert\\cert.p12"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cert", "cert.p12")))
             {
                 m_AuthServer.Ssl = true;
-                m_AuthServer.CertificateFilePath = AppDomain.CurrentDomain.BaseDirectory + "Cert\\cert.p12";
+                m_AuthServer.CertificateFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cert", "cert.p12");
                 m_LinkServer.Ssl = true;
-                m_LinkServer.CertificateFilePath = AppDomain.CurrentDomain.BaseDirectory + "Cert\\cert.p12";
+                m_LinkServer.CertificateFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cert", "cert.p12");
             }
             #endregion
 

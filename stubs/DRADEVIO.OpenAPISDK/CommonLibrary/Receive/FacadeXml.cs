@@ -28,6 +28,30 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
                 {
                     if (p.CanWrite) p.SetValue(target, new MemoryStream(System.Convert.FromBase64String(child.InnerText.Trim())), null);
                 }
+                else if (t.IsGenericType && typeof(IList).IsAssignableFrom(t))
+                {
+                    IList list = (IList)p.GetValue(target, null);
+                    if (list == null && p.CanWrite)
+                    {
+                        list = (IList)Activator.CreateInstance(t);
+                        p.SetValue(target, list, null);
+                    }
+                    if (list == null) continue;
+                    list.Clear();
+                    Type itemType = t.GetGenericArguments()[0];
+                    foreach (XmlNode node in child.ChildNodes)
+                    {
+                        XmlElement item = node as XmlElement;
+                        if (item == null) continue;
+                        if (IsScalar(itemType)) list.Add(Parse(itemType, item.InnerText));
+                        else if (itemType.GetConstructor(Type.EmptyTypes) != null)
+                        {
+                            object value = Activator.CreateInstance(itemType);
+                            Read(item, value);
+                            list.Add(value);
+                        }
+                    }
+                }
                 else if (t.IsClass && !t.IsArray)
                 {
                     object value = p.GetValue(target, null);

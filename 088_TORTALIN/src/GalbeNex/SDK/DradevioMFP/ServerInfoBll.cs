@@ -16,9 +16,10 @@ namespace GalbeNex.SDK.DradevioMFP
     {
         public static ToolResultDto<ToolServerDto> GetServerInfo(string ip)
         {
+            // GetTerminalDevice reads the same answer without a null check: asked only once the printer is known.
             PrinterSdkInfoModel sdkInfo = RemoteService.MfpService.GetPrinterSdkInfo(ip);
-            string authType;
-            S_TerminalDevice device = RemoteService.MfpService.GetTerminalDevice(ip, out authType);
+            string authType = null;
+            S_TerminalDevice device = sdkInfo == null ? null : RemoteService.MfpService.GetTerminalDevice(ip, out authType);
             if (sdkInfo == null || device == null)
             {
                 return new ToolResultDto<ToolServerDto> { Code = (int)ResultStatus.Error, Msg = "The printer " + ip + " is not known to the business server." };

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="GalbeNex.SDK.DradevioMFP.Api.Global" Language="C#" %>
