@@ -285,7 +285,9 @@ namespace GalbeNex.EmailRelay.Common
         {
             get
             {
-                if (_id == null)
+                // Read once: a settings change on another thread clears _id (the registration loop reads it meanwhile).
+                int? id = _id;
+                if (id == null)
                 {
                     Int32 result = 0;
                     string value = Config.Get("Root", "Id", null);
@@ -293,8 +295,9 @@ namespace GalbeNex.EmailRelay.Common
                         _id = result;
                     else
                         Id = result;
+                    id = result;
                 }
-                return _id.Value;
+                return id.Value;
             }
             set
             {
