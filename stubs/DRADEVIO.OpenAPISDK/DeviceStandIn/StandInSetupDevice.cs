@@ -17,6 +17,8 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// AppReqGetDeviceInfo, AppReqExtSetRemoteSetup (needs OperatorInfo/AuthKey; each setting
     /// element replaces the kept one of that name) and AppReqExtGetRemoteSetup (the kept settings).
     /// A refused request gets Result/ResultInfo "Nack" with ErrorInfo; an unknown one a soap:Fault.
+    /// A PUT of /DeviceContents/{application}/{folder}/{file} on openApiPort with the administrator
+    /// (Basic "Admin" and the administrator password) keeps the file (201), else 401.
     /// </summary>
     public class StandInSetupDevice : IDisposable
     {
@@ -26,6 +28,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         private readonly HttpListener m_OpenApi = new HttpListener();
         private readonly object m_Lock = new object();
         private readonly Dictionary<string, string> m_RemoteSetup = new Dictionary<string, string>();
+        private readonly Dictionary<string, byte[]> m_Contents = new Dictionary<string, byte[]>();
         private string m_AuthKey;
 
         public StandInSetupDevice(string adminPassword, int openApiPort, int descriptionPort)
@@ -61,6 +64,16 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             {
                 string xml;
                 return m_RemoteSetup.TryGetValue(name, out xml) ? xml : null;
+            }
+        }
+
+        /// <summary>The kept contents file at that path (e.g. "/DeviceContents/APP/FOLDER/index.html"), or null.</summary>
+        public byte[] GetContent(string path)
+        {
+            lock (m_Lock)
+            {
+                byte[] bytes;
+                return m_Contents.TryGetValue(path, out bytes) ? bytes : null;
             }
         }
 
@@ -137,6 +150,23 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 
         private void Handle(HttpListenerContext context)
         {
+            if (context.Request.HttpMethod == "PUT")
+            {
+                string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
+                string auth = context.Request.Headers["Authorization"] ?? "";
+                string expected = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("Admin:" + AdminPassword));
+                if (!path.StartsWith("/DeviceContents/") || auth != expected)
+                {
+                    Write(context, path.StartsWith("/DeviceContents/") ? 401 : 404, "");
+                    return;
+                }
+                MemoryStream file = new MemoryStream();
+                context.Request.InputStream.CopyTo(file);
+                lock (m_Lock)
+                    m_Contents[path] = file.ToArray();
+                Write(context, 201, "");
+                return;
+            }
             string body;
             using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 body = reader.ReadToEnd();

@@ -1,5 +1,6 @@
 // Stand-in for the device vendor's OpenAPI SDK library SequenceAuthLibrary (not served): the charge of one copied or printed document size, with the paper types it applies to.
 using System.Collections.Generic;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 
 namespace DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.ChargeSettings
 {

@@ -1,6 +1,7 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade;
 
 #nullable enable
 

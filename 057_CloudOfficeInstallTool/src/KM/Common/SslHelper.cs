@@ -1,6 +1,7 @@
 using System.Security.Cryptography.X509Certificates;
 
 using System.Net.Security;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.DeviceCommunicationSettingNS;
 
 namespace CloudOfficeInstallTool.KM.Common
 {
@@ -12,12 +13,12 @@ namespace CloudOfficeInstallTool.KM.Common
         /// <summary>
         /// 应用程序发送请求时需要的 SSL 类型
         /// </summary>
-        public static EnumSSLType AppReqSSLType
+        public static SslProtocolType AppReqSSLType
         {
             // Built anew on each read. Combines Tls, Tls11 and Tls12 into one value.
             get
             {
-                return EnumSSLType.Tls | EnumSSLType.Tls11 | EnumSSLType.Tls12;
+                return SslProtocolType.Tls | SslProtocolType.Tls11 | SslProtocolType.Tls12;
             }
         }
     }

@@ -15,6 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         public bool EnableDefaultApplication { get; set; }
         public DefaultApplicationSetting DefaultApplication { get; set; } = new DefaultApplicationSetting();
         public bool EnableSingleSignOn { get; set; }
+        public bool EnableMyPanel { get; set; }
         public MyPanelSetting MyPanel { get; set; } = new MyPanelSetting();
         public bool DisplayConfirmationScreen { get; set; }
         public bool CacheAuthenticationDeviceData { get; set; }

@@ -10,6 +10,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         public string ID { get; set; }
         public string Title { get; set; }
         public string Message { get; set; }
+        public CustomButtonSetting CustomButton { get; set; } = new CustomButtonSetting();
         public LinkButtonSetting LinkButton { get; set; } = new LinkButtonSetting();
         public InputControlCollection InputControls { get; set; } = new InputControlCollection();
         public List<AuthenticationDeviceSetting> AuthenticationDevices { get; set; } = new List<AuthenticationDeviceSetting>();

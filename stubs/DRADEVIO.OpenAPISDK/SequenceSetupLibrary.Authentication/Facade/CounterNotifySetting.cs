@@ -4,5 +4,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
     public class CounterNotifySetting
     {
         public CounterNotifyTimingType NotifyTiming { get; set; }
+        public SpecialUserCounterNotificationType SpecialUserCounterNotification { get; set; }
     }
 }

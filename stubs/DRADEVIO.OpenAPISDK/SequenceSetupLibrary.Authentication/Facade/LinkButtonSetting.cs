@@ -6,5 +6,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         public bool Enable { get; set; }
         public string ID { get; set; }
         public string Name { get; set; }
+        /// <summary>The screen the button opens.</summary>
+        public string NextScreenID { get; set; }
     }
 }

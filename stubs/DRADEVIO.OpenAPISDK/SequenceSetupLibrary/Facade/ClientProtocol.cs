@@ -1,5 +1,6 @@
 // Stand-in for the device vendor's OpenAPI SDK library SequenceSetupLibrary (not served): how a setup request reaches the device: its OpenAPI port, the client certificate and the setup function version.
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
 {
@@ -14,6 +15,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         /// <summary>The device's OpenAPI port (50001 unless the device was set otherwise).</summary>
         public int PortNo { get; set; }
         public string CertificateFile { get; set; }
+        /// <summary>The SSL/TLS versions allowed when the port is an SSL one.</summary>
+        public SslProtocolType SslProtocolType { get; set; }
         public FunctionVersion FunctionVersion { get; set; }
     }
 }

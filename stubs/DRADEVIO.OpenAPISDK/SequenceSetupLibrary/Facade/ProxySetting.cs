@@ -4,5 +4,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
     public class ProxySetting
     {
         public bool UseProxy { get; set; }
+        /// <summary>Addresses reached without the proxy.</summary>
+        public string BypassAddresses { get; set; }
     }
 }

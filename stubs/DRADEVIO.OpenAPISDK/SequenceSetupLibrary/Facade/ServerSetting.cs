@@ -8,5 +8,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         public bool Ssl { get; set; }
         /// <summary>Seconds.</summary>
         public int TimeOut { get; set; }
+        /// <summary>The path on the server the device posts to.</summary>
+        public string ConnectionDestinationURI { get; set; }
     }
 }

@@ -14,5 +14,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         {
             return Result<int>(Post(ipAddress, adminPassword, null, solutionKey ?? ""), "ApplicationNo");
         }
+
+        /// <summary>As Send; remainingContentAreaSize gets the space the device reports left for contents (unchanged when it reports none).</summary>
+        public int Send(string ipAddress, string adminPassword, string solutionKey, ref string remainingContentAreaSize)
+        {
+            System.Xml.XmlElement reply = Post(ipAddress, adminPassword, null, solutionKey ?? "");
+            if (reply != null && reply["RemainingContentAreaSize"] != null)
+                remainingContentAreaSize = reply["RemainingContentAreaSize"].InnerText;
+            return Result<int>(reply, "ApplicationNo");
+        }
     }
 }

@@ -119,7 +119,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
         private static bool IsSimple(Type type)
         {
             type = Nullable.GetUnderlyingType(type) ?? type;
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(Uri);
         }
 
         private static string ToText(object value)
@@ -140,6 +140,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade
                 return Enum.Parse(type, text);
             if (type == typeof(bool))
                 return XmlConvert.ToBoolean(text);
+            if (type == typeof(Uri))
+                return new Uri(text, UriKind.RelativeOrAbsolute);
             if (type == typeof(DateTime))
                 return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

@@ -6,8 +6,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.AccountMapConfigura
 {
     public class AccountMapConfiguration
     {
-        public string PrintConfiguration { get; set; }
-        public string ScanConfiguration { get; set; }
+        public PrintConfiguration PrintConfiguration { get; set; }
+        public ScanConfiguration ScanConfiguration { get; set; }
 
         public AccountMapConfiguration Clone()
         {

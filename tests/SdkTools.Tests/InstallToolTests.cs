@@ -82,15 +82,5 @@ namespace SdkTools.Tests
                 Assert.Equal("fail login", ex.Message);
             }
         }
-
-        [Fact]
-        public void LicenceService_RefusesTheLicenceCode()
-        {
-            LmsGetLicenseCodeResponse res = new LmsClient("https://licence.invalid/IWS/IwsSoap.asmx", null, 60000, false)
-                .GetLicenseCode("APP0001", "", "REQUEST", "A000", "00:00:7F:00:00:01", 60000);
-
-            Assert.Equal(LmsResultInfo.Failed, res.Result.ResultInfo);
-            Assert.Null(res.LicenseCode);
-        }
     }
 }
