@@ -194,7 +194,9 @@ namespace GalbeNex.OCRService
         {
             get
             {
-                if (_id == null)
+                // Read once: the settings file's watcher clears _id on another thread.
+                int? current = _id;
+                if (current == null)
                 {
                     int id = 0;
                     var configStr = Config.Get("Root", "Id", null);
@@ -208,8 +210,9 @@ namespace GalbeNex.OCRService
                         //服务器默认值为0
                         Id = id;
                     }
+                    current = id;
                 }
-                return _id.Value;
+                return current.Value;
             }
             set
             {

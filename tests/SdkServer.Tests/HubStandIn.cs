@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Text.RegularExpressions;
-using System.Threading;
-using CSR.Common;
 using GalbeNex.Business.DTO;
-using Newtonsoft.Json;
+using Tests.Shared;
 
 namespace SdkServer.Tests
 {
@@ -23,14 +16,10 @@ namespace SdkServer.Tests
     /// the hub keeps it (Dradevio/AddNodeUser, GetUserByNode). An SDK server of brand 1 registers as
     /// service 7.
     /// </summary>
-    public sealed class HubStandIn : IDisposable
+    public sealed class HubStandIn : HubStandInBase
     {
         public const string DesKey = "TESTKEY8";
         public const string Card = "12345678";
-        private readonly HttpListener listener = new HttpListener();
-        public readonly int Port;
-        /// <summary>Every call: route and decrypted data, in order.</summary>
-        public readonly List<KeyValuePair<string, string>> Calls = new List<KeyValuePair<string, string>>();
         private readonly Dictionary<string, MfpNodeUserModel> nodeUsers = new Dictionary<string, MfpNodeUserModel>();
         private readonly List<DocumentModel> docs = new List<DocumentModel>
         {
@@ -39,65 +28,14 @@ namespace SdkServer.Tests
         /// <summary>Ids of the documents Document/Print released (no longer held); lock docs to read.</summary>
         public readonly List<int> Released = new List<int>();
 
-        public HubStandIn()
-        {
-            Port = FreePort();
-            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-            listener.Start();
-            new Thread(Loop) { IsBackground = true }.Start();
-        }
+        public HubStandIn() : base(DesKey) { }
 
-        public static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
+        // Registration is sent and answered in clear (BaseBll.ServiceRegister); everything else with the DES key.
+        protected override bool IsPlain(string route) { return route == "Service/SdkRegister"; }
 
-        private void Loop()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); } catch { return; }
-                try { Answer(ctx); } catch { ctx.Response.StatusCode = 500; }
-                try { ctx.Response.Close(); } catch { }
-            }
-        }
-
-        private void Answer(HttpListenerContext ctx)
-        {
-            string route = ctx.Request.Url.AbsolutePath.Trim('/');
-            string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-            string data = null;
-            Match b = Regex.Match(ctx.Request.ContentType ?? "", "boundary=(.+)$");
-            if (b.Success)
-            {
-                foreach (string part in body.Split(new[] { "--" + b.Groups[1].Value }, StringSplitOptions.None))
-                {
-                    Match m = Regex.Match(part, "name=\"data\"\r\n\r\n([\\s\\S]*)\r\n$");
-                    if (m.Success) data = m.Groups[1].Value;
-                }
-            }
-            // Registration is sent and answered in clear (BaseBll.ServiceRegister); everything else with the DES key.
-            bool encrypted = route != "Service/SdkRegister";
-            if (encrypted && !string.IsNullOrEmpty(data)) data = DESUtils.Decrypt(data, DesKey);
-            lock (Calls) Calls.Add(new KeyValuePair<string, string>(route, data));
-
-            string reply = JsonConvert.SerializeObject(Route(route, data));
-            if (encrypted) reply = DESUtils.Encrypt(reply, DesKey);
-            byte[] bytes = Encoding.UTF8.GetBytes(reply);
-            ctx.Response.ContentType = "text/html; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-        }
-
-        private static ResultModel<object> OK(object data) { return new ResultModel<object> { Status = 1, Msg = "操作成功", Data = data }; }
         private static ResultModel<object> Fail(int status, string msg) { return new ResultModel<object> { Status = status, Msg = msg }; }
-        private static T Data<T>(string data) { return string.IsNullOrEmpty(data) ? default(T) : JsonConvert.DeserializeObject<T>(data); }
 
-        private ResultModel<object> Route(string route, string data)
+        protected override ResultModel<object> Route(string route, string data)
         {
             switch (route)
             {
@@ -165,11 +103,6 @@ namespace SdkServer.Tests
                     }
             }
             return Fail(2, "unknown route " + route);
-        }
-
-        public void Dispose()
-        {
-            try { listener.Stop(); listener.Close(); } catch { }
         }
     }
 }

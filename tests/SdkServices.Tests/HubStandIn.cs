@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
-using CSR.Common;
 using GalbeNex.Business.DTO;
-using Newtonsoft.Json;
+using Tests.Shared;
 
 namespace SdkServices.Tests
 {
@@ -19,31 +13,12 @@ namespace SdkServices.Tests
     /// Seeded: user alice / secret (id 12, copy right, no colour copy); printer 5 at 127.0.0.1; file backup
     /// service 3 (FileBackupPort); document 41 stored on service 3.
     /// </summary>
-    public sealed class HubStandIn : IDisposable
+    public sealed class HubStandIn : HubStandInBase
     {
         public const string DesKey = "TESTKEY8";
-        private readonly HttpListener listener = new HttpListener();
-        public readonly int Port;
         public int FileBackupPort;
-        /// <summary>Every call: route and decrypted data, in order.</summary>
-        public readonly List<KeyValuePair<string, string>> Calls = new List<KeyValuePair<string, string>>();
 
-        public HubStandIn()
-        {
-            Port = FreePort();
-            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-            listener.Start();
-            new Thread(Loop) { IsBackground = true }.Start();
-        }
-
-        public static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
+        public HubStandIn() : base(DesKey) { }
 
         /// <summary>The data of the first call to route, waiting up to timeoutMs for it.</summary>
         public string WaitFor(string route, int timeoutMs)
@@ -60,51 +35,7 @@ namespace SdkServices.Tests
             return null;
         }
 
-        private void Loop()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); } catch { return; }
-                try { Answer(ctx); } catch { ctx.Response.StatusCode = 500; }
-                try { ctx.Response.Close(); } catch { }
-            }
-        }
-
-        private void Answer(HttpListenerContext ctx)
-        {
-            string route = ctx.Request.Url.AbsolutePath.Trim('/');
-            string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-            Dictionary<string, string> form = ParseForm(ctx.Request.ContentType ?? "", body);
-            string data;
-            form.TryGetValue("data", out data);
-            bool plain = route == "Service/Register" || route == "Home/Test";
-            if (!plain && !string.IsNullOrEmpty(data))
-            {
-                data = DESUtils.Decrypt(data, DesKey);
-            }
-            lock (Calls) Calls.Add(new KeyValuePair<string, string>(route, data));
-
-            string reply;
-            if (route == "Home/Test")
-            {
-                reply = "ok";
-            }
-            else
-            {
-                reply = JsonConvert.SerializeObject(Route(route, data));
-                if (!plain) reply = DESUtils.Encrypt(reply, DesKey);
-            }
-            byte[] bytes = Encoding.UTF8.GetBytes(reply);
-            ctx.Response.ContentType = "text/html; charset=utf-8";
-            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-        }
-
-        private static ResultModel<object> OK(object data) { return new ResultModel<object> { Status = 1, Msg = "操作成功", Data = data }; }
-        private static ResultModel<object> Error(string msg) { return new ResultModel<object> { Status = 2, Msg = msg ?? "请求错误" }; }
-        private static T Data<T>(string data) { return string.IsNullOrEmpty(data) ? default(T) : JsonConvert.DeserializeObject<T>(data); }
-
-        private ResultModel<object> Route(string route, string data)
+        protected override ResultModel<object> Route(string route, string data)
         {
             switch (route)
             {
@@ -136,34 +67,6 @@ namespace SdkServices.Tests
                     return OK(new List<DocumentModel>());
             }
             return Error("unknown route " + route);
-        }
-
-        private static Dictionary<string, string> ParseForm(string contentType, string body)
-        {
-            var form = new Dictionary<string, string>();
-            Match b = Regex.Match(contentType, "boundary=(.+)$");
-            if (b.Success)
-            {
-                foreach (string part in body.Split(new[] { "--" + b.Groups[1].Value }, StringSplitOptions.None))
-                {
-                    Match m = Regex.Match(part, "name=\"([^\"]+)\"\r\n\r\n([\\s\\S]*)\r\n$");
-                    if (m.Success) form[m.Groups[1].Value] = m.Groups[2].Value;
-                }
-            }
-            else
-            {
-                foreach (string pair in body.Split('&'))
-                {
-                    int i = pair.IndexOf('=');
-                    if (i > 0) form[WebUtility.UrlDecode(pair.Substring(0, i))] = WebUtility.UrlDecode(pair.Substring(i + 1));
-                }
-            }
-            return form;
-        }
-
-        public void Dispose()
-        {
-            try { listener.Stop(); listener.Close(); } catch { }
         }
     }
 }
