@@ -13,6 +13,7 @@ namespace SdkTools.Tests
     /// http://IP/DeviceDescription (port 80, fixed by the code), so the stand-in serves it at
     /// 127.0.0.1:80; the OpenAPI port it names is a free one.
     /// </summary>
+    [Collection("Device ports")]
     public class KMMfpConfigTests
     {
         private static int FreePort()

@@ -14,7 +14,9 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// &lt;NameResult&gt; with ResultInfo Ack or Nack (ErrorCode, Description). LoginAdmin and every
     /// request that carries AdminPassword need the administrator password. SetApplication keeps the
     /// Application element under the next free number (AutoNumbering) or its own No, and refuses an
-    /// ID already registered; GetApplicationInfos lists them; GetApplication gives one back;
+    /// ID already registered; an application of function version 3.5 or later needs the solution
+    /// licence key (SolutionKey) the vendor issued for it: this device holds no vendor key to check
+    /// one with, so a missing key or one it cannot check is refused and nothing is registered; GetApplicationInfos lists them; GetApplication gives one back;
     /// DeleteApplication removes one; GetDefaultPanelSetting gives the DefaultPanel last set; SetCommonIcon keeps the file under the next icon number; any
     /// other Set*/Delete* request is kept by name (Settings). Unknown requests are refused.
     /// </summary>
@@ -81,27 +83,32 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                     return;
                 }
                 string name = context.Request.Url.AbsolutePath.Trim('/');
-                string reply;
-                try
-                {
-                    string body;
-                    using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                        body = reader.ReadToEnd();
-                    XmlDocument doc = new XmlDocument();
-                    doc.XmlResolver = null;
-                    doc.LoadXml(body);
-                    lock (m_Lock)
-                        reply = Answer(name, doc.DocumentElement);
-                }
-                catch (Exception ex)
-                {
-                    reply = Nack(name, "InvalidMessage", ex.Message);
-                }
+                string body;
+                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                    body = reader.ReadToEnd();
+                string reply = Reply(name, body);
                 byte[] bytes = Encoding.UTF8.GetBytes(reply);
                 context.Response.ContentType = "text/xml; charset=utf-8";
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.OutputStream.Close();
+            }
+        }
+
+        /// <summary>The answer to the request body POSTed to /name (also used by StandInSetupDevice on its OpenAPI port).</summary>
+        internal string Reply(string name, string body)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.LoadXml(body);
+                lock (m_Lock)
+                    return Answer(name, doc.DocumentElement);
+            }
+            catch (Exception ex)
+            {
+                return Nack(name, "InvalidMessage", ex.Message);
             }
         }
 
@@ -136,6 +143,11 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                     XmlElement app = message["Application"];
                     if (app == null)
                         return Nack(name, "InvalidParameter", "The request holds no Application.");
+                    string key = Text(message, "SolutionKey");
+                    if (!string.IsNullOrEmpty(key))
+                        return Nack(name, "InvalidSolutionKey", "The solution key cannot be checked by this device.");
+                    if (NeedsSolutionKey(app["FunctionVersion"] ?? message["FunctionVersion"]))
+                        return Nack(name, "SolutionKeyRequired", "An application of function version 3.5 or later needs a solution key.");
                     string id = Text(app, "ID");
                     foreach (XmlElement kept in m_Applications.Values)
                         if (Text(kept, "ID") == id)
@@ -183,6 +195,41 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                     m_Settings[name] = message.OuterXml;
                     return Ack(name, "");
             }
+        }
+
+        /// <summary>
+        /// An application the device already holds when it starts (as one registered earlier), of
+        /// that application type ("Authentication", "PullPrint", ...) and function version; gives its number.
+        /// </summary>
+        public int AddApplication(string id, string name, string applicationType, int major, int minor)
+        {
+            lock (m_Lock)
+            {
+                int no = 1;
+                while (m_Applications.ContainsKey(no)) no++;
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml("<Application><No>" + no + "</No><ID>" + Escape(id) + "</ID><Name>" + Escape(name) + "</Name><FunctionVersion><ApplicationType>"
+                    + Escape(applicationType) + "</ApplicationType><Major>" + major + "</Major><Minor>" + minor + "</Minor></FunctionVersion></Application>");
+                m_Applications[no] = doc.DocumentElement;
+                return no;
+            }
+        }
+
+        /// <summary>The kept Application element of that number, or null.</summary>
+        public string GetApplication(int no)
+        {
+            lock (m_Lock)
+            {
+                XmlElement app;
+                return m_Applications.TryGetValue(no, out app) ? app.OuterXml : null;
+            }
+        }
+
+        private static bool NeedsSolutionKey(XmlElement version)
+        {
+            int major = version == null ? 0 : Number(version, "Major");
+            int minor = version == null ? 0 : Number(version, "Minor");
+            return major > 3 || (major == 3 && minor >= 5);
         }
 
         private static string Child(XmlElement parent, string name)

@@ -11,14 +11,18 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 {
     /// <summary>
     /// Two listeners on 127.0.0.1: GET /DeviceDescription on descriptionPort (a device serves it on
-    /// port 80) names openApiPort, no SSL, and the setup function versions SetupVersions; SOAP on
+    /// port 80) names openApiPort, no SSL, ModelName, the setup function versions SetupVersions and
+    /// the other functions in Functions ("Name=Major.Minor"); SOAP on
     /// openApiPort answers AppReqLogin (user "Admin" with the administrator password gives an
     /// AuthKey; while one is out, another login is refused), AppReqLogout (that AuthKey),
     /// AppReqGetDeviceInfo, AppReqExtSetRemoteSetup (needs OperatorInfo/AuthKey; each setting
     /// element replaces the kept one of that name) and AppReqExtGetRemoteSetup (the kept settings).
     /// A refused request gets Result/ResultInfo "Nack" with ErrorInfo; an unknown one a soap:Fault.
     /// A PUT of /DeviceContents/{application}/{folder}/{file} on openApiPort with the administrator
-    /// (Basic "Admin" and the administrator password) keeps the file (201), else 401.
+    /// (Basic "Admin" and the administrator password) keeps the file (201), else 401. A POST to
+    /// /{Name} on openApiPort is a setup Facade request, answered by Setup (StandInFacadeSetupDevice).
+    /// The description names SSL once the kept OpenAPISetting allows it (UseSsl 2 or 3); this
+    /// stand-in itself speaks no TLS.
     /// </summary>
     public class StandInSetupDevice : IDisposable
     {
@@ -39,9 +43,14 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             SerialNumber = "A0000000" + openApiPort;
             ModelName = "Stand-in MFP";
             SetupVersions = new[] { "4.12" };
+            Functions = new[] { "Authentication=4.12", "Authentication with Browser=4.12", "PullPrint=4.12" };
             m_Description.Prefixes.Add("http://127.0.0.1:" + descriptionPort + "/");
             m_OpenApi.Prefixes.Add("http://127.0.0.1:" + openApiPort + "/");
+            Setup = new StandInFacadeSetupDevice(adminPassword, openApiPort);
         }
+
+        /// <summary>The applications and settings the setup Facade requests on openApiPort keep.</summary>
+        public StandInFacadeSetupDevice Setup { get; private set; }
 
         public string AdminPassword { get; set; }
         public int OpenApiPort { get; private set; }
@@ -50,6 +59,8 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         public string ModelName { get; set; }
         /// <summary>Setup function versions ("Major.Minor") the description lists.</summary>
         public string[] SetupVersions { get; set; }
+        /// <summary>Other functions the description lists, "Name=Major.Minor" (e.g. "PullPrint=4.12").</summary>
+        public string[] Functions { get; set; }
 
         /// <summary>The AuthKey of the current login, or null.</summary>
         public string LoggedInKey
@@ -135,17 +146,35 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             }
             StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><DeviceDescription><device><UDN>uuid:stand-in-")
                 .Append(OpenApiPort.ToString("x12")).Append("</UDN></device><Configuration><OpenApiConfiguration><PortNo>")
-                .Append(OpenApiPort).Append("</PortNo><Ssl>false</Ssl></OpenApiConfiguration><SupportVersionList><SupportVersion><SupportVersion><OpenApiVersion>")
+                .Append(OpenApiPort).Append("</PortNo><Ssl>").Append(SslEnabled() ? "true" : "false").Append("</Ssl></OpenApiConfiguration><SupportVersionList><SupportVersion><SupportVersion><OpenApiVersion>")
                 .Append("<ProtocolVersion><Major>101</Major><Minor>0</Minor></ProtocolVersion></OpenApiVersion></SupportVersion></SupportVersion></SupportVersionList>")
-                .Append("</Configuration><External><FunctionInfoList><ArraySize>").Append(SetupVersions.Length).Append("</ArraySize><FunctionInfo>");
+                .Append("<DeviceConfiguration><ProductName>").Append(Escape(ModelName)).Append("</ProductName></DeviceConfiguration>")
+                .Append("</Configuration><External><FunctionInfoList><ArraySize>").Append(SetupVersions.Length + Functions.Length).Append("</ArraySize><FunctionInfo>");
+            List<string> functions = new List<string>();
             foreach (string version in SetupVersions)
+                functions.Add("Setup=" + version);
+            functions.AddRange(Functions);
+            foreach (string function in functions)
             {
-                string[] parts = version.Split('.');
-                xml.Append("<FunctionInfo><Type>6</Type><FunctionVersion><Major>").Append(parts[0]).Append("</Major><Minor>")
+                string name = function.Substring(0, function.IndexOf('='));
+                string[] parts = function.Substring(name.Length + 1).Split('.');
+                xml.Append("<FunctionInfo>").Append(name == "Setup" ? "<Type>6</Type>" : "").Append("<FunctionName>").Append(Escape(name))
+                   .Append("</FunctionName><FunctionVersion><Major>").Append(parts[0]).Append("</Major><Minor>")
                    .Append(parts[1]).Append("</Minor></FunctionVersion></FunctionInfo>");
             }
             xml.Append("</FunctionInfo></FunctionInfoList></External></DeviceDescription>");
             Write(context, 200, xml.ToString());
+        }
+
+        private bool SslEnabled()
+        {
+            string kept = GetRemoteSetup("OpenAPISetting");
+            if (kept == null)
+                return false;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(kept);
+            string useSsl = Text(doc.DocumentElement, "UseSsl");
+            return useSsl == "2" || useSsl == "3";
         }
 
         private void Handle(HttpListenerContext context)
@@ -170,6 +199,11 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             string body;
             using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 body = reader.ReadToEnd();
+            if (context.Request.Url.AbsolutePath.Trim('/').Length > 0)
+            {
+                Write(context, 200, Setup.Reply(context.Request.Url.AbsolutePath.Trim('/'), body));
+                return;
+            }
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(body);
