@@ -8,6 +8,7 @@ using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Bll.Tests
 {

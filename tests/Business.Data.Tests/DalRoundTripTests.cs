@@ -6,6 +6,7 @@ using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Data.Tests
 {

@@ -1,6 +1,7 @@
 using System.Linq;
 using GalbeNex.Business.Models;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Data.Tests
 {

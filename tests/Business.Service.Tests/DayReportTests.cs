@@ -6,6 +6,7 @@ using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using GalbeNex.Business.WinService;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Service.Tests
 {
@@ -13,12 +14,12 @@ namespace Business.Service.Tests
     /// J7b: one report pass of ReportBll (its private UpdateReport, the step Exec runs every
     /// UpdateReportInterval minutes) compiles the days since LastReportDay up to yesterday.
     /// </summary>
-    [Collection("ServiceDb")]
+    [Collection("BusinessDb")]
     public class DayReportTests
     {
-        private readonly ServiceDbFixture db;
+        private readonly BusinessDbFixture db;
 
-        public DayReportTests(ServiceDbFixture db)
+        public DayReportTests(BusinessDbFixture db)
         {
             this.db = db;
         }

@@ -7,18 +7,19 @@ using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Models;
 using GalbeNex.Business.WinService;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Service.Tests
 {
     /// <summary>
     /// The cross-process lock (LockExecStatus) that keeps two workers from running the same pass.
     /// </summary>
-    [Collection("ServiceDb")]
+    [Collection("BusinessDb")]
     public class LockTests
     {
-        private readonly ServiceDbFixture db;
+        private readonly BusinessDbFixture db;
 
-        public LockTests(ServiceDbFixture db)
+        public LockTests(BusinessDbFixture db)
         {
             this.db = db;
         }

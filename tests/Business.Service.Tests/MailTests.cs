@@ -17,7 +17,7 @@ namespace Business.Service.Tests
     /// (type Email): over SMTP, or over EWS when the server address names Exchange, to a listener
     /// on 127.0.0.1.
     /// </summary>
-    [Collection("ServiceDb")]
+    [Collection("BusinessDb")]
     public class MailTests
     {
         /// <summary>A one-message SMTP listener: greets, accepts one mail, returns the dialogue.</summary>

@@ -6,6 +6,7 @@ using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Models;
 using GalbeNex.Business.WinService;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Service.Tests
 {
@@ -13,12 +14,12 @@ namespace Business.Service.Tests
     /// J7a: the hourly pass of UpdateDepartmentAmountBll, with monthly periods from the 1st
     /// (config type 36) and department quotas (type 48 = 1).
     /// </summary>
-    [Collection("ServiceDb")]
+    [Collection("BusinessDb")]
     public class QuotaResetTests
     {
-        private readonly ServiceDbFixture db;
+        private readonly BusinessDbFixture db;
 
-        public QuotaResetTests(ServiceDbFixture db)
+        public QuotaResetTests(BusinessDbFixture db)
         {
             this.db = db;
         }

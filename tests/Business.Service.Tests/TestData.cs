@@ -5,6 +5,7 @@ using GalbeNex.Business.Dal;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
+using Tests.Shared;
 
 namespace Business.Service.Tests
 {
@@ -27,7 +28,7 @@ namespace Business.Service.Tests
             return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
         }
 
-        public static int AddUser(ServiceDbFixture db, string account, int depId)
+        public static int AddUser(BusinessDbFixture db, string account, int depId)
         {
             int roleId;
             using (GalbeNexContext context = db.Open())

@@ -5,14 +5,14 @@ using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using Xunit;
 
-namespace Business.Data.Tests
+namespace Tests.Shared
 {
     /// <summary>
     /// One SQLite file per run, set up as the hub sets it: the settings go into the run folder's
     /// App_Code\Config.db through ConfigUtils (Database/Type, Database/SQLite, Database/Init,
     /// Cache/Type), then a first context with Init on builds the schema and the seed of 080/Init.
     /// The seed runs once per process (InitDataBase keeps the connection strings it has done), so
-    /// all tests share this one database.
+    /// all tests share this one database. Linked into the Business.Data, Business.Bll and Business.Service tests.
     /// </summary>
     public sealed class BusinessDbFixture : IDisposable
     {
