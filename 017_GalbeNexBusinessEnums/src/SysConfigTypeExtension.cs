@@ -6,19 +6,5 @@ namespace GalbeNex.Business.Enums
 		{
 			return (int)value;
 		}
-
-		/// <summary>
-		/// Text from SysConfigType.xml for the language; without one, the member name itself.
-		/// </summary>
-		public static string GetText(this SysConfigType value, string langue = "zh")
-		{
-			var txt = LanguageEnums.GetText(typeof(SysConfigType), value.ToString(), langue);
-			if (txt != null)
-			{
-				return txt;
-			}
-
-			return value.ToString();
-		}
 	}
 }

@@ -2,11 +2,6 @@ namespace GalbeNex.Business.Enums
 {
 	public static class UpdateUserMsgExtension
 	{
-		public static int GetValue(this UpdateUserMsg value)
-		{
-			return (int)value;
-		}
-
 		/// <summary>
 		/// Text from UpdateUserMsg.xml for the language; without one, the member name itself.
 		/// </summary>

@@ -395,7 +395,7 @@ namespace GalbeNex.Web.Bll
             {
                 if (roleAuth.Contains(treeModel.id))
                 {
-                    treeModel.@checked = false;
+                    treeModel.@checked = null;
                 }
                 treeModel.children = new List<VMTreeData>();
                 foreach (ModuleInfo m in childenList)

@@ -7,7 +7,7 @@ namespace GalbeNex.Web.ViewModels
     /// </summary>
     public class VMTreeData
     {
-        public bool @checked { get; set; }
+        public bool? @checked { get; set; }
 
         public List<VMTreeData> children { get; set; }
 

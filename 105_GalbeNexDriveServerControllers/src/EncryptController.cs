@@ -1,4 +1,5 @@
 using CSR.Common;
+using GalbeNex.Business.DTO;
 using GalbeNex.DriveServer.Common;
 using GalbeNex.DriveServer.ViewModels;
 using System.Text;

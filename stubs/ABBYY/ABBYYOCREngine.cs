@@ -17,24 +17,12 @@ namespace GalbeNex.OCR.Bll
         private Action<PendingFile> _fileProcessed;
         private Thread _worker;
 
-        public bool IsSpeedMode { get; private set; }
-
-        public string DeveloperSN { get; private set; }
-
-        public string DllFolder { get; private set; }
-
-        public string Profile { get; private set; }
-
         /// <summary>
-        /// Keeps the engine settings and starts the worker that takes queued files in order; each
-        /// processed file is handed to fileProcessed.
+        /// Starts the worker that takes queued files in order; each processed file is handed to
+        /// fileProcessed. The engine settings have no use without the engine.
         /// </summary>
         public void Start(bool isSpeedMode, string developerSN, string dllFolder, string profile, Action<PendingFile> fileProcessed)
         {
-            IsSpeedMode = isSpeedMode;
-            DeveloperSN = developerSN;
-            DllFolder = dllFolder;
-            Profile = profile;
             _fileProcessed = fileProcessed;
             if (_worker == null)
             {

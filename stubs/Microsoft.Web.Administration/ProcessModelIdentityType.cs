@@ -3,10 +3,6 @@ namespace Microsoft.Web.Administration
 {
     public enum ProcessModelIdentityType
     {
-        LocalSystem = 0,
-        LocalService = 1,
-        NetworkService = 2,
-        SpecificUser = 3,
-        ApplicationPoolIdentity = 4
+        LocalSystem = 0
     }
 }

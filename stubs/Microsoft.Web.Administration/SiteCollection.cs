@@ -8,11 +8,6 @@ namespace Microsoft.Web.Administration
     {
         internal readonly List<Site> Items = new List<Site>();
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
         /// <summary>The site of that name, or null.</summary>
         public Site this[string name]
         {

@@ -59,6 +59,14 @@ namespace SnmpSharpNet
             pdu.RequestId = ((Integer32)AsnType.Decode(buffer, ref offset)).Value;
             pdu.ErrorStatus = ((Integer32)AsnType.Decode(buffer, ref offset)).Value;
             pdu.ErrorIndex = ((Integer32)AsnType.Decode(buffer, ref offset)).Value;
+            DecodeVbList(buffer, ref offset, pdu.VbList);
+            offset = end;
+            return pdu;
+        }
+
+        /// <summary>Reads a varbind list (SEQUENCE of SEQUENCE { name OID, value }) into list.</summary>
+        internal static void DecodeVbList(byte[] buffer, ref int offset, VbCollection list)
+        {
             int listLength;
             if (Ber.ReadHeader(buffer, ref offset, out listLength) != Ber.Sequence)
             {
@@ -74,10 +82,8 @@ namespace SnmpSharpNet
                 {
                     throw new SnmpException("Varbind does not start with an OID.");
                 }
-                pdu.VbList.Add(new Vb(oid, AsnType.Decode(buffer, ref offset)));
+                list.Add(new Vb(oid, AsnType.Decode(buffer, ref offset)));
             }
-            offset = end;
-            return pdu;
         }
     }
 }

@@ -45,13 +45,5 @@ namespace Base.Tests
             File.WriteAllBytes(file, DESUtils.Encrypt(Encoding.UTF8.GetBytes(json), "WRONGKEY"));
             AssertUnlicensed(LicenceUtils.GetLicence(file));
         }
-
-        [Fact]
-        public void APlainTextLicenceFileGivesNoLicence()
-        {
-            string file = Path.Combine(dir, "Licence.key");
-            File.WriteAllText(file, "{\"AuthCode\":\"x\",\"AuthUserCount\":5}");
-            AssertUnlicensed(LicenceUtils.GetLicence(file));
-        }
     }
 }

@@ -26,30 +26,11 @@ namespace Business.Bll.Tests
             this.db = db;
         }
 
-        private int AddDepartment(string name)
-        {
-            Assert.True(DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 }) > 0);
-            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
-        }
-
-        private int AddUser(string account, int depId)
-        {
-            int roleId;
-            using (GalbeNexContext context = db.Open())
-            {
-                roleId = context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
-            }
-            var model = new UserDalModel { Account = account, Name = account, RoleId = roleId, DepartmentId = depId, Email = account + "@example.test" };
-            UpdateUserMsg msg;
-            Assert.Equal(1, UserDal.Instance.Add(model, out msg));
-            return model.Id;
-        }
-
         [Fact]
         public void DepartmentQuotaPageListsLimitsAndDepartmentsWithout()
         {
-            int withLimits = AddDepartment("Quota-With");
-            int without = AddDepartment("Quota-Without");
+            int withLimits = db.AddDepartment("Quota-With");
+            int without = db.AddDepartment("Quota-Without");
             using (GalbeNexContext context = db.Open())
             {
                 // Adding a department gives it a limits row; the quota is set on it.
@@ -83,9 +64,9 @@ namespace Business.Bll.Tests
         [Fact]
         public void UserQuotaIsReadOnlyWhenTheUserHasARow()
         {
-            int depId = AddDepartment("Quota-Users");
-            int bob = AddUser("quotabob", depId);
-            int eve = AddUser("quotaeve", depId);
+            int depId = db.AddDepartment("Quota-Users");
+            int bob = db.AddUser("quotabob", depId);
+            int eve = db.AddUser("quotaeve", depId);
             using (GalbeNexContext context = db.Open())
             {
                 // Adding a user gives it a quota row; bob's is set, eve's removed.
@@ -128,9 +109,9 @@ namespace Business.Bll.Tests
         [Fact]
         public void UserChartRanksByTheChosenMeasureAndMonthRatioFiltersTheRange()
         {
-            int depId = AddDepartment("Report-Dept");
-            int ann = AddUser("reportann", depId);
-            int ben = AddUser("reportben", depId);
+            int depId = db.AddDepartment("Report-Dept");
+            int ann = db.AddUser("reportann", depId);
+            int ben = db.AddUser("reportben", depId);
             var day = new DateTime(2024, 3, 5);
             using (GalbeNexContext context = db.Open())
             {

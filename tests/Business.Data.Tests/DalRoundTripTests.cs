@@ -24,25 +24,11 @@ namespace Business.Data.Tests
             this.db = db;
         }
 
-        private int UserRoleId()
-        {
-            using (GalbeNexContext context = db.Open())
-            {
-                return context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
-            }
-        }
-
-        private int AddDepartment(string name)
-        {
-            Assert.True(DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 }) > 0);
-            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
-        }
-
         [Fact]
         public void UserWithCardIsAddedAndFoundByCard()
         {
-            int depId = AddDepartment("Dept-Card");
-            var model = new UserDalModel { Account = "Alice", Name = "Alice", RoleId = UserRoleId(), DepartmentId = depId, CardNo = "AB12CD;99887766", Email = "alice@example.test" };
+            int depId = db.AddDepartment("Dept-Card");
+            var model = new UserDalModel { Account = "Alice", Name = "Alice", RoleId = db.UserRoleId(), DepartmentId = depId, CardNo = "AB12CD;99887766", Email = "alice@example.test" };
             UpdateUserMsg msg;
             Assert.Equal(1, UserDal.Instance.Add(model, out msg));
             Assert.Equal(UpdateUserMsg.完成, msg);
@@ -60,8 +46,8 @@ namespace Business.Data.Tests
         public void UserRulesRefuseDuplicateAccountAndUnknownRole()
         {
             UpdateUserMsg msg;
-            Assert.Equal(1, UserDal.Instance.Add(new UserDalModel { Account = "bob", Name = "Bob", RoleId = UserRoleId() }, out msg));
-            Assert.Equal(0, UserDal.Instance.Add(new UserDalModel { Account = "BOB", Name = "Bob 2", RoleId = UserRoleId() }, out msg));
+            Assert.Equal(1, UserDal.Instance.Add(new UserDalModel { Account = "bob", Name = "Bob", RoleId = db.UserRoleId() }, out msg));
+            Assert.Equal(0, UserDal.Instance.Add(new UserDalModel { Account = "BOB", Name = "Bob 2", RoleId = db.UserRoleId() }, out msg));
             Assert.Equal(UpdateUserMsg.用户账号重复, msg);
             Assert.Equal(0, UserDal.Instance.Add(new UserDalModel { Account = "carol", Name = "Carol", RoleId = 987654 }, out msg));
             Assert.Equal(UpdateUserMsg.用户角色不存在, msg);
@@ -71,9 +57,9 @@ namespace Business.Data.Tests
         public void CardTakenByNewUserIsRemovedFromOldOwner()
         {
             UpdateUserMsg msg;
-            var first = new UserDalModel { Account = "dave", Name = "Dave", RoleId = UserRoleId(), CardNo = "c0ffee" };
+            var first = new UserDalModel { Account = "dave", Name = "Dave", RoleId = db.UserRoleId(), CardNo = "c0ffee" };
             UserDal.Instance.Add(first, out msg);
-            var second = new UserDalModel { Account = "erin", Name = "Erin", RoleId = UserRoleId(), CardNo = "C0FFEE" };
+            var second = new UserDalModel { Account = "erin", Name = "Erin", RoleId = db.UserRoleId(), CardNo = "C0FFEE" };
             UserDal.Instance.Add(second, out msg);
             Assert.Equal(second.Id, UserCardDal.Instance.Get("c0ffee").UserId);
         }
@@ -81,7 +67,7 @@ namespace Business.Data.Tests
         [Fact]
         public void DepartmentQuotaIsSetForLiveDepartmentsOnly()
         {
-            int depId = AddDepartment("Dept-Quota");
+            int depId = db.AddDepartment("Dept-Quota");
             var quota = new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { depId, 424242 }, PrintBlack = 500, PrintColor = 50, CopyBlack = 200, CopyColor = null, ScanCount = 10 };
             Assert.True(DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(quota));
 
@@ -102,9 +88,9 @@ namespace Business.Data.Tests
         [Fact]
         public void MonthTotalSumsTheDaysAndARerunReplacesIt()
         {
-            int depId = AddDepartment("Dept-Report");
+            int depId = db.AddDepartment("Dept-Report");
             UpdateUserMsg msg;
-            var user = new UserDalModel { Account = "frank", Name = "Frank", RoleId = UserRoleId(), DepartmentId = depId };
+            var user = new UserDalModel { Account = "frank", Name = "Frank", RoleId = db.UserRoleId(), DepartmentId = depId };
             UserDal.Instance.Add(user, out msg);
 
             var month = new DateTime(2021, 3, 1);
@@ -144,9 +130,9 @@ namespace Business.Data.Tests
         [Fact]
         public void DayReportSumsTheDaysOutputsPerUserAndSplitsColour()
         {
-            int depId = AddDepartment("Dept-Day");
+            int depId = db.AddDepartment("Dept-Day");
             UpdateUserMsg msg;
-            var user = new UserDalModel { Account = "grace", Name = "Grace", RoleId = UserRoleId(), DepartmentId = depId };
+            var user = new UserDalModel { Account = "grace", Name = "Grace", RoleId = db.UserRoleId(), DepartmentId = depId };
             UserDal.Instance.Add(user, out msg);
 
             var day = new DateTime(2021, 5, 10);

@@ -38,9 +38,9 @@ namespace Business.Service.Tests
         public void YesterdaysOutputsAreSummedPerUser()
         {
             DateTime yesterday = DateTime.Now.Date.AddDays(-1);
-            int dep = TestData.AddDepartment("Report-Dept");
-            int ann = TestData.AddUser(db, "ann", dep);
-            int ben = TestData.AddUser(db, "ben", dep);
+            int dep = db.AddDepartment("Report-Dept");
+            int ann = db.AddUser("ann", dep);
+            int ben = db.AddUser("ben", dep);
             using (GalbeNexContext context = db.Open())
             {
                 TestData.Output(context, ann, dep, yesterday.AddHours(9), 10, 100);

@@ -47,7 +47,7 @@ namespace Business.Service.Tests
         [Fact]
         public void QuotaResetIsSkippedWhileAnotherWorkerHoldsItsLock()
         {
-            int dep = TestData.AddDepartment("Reset-Locked");
+            int dep = db.AddDepartment("Reset-Locked");
             Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { dep }, PrintBlack = 40 }));
             Assert.True(DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { dep }, PrintBlack = 1 }));
             TestData.SetConfig(48, "", "1");

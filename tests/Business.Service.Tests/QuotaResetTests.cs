@@ -52,8 +52,8 @@ namespace Business.Service.Tests
         [Fact]
         public void DueDepartmentIsResetOncePerPeriodAndOthersAreLeft()
         {
-            int due = TestData.AddDepartment("Reset-Due");
-            int other = TestData.AddDepartment("Reset-None");
+            int due = db.AddDepartment("Reset-Due");
+            int other = db.AddDepartment("Reset-None");
             Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { due }, PrintBlack = 100, PrintColor = 20, CopyBlack = 50, CopyColor = 5, ScanCount = 30 }));
             Limits(due, 3);
             Limits(other, 7);
@@ -84,7 +84,7 @@ namespace Business.Service.Tests
         [Fact]
         public void ClosedResetLeavesQuotasAlone()
         {
-            int dep = TestData.AddDepartment("Reset-Closed");
+            int dep = db.AddDepartment("Reset-Closed");
             Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { dep }, PrintBlack = 100 }));
             Limits(dep, 2);
             MonthlyDepartmentReset(string.Empty);

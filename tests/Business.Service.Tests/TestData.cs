@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
-using Tests.Shared;
 
 namespace Business.Service.Tests
 {
@@ -20,25 +18,6 @@ namespace Business.Service.Tests
                 list.Add(new SysConfigDalModel { SysConfigType = type, Key = keyValues[i], Value = keyValues[i + 1] });
             }
             SysConfigDal.Instance.AddOrUpdate(type, list);
-        }
-
-        public static int AddDepartment(string name)
-        {
-            DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 });
-            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
-        }
-
-        public static int AddUser(BusinessDbFixture db, string account, int depId)
-        {
-            int roleId;
-            using (GalbeNexContext context = db.Open())
-            {
-                roleId = context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
-            }
-            UpdateUserMsg msg;
-            var user = new UserDalModel { Account = account, Name = account, RoleId = roleId, DepartmentId = depId };
-            UserDal.Instance.Add(user, out msg);
-            return user.Id;
         }
 
         public static void Output(GalbeNexContext context, int userId, int depId, DateTime outputTime, int pages, long cost)

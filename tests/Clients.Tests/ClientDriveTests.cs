@@ -4,6 +4,7 @@ using GalbeNex.DriveServer.ViewModels;
 using Qualetia.Client.Common;
 using TORTALIN.Common;
 using Xunit;
+using Tests.Shared;
 
 namespace Clients.Tests
 {

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
+using Tests.Shared;
 
 namespace Clients.Tests
 {

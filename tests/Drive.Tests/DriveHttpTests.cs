@@ -8,6 +8,7 @@ using Galbenex.DriveServer.ViewModels;
 using GalbeNex.Business.DTO;
 using Newtonsoft.Json;
 using Xunit;
+using Tests.Shared;
 
 namespace Drive.Tests
 {

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using GalbeNex.Drive.Controllers;
 using Xunit;
+using Tests.Shared;
 
 namespace Drive.Tests
 {
@@ -15,7 +16,7 @@ namespace Drive.Tests
     {
         private readonly HubStandIn hub = new HubStandIn();
         private readonly NetMessageServer server = new NetMessageServer();
-        private readonly int port = TestSupport.FreePort();
+        private readonly int port = HubStandInBase.FreePort();
 
         public DriveSocketTests()
         {

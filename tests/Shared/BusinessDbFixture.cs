@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using GalbeNex.Business.Common;
+using GalbeNex.Business.Dal;
+using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using Xunit;
@@ -39,6 +42,31 @@ namespace Tests.Shared
         public GalbeNexContext Open()
         {
             return new GalbeNexContext(ConnectionString, DatabaseType.SQLite, true);
+        }
+
+        /// <summary>The seeded system role of plain users.</summary>
+        public int UserRoleId()
+        {
+            using (GalbeNexContext context = Open())
+            {
+                return context.Role.Single(q => q.RoleType == (int)RoleType.用户 && q.IsSystem == 1).Id;
+            }
+        }
+
+        /// <summary>A department added through the DAL, as the hub adds one; its id.</summary>
+        public int AddDepartment(string name)
+        {
+            Assert.True(DepartmentDal.Instance.Add(new DepartmentDalModel { Name = name, Level = 1, DomainId = 0 }) > 0);
+            return DepartmentDal.Instance.GetList().Single(q => q.Name == name).Id;
+        }
+
+        /// <summary>A plain user of the department added through the DAL; its id.</summary>
+        public int AddUser(string account, int depId)
+        {
+            var model = new UserDalModel { Account = account, Name = account, RoleId = UserRoleId(), DepartmentId = depId, Email = account + "@example.test" };
+            UpdateUserMsg msg;
+            Assert.Equal(1, UserDal.Instance.Add(model, out msg));
+            return model.Id;
         }
 
         public void Dispose()

@@ -5,6 +5,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Tests.Shared;
 
 namespace Web.Tests
 {
@@ -30,8 +31,8 @@ namespace Web.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Root><Port>8080</Port><ServerIp>127.0.0.1</ServerIp></Root>" +
                 "<Business><Address>127.0.0.1:" + hubPort + "</Address></Business></Config>");
 
-            Port = TestSupport.FreePort();
-            int fcgi = TestSupport.FreePort();
+            Port = HubStandInBase.FreePort();
+            int fcgi = HubStandInBase.FreePort();
             // setsid: the script, nginx and fastcgi-mono-server4 share one process group, ended together.
             process = Process.Start(new ProcessStartInfo("setsid",
                 string.Format("sh \"{0}\" \"{1}\" {2} {3} \"{4}\"", Path.Combine(repo, "hosts", "start-site.sh"),

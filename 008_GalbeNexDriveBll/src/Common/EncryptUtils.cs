@@ -23,35 +23,5 @@ namespace GalbeNex.Drive.Common
         {
             return DESUtils.Decrypt(input, ConfigUtils.DesKey);
         }
-
-        /// <summary>
-        /// 用户通讯加密
-        /// </summary>
-        /// <param name="buffer"></param>
-        /// <returns></returns>
-        public static byte[] Encrypt(byte[] buffer)
-        {
-            return DESUtils.Encrypt(buffer, ConfigUtils.DesKey);
-        }
-
-        /// <summary>
-        /// 用户通讯解密
-        /// </summary>
-        /// <param name="buffer"></param>
-        /// <returns></returns>
-        public static byte[] Decrypt(byte[] buffer)
-        {
-            return DESUtils.Decrypt(buffer, ConfigUtils.DesKey);
-        }
-
-        /// <summary>
-        /// md5加密
-        /// </summary>
-        /// <param name="input"></param>
-        /// <returns></returns>
-        public static string Md5(string input)
-        {
-            return Md5Utils.GetMd5Hash(input);
-        }
     }
 }

@@ -27,35 +27,5 @@ namespace GalbeNex.Web.Common
         {
             return DESUtils.Decrypt(input, ConfigUtils.DesKey);
         }
-
-        /// <summary>
-        /// 加密数据
-        /// </summary>
-        /// <param name="buffer"></param>
-        /// <returns></returns>
-        public static byte[] Encrypt(byte[] buffer)
-        {
-            return DESUtils.Encrypt(buffer, ConfigUtils.DesKey);
-        }
-
-        /// <summary>
-        /// 解密数据
-        /// </summary>
-        /// <param name="buffer"></param>
-        /// <returns></returns>
-        public static byte[] Decrypt(byte[] buffer)
-        {
-            return DESUtils.Decrypt(buffer, ConfigUtils.DesKey);
-        }
-
-        /// <summary>
-        /// 获取Md5
-        /// </summary>
-        /// <param name="input"></param>
-        /// <returns></returns>
-        public static String Md5(String input)
-        {
-            return Md5Utils.GetMd5Hash(input);
-        }
     }
 }

@@ -4,11 +4,6 @@ namespace GalbeNex.Web.Common
 {
     public static class UserDownloadHeardExtension
     {
-        public static int GetValue(this UserDownloadHeard value)
-        {
-            return (int)value;
-        }
-
         /// <summary>
         /// 列标题；导出写入、导入按它找列。XML文本可按语言覆盖。
         /// </summary>

@@ -14,7 +14,7 @@ namespace GalbeNex.Print.WinService
     /// (095 PrintClient: ProcessDoc, PrintDoc, GetPrinterList) and the web (031 WebPrintClient: file
     /// transfer, WordToPdf, GetPdfInfo, GetSendFilePath), each handed to 026's Bll; one reply per request.
     /// </summary>
-    public class PrintServer : IDisposable
+    public class PrintServer
     {
         private readonly TcpServer server;
 
@@ -232,11 +232,6 @@ namespace GalbeNex.Print.WinService
                 });
             }
             return list;
-        }
-
-        public void Dispose()
-        {
-            Stop();
         }
     }
 }

@@ -7,12 +7,7 @@ namespace CPF.Platform
 {
     public static class Application
     {
-        /// <summary>The platform chosen for the running OS by Initialize.</summary>
-        public static RuntimePlatform Platform { get; private set; }
-
-        public static DrawingFactory DrawingFactory { get; private set; }
-
-        /// <summary>Keeps the platform and drawing factory given for the OS this process runs on.</summary>
+        /// <summary>Checks that a platform is given for the OS this process runs on.</summary>
         public static void Initialize(params (OperatingSystemType os, RuntimePlatform platform, DrawingFactory drawing)[] platforms)
         {
             OperatingSystemType current = OperatingSystem.IsWindows() ? OperatingSystemType.Windows
@@ -21,8 +16,6 @@ namespace CPF.Platform
             {
                 if (p.os == current)
                 {
-                    Platform = p.platform;
-                    DrawingFactory = p.drawing;
                     return;
                 }
             }

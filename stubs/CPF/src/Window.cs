@@ -12,8 +12,6 @@ namespace CPF.Controls
 
         public bool ShowInTaskbar { get; set; } = true;
 
-        public bool IsVisible { get; private set; }
-
         /// <summary>Raised by Show, before it returns.</summary>
         public event EventHandler Loaded;
 
@@ -21,14 +19,12 @@ namespace CPF.Controls
 
         public void Show()
         {
-            IsVisible = true;
             closed.Reset();
             Loaded?.Invoke(this, EventArgs.Empty);
         }
 
         public void Close()
         {
-            IsVisible = false;
             closed.Set();
             Closed?.Invoke(this, EventArgs.Empty);
         }

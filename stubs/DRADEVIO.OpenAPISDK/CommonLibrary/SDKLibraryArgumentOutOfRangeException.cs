@@ -8,8 +8,6 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
         public SDKLibraryArgumentOutOfRangeException() { }
         public SDKLibraryArgumentOutOfRangeException(string message) : base(message) { }
         public SDKLibraryArgumentOutOfRangeException(string message, Exception innerException) : base(message, innerException) { }
-        public SDKLibraryArgumentOutOfRangeException(string paramName, string message) : base(message + " (" + paramName + ")") { ParamName = paramName; }
-
-        public string ParamName { get; private set; }
+        public SDKLibraryArgumentOutOfRangeException(string paramName, string message) : base(message + " (" + paramName + ")") { }
     }
 }

@@ -1,16 +1,13 @@
 // Stand-in for the device vendor's OpenAPI SDK library DeviceStandIn (not served): the device side of the setup Facade requests: the registered applications, their icons and the settings it was sent.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
 using System.Text;
-using System.Threading;
 using System.Xml;
 
 namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 {
     /// <summary>
-    /// Listens on http://127.0.0.1:port/. A request is a POST of &lt;Name&gt; to /Name and is answered
+    /// Answers, for StandInSetupDevice's OpenAPI port, a request POSTed as &lt;Name&gt; to /Name:
     /// &lt;NameResult&gt; with ResultInfo Ack or Nack (ErrorCode, Description). LoginAdmin and every
     /// request that carries AdminPassword need the administrator password. SetApplication keeps the
     /// Application element under the next free number (AutoNumbering) or its own No, and refuses an
@@ -20,33 +17,19 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// DeleteApplication removes one; GetDefaultPanelSetting gives the DefaultPanel last set; SetCommonIcon keeps the file under the next icon number; any
     /// other Set*/Delete* request is kept by name (Settings). Unknown requests are refused.
     /// </summary>
-    public class StandInFacadeSetupDevice : IDisposable
+    public class StandInFacadeSetupDevice
     {
-        private readonly HttpListener m_Listener = new HttpListener();
         private readonly object m_Lock = new object();
         private readonly SortedDictionary<int, XmlElement> m_Applications = new SortedDictionary<int, XmlElement>();
         private readonly Dictionary<string, string> m_Settings = new Dictionary<string, string>();
         private int m_IconNo;
 
-        public StandInFacadeSetupDevice(string adminPassword, int port)
+        public StandInFacadeSetupDevice(string adminPassword)
         {
             AdminPassword = adminPassword;
-            Port = port;
-            m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
         public string AdminPassword { get; set; }
-        public int Port { get; private set; }
-
-        /// <summary>The last kept request of that name (e.g. "SetJobLogSetting"), or null.</summary>
-        public string GetSetting(string name)
-        {
-            lock (m_Lock)
-            {
-                string xml;
-                return m_Settings.TryGetValue(name, out xml) ? xml : null;
-            }
-        }
 
         /// <summary>The numbers of the registered applications.</summary>
         public int[] ApplicationNumbers
@@ -54,48 +37,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             get { lock (m_Lock) return new List<int>(m_Applications.Keys).ToArray(); }
         }
 
-        public void Start()
-        {
-            m_Listener.Start();
-            Thread thread = new Thread(Loop);
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
-        public void Dispose()
-        {
-            if (m_Listener.IsListening)
-                m_Listener.Stop();
-            m_Listener.Close();
-        }
-
-        private void Loop()
-        {
-            while (m_Listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = m_Listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                string name = context.Request.Url.AbsolutePath.Trim('/');
-                string body;
-                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                    body = reader.ReadToEnd();
-                string reply = Reply(name, body);
-                byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                context.Response.ContentType = "text/xml; charset=utf-8";
-                context.Response.ContentLength64 = bytes.Length;
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.OutputStream.Close();
-            }
-        }
-
-        /// <summary>The answer to the request body POSTed to /name (also used by StandInSetupDevice on its OpenAPI port).</summary>
+        /// <summary>The answer to the request body POSTed to /name (StandInSetupDevice hands on the requests to its OpenAPI port).</summary>
         internal string Reply(string name, string body)
         {
             try
@@ -212,16 +154,6 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                     + Escape(applicationType) + "</ApplicationType><Major>" + major + "</Major><Minor>" + minor + "</Minor></FunctionVersion></Application>");
                 m_Applications[no] = doc.DocumentElement;
                 return no;
-            }
-        }
-
-        /// <summary>The kept Application element of that number, or null.</summary>
-        public string GetApplication(int no)
-        {
-            lock (m_Lock)
-            {
-                XmlElement app;
-                return m_Applications.TryGetValue(no, out app) ? app.OuterXml : null;
             }
         }
 

@@ -60,7 +60,6 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         public bool BrowserActivated { get; private set; }
         public bool WebBrowserEnable { get; private set; }
         public string BootApplicationName { get; private set; }
-        public string BackgroundAppID { get; private set; }
 
         /// <summary>The names of the messages received, in order.</summary>
         public string[] Received
@@ -202,8 +201,6 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                     }
                     if (message["BootApplicationName"] != null)
                         BootApplicationName = message["BootApplicationName"].InnerText;
-                    if (message["IwsAppBackground"] != null)
-                        BackgroundAppID = message["IwsAppBackground"].InnerText;
                     return Reply(res, Result(true, null, 0) + Element("RebootType", reboot));
                 case "/openapi/iws/IwsGetAppList":
                     StringBuilder list = new StringBuilder(Result(true, null, 0)).Append("<AppList>");

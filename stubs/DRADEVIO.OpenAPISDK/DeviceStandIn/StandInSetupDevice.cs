@@ -39,14 +39,13 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         {
             AdminPassword = adminPassword;
             OpenApiPort = openApiPort;
-            DescriptionPort = descriptionPort;
             SerialNumber = "A0000000" + openApiPort;
             ModelName = "Stand-in MFP";
             SetupVersions = new[] { "4.12" };
             Functions = new[] { "Authentication=4.12", "Authentication with Browser=4.12", "PullPrint=4.12" };
             m_Description.Prefixes.Add("http://127.0.0.1:" + descriptionPort + "/");
             m_OpenApi.Prefixes.Add("http://127.0.0.1:" + openApiPort + "/");
-            Setup = new StandInFacadeSetupDevice(adminPassword, openApiPort);
+            Setup = new StandInFacadeSetupDevice(adminPassword);
         }
 
         /// <summary>The applications and settings the setup Facade requests on openApiPort keep.</summary>
@@ -54,7 +53,6 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 
         public string AdminPassword { get; set; }
         public int OpenApiPort { get; private set; }
-        public int DescriptionPort { get; private set; }
         public string SerialNumber { get; set; }
         public string ModelName { get; set; }
         /// <summary>Setup function versions ("Major.Minor") the description lists.</summary>

@@ -46,12 +46,6 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             }
         }
 
-        public void SetValue(string oid, AsnType value)
-        {
-            lock (m_Lock)
-                m_Values[new Oid(oid).ToString()] = value;
-        }
-
         public void Start()
         {
             m_Socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));

@@ -10,12 +10,10 @@ namespace LumiSoft.Net.Log
             SessionID = sessionId;
             RemoteEndPoint = remoteEndPoint;
             Text = text;
-            Time = DateTime.Now;
         }
 
         public string SessionID { get; private set; }
         public string RemoteEndPoint { get; private set; }
         public string Text { get; private set; }
-        public DateTime Time { get; private set; }
     }
 }

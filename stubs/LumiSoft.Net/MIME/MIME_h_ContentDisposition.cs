@@ -10,8 +10,6 @@ namespace LumiSoft.Net.MIME
             m_pDisposition = disposition;
         }
 
-        public string DispositionType { get { return m_pDisposition.Disposition; } }
-
         /// <summary>
         /// The filename parameter, decoded (RFC 2231 / encoded-words); null if absent.
         /// </summary>

@@ -12,10 +12,8 @@ namespace LumiSoft.Net.Mail
         internal Mail_t_AddressList(MimeKit.InternetAddressList list)
         {
             foreach (MimeKit.MailboxAddress mailbox in list.Mailboxes)
-                m_pList.Add(new Mail_t_Mailbox(mailbox.Name, mailbox.Address));
+                m_pList.Add(new Mail_t_Mailbox(mailbox.Address));
         }
-
-        public int Count { get { return m_pList.Count; } }
 
         public IEnumerator<Mail_t_Mailbox> GetEnumerator()
         {

@@ -7,13 +7,11 @@ namespace LumiSoft.Net
     {
         public IPBindInfo(string hostName, BindInfoProtocol protocol, IPAddress ip, int port)
         {
-            HostName = hostName;
             Protocol = protocol;
             IP = ip;
             Port = port;
         }
 
-        public string HostName { get; private set; }
         public BindInfoProtocol Protocol { get; private set; }
         public IPAddress IP { get; private set; }
         public int Port { get; private set; }

@@ -5,13 +5,11 @@ namespace LumiSoft.Net.TCP
 {
     public class TCP_ServerSessionEventArgs<T> : EventArgs
     {
-        public TCP_ServerSessionEventArgs(object server, T session)
+        public TCP_ServerSessionEventArgs(T session)
         {
-            Server = server;
             Session = session;
         }
 
-        public object Server { get; private set; }
         public T Session { get; private set; }
     }
 }

@@ -32,15 +32,11 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.CheckData
         public DefineItem(string name, ItemType itemType, KDMSType kdmsType)
         {
             Name = name;
-            ItemTypeName = itemType.ToString();
             KDMSTypeName = kdmsType.ToString();
         }
 
         /// <summary>Element name.</summary>
         public string Name { get; set; }
-
-        /// <summary>Name of the ItemType member (Tag, Attribute, DataValue).</summary>
-        public string ItemTypeName { get; set; }
 
         /// <summary>Name of the KDMSType member; MustElement and MustElementArray make the element required.</summary>
         public string KDMSTypeName { get; set; }

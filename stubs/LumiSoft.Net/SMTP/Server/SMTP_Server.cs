@@ -2,7 +2,6 @@
 // per connection.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -27,7 +26,6 @@ namespace LumiSoft.Net.SMTP.Server
         public long MaxMessageSize { get; set; }
         public LumiSoft.Net.Log.Logger Logger { get; set; }
         public IPBindInfo[] Bindings { get; set; }
-        public bool IsRunning { get { return m_IsRunning; } }
 
         public event ErrorEventHandler Error;
         public event EventHandler Disposed;
@@ -106,7 +104,7 @@ namespace LumiSoft.Net.SMTP.Server
             {
                 var handler = SessionCreated;
                 if (handler != null)
-                    handler(this, new TCP_ServerSessionEventArgs<SMTP_Session>(this, session));
+                    handler(this, new TCP_ServerSessionEventArgs<SMTP_Session>(session));
                 session.Run();
             }
             catch (Exception x)
@@ -125,7 +123,7 @@ namespace LumiSoft.Net.SMTP.Server
         {
             var handler = Error;
             if (handler != null)
-                handler(this, new Error_EventArgs(x, new StackTrace()));
+                handler(this, new Error_EventArgs(x));
         }
 
         internal void Log(SMTP_Session session, string text)

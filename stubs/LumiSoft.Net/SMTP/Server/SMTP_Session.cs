@@ -28,17 +28,11 @@ namespace LumiSoft.Net.SMTP.Server
             ID = Guid.NewGuid().ToString();
             Tags = new Dictionary<string, object>();
             RemoteEndPoint = (IPEndPoint)client.Client.RemoteEndPoint;
-            LocalEndPoint = (IPEndPoint)client.Client.LocalEndPoint;
         }
 
         public string ID { get; private set; }
         public Dictionary<string, object> Tags { get; private set; }
         public IPEndPoint RemoteEndPoint { get; private set; }
-        public IPEndPoint LocalEndPoint { get; private set; }
-        public SMTP_Server Server { get { return m_pServer; } }
-        public string EhloHost { get { return m_EhloHost; } }
-        public string From { get { return m_MailFrom; } }
-        public string[] To { get { return m_pTo.ToArray(); } }
 
         public event EventHandler<SMTP_e_Started> Started;
         public event EventHandler<SMTP_e_Ehlo> Ehlo;
@@ -50,7 +44,7 @@ namespace LumiSoft.Net.SMTP.Server
 
         internal void Run()
         {
-            var started = new SMTP_e_Started(this, new SMTP_Reply(220, "<" + Dns.GetHostName() + "> Simple Mail Transfer Service Ready."));
+            var started = new SMTP_e_Started(new SMTP_Reply(220, "<" + Dns.GetHostName() + "> Simple Mail Transfer Service Ready."));
             if (Started != null)
                 Started(this, started);
             WriteReply(started.Reply);
@@ -114,7 +108,7 @@ namespace LumiSoft.Net.SMTP.Server
                 WriteLine("501 Syntax error, syntax: \"" + (ehlo ? "EHLO" : "HELO") + "\" SP hostname CRLF");
                 return;
             }
-            var e = new SMTP_e_Ehlo(this, args, new SMTP_Reply(250, Dns.GetHostName()));
+            var e = new SMTP_e_Ehlo(new SMTP_Reply(250, Dns.GetHostName()));
             if (Ehlo != null)
                 Ehlo(this, e);
             if (e.Reply.ReplyCode >= 300)
@@ -188,7 +182,7 @@ namespace LumiSoft.Net.SMTP.Server
                     return;
                 }
             }
-            var e = new SMTP_e_MailFrom(this, from, new SMTP_Reply(250, "OK."));
+            var e = new SMTP_e_MailFrom(new SMTP_Reply(250, "OK."));
             if (MailFrom != null)
                 MailFrom(this, e);
             if (e.Reply.ReplyCode < 300)
@@ -210,7 +204,7 @@ namespace LumiSoft.Net.SMTP.Server
                 WriteLine("501 Syntax error, syntax: \"RCPT TO:\" \"<\" address \">\" [SP Rcpt-parameters] CRLF");
                 return;
             }
-            var e = new SMTP_e_RcptTo(this, to, new SMTP_Reply(250, "OK."));
+            var e = new SMTP_e_RcptTo(new SMTP_Reply(250, "OK."));
             if (RcptTo != null)
                 RcptTo(this, e);
             if (e.Reply.ReplyCode < 300 && !m_pTo.Contains(to))
@@ -257,7 +251,7 @@ namespace LumiSoft.Net.SMTP.Server
             }
             else
             {
-                var stored = new SMTP_e_MessageStored(this, stream, new SMTP_Reply(250, "DATA completed."));
+                var stored = new SMTP_e_MessageStored(stream, new SMTP_Reply(250, "DATA completed."));
                 if (MessageStoringCompleted != null)
                     MessageStoringCompleted(this, stored);
                 WriteReply(stored.Reply);

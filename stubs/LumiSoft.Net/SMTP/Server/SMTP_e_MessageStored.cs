@@ -7,14 +7,12 @@ namespace LumiSoft.Net.SMTP.Server
 {
     public class SMTP_e_MessageStored : EventArgs
     {
-        public SMTP_e_MessageStored(SMTP_Session session, Stream stream, SMTP_Reply reply)
+        public SMTP_e_MessageStored(Stream stream, SMTP_Reply reply)
         {
-            Session = session;
             Stream = stream;
             Reply = reply;
         }
 
-        public SMTP_Session Session { get; private set; }
         public Stream Stream { get; private set; }
         public SMTP_Reply Reply { get; set; }
     }

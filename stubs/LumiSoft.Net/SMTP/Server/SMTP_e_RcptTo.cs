@@ -5,15 +5,11 @@ namespace LumiSoft.Net.SMTP.Server
 {
     public class SMTP_e_RcptTo : EventArgs
     {
-        public SMTP_e_RcptTo(SMTP_Session session, string rcptTo, SMTP_Reply reply)
+        public SMTP_e_RcptTo(SMTP_Reply reply)
         {
-            Session = session;
-            RcptTo = rcptTo;
             Reply = reply;
         }
 
-        public SMTP_Session Session { get; private set; }
-        public string RcptTo { get; private set; }
         public SMTP_Reply Reply { get; set; }
     }
 }

@@ -5,13 +5,11 @@ namespace LumiSoft.Net.SMTP.Server
 {
     public class SMTP_e_Started : EventArgs
     {
-        public SMTP_e_Started(SMTP_Session session, SMTP_Reply reply)
+        public SMTP_e_Started(SMTP_Reply reply)
         {
-            Session = session;
             Reply = reply;
         }
 
-        public SMTP_Session Session { get; private set; }
         public SMTP_Reply Reply { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using CSR.Common;
 using TORTALIN.DradevioMFP;
 
@@ -7,15 +6,11 @@ namespace GalbeNex.SDK.DradevioMFP
     /// <summary>
     /// Notices to a device's panel: a user logged in from outside the panel (network card, QR code)
     /// or the panel sent to the card-binding page. Nothing in the repo shows how the notice travels
-    /// to the device, so only the local part is done: the last notice per device address is kept
-    /// (Notices) and logged, and a notice without an application number (or a login without an
-    /// account) is refused.
+    /// to the device, so only the local part is done: the notice is logged, and a notice without an
+    /// application number (or a login without an account) is refused.
     /// </summary>
     public static class TerminalHelper
     {
-        /// <summary>The last notice sent to each device address.</summary>
-        public static readonly ConcurrentDictionary<string, KMNotifyDto> Notices = new ConcurrentDictionary<string, KMNotifyDto>();
-
         public static bool Login(string ipAddress, bool isPullAuth, KMNotifyDto notify)
         {
             if (notify == null || notify.AppNo <= 0 || notify.Login == null || string.IsNullOrEmpty(notify.Login.Account))
@@ -23,7 +18,6 @@ namespace GalbeNex.SDK.DradevioMFP
                 LogHelper.WriteInfo("[TerminalHelper.Login] " + ipAddress + ": no application or no account");
                 return false;
             }
-            Notices[ipAddress] = notify;
             LogHelper.WriteInfo("[TerminalHelper.Login] " + ipAddress + " (" + (isPullAuth ? "pull print" : "browser") + "): " + JsonUtils.Serialize(notify));
             return true;
         }
@@ -35,7 +29,6 @@ namespace GalbeNex.SDK.DradevioMFP
                 LogHelper.WriteInfo("[TerminalHelper.ChangeMFPToNewPage] " + ipAddress + ": no application");
                 return false;
             }
-            Notices[ipAddress] = notify;
             LogHelper.WriteInfo("[TerminalHelper.ChangeMFPToNewPage] " + ipAddress + ", user " + userId + ": " + JsonUtils.Serialize(notify));
             return true;
         }
