@@ -1,13 +1,193 @@
+using System;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace GalbeNex.WinTools
 {
     /// <summary>
-    /// 驱动服务设置: the settings dialog MainForm opens for this row (no fields of its own in the repo).
+    /// 驱动服务
     /// </summary>
     public class DriveForm : BaseSettingForm
     {
+        private System.ComponentModel.IContainer components = null;
+        private Label label1;
+        private TextBox txt_Port;
+        private Label label2;
+        private TextBox txt_BusinessAddress;
+        private Label label3;
+        private TextBox txt_ServerIp;
+        private Label label4;
+        private TextBox txt_LogServerAddress;
+        private CheckBox chk_IsOld;
+        private Label label6;
+        private TextBox txt_OldPort;
+        private Button btnSave;
+        private Button btnClose;
+
         public DriveForm()
         {
-            Text = "驱动服务设置";
+            InitializeComponent();
+        }
+
+        public override void LoadCongfigSetting()
+        {
+            txt_Port.Text = DriveConfigUtils.Port.ToString();
+            txt_BusinessAddress.Text = string.Join(";", DriveConfigUtils.BusinessAddress);
+            txt_ServerIp.Text = DriveConfigUtils.ServerIp;
+            txt_LogServerAddress.Text = DriveConfigUtils.LogServerAddress;
+            chk_IsOld.Checked = DriveConfigUtils.IsOld;
+            txt_OldPort.Text = DriveConfigUtils.OldPort.ToString();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            int port;
+            if (!int.TryParse(txt_Port.Text, out port) || port < 0 || port > 65535)
+            {
+                MessageBox.Show(this, "端口设置不正确！");
+                return;
+            }
+            var businessAddress = txt_BusinessAddress.Text.Trim().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            if (businessAddress.Count == 0)
+            {
+                MessageBox.Show(this, "业务服务地址设置不正确！");
+                return;
+            }
+            int oldPort;
+            if (!int.TryParse(txt_OldPort.Text, out oldPort) || oldPort < 0 || oldPort > 65535)
+            {
+                MessageBox.Show(this, "旧版端口设置不正确！");
+                return;
+            }
+            DriveConfigUtils.Port = port;
+            DriveConfigUtils.BusinessAddress = businessAddress;
+            DriveConfigUtils.ServerIp = txt_ServerIp.Text;
+            DriveConfigUtils.LogServerAddress = txt_LogServerAddress.Text.Trim();
+            DriveConfigUtils.IsOld = chk_IsOld.Checked;
+            DriveConfigUtils.OldPort = oldPort;
+            ShowInfo.Port = DriveConfigUtils.Port.ToString();
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new Label();
+            this.txt_Port = new TextBox();
+            this.label2 = new Label();
+            this.txt_BusinessAddress = new TextBox();
+            this.label3 = new Label();
+            this.txt_ServerIp = new TextBox();
+            this.label4 = new Label();
+            this.txt_LogServerAddress = new TextBox();
+            this.chk_IsOld = new CheckBox();
+            this.label6 = new Label();
+            this.txt_OldPort = new TextBox();
+            this.btnSave = new Button();
+            this.btnClose = new Button();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(15, 24);
+            this.label1.Name = "label1";
+            this.label1.Text = "端口：";
+            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Name = "txt_Port";
+            this.txt_Port.Size = new Size(228, 21);
+            this.txt_Port.TabIndex = 0;
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(15, 51);
+            this.label2.Name = "label2";
+            this.label2.Text = "业务服务：";
+            this.txt_BusinessAddress.Location = new Point(98, 47);
+            this.txt_BusinessAddress.Name = "txt_BusinessAddress";
+            this.txt_BusinessAddress.Size = new Size(228, 21);
+            this.txt_BusinessAddress.TabIndex = 1;
+            this.label3.AutoSize = true;
+            this.label3.Location = new Point(15, 78);
+            this.label3.Name = "label3";
+            this.label3.Text = "运行地址：";
+            this.txt_ServerIp.Location = new Point(98, 74);
+            this.txt_ServerIp.Name = "txt_ServerIp";
+            this.txt_ServerIp.Size = new Size(228, 21);
+            this.txt_ServerIp.TabIndex = 2;
+            this.label4.AutoSize = true;
+            this.label4.Location = new Point(15, 105);
+            this.label4.Name = "label4";
+            this.label4.Text = "日志服务：";
+            this.txt_LogServerAddress.Location = new Point(98, 101);
+            this.txt_LogServerAddress.Name = "txt_LogServerAddress";
+            this.txt_LogServerAddress.Size = new Size(228, 21);
+            this.txt_LogServerAddress.TabIndex = 3;
+            this.chk_IsOld.AutoSize = true;
+            this.chk_IsOld.Location = new Point(98, 130);
+            this.chk_IsOld.Name = "chk_IsOld";
+            this.chk_IsOld.TabIndex = 4;
+            this.chk_IsOld.Text = "兼容旧版驱动";
+            this.label6.AutoSize = true;
+            this.label6.Location = new Point(15, 159);
+            this.label6.Name = "label6";
+            this.label6.Text = "旧版端口：";
+            this.txt_OldPort.Location = new Point(98, 155);
+            this.txt_OldPort.Name = "txt_OldPort";
+            this.txt_OldPort.Size = new Size(228, 21);
+            this.txt_OldPort.TabIndex = 5;
+            this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.btnSave.Location = new Point(88, 190);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(80, 25);
+            this.btnSave.TabIndex = 6;
+            this.btnSave.Text = "保 存";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.btnClose.Location = new Point(190, 190);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(80, 25);
+            this.btnClose.TabIndex = 7;
+            this.btnClose.Text = "关 闭";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            this.btnClose.DialogResult = DialogResult.Cancel;
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(350, 230);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txt_Port);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txt_BusinessAddress);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txt_ServerIp);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txt_LogServerAddress);
+            this.Controls.Add(this.chk_IsOld);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.txt_OldPort);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "DriveForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "驱动服务设置";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

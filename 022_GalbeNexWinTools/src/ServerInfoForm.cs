@@ -1,13 +1,122 @@
+using System;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace GalbeNex.WinTools
 {
     /// <summary>
-    /// 服务器信息服务设置: the settings dialog MainForm opens for this row (no fields of its own in the repo).
+    /// 服务器信息服务
     /// </summary>
     public class ServerInfoForm : BaseSettingForm
     {
+        private System.ComponentModel.IContainer components = null;
+        private Label label1;
+        private TextBox txt_BusinessAddress;
+        private Label label2;
+        private TextBox txt_ServerIp;
+        private Button btnSave;
+        private Button btnClose;
+
         public ServerInfoForm()
         {
-            Text = "服务器信息服务设置";
+            InitializeComponent();
+        }
+
+        public override void LoadCongfigSetting()
+        {
+            txt_BusinessAddress.Text = string.Join(";", ServerInfoConfigUtils.BusinessAddress);
+            txt_ServerIp.Text = ServerInfoConfigUtils.ServerIp;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            var businessAddress = txt_BusinessAddress.Text.Trim().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            if (businessAddress.Count == 0)
+            {
+                MessageBox.Show(this, "业务服务地址设置不正确！");
+                return;
+            }
+            ServerInfoConfigUtils.BusinessAddress = businessAddress;
+            ServerInfoConfigUtils.ServerIp = txt_ServerIp.Text;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new Label();
+            this.txt_BusinessAddress = new TextBox();
+            this.label2 = new Label();
+            this.txt_ServerIp = new TextBox();
+            this.btnSave = new Button();
+            this.btnClose = new Button();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(15, 24);
+            this.label1.Name = "label1";
+            this.label1.Text = "业务服务：";
+            this.txt_BusinessAddress.Location = new Point(98, 20);
+            this.txt_BusinessAddress.Name = "txt_BusinessAddress";
+            this.txt_BusinessAddress.Size = new Size(228, 21);
+            this.txt_BusinessAddress.TabIndex = 0;
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(15, 51);
+            this.label2.Name = "label2";
+            this.label2.Text = "运行地址：";
+            this.txt_ServerIp.Location = new Point(98, 47);
+            this.txt_ServerIp.Name = "txt_ServerIp";
+            this.txt_ServerIp.Size = new Size(228, 21);
+            this.txt_ServerIp.TabIndex = 1;
+            this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.btnSave.Location = new Point(88, 82);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(80, 25);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = "保 存";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.btnClose.Location = new Point(190, 82);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(80, 25);
+            this.btnClose.TabIndex = 3;
+            this.btnClose.Text = "关 闭";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            this.btnClose.DialogResult = DialogResult.Cancel;
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(350, 122);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txt_BusinessAddress);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txt_ServerIp);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ServerInfoForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "服务器信息服务设置";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -1,6 +1,7 @@
 using GalbeNex.Business.Enums;
 using GalbeNex.Config;
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace GalbeNex.WinTools
@@ -122,6 +123,72 @@ namespace GalbeNex.WinTools
                 int port;
                 int.TryParse(Config.Get("Root", "Port", null), out port);
                 return port;
+            }
+            set
+            {
+                Config.Set("Root", "Port", value.ToString());
+            }
+        }
+
+        private static string _serverIp;
+
+        /// <summary>
+        /// 运行地址（Config.db 的 Root/ServerIp）
+        /// </summary>
+        public static string ServerIp
+        {
+            get
+            {
+                if (_serverIp == null)
+                {
+                    _serverIp = Config.Get("Root", "ServerIp", null) ?? string.Empty;
+                }
+
+                return _serverIp;
+            }
+            set
+            {
+                _serverIp = value ?? string.Empty;
+                Config.Set("Root", "ServerIp", _serverIp);
+            }
+        }
+
+        private static List<string> _businessAddress;
+
+        /// <summary>
+        /// 业务服务地址（Config.db 的 Business/Address，以 ; 分隔）
+        /// </summary>
+        public static List<string> BusinessAddress
+        {
+            get
+            {
+                if (_businessAddress == null)
+                {
+                    _businessAddress = new List<string>();
+                    var address = Config.Get("Business", "Address", null);
+                    if (!string.IsNullOrEmpty(address))
+                    {
+                        foreach (var item in address.Split(';'))
+                        {
+                            if (!string.IsNullOrEmpty(item) && !_businessAddress.Contains(item))
+                            {
+                                _businessAddress.Add(item);
+                            }
+                        }
+                    }
+
+                    if (_businessAddress.Count == 0)
+                    {
+                        _businessAddress.Add("127.0.0.1:5000");
+                    }
+                }
+
+                return _businessAddress;
+            }
+            set
+            {
+                _businessAddress = value ?? new List<string>();
+                Config.Set("Business", "Address", string.Join(";", _businessAddress));
             }
         }
     }

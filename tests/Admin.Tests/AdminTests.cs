@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using Tests.Shared;
 using Xunit;
 
 // The ConfigUtils caches and the IIS stand-in's store path are process-wide: one test at a time.
@@ -12,7 +13,7 @@ using Xunit;
 
 namespace Admin.Tests
 {
-    public class AdminTests
+    public class AdminTests : IClassFixture<XDisplayFixture>
     {
         static string NewDir()
         {
@@ -37,17 +38,30 @@ namespace Admin.Tests
         }
 
         [Fact]
-        public void WinTools_LogServer_port_is_read_by_the_log_service()
+        public void WinTools_settings_form_shows_and_saves_the_port_the_log_service_reads()
         {
-            // WinTools edits LogServer\Config.db; the Logs service (087) reads it from its own folder.
+            // The Logs row's settings form edits LogServer\Config.db (imported from the shipped
+            // Config.xml); the Logs service (087) reads it from its own folder.
             var logServer = Path.Combine(NewDir(), "LogServer") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(logServer);
+            File.WriteAllText(Path.Combine(logServer, "Config.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Root><Port>5123</Port><ServerIp>127.0.0.1</ServerIp></Root></Config>");
             SetStatic(typeof(GalbeNex.WinTools.LogServiceConfigUtils), "_appPath", logServer);
             SetStatic(typeof(GalbeNex.Logs.Common.ConfigUtils), "_appPath", logServer);
 
-            GalbeNex.WinTools.LogServiceConfigUtils.Port = 5123;
+            using (var form = new GalbeNex.WinTools.LogServiceForm { ShowInfo = new GalbeNex.WinTools.ShowInfoModel() })
+            {
+                form.LoadCongfigSetting();
+                var port = (System.Windows.Forms.TextBox)form.Controls["txt_Port"];
+                Assert.Equal("5123", port.Text);
 
-            Assert.Equal(5123, GalbeNex.Logs.Common.ConfigUtils.Port);
+                port.Text = "5124";
+                Call(form, "btnSave_Click", null, EventArgs.Empty);
+
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+                Assert.Equal("5124", form.ShowInfo.Port);
+            }
+            Assert.Equal(5124, GalbeNex.Logs.Common.ConfigUtils.Port);
         }
 
         [Fact]
