@@ -104,7 +104,7 @@ namespace GalbeNex.WinTools
             this.label1.Location = new Point(15, 24);
             this.label1.Name = "label1";
             this.label1.Text = "端口：";
-            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Location = new Point(112, 20);
             this.txt_Port.Name = "txt_Port";
             this.txt_Port.Size = new Size(228, 21);
             this.txt_Port.TabIndex = 0;
@@ -112,7 +112,7 @@ namespace GalbeNex.WinTools
             this.label2.Location = new Point(15, 51);
             this.label2.Name = "label2";
             this.label2.Text = "业务服务：";
-            this.txt_BusinessAddress.Location = new Point(98, 47);
+            this.txt_BusinessAddress.Location = new Point(112, 47);
             this.txt_BusinessAddress.Name = "txt_BusinessAddress";
             this.txt_BusinessAddress.Size = new Size(228, 21);
             this.txt_BusinessAddress.TabIndex = 1;
@@ -120,7 +120,7 @@ namespace GalbeNex.WinTools
             this.label3.Location = new Point(15, 78);
             this.label3.Name = "label3";
             this.label3.Text = "运行地址：";
-            this.txt_ServerIp.Location = new Point(98, 74);
+            this.txt_ServerIp.Location = new Point(112, 74);
             this.txt_ServerIp.Name = "txt_ServerIp";
             this.txt_ServerIp.Size = new Size(228, 21);
             this.txt_ServerIp.TabIndex = 2;
@@ -128,12 +128,12 @@ namespace GalbeNex.WinTools
             this.label4.Location = new Point(15, 105);
             this.label4.Name = "label4";
             this.label4.Text = "日志服务：";
-            this.txt_LogServerAddress.Location = new Point(98, 101);
+            this.txt_LogServerAddress.Location = new Point(112, 101);
             this.txt_LogServerAddress.Name = "txt_LogServerAddress";
             this.txt_LogServerAddress.Size = new Size(228, 21);
             this.txt_LogServerAddress.TabIndex = 3;
             this.chk_IsOld.AutoSize = true;
-            this.chk_IsOld.Location = new Point(98, 130);
+            this.chk_IsOld.Location = new Point(112, 130);
             this.chk_IsOld.Name = "chk_IsOld";
             this.chk_IsOld.TabIndex = 4;
             this.chk_IsOld.Text = "兼容旧版驱动";
@@ -141,12 +141,12 @@ namespace GalbeNex.WinTools
             this.label6.Location = new Point(15, 159);
             this.label6.Name = "label6";
             this.label6.Text = "旧版端口：";
-            this.txt_OldPort.Location = new Point(98, 155);
+            this.txt_OldPort.Location = new Point(112, 155);
             this.txt_OldPort.Name = "txt_OldPort";
             this.txt_OldPort.Size = new Size(228, 21);
             this.txt_OldPort.TabIndex = 5;
             this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnSave.Location = new Point(88, 190);
+            this.btnSave.Location = new Point(95, 190);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(80, 25);
             this.btnSave.TabIndex = 6;
@@ -154,7 +154,7 @@ namespace GalbeNex.WinTools
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClose.Location = new Point(190, 190);
+            this.btnClose.Location = new Point(197, 190);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 25);
             this.btnClose.TabIndex = 7;
@@ -164,7 +164,7 @@ namespace GalbeNex.WinTools
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(350, 230);
+            this.ClientSize = new Size(364, 230);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_Port);
             this.Controls.Add(this.label2);

@@ -130,7 +130,7 @@ namespace GalbeNex.WinTools
             this.label1.Location = new Point(15, 24);
             this.label1.Name = "label1";
             this.label1.Text = "端口：";
-            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Location = new Point(112, 20);
             this.txt_Port.Name = "txt_Port";
             this.txt_Port.Size = new Size(228, 21);
             this.txt_Port.TabIndex = 0;
@@ -138,7 +138,7 @@ namespace GalbeNex.WinTools
             this.label2.Location = new Point(15, 51);
             this.label2.Name = "label2";
             this.label2.Text = "邮件端口：";
-            this.txt_EmailPort.Location = new Point(98, 47);
+            this.txt_EmailPort.Location = new Point(112, 47);
             this.txt_EmailPort.Name = "txt_EmailPort";
             this.txt_EmailPort.Size = new Size(228, 21);
             this.txt_EmailPort.TabIndex = 1;
@@ -146,7 +146,7 @@ namespace GalbeNex.WinTools
             this.label3.Location = new Point(15, 78);
             this.label3.Name = "label3";
             this.label3.Text = "业务服务：";
-            this.txt_BusinessAddress.Location = new Point(98, 74);
+            this.txt_BusinessAddress.Location = new Point(112, 74);
             this.txt_BusinessAddress.Name = "txt_BusinessAddress";
             this.txt_BusinessAddress.Size = new Size(228, 21);
             this.txt_BusinessAddress.TabIndex = 2;
@@ -154,7 +154,7 @@ namespace GalbeNex.WinTools
             this.label4.Location = new Point(15, 105);
             this.label4.Name = "label4";
             this.label4.Text = "运行地址：";
-            this.txt_ServerIp.Location = new Point(98, 101);
+            this.txt_ServerIp.Location = new Point(112, 101);
             this.txt_ServerIp.Name = "txt_ServerIp";
             this.txt_ServerIp.Size = new Size(228, 21);
             this.txt_ServerIp.TabIndex = 3;
@@ -162,7 +162,7 @@ namespace GalbeNex.WinTools
             this.label5.Location = new Point(15, 132);
             this.label5.Name = "label5";
             this.label5.Text = "日志服务：";
-            this.txt_LogServerAddress.Location = new Point(98, 128);
+            this.txt_LogServerAddress.Location = new Point(112, 128);
             this.txt_LogServerAddress.Name = "txt_LogServerAddress";
             this.txt_LogServerAddress.Size = new Size(228, 21);
             this.txt_LogServerAddress.TabIndex = 4;
@@ -170,7 +170,7 @@ namespace GalbeNex.WinTools
             this.label6.Location = new Point(15, 159);
             this.label6.Name = "label6";
             this.label6.Text = "循环时间(分)：";
-            this.txt_CycleTime.Location = new Point(98, 155);
+            this.txt_CycleTime.Location = new Point(112, 155);
             this.txt_CycleTime.Name = "txt_CycleTime";
             this.txt_CycleTime.Size = new Size(228, 21);
             this.txt_CycleTime.TabIndex = 5;
@@ -178,7 +178,7 @@ namespace GalbeNex.WinTools
             this.label7.Location = new Point(15, 186);
             this.label7.Name = "label7";
             this.label7.Text = "存储路径：";
-            this.txt_FolderName.Location = new Point(98, 182);
+            this.txt_FolderName.Location = new Point(112, 182);
             this.txt_FolderName.Name = "txt_FolderName";
             this.txt_FolderName.Size = new Size(228, 21);
             this.txt_FolderName.TabIndex = 6;
@@ -186,12 +186,12 @@ namespace GalbeNex.WinTools
             this.label8.Location = new Point(15, 213);
             this.label8.Name = "label8";
             this.label8.Text = "保存时间(时)：";
-            this.txt_FileExpirationDate.Location = new Point(98, 209);
+            this.txt_FileExpirationDate.Location = new Point(112, 209);
             this.txt_FileExpirationDate.Name = "txt_FileExpirationDate";
             this.txt_FileExpirationDate.Size = new Size(228, 21);
             this.txt_FileExpirationDate.TabIndex = 7;
             this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnSave.Location = new Point(88, 244);
+            this.btnSave.Location = new Point(95, 244);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(80, 25);
             this.btnSave.TabIndex = 8;
@@ -199,7 +199,7 @@ namespace GalbeNex.WinTools
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClose.Location = new Point(190, 244);
+            this.btnClose.Location = new Point(197, 244);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 25);
             this.btnClose.TabIndex = 9;
@@ -209,7 +209,7 @@ namespace GalbeNex.WinTools
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(350, 284);
+            this.ClientSize = new Size(364, 284);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_Port);
             this.Controls.Add(this.label2);

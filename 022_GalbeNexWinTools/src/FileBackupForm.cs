@@ -106,7 +106,7 @@ namespace GalbeNex.WinTools
             this.label1.Location = new Point(15, 24);
             this.label1.Name = "label1";
             this.label1.Text = "端口：";
-            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Location = new Point(112, 20);
             this.txt_Port.Name = "txt_Port";
             this.txt_Port.Size = new Size(228, 21);
             this.txt_Port.TabIndex = 0;
@@ -114,7 +114,7 @@ namespace GalbeNex.WinTools
             this.label2.Location = new Point(15, 51);
             this.label2.Name = "label2";
             this.label2.Text = "业务服务：";
-            this.txt_BusinessAddress.Location = new Point(98, 47);
+            this.txt_BusinessAddress.Location = new Point(112, 47);
             this.txt_BusinessAddress.Name = "txt_BusinessAddress";
             this.txt_BusinessAddress.Size = new Size(228, 21);
             this.txt_BusinessAddress.TabIndex = 1;
@@ -122,7 +122,7 @@ namespace GalbeNex.WinTools
             this.label3.Location = new Point(15, 78);
             this.label3.Name = "label3";
             this.label3.Text = "运行地址：";
-            this.txt_ServerIp.Location = new Point(98, 74);
+            this.txt_ServerIp.Location = new Point(112, 74);
             this.txt_ServerIp.Name = "txt_ServerIp";
             this.txt_ServerIp.Size = new Size(228, 21);
             this.txt_ServerIp.TabIndex = 2;
@@ -130,7 +130,7 @@ namespace GalbeNex.WinTools
             this.label4.Location = new Point(15, 105);
             this.label4.Name = "label4";
             this.label4.Text = "日志服务：";
-            this.txt_LogServerAddress.Location = new Point(98, 101);
+            this.txt_LogServerAddress.Location = new Point(112, 101);
             this.txt_LogServerAddress.Name = "txt_LogServerAddress";
             this.txt_LogServerAddress.Size = new Size(228, 21);
             this.txt_LogServerAddress.TabIndex = 3;
@@ -138,7 +138,7 @@ namespace GalbeNex.WinTools
             this.label5.Location = new Point(15, 132);
             this.label5.Name = "label5";
             this.label5.Text = "文件路径：";
-            this.txt_FilePath.Location = new Point(98, 128);
+            this.txt_FilePath.Location = new Point(112, 128);
             this.txt_FilePath.Name = "txt_FilePath";
             this.txt_FilePath.Size = new Size(228, 21);
             this.txt_FilePath.TabIndex = 4;
@@ -146,7 +146,7 @@ namespace GalbeNex.WinTools
             this.label6.Location = new Point(15, 159);
             this.label6.Name = "label6";
             this.label6.Text = "PDF路径：";
-            this.txt_PdfFilePath.Location = new Point(98, 155);
+            this.txt_PdfFilePath.Location = new Point(112, 155);
             this.txt_PdfFilePath.Name = "txt_PdfFilePath";
             this.txt_PdfFilePath.Size = new Size(228, 21);
             this.txt_PdfFilePath.TabIndex = 5;
@@ -154,12 +154,12 @@ namespace GalbeNex.WinTools
             this.label7.Location = new Point(15, 186);
             this.label7.Name = "label7";
             this.label7.Text = "文本路径：";
-            this.txt_TxtFilePath.Location = new Point(98, 182);
+            this.txt_TxtFilePath.Location = new Point(112, 182);
             this.txt_TxtFilePath.Name = "txt_TxtFilePath";
             this.txt_TxtFilePath.Size = new Size(228, 21);
             this.txt_TxtFilePath.TabIndex = 6;
             this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnSave.Location = new Point(88, 217);
+            this.btnSave.Location = new Point(95, 217);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(80, 25);
             this.btnSave.TabIndex = 7;
@@ -167,7 +167,7 @@ namespace GalbeNex.WinTools
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClose.Location = new Point(190, 217);
+            this.btnClose.Location = new Point(197, 217);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 25);
             this.btnClose.TabIndex = 8;
@@ -177,7 +177,7 @@ namespace GalbeNex.WinTools
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(350, 257);
+            this.ClientSize = new Size(364, 257);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_Port);
             this.Controls.Add(this.label2);

@@ -107,7 +107,7 @@ namespace GalbeNex.WinTools
             this.label1.Location = new Point(15, 24);
             this.label1.Name = "label1";
             this.label1.Text = "端口：";
-            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Location = new Point(112, 20);
             this.txt_Port.Name = "txt_Port";
             this.txt_Port.Size = new Size(228, 21);
             this.txt_Port.TabIndex = 0;
@@ -115,7 +115,7 @@ namespace GalbeNex.WinTools
             this.label2.Location = new Point(15, 51);
             this.label2.Name = "label2";
             this.label2.Text = "业务服务：";
-            this.txt_BusinessAddress.Location = new Point(98, 47);
+            this.txt_BusinessAddress.Location = new Point(112, 47);
             this.txt_BusinessAddress.Name = "txt_BusinessAddress";
             this.txt_BusinessAddress.Size = new Size(228, 21);
             this.txt_BusinessAddress.TabIndex = 1;
@@ -123,7 +123,7 @@ namespace GalbeNex.WinTools
             this.label3.Location = new Point(15, 78);
             this.label3.Name = "label3";
             this.label3.Text = "运行地址：";
-            this.txt_ServerIp.Location = new Point(98, 74);
+            this.txt_ServerIp.Location = new Point(112, 74);
             this.txt_ServerIp.Name = "txt_ServerIp";
             this.txt_ServerIp.Size = new Size(228, 21);
             this.txt_ServerIp.TabIndex = 2;
@@ -131,7 +131,7 @@ namespace GalbeNex.WinTools
             this.label4.Location = new Point(15, 105);
             this.label4.Name = "label4";
             this.label4.Text = "日志服务：";
-            this.txt_LogServerAddress.Location = new Point(98, 101);
+            this.txt_LogServerAddress.Location = new Point(112, 101);
             this.txt_LogServerAddress.Name = "txt_LogServerAddress";
             this.txt_LogServerAddress.Size = new Size(228, 21);
             this.txt_LogServerAddress.TabIndex = 3;
@@ -139,7 +139,7 @@ namespace GalbeNex.WinTools
             this.label5.Location = new Point(15, 132);
             this.label5.Name = "label5";
             this.label5.Text = "打印服务：";
-            this.txt_PrinterServerAddress.Location = new Point(98, 128);
+            this.txt_PrinterServerAddress.Location = new Point(112, 128);
             this.txt_PrinterServerAddress.Name = "txt_PrinterServerAddress";
             this.txt_PrinterServerAddress.Size = new Size(228, 21);
             this.txt_PrinterServerAddress.TabIndex = 4;
@@ -147,7 +147,7 @@ namespace GalbeNex.WinTools
             this.label6.Location = new Point(15, 159);
             this.label6.Name = "label6";
             this.label6.Text = "打印机驱动：";
-            this.txt_ClientPrinterDrive.Location = new Point(98, 155);
+            this.txt_ClientPrinterDrive.Location = new Point(112, 155);
             this.txt_ClientPrinterDrive.Name = "txt_ClientPrinterDrive";
             this.txt_ClientPrinterDrive.Size = new Size(228, 21);
             this.txt_ClientPrinterDrive.TabIndex = 5;
@@ -155,12 +155,12 @@ namespace GalbeNex.WinTools
             this.label7.Location = new Point(15, 186);
             this.label7.Name = "label7";
             this.label7.Text = "打印机名：";
-            this.txt_ClientPrinterName.Location = new Point(98, 182);
+            this.txt_ClientPrinterName.Location = new Point(112, 182);
             this.txt_ClientPrinterName.Name = "txt_ClientPrinterName";
             this.txt_ClientPrinterName.Size = new Size(228, 21);
             this.txt_ClientPrinterName.TabIndex = 6;
             this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnSave.Location = new Point(88, 217);
+            this.btnSave.Location = new Point(95, 217);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(80, 25);
             this.btnSave.TabIndex = 7;
@@ -168,7 +168,7 @@ namespace GalbeNex.WinTools
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClose.Location = new Point(190, 217);
+            this.btnClose.Location = new Point(197, 217);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 25);
             this.btnClose.TabIndex = 8;
@@ -178,7 +178,7 @@ namespace GalbeNex.WinTools
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(350, 257);
+            this.ClientSize = new Size(364, 257);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_Port);
             this.Controls.Add(this.label2);

@@ -94,7 +94,7 @@ namespace GalbeNex.WinTools
             this.label1.Location = new Point(15, 24);
             this.label1.Name = "label1";
             this.label1.Text = "端口：";
-            this.txt_Port.Location = new Point(98, 20);
+            this.txt_Port.Location = new Point(112, 20);
             this.txt_Port.Name = "txt_Port";
             this.txt_Port.Size = new Size(228, 21);
             this.txt_Port.TabIndex = 0;
@@ -102,7 +102,7 @@ namespace GalbeNex.WinTools
             this.label2.Location = new Point(15, 51);
             this.label2.Name = "label2";
             this.label2.Text = "业务服务：";
-            this.txt_BusinessAddress.Location = new Point(98, 47);
+            this.txt_BusinessAddress.Location = new Point(112, 47);
             this.txt_BusinessAddress.Name = "txt_BusinessAddress";
             this.txt_BusinessAddress.Size = new Size(228, 21);
             this.txt_BusinessAddress.TabIndex = 1;
@@ -110,7 +110,7 @@ namespace GalbeNex.WinTools
             this.label3.Location = new Point(15, 78);
             this.label3.Name = "label3";
             this.label3.Text = "运行地址：";
-            this.txt_ServerIp.Location = new Point(98, 74);
+            this.txt_ServerIp.Location = new Point(112, 74);
             this.txt_ServerIp.Name = "txt_ServerIp";
             this.txt_ServerIp.Size = new Size(228, 21);
             this.txt_ServerIp.TabIndex = 2;
@@ -118,12 +118,12 @@ namespace GalbeNex.WinTools
             this.label4.Location = new Point(15, 105);
             this.label4.Name = "label4";
             this.label4.Text = "LDAP端口：";
-            this.txt_LdapPort.Location = new Point(98, 101);
+            this.txt_LdapPort.Location = new Point(112, 101);
             this.txt_LdapPort.Name = "txt_LdapPort";
             this.txt_LdapPort.Size = new Size(228, 21);
             this.txt_LdapPort.TabIndex = 3;
             this.btnSave.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnSave.Location = new Point(88, 136);
+            this.btnSave.Location = new Point(95, 136);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new Size(80, 25);
             this.btnSave.TabIndex = 4;
@@ -131,7 +131,7 @@ namespace GalbeNex.WinTools
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.btnClose.Location = new Point(190, 136);
+            this.btnClose.Location = new Point(197, 136);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(80, 25);
             this.btnClose.TabIndex = 5;
@@ -141,7 +141,7 @@ namespace GalbeNex.WinTools
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(350, 176);
+            this.ClientSize = new Size(364, 176);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_Port);
             this.Controls.Add(this.label2);
