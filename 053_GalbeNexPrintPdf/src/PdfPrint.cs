@@ -3,6 +3,7 @@ namespace GalbeNex.Print.Pdf
     using CSR.Logs;
     using GalbeNex.Business.DTO;
     using GalbeNex.Business.Enums;
+    using GalbeNex.Print.Common;
     using GalbeNex.Print.Interface;
     using System;
     using System.Diagnostics;
@@ -47,7 +48,8 @@ namespace GalbeNex.Print.Pdf
                 #endregion
 
                 LogUtils.Debug("gs print...", true);
-                // The helper reads its arguments by position, so their order must not change.
+                // The helper reads its settings from the third argument (028 Program.Main: args[2],
+                // the encrypted PrintParaDto); the positional values around it are kept as they were.
                 // Booleans are written as True or False.
                 StringBuilder command = new StringBuilder();
                 command.Append(QuoteArgument(doc.PrinterName));
@@ -55,7 +57,12 @@ namespace GalbeNex.Print.Pdf
                 // The trailing backslash is trimmed because it would escape the closing quote.
                 command.Append("\"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\"");
                 command.Append(" ");
-                command.Append(1);
+                command.Append(PrintParaDtoUtils.EncryptPrintPara(new PrintParaDto
+                {
+                    FilePath = printPath, PrinterName = doc.PrinterName, PrinterDriver = doc.ClientPrinterDrive, PrinterIp = printer.Address,
+                    DocumentType = DocumentType.PDF, PageSize = doc.PageSize, PageCount = doc.PageCount, ColorType = doc.ColorType,
+                    PrintDirection = doc.PrintDirection, SimpleDuplexType = doc.SimpleDuplexType, Copies = doc.Copies, PaperSource = doc.PaperSource
+                }));
                 command.Append(" ");
                 command.Append(QuoteArgument(printPath));
                 command.Append(" ");

@@ -70,12 +70,13 @@ namespace GalbeNex.Print.Xps
                     paraModel.WatermarkFontSize = watermarkModel.FontSize;
                     paraModel.WatermarkAlpha = watermarkModel.Transparent;
                 }
-                // All job settings reach the helper as one encrypted command-line argument.
+                // All job settings reach the helper as one encrypted command-line argument, the third
+                // (028 Program.Main reads args[2]), after the printer and this folder as 053 passes them.
                 string strPara = PrintParaDtoUtils.EncryptPrintPara(paraModel);
 
                 Process p = new Process();
                 p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Print\GARVAREN.Print.exe");
-                p.StartInfo.Arguments = strPara;
+                p.StartInfo.Arguments = "\"" + doc.PrinterName + "\" \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\" " + strPara;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.CreateNoWindow = true;
