@@ -12,7 +12,8 @@ namespace Relay.Tests
 {
     /// <summary>
     /// The LPD service as its host starts it (MainService.OnStart: registration, LpdServer on
-    /// Root/Port), a job sent by an RFC 1179 client, and the hub stand-in answering the LPD calls.
+    /// Root/Port), a job sent by an RFC 1179 client, the hub stand-in answering the LPD calls and the
+    /// print-file stand-in taking the job's file.
     /// </summary>
     public class LpdServiceTests
     {
@@ -42,12 +43,16 @@ namespace Relay.Tests
             hub.Routes["LPD/User/CreateDocNo"] = json => "LPD0001";
             hub.Routes["LPD/User/GetPrinterServerId"] = json => 3;
             hub.Routes["LPD/User/IsOfficeCopy"] = json => false;
-            hub.Routes["LPD/User/SubmitDocument"] = json => true;
+            var printFiles = new PrintFileStandIn();
+            // Whether the print server already holds the file when the job is submitted.
+            bool? fileFirst = null;
+            hub.Routes["LPD/User/SubmitDocument"] = json => (fileFirst = printFiles.Files.ContainsKey("LPD0001.prn")).Value;
 
             int port = TestSupport.FreePort();
             LpdConfig.BusinessAddress = new List<string> { hub.Address };
             LpdConfig.DesKey = TestSupport.DesKey;
             LpdConfig.Port = port;
+            LpdConfig.PrinterServerAddress = new List<string> { "127.0.0.1:" + printFiles.Port };
             var service = new TestService();
             service.Start();
             try
@@ -78,12 +83,14 @@ namespace Relay.Tests
                 Assert.Equal("A4", vm.PageSize);
                 Assert.Equal(3, vm.PrintServiceId);
                 Assert.Equal("LPD0001.prn", vm.PrintFilePath);
-                Assert.Equal(data, File.ReadAllBytes(Path.Combine(LpdConfig.AppPath, "Doc", "LPD0001.prn")));
+                Assert.Equal(data, printFiles.Files["LPD0001.prn"]);
+                Assert.True(TestSupport.Poll(() => fileFirst, v => v != null));
                 Assert.Equal("\"127.0.0.1\"", hub.LastData("LPD/User/GetPrinterServerId"));
             }
             finally
             {
                 service.Halt();
+                printFiles.Dispose();
             }
         }
     }

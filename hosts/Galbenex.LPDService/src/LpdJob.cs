@@ -1,6 +1,7 @@
 using CSR.Logs;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Enums;
+using GalbeNex.FileBackup.Client;
 using GalbeNex.Lpd.Bll;
 using GalbeNex.Lpd.Common;
 using GalbeNex.Lpd.Views;
@@ -14,8 +15,8 @@ namespace GalbeNex.LPDService
 {
     /// <summary>
     /// One job received by LpdServer: its control file (RFC 1179 lines H host, P user, J job name,
-    /// N source file name) and data file. Submit reads the PJL header into a PJLDto and hands the job
-    /// to the business hub through 056 LpdBll, the way the Open API submits a document.
+    /// N source file name) and data file. Submit reads the PJL header into a PJLDto, sends the file to the
+    /// print server and hands the job to the business hub through 056 LpdBll, the way the Open API submits a document.
     /// </summary>
     public class LpdJob
     {
@@ -135,8 +136,19 @@ namespace GalbeNex.LPDService
             string printFile = Path.Combine(docDir, docNo + ".prn");
             File.WriteAllBytes(printFile, dataFiles.SelectMany(f => f.Value).ToArray());
 
-            string printServer = ConfigUtils.PrinterServerAddress.First().Split(':')[0];
-            int printServiceId = LpdBll.Instance.GetPrinterServerId(printServer);
+            // The print server reads the job from its own folder: the file goes there before the submit,
+            // as 019 WebApiBll.SendFileIsOk sends it.
+            string[] printServer = ConfigUtils.PrinterServerAddress.First().Split(':');
+            using (FileClient client = new FileClient(ConfigUtils.DesKey))
+            {
+                if (!client.Connect(printServer[0], int.Parse(printServer[1]), 5000) || !client.SendFile(printFile, Path.GetFileName(printFile)))
+                {
+                    LogUtils.Debug("【LPD】文件发送打印服务失败：" + docNo, true);
+                    return false;
+                }
+            }
+            File.Delete(printFile);
+            int printServiceId = LpdBll.Instance.GetPrinterServerId(printServer[0]);
             var vm = new DocumentSubmitModel
             {
                 UserId = userId,
