@@ -31,7 +31,9 @@ namespace Print.Tests
             Assert.True(print());
             for (int i = 0; i < 100 && !File.Exists(recorded); i++) { System.Threading.Thread.Sleep(100); }
             string[] args = File.ReadAllText(recorded).TrimEnd('\n').Split('\n');
-            return PrintParaDtoUtils.DecryptPrintPara(args[2]);
+            PrintParaDto dto = PrintParaDtoUtils.DecryptPrintPara(args[2]);
+            File.Delete(dto.FilePath);
+            return dto;
         }
 
         private static string Source()
