@@ -1207,6 +1207,10 @@ namespace TORTALIN.Client
             }
             finally
             {
+                if (!string.IsNullOrEmpty(globalValue.IP))
+                {
+                    ReadFile.SendPrintResult(globalValue.SendPrintResultMsg, globalValue.SendPrintResultSucess);
+                }
                 try
                 {
                     File.Delete(globalValue.raw_path);

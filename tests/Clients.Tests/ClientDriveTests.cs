@@ -10,18 +10,18 @@ namespace Clients.Tests
 {
     /// <summary>
     /// The Windows client's login → rights → printer → submit calls (ServerBiz, ServiceRequest) against the real
-    /// Drive site (105 on 045) and a hub stand-in. The Drive site speaks to the client and the hub with one key,
-    /// so both carry the client's built-in key.
+    /// Drive site (105 on 045) and a hub stand-in. The Drive site speaks to the client and the hub with one key:
+    /// both run with the key of their shipped run folders, which must be the client's built-in one.
     /// </summary>
     public class ClientDriveTests : System.IDisposable
     {
-        private const string Key = "<DESKEY>";
-        private readonly HubStandIn hub = new HubStandIn(Key);
+        // The keys the shipped run folders give the hub and the Drive site (the client holds its own, in 103's ServerBiz).
+        private readonly HubStandIn hub = new HubStandIn(HubStandIn.ShippedKey("050_GalbeNexBusinessWebApis/App_Code/Config.xml"));
         private readonly DriveSite drive;
 
         public ClientDriveTests()
         {
-            drive = new DriveSite(hub.Port, Key);
+            drive = new DriveSite(hub.Port, HubStandIn.ShippedKey("hosts/GalbeNex.Drive.Web/App_Data/Config.xml"));
         }
 
         public void Dispose()

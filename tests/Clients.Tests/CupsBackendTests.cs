@@ -24,8 +24,8 @@ namespace Clients.Tests
     /// </summary>
     public class CupsBackendTests : IDisposable
     {
-        private const string Key = "<DESKEY>";
-        private readonly HubStandIn hub = new HubStandIn(Key);
+        // The keys the shipped run folders give the hub and the Drive site (the client holds its own, in 103's ServerBiz).
+        private readonly HubStandIn hub = new HubStandIn(HubStandIn.ShippedKey("050_GalbeNexBusinessWebApis/App_Code/Config.xml"));
         private readonly DriveSite drive;
         private readonly TcpListener relay = new TcpListener(IPAddress.Loopback, 5002);
         private readonly HttpListener upload = new HttpListener();
@@ -34,7 +34,7 @@ namespace Clients.Tests
         public CupsBackendTests()
         {
             hub.PrintPort = 5003;
-            drive = new DriveSite(hub.Port, Key);
+            drive = new DriveSite(hub.Port, HubStandIn.ShippedKey("hosts/GalbeNex.Drive.Web/App_Data/Config.xml"));
             relay.Start();
             new Thread(Relay) { IsBackground = true }.Start();
             upload.Prefixes.Add("http://127.0.0.1:5555/");

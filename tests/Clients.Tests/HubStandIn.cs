@@ -17,6 +17,16 @@ namespace Clients.Tests
 
         public HubStandIn(string desKey) : base(desKey) { }
 
+        /// <summary>
+        /// The DES key (Root/DesKey) a shipped run folder's Config.xml gives its program, e.g.
+        /// "hosts/GalbeNex.Drive.Web/App_Data/Config.xml".
+        /// </summary>
+        public static string ShippedKey(string config)
+        {
+            string repo = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+            return (string)System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(repo, config)).Root.Element("Root").Element("DesKey");
+        }
+
         protected override ResultModel<object> Route(string route, string data)
         {
             JToken d = string.IsNullOrEmpty(data) ? null : JToken.Parse(data);

@@ -6,48 +6,13 @@ using GalbeNex.Print.Pdf;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
+using Tests.Shared;
 
 namespace Print.Tests
 {
     /// <summary>
-    /// PdfWatermark measures the text with WinForms' TextRenderer, which on Mono needs an X display:
-    /// without one, an Xvfb is started for this test class and stopped after it.
+    /// PdfWatermark measures the text with WinForms' TextRenderer, which on Mono needs an X display (tests/Shared/XDisplayFixture).
     /// </summary>
-    public sealed class XDisplayFixture : IDisposable
-    {
-        private readonly System.Diagnostics.Process _xvfb;
-
-        public XDisplayFixture()
-        {
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-            {
-                return;
-            }
-            string display = ":" + new Random().Next(100, 900);
-            _xvfb = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("Xvfb", display + " -nolisten tcp")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            });
-            Environment.SetEnvironmentVariable("DISPLAY", display);
-            for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + display.Substring(1)); i++)
-            {
-                System.Threading.Thread.Sleep(100);
-            }
-        }
-
-        public void Dispose()
-        {
-            if (_xvfb != null)
-            {
-                try { _xvfb.Kill(); _xvfb.WaitForExit(5000); } catch { }
-                _xvfb.Dispose();
-            }
-        }
-    }
-
     public class PdfWatermarkTests : IClassFixture<XDisplayFixture>
     {
         /// <summary>
