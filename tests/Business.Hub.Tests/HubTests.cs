@@ -13,12 +13,12 @@ namespace Business.Hub.Tests
     /// <summary>
     /// The hub as its users call it: services register (Service/Register, Service/SdkRegister) and call
     /// their area with form fields id/key/data; Drive, PrintSdk and Web data and replies are DES(JSON) with
-    /// the hub's key (Root/DesKey, default CHANGEME); refusals of the Auth attribute come back plain.
+    /// the hub's key (Root/DesKey of its shipped Config.xml); refusals of the Auth attribute come back plain.
     /// No Licence.key is installed, so the hub runs as an unlicensed install.
     /// </summary>
     public class HubTests : IClassFixture<HubSite>
     {
-        private const string DesKey = "CHANGEME";
+        private const string DesKey = "<DESKEY>";
         private const string Unlicensed = "未获取到Licence或Licence不正确！";
         private readonly HubSite hub;
 

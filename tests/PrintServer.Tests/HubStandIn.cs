@@ -14,7 +14,7 @@ namespace PrintServer.Tests
     /// </summary>
     public sealed class HubStandIn : HubStandInBase
     {
-        public const string DesKey = "CHANGEME";
+        public const string DesKey = "<DESKEY>";
         public readonly Dictionary<int, DocumentModel> Documents = new Dictionary<int, DocumentModel>();
         public readonly Dictionary<int, PrinterInfoModel> Printers = new Dictionary<int, PrinterInfoModel>();
         public readonly HashSet<int> RefuseLockPrint = new HashSet<int>();

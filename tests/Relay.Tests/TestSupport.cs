@@ -18,7 +18,7 @@ namespace Relay.Tests
 {
     static class TestSupport
     {
-        public const string DesKey = "CHANGEME";
+        public const string DesKey = "<DESKEY>";
 
         public static int FreePort()
         {
