@@ -54,7 +54,7 @@ namespace GalbeNex.WebApi.Bll
             printerServerId = 0;
             foreach (var item in servers)
             {
-                using (FileCilent c = new FileCilent())
+                using (FileCilent c = new FileCilent(ConfigUtils.DesKey))
                 {
                     var paramStr = item.Split(':');
                     if (paramStr.Length == 2)
