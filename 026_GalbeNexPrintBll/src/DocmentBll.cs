@@ -266,7 +266,7 @@ namespace GalbeNex.Print.Bll
             if (serverList != null && serverList.Count > 0)
             {
                 //连接文件备份服务
-                using (FileClient fileClient = new FileClient())
+                using (FileClient fileClient = new FileClient(ConfigUtils.DesKey))
                 {
                     foreach (var serverModel in serverList)
                     {

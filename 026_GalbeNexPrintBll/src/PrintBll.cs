@@ -84,7 +84,7 @@ namespace GalbeNex.Print.Bll
                     if (serviceModel != null)
                     {
 
-                        using (FileClient client = new FileClient())
+                        using (FileClient client = new FileClient(ConfigUtils.DesKey))
                         {
                             if (client.Connect(serviceModel.IpAddress.Split(';'), serviceModel.Port, 5000))
                             {

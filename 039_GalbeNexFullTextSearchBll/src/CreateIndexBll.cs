@@ -292,7 +292,7 @@ namespace GalbeNex.FullTextSearch.Bll
             var vm2 = Get<ServiceInfoModel>(ConfigUtils.GetBusinessUrl("GetServiceInfo"), vm.FileBackupServiceId);
             if (vm2 != null)
             {
-                using (FileClient fClient = new FileClient())
+                using (FileClient fClient = new FileClient(ConfigUtils.DesKey))
                 {
                     // When the backup server is this machine, the fetch goes through loopback.
                     // IpAddress may hold several addresses separated by ';'.

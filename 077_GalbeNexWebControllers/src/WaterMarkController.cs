@@ -91,7 +91,7 @@ namespace GalbeNex.Web.Controllers
                     var lists = WaterMarkBll.Instance.GetFileBackupService();
                     foreach (var item in lists)
                     {
-                        using (var client = new FileClient())
+                        using (var client = new FileClient(ConfigUtils.DesKey))
                         {
                             // Address may hold several hosts separated by ';', and all of them go
                             // to Connect.
@@ -286,7 +286,7 @@ namespace GalbeNex.Web.Controllers
                     if (item.SerialNumber == ConfigUtils.SerialNumber)
                         item.Address = "127.0.0.1";
 
-                    using (var client = new FileClient())
+                    using (var client = new FileClient(ConfigUtils.DesKey))
                     {
                         if (client.Connect(item.Address.Split(';'), item.Port, 2000))
                         {

@@ -1016,7 +1016,7 @@ namespace GalbeNex.Business.Bll
                         // that connects, because of the return below.
                         foreach (var ser in serverList)
                         {
-                            using (var client = new FileClient())
+                            using (var client = new FileClient(ConfigUtils.DesKey))
                             {
                                 if (ser.SerialNumber == ConfigUtils.SerialNumber)
                                 {

@@ -217,7 +217,7 @@ namespace TORTALIN.DradevioMFP
 
                                 foreach (var service in sortedServices)
                                 {
-                                    using (FileClient fileClient = new FileClient())
+                                    using (FileClient fileClient = new FileClient(ConfigUtils.DesKey))
                                     {
                                         if (fileClient.Connect(service.IpAddress, service.Port, 2000))
                                         {
