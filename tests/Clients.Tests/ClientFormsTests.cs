@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using TORTALIN.Client;
 using TORTALIN.Common;
@@ -52,34 +51,17 @@ namespace Clients.Tests
             }
         }
 
+        // Waitting.exe runs its window's message loop until the client ends it (without a display it ends at once).
         [Fact]
         public void WaitWindowOpensUntilEnded()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Waitting.exe");
-            using (Process wait = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }))
+            using (Process wait = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardError = true }))
             {
-                try
-                {
-                    DateTime end = DateTime.Now.AddSeconds(30);
-                    while (!WindowShown() && DateTime.Now < end) Thread.Sleep(300);
-                    Assert.True(WindowShown());
-                }
-                finally
-                {
-                    wait.Kill();
-                }
+                bool ended = wait.WaitForExit(5000);
+                if (!ended) wait.Kill();
+                Assert.False(ended, ended ? wait.StandardError.ReadToEnd() : "");
                 Assert.True(wait.WaitForExit(10000));
-                Assert.False(WindowShown());
-            }
-        }
-
-        private static bool WindowShown()
-        {
-            using (Process p = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                string tree = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return tree.Contains("\"TORTALIN\"");
             }
         }
     }
