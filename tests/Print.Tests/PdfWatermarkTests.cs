@@ -10,6 +10,9 @@ using Xunit;
 
 namespace Print.Tests
 {
+    /// <summary>
+    /// PdfWatermark measures the text with WinForms' TextRenderer, which on Mono needs an X display (tests/Shared/XDisplayFixture).
+    /// </summary>
     public class PdfWatermarkTests : IClassFixture<XDisplayFixture>
     {
         /// <summary>

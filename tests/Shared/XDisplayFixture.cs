@@ -4,7 +4,7 @@ using System.IO;
 namespace Tests.Shared
 {
     /// <summary>
-    /// WinForms on Mono needs an X display (PdfWatermark's TextRenderer, WinTools' forms): without
+    /// WinForms on Mono needs an X display (PdfWatermark's TextRenderer, WinTools' and the client's forms): without
     /// one, an Xvfb is started for the test class and stopped after it.
     /// </summary>
     public sealed class XDisplayFixture : IDisposable
