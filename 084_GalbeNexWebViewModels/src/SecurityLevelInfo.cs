@@ -11,6 +11,14 @@ namespace GalbeNex.Web.ViewModels
 
         public int Id { get; set; }
 
+        public string Name { get; set; }
+
+        public int IsOpenSecurityMonitor { get; set; }
+
+        public int IsOpenMailMonitor { get; set; }
+
+        public bool IsUpdateSecurityMonitor { get; set; }
+
         public int OperationUserId { get; set; }
     }
 }
