@@ -828,7 +828,7 @@ namespace GalbeNex.Web.Bll
                         smtp.EnableSsl = emailSeting.SSL;
                         smtp.Host = emailSeting.EmailServer;
                         smtp.Port = emailSeting.EmailPort;
-                        smtp.UseDefaultCredentials = true;
+                        smtp.UseDefaultCredentials = false; // Mono's SmtpClient throws on true; the Credentials below are sent
                         smtp.Timeout = 30000;
                         smtp.Credentials = new System.Net.NetworkCredential(emailSeting.LoginUserName, emailSeting.LoginPassword);
                         using (var message = new MailMessage())

@@ -344,9 +344,9 @@ namespace GalbeNex.Web.Bll
                     smtpClient.EnableSsl = set.SSL;
                     smtpClient.Host = set.EmailServer;
                     smtpClient.Port = set.EmailPort;
-                    // Must stay before the Credentials assignment: setting UseDefaultCredentials
-                    // resets Credentials, so the explicit login below is what is actually used.
-                    smtpClient.UseDefaultCredentials = true;
+                    // The explicit login below is what is sent. Mono's SmtpClient throws on
+                    // UseDefaultCredentials = true, so it is set false.
+                    smtpClient.UseDefaultCredentials = false;
                     // 30000 ms, that is 30 seconds for the synchronous send.
                     smtpClient.Timeout = 30000;
                     //Username是你自已的邮箱帐号

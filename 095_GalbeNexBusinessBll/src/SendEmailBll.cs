@@ -127,9 +127,9 @@ namespace GalbeNex.Business.Bll
                         smtpClient.EnableSsl = info.IsSSL;
                         smtpClient.Host = info.ServerAddress;
                         smtpClient.Port = info.Port;
-                        // Credentials must be assigned after this line, because the later
-                        // assignment replaces the default credentials with the configured account.
-                        smtpClient.UseDefaultCredentials = true;
+                        // The configured account assigned next is what is sent. Mono's SmtpClient
+                        // throws on UseDefaultCredentials = true, so it is set false.
+                        smtpClient.UseDefaultCredentials = false;
                         smtpClient.Credentials = new NetworkCredential(info.Account, info.Password);
 
                         MailMessage mailMessage = new MailMessage();

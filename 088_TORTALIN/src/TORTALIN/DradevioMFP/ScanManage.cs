@@ -582,7 +582,7 @@ namespace TORTALIN.DradevioMFP
                 smtpclient.EnableSsl = set.IsSSL;
                 smtpclient.Host = set.ServerAddress;
                 smtpclient.Port = set.Port;
-                smtpclient.UseDefaultCredentials = true;
+                smtpclient.UseDefaultCredentials = false; // Mono's SmtpClient throws on true
                 // 60 × 1000 × 10 = 600,000 ms, which is 10 minutes.
                 smtpclient.Timeout = 60 * 1000 * 10;
 
