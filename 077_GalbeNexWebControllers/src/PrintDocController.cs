@@ -170,9 +170,9 @@ public class PrintDocController : BaseController
 
                 result = DocHelper.GetFile(doc.DocNo, doc.DocFilePath, (int)doc.FileBackupServiceId, System.Guid.NewGuid().ToString(), "Download", out realpath);
 
-                realpath = realpath.Substring(realpath.IndexOf("Download\\"));
+                realpath = realpath.Substring(realpath.IndexOf("Download" + System.IO.Path.DirectorySeparatorChar));
 
-                filename = realpath.Substring(realpath.LastIndexOf('\\') + 1);
+                filename = realpath.Substring(realpath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 
             }
 
