@@ -1,4 +1,5 @@
 using System.Linq;
+using GalbeNex.Business.Dal;
 using GalbeNex.Business.Models;
 using Xunit;
 using Tests.Shared;
@@ -53,6 +54,22 @@ namespace Business.Data.Tests
                     Assert.Equal(1, second.User.Count(q => q.Account == "admin"));
                 }
             }
+        }
+
+        [Fact]
+        public void RolesReachTheKeywordProjectAndWebPrintPages()
+        {
+            int adminRole;
+            using (GalbeNexContext context = db.Open())
+            {
+                adminRole = context.Role.Single(q => q.RoleType == 1 && q.IsSystem == 1).Id;
+            }
+            // The methods a role gets at login, which the portal's [Auth] checks each request against.
+            var admin = WebMethodDal.Instance.GetList(adminRole).Select(m => m.MethodName).ToList();
+            Assert.Contains("Keyword/GetKeywordPage", admin);
+            Assert.Contains("ProjectList/GetProjectPageData", admin);
+            // Web print sits on the "my jobs" page, which plain users hold too.
+            Assert.Contains("UpFile/UploadFileToService", WebMethodDal.Instance.GetList(db.UserRoleId()).Select(m => m.MethodName));
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.WinService;
 using Xunit;
+using Tests.Shared;
 
 namespace Business.Service.Tests
 {
@@ -20,45 +21,6 @@ namespace Business.Service.Tests
     [Collection("BusinessDb")]
     public class MailTests
     {
-        /// <summary>A one-message SMTP listener: greets, accepts one mail, returns the dialogue.</summary>
-        private static Task<string> ListenOnce(TcpListener listener)
-        {
-            return Task.Run(() =>
-            {
-                using (TcpClient client = listener.AcceptTcpClient())
-                using (NetworkStream stream = client.GetStream())
-                {
-                    var reader = new StreamReader(stream, Encoding.ASCII);
-                    var writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
-                    var log = new StringBuilder();
-                    writer.WriteLine("220 127.0.0.1 ready");
-                    string line;
-                    while ((line = reader.ReadLine()) != null)
-                    {
-                        log.AppendLine(line);
-                        string verb = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line.ToUpperInvariant();
-                        if (verb == "EHLO" || verb == "HELO") writer.WriteLine("250 127.0.0.1");
-                        else if (verb == "DATA")
-                        {
-                            writer.WriteLine("354 go ahead");
-                            while ((line = reader.ReadLine()) != null && line != ".")
-                            {
-                                log.AppendLine(line);
-                            }
-                            writer.WriteLine("250 queued");
-                        }
-                        else if (verb == "QUIT")
-                        {
-                            writer.WriteLine("221 bye");
-                            break;
-                        }
-                        else writer.WriteLine("250 ok");
-                    }
-                    return log.ToString();
-                }
-            });
-        }
-
         private static string Subject(string dialogue)
         {
             string subject = Regex.Match(dialogue, @"^Subject: (.*)$", RegexOptions.Multiline).Groups[1].Value.Trim();
@@ -82,7 +44,7 @@ namespace Business.Service.Tests
                     EmailProperty.ServerAddress.ToString(), "127.0.0.1",
                     EmailProperty.Port.ToString(), port.ToString(),
                     EmailProperty.IsSSL.ToString(), "0");
-                Task<string> received = ListenOnce(listener);
+                Task<string> received = SmtpListener.ListenOnce(listener);
 
                 Assert.True(SendEmailBll.Instance.Send("admin@example.test;ops@example.test;", null, "AD sync", "done"));
 

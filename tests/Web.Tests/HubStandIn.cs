@@ -20,6 +20,12 @@ namespace Web.Tests
         public readonly Dictionary<int, UserInfoModel> Users = new Dictionary<int, UserInfoModel>();
         /// <summary>Methods the admin's role may call (Web/WebMethod/GetList).</summary>
         public readonly List<string> Methods = new List<string> { "User/GetUserPageData", "User/AddUser" };
+        /// <summary>Users with their balances (User.Money), as Web/UserMoney/GetPageList pages them.</summary>
+        public readonly List<UserMoneyModel> Balances = new List<UserMoneyModel>();
+        /// <summary>The print services, as Web/PrintService/GetList lists them.</summary>
+        public readonly List<PrintServiceModel> PrintServices = new List<PrintServiceModel>();
+        /// <summary>Security levels the portal added (Web/Securitylevel/AddSecuritylevel).</summary>
+        public readonly List<SecurityLevelDto> SecurityLevels = new List<SecurityLevelDto>();
 
         protected override ResultModel<object> Route(string route, string data)
         {
@@ -54,6 +60,17 @@ namespace Web.Tests
                         Users[u.Id] = u;
                         return OK(true);
                     }
+                case "Web/UserMoney/GetPageList":
+                    {
+                        var p = Data<UserPageDataParamModel>(data);
+                        return OK(new PageDataModel<UserMoneyModel> { PageIndex = p.PageIndex, PageSize = p.PageSize, TotalCount = Balances.Count, Data = Balances });
+                    }
+                case "Web/PrintService/GetList": return OK(PrintServices);
+                case "Web/Securitylevel/AddSecuritylevel":
+                    SecurityLevels.Add(Data<SecurityLevelDto>(data));
+                    return OK(true);
+                case "Web/Securitylevel/GetAllSecurity": return OK(SecurityLevels);
+                case "Web/SysConfig/GetTextWatermark": return OK(new TextWatermarkModel { Text = "<UserAccount>", FontSize = 24, Transparent = 50 });
             }
             return Error("unknown route " + route);
         }

@@ -1,6 +1,11 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using GalbeNex.Business.DTO;
 using Newtonsoft.Json.Linq;
+using Tests.Shared;
 using Xunit;
 
 namespace Web.Tests
@@ -70,6 +75,82 @@ namespace Web.Tests
                 var answer = JObject.Parse(site.Post("User/AddDepart", "Name=Sales"));
                 Assert.Equal(10, (int)answer["Status"]);
                 Assert.DoesNotContain(hub.Calls, c => c.Key == "Web/Department/Add");
+            }
+        }
+
+        [Fact]
+        public void BalancesAndPrintServicesComeFromTheHubActionsThatHoldThem()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.AddRange(new[] { "Amount/GetUserMoneys", "PrintServer/GetPrintService" });
+                hub.Balances.Add(new UserMoneyModel { Id = 2, Account = "alice", Name = "Alice", Money = 500 });
+                hub.Balances.Add(new UserMoneyModel { Id = 3, Account = "bob", Name = "Bob", Money = 300 });
+                hub.PrintServices.Add(new PrintServiceModel { Id = 4, Name = "Print", IpAddress = "127.0.0.1", Port = 5003 });
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+
+                var money = JObject.Parse(site.Post("Amount/GetUserMoneys", "page=1&rows=10"));
+                Assert.Equal(new long[] { 500, 300 }, money["rows"].Select(r => (long)r["Money"]).ToArray());
+                var services = JObject.Parse(site.Post("PrintServer/GetPrintService", ""));
+                Assert.Equal("Print", (string)services["rows"].Single()["Name"]);
+            }
+        }
+
+        [Fact]
+        public void SecurityLevelIsAddedWithItsNameAndListed()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                string key = WebUtility.UrlEncode("{\"Name\":\"Confidential\",\"IsOpenSecurityMonitor\":1,\"IsOpenMailMonitor\":2}");
+                Assert.Equal("true", site.Post("Security/AddSecuritylevel", "Key=" + key));
+                Assert.Equal("Confidential", hub.SecurityLevels.Single().Name);
+                var levels = JArray.Parse(site.Post("Security/GetAllSecurity", ""));
+                Assert.Equal("Confidential", (string)levels.Single()["Name"]);
+                Assert.Equal(2, (int)levels.Single()["IsOpenMailMonitor"]);
+            }
+        }
+
+        [Fact]
+        public void TestMailReachesTheSmtpServer()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Task<string> received = SmtpListener.ListenOnce(listener);
+                using (var hub = new HubStandIn())
+                using (var site = new WebSite(hub.Port))
+                {
+                    hub.Methods.Add("SysManager/TestMail");
+                    site.Post("User/Login", site.LoginForm("admin", "123456"));
+                    Assert.Equal("true", site.Post("SysManager/TestMail", "AdminEmail=admin%40example.test&EmailServer=127.0.0.1&EmailPort=" + port +
+                        "&LoginUserName=notify&LoginPassword=secret&SSL=false&SendEmailAddress=notify%40example.test"));
+                    Assert.True(received.Wait(30000));
+                    Assert.Contains("RCPT TO:<admin@example.test>", received.Result);
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void TextWatermarkIsReadBackOnTheShippedTemplate()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.Add("WaterMark/GetWaterMark");
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                // The settings are drawn on a copy of upload/Warkpdf/simpleImgWark.pdf before they are answered.
+                var text = JObject.Parse(site.Post("WaterMark/GetWaterMark", "wType=-1"));
+                Assert.Equal("<UserAccount>", (string)text["Text"]);
+                Assert.Equal(24, (int)text["FontSize"]);
             }
         }
     }
