@@ -978,6 +978,12 @@ namespace GalbeNex.SDK.Dradevio.Common
             }
         }
 
+        /// <summary>
+        /// 安装工具访问本服务接口(api/tool)的令牌: the install tool sends it as "Bearer " + token and the SDK
+        /// server's Web API compares with it; a placeholder for the site's shared secret.
+        /// </summary>
+        public const string InstallToolToken = "YOUR_INSTALL_TOOL_TOKEN";
+
         private static string _QualetiaYwAddress = null;
         /// <summary>
         /// 业务系统通讯地址

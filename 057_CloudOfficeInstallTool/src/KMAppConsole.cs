@@ -59,7 +59,7 @@ namespace CloudOfficeInstallTool
             var url = $"{AppConntext.SdkServerInfoUrl}?ip={ip}";
 
             LogHelper.log($"请求服务器信息： {url}");
-            HttpHelper.token = "YOUR_API_TOKEN";
+            HttpHelper.token = GalbeNex.SDK.Dradevio.Common.ConfigUtils.InstallToolToken;
 
             string text = HttpHelper.GetAsync(url);
 
@@ -190,7 +190,7 @@ namespace CloudOfficeInstallTool
 
                 if (appno > 0)
                 {
-                    HttpHelper.token = "YOUR_API_TOKEN";
+                    HttpHelper.token = GalbeNex.SDK.Dradevio.Common.ConfigUtils.InstallToolToken;
                     var isResult = HttpHelper.GetObjectAsync<ResultDto<bool>>($"{AppConntext.SdkUpdataAppNoUrl}?printId={info.PrinterId}&appno={appno}&version={version}");
                     LogHelper.log("管控更新AppNo:" + isResult);
                 }

@@ -14,7 +14,9 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// ID already registered; an application of function version 3.5 or later needs the solution
     /// licence key (SolutionKey) the vendor issued for it: this device holds no vendor key to check
     /// one with, so a missing key or one it cannot check is refused and nothing is registered; GetApplicationInfos lists them; GetApplication gives one back;
-    /// DeleteApplication removes one; GetDefaultPanelSetting gives the DefaultPanel last set; SetCommonIcon keeps the file under the next icon number; any
+    /// DeleteApplication removes one; the authentication application's requests (ConfirmLoginStatus,
+    /// LoginUser, ChangeScreen, LogoutUser) need the number of an application it holds (AppNo), LoginUser
+    /// keeps the Account logged in through it and LogoutUser ends that login; GetDefaultPanelSetting gives the DefaultPanel last set; SetCommonIcon keeps the file under the next icon number; any
     /// other Set*/Delete* request is kept by name (Settings). Unknown requests are refused.
     /// </summary>
     public class StandInFacadeSetupDevice
@@ -22,6 +24,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         private readonly object m_Lock = new object();
         private readonly SortedDictionary<int, XmlElement> m_Applications = new SortedDictionary<int, XmlElement>();
         private readonly Dictionary<string, string> m_Settings = new Dictionary<string, string>();
+        private readonly Dictionary<int, string> m_LoggedIn = new Dictionary<int, string>();
         private int m_IconNo;
 
         public StandInFacadeSetupDevice(string adminPassword)
@@ -35,6 +38,16 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         public int[] ApplicationNumbers
         {
             get { lock (m_Lock) return new List<int>(m_Applications.Keys).ToArray(); }
+        }
+
+        /// <summary>The account logged in through the application of that number, or null.</summary>
+        public string LoggedInAccount(int appNo)
+        {
+            lock (m_Lock)
+            {
+                string account;
+                return m_LoggedIn.TryGetValue(appNo, out account) ? account : null;
+            }
         }
 
         /// <summary>The answer to the request body POSTed to /name (StandInSetupDevice hands on the requests to its OpenAPI port).</summary>
@@ -113,6 +126,20 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                         return Nack(name, "ApplicationNotFound", "No application has that number.");
                     m_Applications.Remove(no);
                     return Ack(name, "<ApplicationID>" + Escape(Text(app, "ID")) + "</ApplicationID>");
+                }
+                case "ConfirmLoginStatus":
+                case "LoginUser":
+                case "ChangeScreen":
+                case "LogoutUser":
+                {
+                    int no = Number(message, "AppNo");
+                    if (!m_Applications.ContainsKey(no))
+                        return Nack(name, "ApplicationNotFound", "No application has that number.");
+                    if (name == "LoginUser")
+                        m_LoggedIn[no] = Text(message, "Account");
+                    else if (name == "LogoutUser")
+                        m_LoggedIn.Remove(no);
+                    return Ack(name, "");
                 }
                 case "GetDefaultPanelSetting":
                 {

@@ -21,8 +21,8 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// A PUT of /DeviceContents/{application}/{folder}/{file} on openApiPort with the administrator
     /// (Basic "Admin" and the administrator password) keeps the file (201), else 401. A POST to
     /// /{Name} on openApiPort is a setup Facade request, answered by Setup (StandInFacadeSetupDevice).
-    /// The description names SSL once the kept OpenAPISetting allows it (UseSsl 2 or 3); this
-    /// stand-in itself speaks no TLS.
+    /// This stand-in speaks no TLS: its description names SSL only once the kept OpenAPISetting
+    /// allows no plain connection (UseSsl 3); with UseSsl 2 (both) the plain OpenAPI port stays in use.
     /// </summary>
     public class StandInSetupDevice : IDisposable
     {
@@ -74,6 +74,12 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                 string xml;
                 return m_RemoteSetup.TryGetValue(name, out xml) ? xml : null;
             }
+        }
+
+        /// <summary>The names of the kept remote setup elements.</summary>
+        public string[] RemoteSetupNames
+        {
+            get { lock (m_Lock) return new List<string>(m_RemoteSetup.Keys).ToArray(); }
         }
 
         /// <summary>The kept contents file at that path (e.g. "/DeviceContents/APP/FOLDER/index.html"), or null.</summary>
@@ -172,7 +178,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(kept);
             string useSsl = Text(doc.DocumentElement, "UseSsl");
-            return useSsl == "2" || useSsl == "3";
+            return useSsl == "3";
         }
 
         private void Handle(HttpListenerContext context)

@@ -1,13 +1,15 @@
 using CSR.Common;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
+using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
 using TORTALIN.DradevioMFP;
 
 namespace GalbeNex.SDK.DradevioMFP
 {
     /// <summary>
     /// Notices to a device's panel: a user logged in from outside the panel (network card, QR code)
-    /// or the panel sent to the card-binding page. Nothing in the repo shows how the notice travels
-    /// to the device, so only the local part is done: the notice is logged, and a notice without an
-    /// application number (or a login without an account) is refused.
+    /// or the panel sent to the card-binding page. Each notice is a request to the device's
+    /// authentication application of that number (AppNo), sent the way the other requests to that
+    /// application are (ConfirmLoginStatusRequest, LogoutUserRequest); the device's answer is returned.
     /// </summary>
     public static class TerminalHelper
     {
@@ -18,8 +20,17 @@ namespace GalbeNex.SDK.DradevioMFP
                 LogHelper.WriteInfo("[TerminalHelper.Login] " + ipAddress + ": no application or no account");
                 return false;
             }
-            LogHelper.WriteInfo("[TerminalHelper.Login] " + ipAddress + " (" + (isPullAuth ? "pull print" : "browser") + "): " + JsonUtils.Serialize(notify));
-            return true;
+            var request = new LoginUserRequest
+            {
+                AppNo = notify.AppNo,
+                ApplicationID = notify.AppId,
+                Account = notify.Login.Account,
+                DeviceId = notify.Login.DeviceId,
+                Email = notify.Login.Email,
+                Message = notify.Login.Message,
+                ScanHome = notify.Login.ScanHome
+            };
+            return Send("Login", ipAddress, request, isPullAuth ? ApplicationType.Authentication : ApplicationType.AuthenticationBrowser, notify);
         }
 
         public static bool ChangeMFPToNewPage(string ipAddress, string userId, KMNotifyDto notify)
@@ -29,8 +40,42 @@ namespace GalbeNex.SDK.DradevioMFP
                 LogHelper.WriteInfo("[TerminalHelper.ChangeMFPToNewPage] " + ipAddress + ": no application");
                 return false;
             }
-            LogHelper.WriteInfo("[TerminalHelper.ChangeMFPToNewPage] " + ipAddress + ", user " + userId + ": " + JsonUtils.Serialize(notify));
-            return true;
+            var request = new ChangeScreenRequest { AppNo = notify.AppNo, ApplicationID = notify.AppId, UserID = userId };
+            return Send("ChangeMFPToNewPage", ipAddress, request, ApplicationType.AuthenticationBrowser, notify);
+        }
+
+        private static bool Send(string name, string ipAddress, AuthAppRequest request, ApplicationType type, KMNotifyDto notify)
+        {
+            request.ClientProtocol.FunctionVersion.ApplicationType = type;
+            request.ClientProtocol.FunctionVersion.Major = notify.Major;
+            request.ClientProtocol.FunctionVersion.Minor = notify.Minor;
+            if (request.Send(ipAddress))
+            {
+                LogHelper.WriteInfo("[TerminalHelper." + name + "] " + ipAddress + ": " + JsonUtils.Serialize(notify));
+                return true;
+            }
+            LogHelper.WriteInfo("[TerminalHelper." + name + "] " + ipAddress + " refused: " + request.NackError.ErrorCode + " " + request.NackError.Description);
+            return false;
+        }
+
+        /// <summary>The user who logged in outside the panel, for the panel of the application AppNo.</summary>
+        private class LoginUserRequest : AuthAppRequest
+        {
+            public int AppNo { get; set; }
+            public string ApplicationID { get; set; }
+            public string Account { get; set; }
+            public int DeviceId { get; set; }
+            public string Email { get; set; }
+            public string Message { get; set; }
+            public string ScanHome { get; set; }
+        }
+
+        /// <summary>The panel of the application AppNo shows the card-binding page for UserID.</summary>
+        private class ChangeScreenRequest : AuthAppRequest
+        {
+            public int AppNo { get; set; }
+            public string ApplicationID { get; set; }
+            public string UserID { get; set; }
         }
     }
 }

@@ -55,7 +55,7 @@ namespace GalbeNex.SDK.DradevioMFP.Api
         }
 
         /// <summary>
-        /// Accepts only an Authorization header exactly equal to the fixed bearer token string.
+        /// Accepts only an Authorization header exactly equal to "Bearer " and the install tool's token (012 ConfigUtils.InstallToolToken).
         /// </summary>
         public bool Verify()
         {
@@ -70,7 +70,7 @@ namespace GalbeNex.SDK.DradevioMFP.Api
             else
             {
                 // Ordinal, case-sensitive comparison: a lowercase scheme or extra spaces fail.
-                if (value == "Bearer YOUR_INSTALL_TOOL_TOKEN")
+                if (value == "Bearer " + GalbeNex.SDK.Dradevio.Common.ConfigUtils.InstallToolToken)
                 {
                     return true;
                 }
