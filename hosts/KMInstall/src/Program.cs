@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.CompilerServices;
 using CloudOfficeInstallTool;
 using CloudOfficeInstallTool.Common;
 using Newtonsoft.Json;
@@ -13,6 +15,22 @@ namespace KMInstall
         /// result 088 reads, {"Code":0|1,"Msg":...,"Sn":...} (Code 0: done).
         /// </summary>
         static int Main(string[] args)
+        {
+            // 088 starts this exe by a Windows-style path (<MfpInstallPath>KmInstallTool\KMInstall.exe): on Mono
+            // the application base is then the folder above this one, where 057's files are not. Run in a
+            // domain based on this exe's own folder.
+            string exe = typeof(Program).Assembly.Location.Replace('\\', '/');
+            string dir = Path.GetDirectoryName(exe);
+            if (!string.Equals(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), dir, StringComparison.Ordinal))
+            {
+                AppDomain domain = AppDomain.CreateDomain("KMInstall", null, new AppDomainSetup { ApplicationBase = dir + "/", ConfigurationFile = exe + ".config" });
+                return domain.ExecuteAssembly(exe, args);
+            }
+            return Run(args);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static int Run(string[] args)
         {
             if (args.Length < 3)
             {

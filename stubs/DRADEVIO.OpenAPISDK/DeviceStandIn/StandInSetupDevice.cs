@@ -3,6 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -21,8 +24,10 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// A PUT of /DeviceContents/{application}/{folder}/{file} on openApiPort with the administrator
     /// (Basic "Admin" and the administrator password) keeps the file (201), else 401. A POST to
     /// /{Name} on openApiPort is a setup Facade request, answered by Setup (StandInFacadeSetupDevice).
-    /// This stand-in speaks no TLS: its description names SSL only once the kept OpenAPISetting
-    /// allows no plain connection (UseSsl 3); with UseSsl 2 (both) the plain OpenAPI port stays in use.
+    /// The description names SSL once the kept OpenAPISetting allows it (UseSsl 2 or 3). With a
+    /// Certificate set before Start, the OpenAPI port takes TLS connections as well as plain ones, and
+    /// SslPortNo (when set) TLS ones (a front on each hands every connection on to the listener), so a
+    /// client that follows the SSL it set still reaches the device; without one it speaks no TLS.
     /// </summary>
     public class StandInSetupDevice : IDisposable
     {
@@ -34,6 +39,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         private readonly Dictionary<string, string> m_RemoteSetup = new Dictionary<string, string>();
         private readonly Dictionary<string, byte[]> m_Contents = new Dictionary<string, byte[]>();
         private string m_AuthKey;
+        private readonly List<TcpListener> m_Fronts = new List<TcpListener>();
 
         public StandInSetupDevice(string adminPassword, int openApiPort, int descriptionPort)
         {
@@ -44,12 +50,17 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             SetupVersions = new[] { "4.12" };
             Functions = new[] { "Authentication=4.12", "Authentication with Browser=4.12", "PullPrint=4.12" };
             m_Description.Prefixes.Add("http://127.0.0.1:" + descriptionPort + "/");
-            m_OpenApi.Prefixes.Add("http://127.0.0.1:" + openApiPort + "/");
             Setup = new StandInFacadeSetupDevice(adminPassword);
         }
 
         /// <summary>The applications and settings the setup Facade requests on openApiPort keep.</summary>
         public StandInFacadeSetupDevice Setup { get; private set; }
+
+        /// <summary>The device's certificate with its key; set before Start for TLS on the OpenAPI port.</summary>
+        public X509Certificate2 Certificate { get; set; }
+
+        /// <summary>The port that takes TLS only (the OpenAPISetting's SslPortNo a setup sets, e.g. 50003); 0 for none.</summary>
+        public int SslPortNo { get; set; }
 
         public string AdminPassword { get; set; }
         public int OpenApiPort { get; private set; }
@@ -94,6 +105,24 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 
         public void Start()
         {
+            int listenerPort = OpenApiPort;
+            if (Certificate != null)
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                listenerPort = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                foreach (int port in SslPortNo > 0 ? new[] { OpenApiPort, SslPortNo } : new[] { OpenApiPort })
+                {
+                    TcpListener front = new TcpListener(IPAddress.Loopback, port);
+                    front.Start();
+                    m_Fronts.Add(front);
+                    Thread thread = new Thread(() => Front(front, listenerPort));
+                    thread.IsBackground = true;
+                    thread.Start();
+                }
+            }
+            m_OpenApi.Prefixes.Add("http://127.0.0.1:" + listenerPort + "/");
             foreach (HttpListener listener in new[] { m_Description, m_OpenApi })
             {
                 listener.Start();
@@ -106,6 +135,8 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 
         public void Dispose()
         {
+            foreach (TcpListener front in m_Fronts)
+                front.Stop();
             foreach (HttpListener listener in new[] { m_Description, m_OpenApi })
             {
                 if (listener.IsListening)
@@ -138,6 +169,57 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                 {
                     Write(context, 500, Envelope(Fault("soap:Server", ex.Message)));
                 }
+            }
+        }
+
+        private void Front(TcpListener front, int listenerPort)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = front.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Relay(client, listenerPort));
+            }
+        }
+
+        /// <summary>A connection whose first byte opens a TLS handshake (0x16) is taken with Certificate; both are handed on as they come.</summary>
+        private void Relay(TcpClient client, int listenerPort)
+        {
+            try
+            {
+                using (client)
+                using (TcpClient inner = new TcpClient("127.0.0.1", listenerPort))
+                {
+                    Stream outer = client.GetStream();
+                    byte[] first = new byte[1];
+                    if (client.Client.Receive(first, 1, SocketFlags.Peek) == 1 && first[0] == 0x16)
+                    {
+                        SslStream ssl = new SslStream(outer);
+                        ssl.AuthenticateAsServer(Certificate, false, System.Security.Authentication.SslProtocols.Tls | System.Security.Authentication.SslProtocols.Tls11 | System.Security.Authentication.SslProtocols.Tls12, false);
+                        outer = ssl;
+                    }
+                    NetworkStream stream = inner.GetStream();
+                    Stream from = outer;
+                    Thread up = new Thread(() =>
+                    {
+                        try { from.CopyTo(stream); } catch (Exception) { }
+                        try { inner.Client.Shutdown(SocketShutdown.Send); } catch (Exception) { }
+                    });
+                    up.IsBackground = true;
+                    up.Start();
+                    stream.CopyTo(outer);
+                    outer.Flush();
+                }
+            }
+            catch (Exception)
+            {
             }
         }
 
@@ -178,7 +260,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(kept);
             string useSsl = Text(doc.DocumentElement, "UseSsl");
-            return useSsl == "3";
+            return useSsl == "2" || useSsl == "3";
         }
 
         private void Handle(HttpListenerContext context)

@@ -50,7 +50,7 @@ namespace TORTALIN.DradevioMFP
                 LogHelper.WriteInfo(string.Format("备份服务器IP地址：{0}", backestserverip));
                 bool setResult = true;
 
-                if (terminalDevice.Brand == Brand.OtherBrand)
+                if (terminalDevice.Brand == Brand.Dradevio)
                 {
                     string sn = "";
                     setResult = InstallTool(terminalDevice.Ip, InstallType.Install, serveIp, out sn, out errinfo,KmAuthType);
@@ -160,7 +160,7 @@ namespace TORTALIN.DradevioMFP
 
             errinfo = "";
 
-            if (terminalDevice.Brand == Brand.OtherBrand)
+            if (terminalDevice.Brand == Brand.Dradevio)
             {
                 string serveIp = IPSC.ServerIp;
                 string fSTR = ConfigUtils.FictitiousServerIp;

@@ -1,5 +1,7 @@
 // Stand-in for a printer of the device vendor (devices are not here): command-line start of the stand-in device on 127.0.0.1 and its panel.
 using System;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using DRADEVIO.OpenAPISDK.DeviceStandIn;
 
@@ -11,7 +13,8 @@ namespace DeviceStandInStart
         /// DeviceStandIn.exe [admin-password, default 12345678] [SDK server's auth port, default 51007]
         /// [its pull-print port, default 51009]: the setup device (OpenAPI 50001, description 80), the
         /// OpenAPI web service (50083) and the SNMP agent (UDP 161), holding the authentication
-        /// application TortalinAuthApp as registered earlier. Panel commands on standard input:
+        /// application TortalinAuthApp as registered earlier; with Cert/cert.p12 beside it (made by the build)
+        /// the OpenAPI port also takes TLS, and the SSL port 50003 too, as a device does once its setup turned SSL on. Panel commands on standard input:
         /// card &lt;hex&gt;, start &lt;print-object-id&gt;..., status &lt;driver-job-id&gt; &lt;status&gt;,
         /// send &lt;message&gt; &lt;inner-xml&gt; (to the auth port), apps, settings, quit. Runs until killed
         /// once standard input ends.
@@ -25,11 +28,17 @@ namespace DeviceStandInStart
             using (StandInIwsDevice web = new StandInIwsDevice(password, 50083))
             using (StandInSnmpDevice snmp = new StandInSnmpDevice(161))
             {
+                string certificate = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cert", "cert.p12");
+                if (File.Exists(certificate))
+                {
+                    setup.Certificate = new X509Certificate2(certificate, "");
+                    setup.SslPortNo = 50003;
+                }
                 setup.Start();
                 web.Start();
                 snmp.Start();
                 int appNo = setup.Setup.AddApplication("TortalinAuthApp", "FenteTec Authentication", "Authentication", 4, 12);
-                Console.WriteLine("Stand-in device on 127.0.0.1: OpenAPI 50001, description 80, web service 50083, SNMP 161; "
+                Console.WriteLine("Stand-in device on 127.0.0.1: OpenAPI 50001" + (setup.Certificate != null ? " (plain and TLS), TLS 50003" : "") + ", description 80, web service 50083, SNMP 161; "
                     + "authentication application TortalinAuthApp is number " + appNo + "; panel to 127.0.0.1:" + auth.Port + "/" + print.Port);
                 string line;
                 while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
