@@ -10,8 +10,8 @@ using Xunit;
 namespace SdkTools.Tests
 {
     /// <summary>
-    /// 057's auth-app jobs below KMAppConsole's server-info request (which the SDK server refuses for
-    /// this tool's token placeholder): the device-config steps and the browser auth app's register and
+    /// 057's auth-app jobs below KMAppConsole's server-info request (tested with the SDK server's site in
+    /// SdkServer.Tests): the device-config steps and the browser auth app's register and
     /// remove, with the InstallDto the SDK server answers, against the stand-in device on 127.0.0.1 at
     /// the ports the code fixes (description 80, SNMP 161, OpenAPI 50001, OpenAPI web service 50083).
     /// </summary>

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using DRADEVIO.OpenAPISDK.DeviceStandIn;
 using Xunit;
 
@@ -57,6 +58,24 @@ namespace SdkTools.Tests
                 Assert.Contains("<UseSsl>2</UseSsl>", openApi);
                 Assert.Contains("<PortNo>59158</PortNo>", device.GetRemoteSetup("TcpSocketSetting"));
                 Assert.Contains("<SleepTransitionTime>30</SleepTransitionTime>", device.GetRemoteSetup("PowerSaveSetting"));
+            }
+        }
+
+        [Fact]
+        public void Main_RunsAgainOnceItsSetupTurnedSslOn()
+        {
+            // The device's certificate, as its start uses it (made by the start's build).
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+            string certificate = Path.Combine(root, "stubs", "DRADEVIO.OpenAPISDK", "DeviceStandIn", "Start", "bin", "Release", "Cert", "cert.p12");
+            using (StandInSetupDevice device = new StandInSetupDevice("admin-pw", FreePort(), 80))
+            {
+                device.Certificate = new X509Certificate2(certificate, "");
+                device.SslPortNo = 50003;
+                device.Start();
+
+                Assert.Contains("配置打印机信息成功", RunMain("127.0.0.1", "admin-pw", "5.0"));
+                Assert.Contains("配置打印机信息成功", RunMain("127.0.0.1", "admin-pw", "5.0"));
+                Assert.Null(device.LoggedInKey);
             }
         }
 
