@@ -979,8 +979,8 @@ namespace GalbeNex.SDK.Dradevio.Common
         }
 
         /// <summary>
-        /// 安装工具访问本服务接口(api/tool)的令牌: the install tool sends it as "Bearer " + token and the SDK
-        /// server's Web API compares with it; a placeholder for the site's shared secret.
+        /// The token of the SDK server's tool API (api/tool/*): the install tool (057) sends it as
+        /// "Bearer " + token and the Web API compares with it. A placeholder for the shared secret.
         /// </summary>
         public const string InstallToolToken = "YOUR_INSTALL_TOOL_TOKEN";
 

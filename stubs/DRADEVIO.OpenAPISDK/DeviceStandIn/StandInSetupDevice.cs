@@ -25,9 +25,9 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
     /// (Basic "Admin" and the administrator password) keeps the file (201), else 401. A POST to
     /// /{Name} on openApiPort is a setup Facade request, answered by Setup (StandInFacadeSetupDevice).
     /// The description names SSL once the kept OpenAPISetting allows it (UseSsl 2 or 3). With a
-    /// Certificate set before Start, the OpenAPI port takes TLS connections as well as plain ones, and
-    /// SslPortNo (when set) TLS ones (a front on each hands every connection on to the listener), so a
-    /// client that follows the SSL it set still reaches the device; without one it speaks no TLS.
+    /// Certificate set before Start, the OpenAPI port and SslPortNo (when set) take TLS connections as
+    /// well as plain ones (a front on each hands every connection on to the listener), so a client that
+    /// follows the SSL it set still reaches the device; without one it speaks no TLS.
     /// </summary>
     public class StandInSetupDevice : IDisposable
     {
@@ -59,7 +59,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         /// <summary>The device's certificate with its key; set before Start for TLS on the OpenAPI port.</summary>
         public X509Certificate2 Certificate { get; set; }
 
-        /// <summary>The port that takes TLS only (the OpenAPISetting's SslPortNo a setup sets, e.g. 50003); 0 for none.</summary>
+        /// <summary>The SSL port a setup sets (OpenAPISetting SslPortNo, e.g. 50003), served with Certificate; 0 for none.</summary>
         public int SslPortNo { get; set; }
 
         public string AdminPassword { get; set; }
