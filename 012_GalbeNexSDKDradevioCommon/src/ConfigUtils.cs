@@ -978,6 +978,12 @@ namespace GalbeNex.SDK.Dradevio.Common
             }
         }
 
+        /// <summary>
+        /// The token of the SDK server's tool API (api/tool/*): the install tool (057) sends it as
+        /// "Bearer " + token and the Web API compares with it. A placeholder for the shared secret.
+        /// </summary>
+        public const string InstallToolToken = "YOUR_INSTALL_TOOL_TOKEN";
+
         private static string _QualetiaYwAddress = null;
         /// <summary>
         /// 业务系统通讯地址
