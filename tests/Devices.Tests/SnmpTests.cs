@@ -1,4 +1,6 @@
+using CSR.Sockets;
 using GalbeNex.Business.DTO;
+using GalbeNex.Business.Enums;
 using GalbeNex.SNMP.Bll;
 using GalbeNex.SNMP.Common;
 using GARVAREN.SNMP;
@@ -9,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using Xunit;
 
 namespace Devices.Tests
@@ -68,6 +71,31 @@ namespace Devices.Tests
             var a = Assert.Single(alerts);
             Assert.Equal(808, a.prtAlertCode);
             Assert.Equal("Tray 2 empty", a.prtAlertDescription);
+        }
+
+        [Fact]
+        public void ManualMeterReadingReachesTheHubsFirstMeterReading()
+        {
+            ConfigUtils.DesKey = HubStub.DesKey;
+            ConfigUtils.BusinessAddress = new List<string> { HubStub.Instance.Address };
+            ConfigUtils.Port = HubStub.FreeTcpPort();
+            var hub = HubStub.Instance;
+            hub.On("MeterRead/SNMPService/GetPrintService", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":{\"Id\":7}}");
+            hub.On("MeterRead/SNMPService/SNMPServiceBackupCheck", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":true}");
+            hub.On("MeterRead/SNMPService/GetAlertTimeSpan", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":600}");
+            hub.On("MeterRead/SNMPService/GetPrinters", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":[{\"Id\":3,\"Address\":\"127.0.0.1\",\"PrinterBrand\":14}]}");
+            new SNMPServer().Start();
+
+            // What the hub's SNMPServiceBll.SendManualMeterRead sends: the command code as text, encrypted.
+            var client = new TcpSocket(8192, 8192, 0, 0);
+            Assert.True(client.Connect("127.0.0.1", ConfigUtils.Port, 5000));
+            client.Send(EncryptUtils.Encrypt(Encoding.ASCII.GetBytes(((int)TcpCommandCode.ManualMeterRead).ToString())));
+
+            var readings = JsonConvert.DeserializeObject<List<PrinterMeterReadingDataModel>>(hub.Next("MeterRead/SNMPService/FirstMeterReading"));
+            var r = Assert.Single(readings);
+            Assert.Equal(3, r.printerId);
+            Assert.Equal(5230, r.total);
+            client.Close();
         }
 
         /// <summary>Writes Config/*.xml in a fresh folder and makes it current (009 reads .\Config\).</summary>
