@@ -5,11 +5,14 @@ using LumiSoft.Net.SMTP.Server;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Mail;
+using System.Net.NetworkInformation;
 using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 using RelayConfig = GalbeNex.EmailRelay.Common.ConfigUtils;
 
@@ -116,6 +119,64 @@ namespace Relay.Tests
             string stored = Directory.GetFiles(fx.Folder, "scan.pdf", SearchOption.AllDirectories)
                 .Single(f => File.ReadAllBytes(f).SequenceEqual(pdf));
             Assert.True(File.Exists(stored));
+        }
+
+        [Fact]
+        public void RelayListensOnTheAddressItIsGiven()
+        {
+            // MailServerImpl binds IPAddress.Any: printers on the network reach it, not only this machine.
+            Assert.Contains(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners(),
+                e => e.Port == fx.EmailPort && e.Address.Equals(IPAddress.Any));
+        }
+
+        [Fact]
+        public void LargeAttachmentIsMailedAsALinkThatTheRelaySiteServes()
+        {
+            fx.PrinterIps.Add("127.0.0.1");
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+            int port = TestSupport.FreePort();
+            Process site = Process.Start(new ProcessStartInfo("setsid", string.Format("sh \"{0}\" \"{1}\" {2} {3} \"{4}\"",
+                Path.Combine(root, "hosts", "start-site.sh"), Path.Combine(root, "hosts", "Galbenex.EmailRelayService", "bin", "Release", "Site"),
+                port, TestSupport.FreePort(), TestSupport.TempDir())) { UseShellExecute = false });
+            try
+            {
+                RelayConfig.Port = port;
+                RelayConfig.ServerIp = "127.0.0.1";
+                RelayConfig.AttachmentFileSize = 1;
+                byte[] pdf = new byte[1100000];
+                new Random().NextBytes(pdf);
+                string subject = "large " + Guid.NewGuid().ToString("N");
+
+                SendScan(subject, pdf);
+
+                MimeKit.MimeMessage relayed = TestSupport.Poll(
+                    () => fx.Received.Select(b => MimeKit.MimeMessage.Load(new MemoryStream(b))).FirstOrDefault(m => m.Subject == subject),
+                    m => m != null);
+                Assert.Empty(relayed.Attachments);
+                string link = Regex.Match(relayed.TextBody, @"http://\S+").Value;
+                Assert.StartsWith("http://127.0.0.1:" + port + "/api/DownloadFile/GetFileFromWebApi?filePath=", link);
+                // The first request starts the site's application.
+                byte[] file = TestSupport.Poll(() => Download(link), b => b != null, 90);
+                Assert.Equal(pdf, file);
+            }
+            finally
+            {
+                RelayConfig.AttachmentFileSize = 10;
+                using (Process.Start("kill", "-TERM -- -" + site.Id)) { }
+            }
+        }
+
+        private static byte[] Download(string url)
+        {
+            try
+            {
+                using (var web = new WebClient())
+                    return web.DownloadData(url);
+            }
+            catch (WebException)
+            {
+                return null;
+            }
         }
 
         [Fact]

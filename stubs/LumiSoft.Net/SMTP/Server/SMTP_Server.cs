@@ -40,10 +40,7 @@ namespace LumiSoft.Net.SMTP.Server
             {
                 if (bind.Protocol != BindInfoProtocol.TCP)
                     continue;
-                // This workplace serves on 127.0.0.1 only (as the CSR.Sockets stand-in does): an
-                // any-address binding listens on the loopback address.
-                IPAddress ip = IPAddress.Any.Equals(bind.IP) ? IPAddress.Loopback : bind.IP;
-                var listener = new TcpListener(ip, bind.Port);
+                var listener = new TcpListener(bind.IP, bind.Port);
                 listener.Start();
                 m_pListeners.Add(listener);
                 var thread = new Thread(AcceptLoop) { IsBackground = true, Name = "SMTP accept " + bind.Port };

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="GalbeNex.EmailRelayService.Site.Global" Language="C#" %>
