@@ -135,10 +135,13 @@ namespace GalbeNex.SDK.Ldap.Common
         /// 保存事件配置
         /// </summary>
         private static SQLiteConfig _config = null;
+        private static readonly object _configLock = new object();
         private static SQLiteConfig Config
         {
             get
             {
+                // 051's registration thread and LDAP start come here at once on a first start: one makes Config.db.
+                lock (_configLock)
                 if (_config == null)
                 {
                     _config = new SQLiteConfig(ConfigFile,true);

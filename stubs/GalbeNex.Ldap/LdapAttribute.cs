@@ -140,6 +140,11 @@ namespace GalbeNex.Ldap
                         var bytes = child.GetBytes();
                         ms.Write(bytes, 0, bytes.Length);
                     }
+                    // A SearchResultEntry always carries its attribute list (RFC 4511 4.5.2), empty when none is given.
+                    if (LdapOperation == GalbeNex.Ldap.LdapOperation.SearchResultEntry && ChildAttributes.Count == 1)
+                    {
+                        ms.Write(new byte[] { 0x30, 0x00 }, 0, 2);
+                    }
                     content = ms.ToArray();
                 }
             }

@@ -9,7 +9,7 @@ namespace SdkServices.Tests
     /// <summary>
     /// A stand-in for the Business hub (050 + 063 are not running here): an HttpListener on 127.0.0.1 that
     /// answers the routes of 079's and 051's BusinessConfig.xml as 063 would — form fields id/key/data, data
-    /// and reply DES-encrypted with the shared key (plain for Service/Register), ResultModel JSON.
+    /// and reply DES-encrypted with the shared key (plain for Service/Register and Service/SdkRegister), ResultModel JSON.
     /// Seeded: user alice / secret (id 12, copy right, no colour copy); printer 5 at 127.0.0.1; file backup
     /// service 3 (FileBackupPort); document 41 stored on service 3.
     /// </summary>
@@ -35,11 +35,15 @@ namespace SdkServices.Tests
             return null;
         }
 
+        /// <summary>051 registers (047 BaseBll) in clear as well.</summary>
+        protected override bool IsPlain(string route) { return route == "Service/SdkRegister" || base.IsPlain(route); }
+
         protected override ResultModel<object> Route(string route, string data)
         {
             switch (route)
             {
                 case "Service/Register":
+                case "Service/SdkRegister":
                     return OK(new ServiceIdKeyModel { Id = 9, Key = "svc-key" });
                 // OCR (079)
                 case "OCR/Service/GetList":

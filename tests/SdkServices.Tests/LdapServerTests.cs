@@ -5,7 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using GalbeNex.Business.DTO;
+using GalbeNex.Business.Enums;
 using GalbeNex.SDK.Ldap.Services;
+using Newtonsoft.Json;
 using Xunit;
 using LdapConfig = GalbeNex.SDK.Ldap.Common.ConfigUtils;
 
@@ -136,6 +139,56 @@ namespace SdkServices.Tests
                 byte[] reply;
                 Assert.Equal(0x61, Read(s, out reply));
                 Assert.Equal(49, ResultCode(reply));
+            }
+        }
+
+        [Fact]
+        public void Service_RegistersWithTheHubAsAnSdkService()
+        {
+            GalbeNex.SDK.Ldap.Common.BaseBll.BusinessAddress = "127.0.0.1:" + fx.Hub.Port;
+            GalbeNex.SDK.Ldap.Common.BaseBll.ServiceRegister();
+
+            var model = JsonConvert.DeserializeObject<SdkRegisterModel>(fx.Hub.WaitFor("Service/SdkRegister", 20000) ?? "null");
+            Assert.NotNull(model);
+            Assert.Equal((int)PrinterBrand.Ldap, model.PrinterBrand);
+            var end = DateTime.Now.AddSeconds(10);
+            while (LdapConfig.Id != 9 && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+            Assert.Equal(9, LdapConfig.Id);
+        }
+
+        /// <summary>The DN of a SearchResultEntry message, or null when the entry lacks its attribute list.</summary>
+        private static string EntryDn(byte[] m)
+        {
+            // SEQUENCE { INTEGER id, [APPLICATION 4] { OCTET STRING dn, SEQUENCE attributes } }, short lengths.
+            int op = 2 + 2 + m[3];
+            int end = op + 2 + m[op + 1];
+            int dn = op + 2;
+            int attributes = dn + 2 + m[dn + 1];
+            if (attributes >= end || m[attributes] != 0x30 || attributes + 2 + m[attributes + 1] != end) return null;
+            return Encoding.UTF8.GetString(m, dn + 2, m[dn + 1]);
+        }
+
+        [Fact]
+        public void GroupSearch_ListsTheFourGroupsAsCompleteEntries()
+        {
+            using (var client = new TcpClient("127.0.0.1", fx.Port))
+            {
+                var s = client.GetStream();
+                var bind = Bind(1, "alice", "secret");
+                s.Write(bind, 0, bind.Length);
+                byte[] reply;
+                Read(s, out reply);
+
+                var search = Search(2, "DC=FENTETEC,DC=CN", Str(0x87, "objectClass"), "groupType");
+                s.Write(search, 0, search.Length);
+                var dns = new List<string>();
+                for (int i = 0; i < 4; i++)
+                {
+                    Assert.Equal(0x64, Read(s, out reply));
+                    dns.Add(EntryDn(reply));
+                }
+                Assert.Equal(new[] { "CN=COPY,DC=FENTETEC,DC=CN", "CN=SCAN,DC=FENTETEC,DC=CN", "CN=PRINT,DC=FENTETEC,DC=CN", "CN=COLORCOPY,DC=FENTETEC,DC=CN" }, dns);
+                Assert.Equal(0x65, Read(s, out reply));
             }
         }
 
