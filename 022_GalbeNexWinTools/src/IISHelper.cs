@@ -49,7 +49,7 @@ namespace GalbeNex.WinTools
         public static void InstallIIS()
         {
             // 点击式安装iis
-            string strProcessName = AppDomain.CurrentDomain.BaseDirectory + @"IIS.Install\IISClickInstall.exe";
+            string strProcessName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IIS.Install", "IISClickInstall.exe");
             Process proc = new Process()
             {
                 StartInfo = 
