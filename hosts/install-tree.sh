@@ -5,8 +5,8 @@
 # with the service-manager stand-in (stubs/WindowsServiceControl: <name>.service in $WINDOWS_SERVICES_STANDIN,
 # default /tmp/WindowsServices.StandIn).
 # Usage (after `dotnet build GalbeNex.sln -c Release`): sh hosts/install-tree.sh <setup-folder>
-# Run it again after a build to refresh the binaries: a folder that already holds its Config.db keeps it
-# (its Config.xml/BusinessConfig.xml are not copied again, so settings saved there stay).
+# Run it again after a build to refresh the binaries: where a part already holds a Config.db, no
+# Config.xml/BusinessConfig.xml is copied again (the part would import it over the settings saved there).
 set -e
 [ $# -eq 1 ] || { echo "usage: $0 <setup-folder>" >&2; exit 2; }
 REPO=$(cd "$(dirname "$0")/.." && pwd)
@@ -18,7 +18,7 @@ mkdir -p "$SERVICES"
 place() {
   [ -d "$REPO/$1" ] || { echo "not built: $1" >&2; return 0; }
   mkdir -p "$SETUP/$2"
-  if [ -e "$SETUP/$2/Config.db" ] || [ -e "$SETUP/$2/App_Code/Config.db" ]; then
+  if [ -n "$(find "$SETUP/$2" -name Config.db)" ]; then
     (cd "$REPO/$1" && tar cf - --exclude=Config.xml --exclude=BusinessConfig.xml .) | (cd "$SETUP/$2" && tar xf -)
   else
     cp -a "$REPO/$1/." "$SETUP/$2/"
