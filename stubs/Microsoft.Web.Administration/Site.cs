@@ -23,20 +23,29 @@ namespace Microsoft.Web.Administration
 
         public ApplicationDefaults ApplicationDefaults { get; private set; }
 
-        /// <summary>The live state, read from the store each time (as IIS answers it).</summary>
+        /// <summary>
+        /// The live state, read from the store each time (as IIS answers it); where the stand-in
+        /// serves its sites (SiteHost), a started site whose server is not running is Stopped.
+        /// </summary>
         public ObjectState State
         {
-            get { return Store.GetState("sites", Name); }
+            get
+            {
+                var state = Store.GetState("sites", Name);
+                return state == ObjectState.Started && SiteHost.Script != null && !SiteHost.Alive(Name) ? ObjectState.Stopped : state;
+            }
         }
 
         public ObjectState Start()
         {
             Store.SetState("sites", Name, ObjectState.Started);
+            SiteHost.Run(this);
             return ObjectState.Started;
         }
 
         public ObjectState Stop()
         {
+            SiteHost.End(Name);
             Store.SetState("sites", Name, ObjectState.Stopped);
             return ObjectState.Stopped;
         }

@@ -183,5 +183,92 @@ namespace Admin.Tests
                 Directory.Delete(setup, true);
             }
         }
+
+        static string Repo
+        {
+            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..")); }
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void IIS_install_leaves_the_ASP_NET_registration_the_tool_checks()
+        {
+            // WinTools runs <tool>\IIS.Install\IISClickInstall.exe when IIS is missing, then checks
+            // the registration aspnet_regiis -i leaves; the install (068 + stubs/IISManagerLib) leaves it.
+            Environment.SetEnvironmentVariable("IIS_STANDIN_CONFIG", Path.Combine(NewDir(), "applicationHost.xml"));
+            var tool = AppDomain.CurrentDomain.BaseDirectory;
+            if (Directory.Exists(Path.Combine(tool, "IIS.Install"))) Directory.Delete(Path.Combine(tool, "IIS.Install"), true);
+            CopyDir(Path.Combine(Repo, "068_IISClickInstall", "bin", "Release"), Path.Combine(tool, "IIS.Install"));
+            File.Delete(Path.Combine(tool, "aspnet_reg.iis"));
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\services\ASP.NET_4.0.30319", false);
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\services\ASP.NET", false);
+            Assert.False(GalbeNex.WinTools.IISHelper.CheckNET_4());
+
+            // The installer waits for a key after installing: its input is closed here.
+            var info = new System.Diagnostics.ProcessStartInfo(Path.Combine(tool, "IIS.Install", "IISClickInstall.exe")) { UseShellExecute = false, RedirectStandardInput = true };
+            using (var process = System.Diagnostics.Process.Start(info))
+            {
+                process.StandardInput.Close();
+                Assert.True(process.WaitForExit(60000));
+                Assert.Equal(0, process.ExitCode);
+            }
+
+            Assert.True(GalbeNex.WinTools.IISHelper.CheckNET_4());
+        }
+
+        [Fact]
+        public void Site_started_and_stopped_from_the_tool_serves_and_ends()
+        {
+            // The business site created as WinTools creates it, served by the IIS stand-in through
+            // hosts/start-site.sh; the menu's start and stop go through ShowInfoModel.
+            var setup = NewDir();
+            CopyDir(Path.Combine(Repo, "050_GalbeNexBusinessWebApis", "bin", "Release", "site"), Path.Combine(setup, "WebApis"));
+            Environment.SetEnvironmentVariable("IIS_STANDIN_CONFIG", Path.Combine(setup, "iis", "applicationHost.xml"));
+            Environment.SetEnvironmentVariable("IIS_STANDIN_SITE_HOST", Path.Combine(Repo, "hosts", "start-site.sh"));
+            var port = FreePort();
+            Assert.True(GalbeNex.WinTools.IISHelper.CreateSite("GalbeNex.Business", Path.Combine(setup, "WebApis"), port));
+            var model = new GalbeNex.WinTools.ShowInfoModel { ServiceName = "GalbeNex.Business", webManager = new ServerManager() };
+            model.startSite = model.webManager.Sites["GalbeNex.Business"];
+            try
+            {
+                model.Refresh();
+                Assert.Equal(GalbeNex.Business.Enums.ServiceStatuEnum.Stoped, model.Status);
+
+                model.Start();
+                string answer = null;
+                for (int i = 0; i < 60 && answer == null; i++)
+                {
+                    try
+                    {
+                        answer = new WebClient().DownloadString("http://127.0.0.1:" + port + "/Home/Test");
+                    }
+                    catch (WebException)
+                    {
+                        System.Threading.Thread.Sleep(1000);
+                    }
+                }
+                Assert.Contains("ok", answer);
+                model.Refresh();
+                Assert.Equal(GalbeNex.Business.Enums.ServiceStatuEnum.Started, model.Status);
+
+                model.Stop();
+                Assert.False(Answers(port, 2));
+                model.Refresh();
+                Assert.Equal(GalbeNex.Business.Enums.ServiceStatuEnum.Stoped, model.Status);
+            }
+            finally
+            {
+                model.Stop();
+                Environment.SetEnvironmentVariable("IIS_STANDIN_SITE_HOST", null);
+            }
+        }
     }
 }
