@@ -28,10 +28,20 @@ namespace Microsoft.Web.Administration
 
         /// <summary>
         /// Writes this manager's sites and pools over the stored ones. New ones start as IIS
-        /// starts them: Started when auto-start is on; kept ones keep their run state.
+        /// starts them: Started when auto-start is on; kept ones keep their run state; removed
+        /// sites are ended.
         /// </summary>
         public void CommitChanges()
         {
+            // A site removed from the configuration is no longer served.
+            foreach (var e in Store.Load().Root.Element("sites").Elements())
+            {
+                var name = (string)e.Attribute("name");
+                if (!Sites.Items.Any(site => string.Equals(site.Name, name, StringComparison.OrdinalIgnoreCase)))
+                {
+                    SiteHost.End(name);
+                }
+            }
             Store.Update(doc =>
             {
                 var sites = doc.Root.Element("sites");
