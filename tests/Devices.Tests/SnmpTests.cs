@@ -96,6 +96,9 @@ namespace Devices.Tests
             Assert.Equal(3, r.printerId);
             Assert.Equal(5230, r.total);
             client.Close();
+            // The start's own first round runs beside it: let it end before the test does.
+            Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdateMeterReadData"));
+            Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdatePrinterAlertData"));
         }
 
         /// <summary>Writes Config/*.xml in a fresh folder and makes it current (009 reads .\Config\).</summary>
