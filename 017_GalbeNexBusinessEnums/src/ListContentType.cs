@@ -1,14 +1,15 @@
 namespace GalbeNex.Business.Enums
 {
 	/// <summary>
-	/// Codes implied by the callers: 0 user, 1 organisation: 084_GalbeNexWebViewModels/src/BlackWhiteList.cs:18, 084_GalbeNexWebViewModels/src/PrintServiceInfo.cs:27.
+	/// Codes as the stored lists are read: 1 user, 2 department (see below).
 	/// Other spellings found in the callers share the code of the member they name.
 	/// </summary>
 	public enum ListContentType
 	{
-		User = 0,
-		Department = 1,
-		None = 2,
+		// 004 PrinterWatchListDal/OfficeCopyWatchListDal join users on 1 and departments on 2.
+		None = 0,
+		User = 1,
+		Department = 2,
 		Inherit = 3,
 		Image = 4,
 		DepartmentList = 5,

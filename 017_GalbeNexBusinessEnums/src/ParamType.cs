@@ -5,6 +5,8 @@ namespace GalbeNex.Business.Enums
 	/// </summary>
 	public enum ParamType
 	{
-		Amount = 1
+		// The quota reset period (keys IsOpen, PeriodType, BeginMonth, SendDay) that the portal saves
+		// under SysConfigType.DepartDepartResetPeriod (36).
+		Amount = 36
 	}
 }

@@ -6,10 +6,11 @@ namespace GalbeNex.Business.Enums
 	/// </summary>
 	public enum PeriodType
 	{
-		Day = 1,
-		Week = 2,
-		Month = 3,
-		Quarter = 4,
+		// As the report sets store it (004 SNMPServiceDal.MeterReadingCheck: 0 month, 1 week, 2 quarter).
+		Month = 0,
+		Week = 1,
+		Quarter = 2,
+		Day = 3,
 		Season = Quarter
 	}
 }

@@ -9,8 +9,9 @@ namespace GalbeNex.Business.Enums
 		UserCountReport = 1,
 		DepartmentCountReport = 2,
 		PrinterCountReport = 3,
-		DepartmentDetailReport = 4,
-		PrinterNetRead = 5,
+		// 004 UserReportDal.GetPrinterNetReadSet reads the meter-reading report set as ReportType 4.
+		PrinterNetRead = 4,
+		DepartmentDetailReport = 5,
 		AccountReport = 6,
 		UserReport = UserCountReport,
 		User = UserCountReport,

@@ -7,8 +7,9 @@ namespace GalbeNex.Business.Enums
 	public enum ServiceType
 	{
 		None = 0,
-		BpService = 1,
-		Business = 2,
+		// The hub (055 ConfigUtils.ServiceType) registers as Business; 094 BaseBll finds it by ServiceType == 1.
+		Business = 1,
+		BpService = 2,
 		BusinessHost = 3,
 		BusinessService = 4,
 		DradeVioSDK = 10,
@@ -16,7 +17,8 @@ namespace GalbeNex.Business.Enums
 		EmailRelay = 13,
 		EpsonSdkService = 14,
 		FaxProcessClient = 15,
-		FileBackup = 16,
+		// 031 PrintServerBll.GetFirstFileBackupService picks ServiceType 7.
+		FileBackup = 7,
 		FullTextSearch = 17,
 		GalbeNex3DriverService = 18,
 		GalbeNexPrint = 20,
