@@ -7,8 +7,9 @@ namespace GalbeNex.Business.Enums
 	/// </summary>
 	public enum SysConfigType
 	{
+		// 095 SysConfigBll keeps the domain field mapping under ADInfo, 094 DomainSyncUserBll reads it as AD域字段匹配.
 		ADInfo = 1,
-		AD域字段匹配 = 2,
+		AD域字段匹配 = 1,
 		AccountApprove = 3,
 		Business_AdministratorEmail = 4,
 		AdminEmail = 4,

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GalbeNex.Business.Bll;
+using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Models;
 using GalbeNex.Business.WinService;
@@ -11,8 +14,8 @@ using Tests.Shared;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J7a: the hourly pass of UpdateDepartmentAmountBll, with monthly periods from the 1st
-    /// (config type 36) and department quotas (type 48 = 1).
+    /// J7a: the hourly pass of UpdateDepartmentAmountBll, with monthly periods from the 1st and
+    /// department quotas, both saved as the portal saves them (095 SysConfigBll).
     /// </summary>
     [Collection("BusinessDb")]
     public class QuotaResetTests
@@ -31,8 +34,8 @@ namespace Business.Service.Tests
 
         private static void MonthlyDepartmentReset(string lastUpdate)
         {
-            TestData.SetConfig(48, "", "1");
-            TestData.SetConfig(36, "IsOpen", "1", "PeriodType", "Month", "BeginMonth", "1", "SendDay", "1");
+            SysConfigBll.Instance.UpdateLimitedConfig(new LimitedConfigModel { LimitedType = 1 });
+            SysConfigBll.Instance.AddorUpdateDepartDepartResetPeriod(new UserReportSetModel { IsOpen = 1, PeriodType = (int)PeriodType.Month, BeginMonth = 1, SendDay = 1 });
             UpdateDepartmentAmountBll.Instance.SetLastUpdateDepartmentDate(lastUpdate);
         }
 
@@ -88,7 +91,7 @@ namespace Business.Service.Tests
             Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { dep }, PrintBlack = 100 }));
             Limits(dep, 2);
             MonthlyDepartmentReset(string.Empty);
-            TestData.SetConfig(36, "IsOpen", "0");
+            SysConfigBll.Instance.AddorUpdateDepartDepartResetPeriod(new UserReportSetModel { IsOpen = 0, PeriodType = (int)PeriodType.Month, BeginMonth = 1, SendDay = 1 });
 
             UpdateDepartmentAmountBll.Instance.Update();
 
