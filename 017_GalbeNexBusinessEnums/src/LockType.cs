@@ -5,6 +5,7 @@ namespace GalbeNex.Business.Enums
 	/// </summary>
 	public enum LockType
 	{
-		DomainDepartmentSync = 3
+		// 094 DomainSyncUserBll takes its pass's lock as LockExecStatusDal.Lock(4, "").
+		DomainDepartmentSync = 4
 	}
 }
