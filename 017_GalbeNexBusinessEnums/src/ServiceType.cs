@@ -2,7 +2,9 @@ namespace GalbeNex.Business.Enums
 {
 	/// <summary>
 	/// Members as the callers name them. The callers show no codes: they are numbered in order.
-	/// Other spellings found in the callers share the code of the member they name.
+	/// Other spellings found in the callers share the code of the member they name. 044 makes install folder names from
+	/// ToString() (Drive, WebApiService, LPDService, ...): the members stand in the order that gives those names where Mono's
+	/// name lookup lands.
 	/// </summary>
 	public enum ServiceType
 	{
@@ -13,7 +15,7 @@ namespace GalbeNex.Business.Enums
 		BusinessHost = 3,
 		BusinessService = 4,
 		DradeVioSDK = 10,
-		Drive = 11,
+		Client = 11,
 		EmailRelay = 13,
 		EpsonSdkService = 14,
 		FaxProcessClient = 15,
@@ -49,7 +51,7 @@ namespace GalbeNex.Business.Enums
 		UBBService = 52,
 		UsbMonitorClient = 53,
 		Web = 54,
-		WebApi = 55,
+		WebApiService = 55,
 		WebService = 56,
 		WebUI = 57,
 		设备SDK_奔图 = 58,
@@ -58,15 +60,15 @@ namespace GalbeNex.Business.Enums
 		OcrServer = OCR,
 		Log = Logs,
 		SNMPService = SNMP,
-		WebApiService = WebApi,
+		WebApi = WebApiService,
 		FileServer = FileBackup,
 		FileService = FileBackup,
 		UnKnow = None,
 		// One service under the names its callers give it: the hub's Auth types compare the registered number exactly.
 		// Drive: the socket service and its HTTP site (the Drive folder, 025/044) call all of Drive/*.
-		Client = Drive,
-		ClientDrive = Drive,
-		DriveHttp = Drive,
+		Drive = Client,
+		ClientDrive = Client,
+		DriveHttp = Client,
 		// SNMP meter reading calls MeterRead/*.
 		ClientMeterRead = SNMP,
 		// OCR: 079 registers OCR, 044 names it GalbeNexOCRService, 063 authorizes ClientOCR, 095 lists OcrServer.

@@ -284,5 +284,20 @@ namespace Admin.Tests
                 Environment.SetEnvironmentVariable("IIS_STANDIN_SITE_HOST", null);
             }
         }
+
+        /// <summary>
+        /// 044 finds a part's folder by its ServiceType's name (ToString): aliases of a code must
+        /// not change the folder the install tree holds.
+        /// </summary>
+        [Fact]
+        public void WinTools_looks_for_each_part_in_the_folder_of_its_name()
+        {
+            Func<string, string> folder = path => new DirectoryInfo(path.Replace('\\', '/').TrimEnd('/')).Name;
+            Assert.Equal("Drive", folder(GalbeNex.WinTools.DriveConfigUtils.AppPath));
+            Assert.Equal("WebApiService", folder(GalbeNex.WinTools.WebApiServiceConfigUtils.AppPath));
+            Assert.Equal("LPDService", folder(GalbeNex.WinTools.LPDServiceConfigUtils.AppPath));
+            Assert.Equal("SwipingCard", folder(GalbeNex.WinTools.SwipingCardConfigUtils.AppPath));
+            Assert.Equal("Web", folder(GalbeNex.WinTools.WebConfigUtils.AppPath));
+        }
     }
 }
