@@ -586,9 +586,7 @@ namespace TORTALIN.DradevioMFP
                 // 60 × 1000 × 10 = 600,000 ms, which is 10 minutes.
                 smtpclient.Timeout = 60 * 1000 * 10;
 
-                // This must stay after UseDefaultCredentials = true. Setting that flag replaces
-                // Credentials with the process's default credentials, so assigning the configured
-                // account afterwards is what makes the login use it.
+                // The configured account below is the login that is sent.
                 smtpclient.Credentials = new System.Net.NetworkCredential(set.Account, set.Password);
                 System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
                 message.Priority = System.Net.Mail.MailPriority.Normal;
