@@ -60,7 +60,9 @@ namespace GalbeNex.Business.WinService
         /// <summary>
         /// Reads the six mail settings by key. Each missing key is added with an empty or zero
         /// default, and the list is written back once if any were missing. Port must hold an
-        /// integer, or Convert.ToInt32 throws. IsSSL is true only for the exact value "1".
+        /// integer, or Convert.ToInt32 throws. IsSSL is true only for the exact value "1". The hub
+        /// (095 SysConfigBll.UpdateEmail) keeps the login under the EmailAddress key and the sender
+        /// address under the Account key, and they are read the same way here.
         /// </summary>
         public EmailModel GetEmail()
         {
@@ -92,7 +94,7 @@ namespace GalbeNex.Business.WinService
             }
             else
             {
-                email.Account = model.Value;
+                email.EmailAddress = model.Value;
             }
 
             model = list.Find(q => q.Key == (EmailProperty.EmailAddress).ToString());
@@ -109,7 +111,7 @@ namespace GalbeNex.Business.WinService
             }
             else
             {
-                email.EmailAddress = model.Value;
+                email.Account = model.Value;
             }
 
             model = list.Find(q => q.Key == (EmailProperty.Password).ToString());

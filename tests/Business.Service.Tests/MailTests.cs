@@ -36,14 +36,12 @@ namespace Business.Service.Tests
             try
             {
                 int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                int type = SysConfigType.Business_Email.GetValue();
-                TestData.SetConfig(type,
-                    EmailProperty.Account.ToString(), "notify",
-                    EmailProperty.EmailAddress.ToString(), "notify@example.test",
-                    EmailProperty.Password.ToString(), "secret",
-                    EmailProperty.ServerAddress.ToString(), "127.0.0.1",
-                    EmailProperty.Port.ToString(), port.ToString(),
-                    EmailProperty.IsSSL.ToString(), "0");
+                // Saved as the portal saves them, through the hub (095 SysConfigBll.UpdateEmail).
+                GalbeNex.Business.Bll.SysConfigBll.Instance.UpdateEmail(new GalbeNex.Business.DTO.EmailModel
+                {
+                    Account = "notify", EmailAddress = "notify@example.test", Password = "secret",
+                    ServerAddress = "127.0.0.1", Port = port, IsSSL = false
+                });
                 Task<string> received = SmtpListener.ListenOnce(listener);
 
                 Assert.True(SendEmailBll.Instance.Send("admin@example.test;ops@example.test;", null, "AD sync", "done"));
