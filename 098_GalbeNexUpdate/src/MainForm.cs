@@ -750,7 +750,7 @@ namespace GalbeNex.Update
 
                 OpModel model = this.updateFile.Find(q =>
                 {
-                    return string.Compare(q.Value, value, true) == 0;
+                    return string.Compare(q.Value.Replace('\\', Path.DirectorySeparatorChar), value, true) == 0;
                 });
                 if (model != null)
                 {

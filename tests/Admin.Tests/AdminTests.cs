@@ -78,8 +78,12 @@ namespace Admin.Tests
             File.WriteAllText(Path.Combine(unzip, "WinTools", "keep.txt"), "new keep");
             File.WriteAllText(Path.Combine(setup, "WinTools", "a.txt"), "old a");
             File.WriteAllText(Path.Combine(setup, "WinTools", "keep.txt"), "old keep");
-            // keep.txt: type 1 = copy only when the target is missing.
-            File.WriteAllText(Path.Combine(unzip, "Cmd", "FileUpdate.txt"), "WinTools" + Path.DirectorySeparatorChar + "keep.txt:1\n");
+            File.WriteAllText(Path.Combine(unzip, "WinTools", "Sub", "skip.txt"), "new skip");
+            Directory.CreateDirectory(Path.Combine(setup, "WinTools", "Sub"));
+            File.WriteAllText(Path.Combine(setup, "WinTools", "Sub", "skip.txt"), "old skip");
+            // As a package written on Windows lists them: keep.txt type 1 = copy only when the
+            // target is missing, skip.txt type 2 = never copy.
+            File.WriteAllText(Path.Combine(unzip, "Cmd", "FileUpdate.txt"), "WinTools\\keep.txt:1\r\nWinTools\\Sub\\skip.txt:2\r\n");
 
             var form = FormatterServices.GetUninitializedObject(typeof(GalbeNex.Update.MainForm));
             SetField(form, "unzipTempPath", unzip);
@@ -92,6 +96,7 @@ namespace Admin.Tests
             Assert.Equal("new a", File.ReadAllText(Path.Combine(setup, "WinTools", "a.txt")));
             Assert.Equal("new b", File.ReadAllText(Path.Combine(setup, "WinTools", "Sub", "b.txt")));
             Assert.Equal("old keep", File.ReadAllText(Path.Combine(setup, "WinTools", "keep.txt")));
+            Assert.Equal("old skip", File.ReadAllText(Path.Combine(setup, "WinTools", "Sub", "skip.txt")));
         }
 
         [Fact]
