@@ -25,7 +25,7 @@ http {
   scgi_temp_path $WORK/scgi;
   client_max_body_size 100m;
   server {
-    listen 127.0.0.1:$PORT;
+    listen $PORT;
     root $SITE;
     location / {
       fastcgi_pass 127.0.0.1:$FCGI;
