@@ -190,7 +190,7 @@ namespace GalbeNex.Print.WinService
                     SetResult(reply, DocmentBll.Instance.GetPdfInfo(msg.GetData<string>()));
                     break;
                 case MsgCmd.GetSendFilePath:
-                    reply.SetData(ConfigUtils.GetTempFilePath(msg.GetData<string>()));
+                    reply.SetData(System.IO.Path.GetFullPath(ConfigUtils.GetTempFilePath(msg.GetData<string>())));
                     break;
                 default:
                     reply.Status = MsgStatus.Error;
