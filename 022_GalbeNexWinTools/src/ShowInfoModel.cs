@@ -35,6 +35,8 @@ namespace GalbeNex.WinTools
 
         public Site startSite = null;
 
+        private string refreshedPort;
+
         public void Start()
         {
             try
@@ -101,7 +103,8 @@ namespace GalbeNex.WinTools
         }
 
         /// <summary>
-        /// Reads the service and site state again; true when Status or StatusText changed.
+        /// Reads the service and site state again; true when Status, StatusText or the Port a
+        /// settings form saved changed since the last Refresh.
         /// </summary>
         public bool Refresh()
         {
@@ -149,7 +152,8 @@ namespace GalbeNex.WinTools
                 CSR.Logs.LogUtils.Error("【ShowInfoModel.Refresh】" + ServiceName, ex, true);
             }
             string text = status == ServiceStatuEnum.Started ? "已启动" : status == ServiceStatuEnum.Pending ? "处理中" : "已停止";
-            bool changed = status != Status || text != StatusText;
+            bool changed = status != Status || text != StatusText || Port != refreshedPort;
+            refreshedPort = Port;
             Status = status;
             StatusText = text;
             return changed;

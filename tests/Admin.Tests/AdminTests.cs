@@ -49,7 +49,9 @@ namespace Admin.Tests
             SetStatic(typeof(GalbeNex.WinTools.LogServiceConfigUtils), "_appPath", logServer);
             SetStatic(typeof(GalbeNex.Logs.Common.ConfigUtils), "_appPath", logServer);
 
-            using (var form = new GalbeNex.WinTools.LogServiceForm { ShowInfo = new GalbeNex.WinTools.ShowInfoModel() })
+            var row = new GalbeNex.WinTools.ShowInfoModel();
+            row.Refresh();
+            using (var form = new GalbeNex.WinTools.LogServiceForm { ShowInfo = row })
             {
                 form.LoadCongfigSetting();
                 var port = (System.Windows.Forms.TextBox)form.Controls["txt_Port"];
@@ -61,6 +63,8 @@ namespace Admin.Tests
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
                 Assert.Equal("5124", form.ShowInfo.Port);
             }
+            // The main list's refresh loop redraws the row only when Refresh reports a change.
+            Assert.True(row.Refresh());
             Assert.Equal(5124, GalbeNex.Logs.Common.ConfigUtils.Port);
         }
 
