@@ -49,7 +49,9 @@ namespace Admin.Tests
             SetStatic(typeof(GalbeNex.WinTools.LogServiceConfigUtils), "_appPath", logServer);
             SetStatic(typeof(GalbeNex.Logs.Common.ConfigUtils), "_appPath", logServer);
 
-            using (var form = new GalbeNex.WinTools.LogServiceForm { ShowInfo = new GalbeNex.WinTools.ShowInfoModel() })
+            var row = new GalbeNex.WinTools.ShowInfoModel();
+            row.Refresh();
+            using (var form = new GalbeNex.WinTools.LogServiceForm { ShowInfo = row })
             {
                 form.LoadCongfigSetting();
                 var port = (System.Windows.Forms.TextBox)form.Controls["txt_Port"];
@@ -61,6 +63,8 @@ namespace Admin.Tests
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
                 Assert.Equal("5124", form.ShowInfo.Port);
             }
+            // The main list's refresh loop redraws the row only when Refresh reports a change.
+            Assert.True(row.Refresh());
             Assert.Equal(5124, GalbeNex.Logs.Common.ConfigUtils.Port);
         }
 
@@ -78,8 +82,12 @@ namespace Admin.Tests
             File.WriteAllText(Path.Combine(unzip, "WinTools", "keep.txt"), "new keep");
             File.WriteAllText(Path.Combine(setup, "WinTools", "a.txt"), "old a");
             File.WriteAllText(Path.Combine(setup, "WinTools", "keep.txt"), "old keep");
-            // keep.txt: type 1 = copy only when the target is missing.
-            File.WriteAllText(Path.Combine(unzip, "Cmd", "FileUpdate.txt"), "WinTools" + Path.DirectorySeparatorChar + "keep.txt:1\n");
+            File.WriteAllText(Path.Combine(unzip, "WinTools", "Sub", "skip.txt"), "new skip");
+            Directory.CreateDirectory(Path.Combine(setup, "WinTools", "Sub"));
+            File.WriteAllText(Path.Combine(setup, "WinTools", "Sub", "skip.txt"), "old skip");
+            // As a package written on Windows lists them: keep.txt type 1 = copy only when the
+            // target is missing, skip.txt type 2 = never copy.
+            File.WriteAllText(Path.Combine(unzip, "Cmd", "FileUpdate.txt"), "WinTools\\keep.txt:1\r\nWinTools\\Sub\\skip.txt:2\r\n");
 
             var form = FormatterServices.GetUninitializedObject(typeof(GalbeNex.Update.MainForm));
             SetField(form, "unzipTempPath", unzip);
@@ -92,6 +100,7 @@ namespace Admin.Tests
             Assert.Equal("new a", File.ReadAllText(Path.Combine(setup, "WinTools", "a.txt")));
             Assert.Equal("new b", File.ReadAllText(Path.Combine(setup, "WinTools", "Sub", "b.txt")));
             Assert.Equal("old keep", File.ReadAllText(Path.Combine(setup, "WinTools", "keep.txt")));
+            Assert.Equal("old skip", File.ReadAllText(Path.Combine(setup, "WinTools", "Sub", "skip.txt")));
         }
 
         [Fact]
