@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
 using GalbeNex.Business.DTO;
 using Newtonsoft.Json.Linq;
@@ -151,6 +153,14 @@ namespace Web.Tests
                 var text = JObject.Parse(site.Post("WaterMark/GetWaterMark", "wType=-1"));
                 Assert.Equal("<UserAccount>", (string)text["Text"]);
                 Assert.Equal(24, (int)text["FontSize"]);
+                // The watermarked copy is shown as an SWF from tool/pdf2swf.exe: one frame for the template's one page.
+                string swf = (string)text["PdfPath"];
+                Assert.Matches("^/upload/swf/temp[0-9]{17}\\.swf$", swf);
+                byte[] movie = File.ReadAllBytes(Path.Combine(site.Folder, "site", swf.Substring(1)));
+                Assert.Equal("FWS", Encoding.ASCII.GetString(movie, 0, 3));
+                Assert.Equal(movie.Length, BitConverter.ToInt32(movie, 4));
+                // After the stage RECT (5 + 4 fields of its 5-bit size, in bytes) the frame rate, then the frame count.
+                Assert.Equal(1, BitConverter.ToUInt16(movie, 8 + (5 + 4 * (movie[8] >> 3) + 7) / 8 + 2));
             }
         }
     }

@@ -33,11 +33,11 @@ namespace Web.Tests
 
             Port = HubStandInBase.FreePort();
             int fcgi = HubStandInBase.FreePort();
-            // setsid: the script, nginx and fastcgi-mono-server4 share one process group, ended together.
+            // setsid: the script, nginx and fastcgi-mono-server4 share one process group, ended together. windir as the README's start sets it.
             process = Process.Start(new ProcessStartInfo("setsid",
                 string.Format("sh \"{0}\" \"{1}\" {2} {3} \"{4}\"", Path.Combine(repo, "hosts", "start-site.sh"),
                     Path.Combine(Folder, "site"), Port, fcgi, Path.Combine(Folder, "work")))
-            { UseShellExecute = false });
+            { UseShellExecute = false, EnvironmentVariables = { ["windir"] = Path.Combine(repo, "hosts", "windir") } });
 
             DateTime end = DateTime.Now.AddSeconds(90);
             while (DateTime.Now < end)
