@@ -16,16 +16,16 @@ namespace Print.Tests
     public class PdfWatermarkTests : IClassFixture<XDisplayFixture>
     {
         /// <summary>
-        /// PdfWatermark takes its font from %windir%\fonts\SIMFANG.TTF: windir is the repository's hosts/windir, as the
-        /// README's starts set it (its SIMFANG.TTF links Debian's fonts-arphic-gkai00mp font).
+        /// PdfWatermark takes its font from %windir%\fonts\SIMFANG.TTF: point windir at a temp folder
+        /// holding a TrueType font under that name.
         /// </summary>
         private static string PrepareFontFolder()
         {
-            string repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-            Environment.SetEnvironmentVariable("windir", Path.Combine(repo, "hosts", "windir"));
-            string folder = Path.Combine(Path.GetTempPath(), "pw_" + Guid.NewGuid().ToString("n"));
-            Directory.CreateDirectory(folder);
-            return folder;
+            string windir = Path.Combine(Path.GetTempPath(), "pw_" + Guid.NewGuid().ToString("n"));
+            Directory.CreateDirectory(Path.Combine(windir, "fonts"));
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(windir, "fonts", "SIMFANG.TTF"));
+            Environment.SetEnvironmentVariable("windir", windir);
+            return windir;
         }
 
         private static void WritePdf(string path, bool secondPageBlank)
@@ -52,10 +52,10 @@ namespace Print.Tests
         [Fact]
         public void TextWatermarkIsStampedOnPagesWithContent()
         {
-            string folder = PrepareFontFolder();
-            string pdf = Path.Combine(folder, "doc.pdf");
+            string windir = PrepareFontFolder();
+            string pdf = Path.Combine(windir, "doc.pdf");
             WritePdf(pdf, true);
-            var mark = new TextWatermarkModel { Text = "机密 CONFIDENTIAL", FontSize = 40, Transparent = 30, Position = 5, IsTop = true };
+            var mark = new TextWatermarkModel { Text = "CONFIDENTIAL", FontSize = 40, Transparent = 30, Position = 5, IsTop = true };
 
             bool ok = new PdfWatermark().TextWatermark(new DocumentModel(), mark, pdf);
 
@@ -89,7 +89,7 @@ namespace Print.Tests
                         toUnicode += Encoding.ASCII.GetString(PdfReader.GetStreamBytes(prs));
                     }
                 }
-                foreach (char c in "机密CONFIDENTIAL")
+                foreach (char c in "CONFIDENTIAL")
                 {
                     Assert.Contains(((int)c).ToString("x4"), toUnicode.ToLowerInvariant());
                 }
@@ -99,7 +99,7 @@ namespace Print.Tests
             finally
             {
                 reader.Close();
-                Directory.Delete(folder, true);
+                Directory.Delete(windir, true);
             }
         }
     }

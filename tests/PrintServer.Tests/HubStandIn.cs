@@ -21,6 +21,7 @@ namespace PrintServer.Tests
         public readonly HashSet<int> RefuseLockProcess = new HashSet<int>();
         public readonly HashSet<int> LockedPrinters = new HashSet<int>();
         public readonly List<DocumentModel> Printed = new List<DocumentModel>();
+        public TextWatermarkModel TextWatermark = new TextWatermarkModel { IsOpen = false };
 
         public HubStandIn() : base(DesKey) { }
 
@@ -65,7 +66,9 @@ namespace PrintServer.Tests
                     case "Print/Printer/ReleaseLock": LockedPrinters.Remove(Data<int>(data)); return OK(true);
                     case "Print/Document/LockPrint": return OK(!RefuseLockPrint.Contains(Data<int>(data)));
                     case "Print/Document/ReleaseLockPrint": return OK(true);
-                    case "Print/Watermark/GetText": return OK(new TextWatermarkModel { IsOpen = false });
+                    case "Print/Watermark/GetText": return OK(TextWatermark);
+                    case "Print/Watermark/IsOpenWatermark": return OK(true);
+                    case "Print/Watermark/GetImage": return OK(new ImageWatermarkModel { IsOpen = false });
                     case "Print/Document/PrintComplete":
                         {
                             var doc = Data<DocumentModel>(data);
