@@ -60,6 +60,14 @@ namespace Web.Tests
                         Users[u.Id] = u;
                         return OK(true);
                     }
+                case "Web/User/BatchDelete":
+                    {
+                        // As 063 reads it: the ids of a UserBatchDeleteModel.
+                        var p = Data<UserBatchDeleteModel>(data);
+                        if (p == null || p.Id == null) return Error();
+                        p.Id.ForEach(id => Users.Remove(id));
+                        return OK(true);
+                    }
                 case "Web/UserMoney/GetPageList":
                     {
                         var p = Data<UserPageDataParamModel>(data);

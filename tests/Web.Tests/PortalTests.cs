@@ -65,6 +65,20 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SelectedUsersAreDeleted()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.Add("User/DeleteUser");
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                for (int i = 1; i <= 3; i++) site.Post("User/AddUser", "UserCode=u" + i + "&UserName=User" + i + "&RoleId=2");
+                Assert.Equal("true", site.Post("User/DeleteUser", "Sels=100,102"));
+                Assert.Equal(new[] { 101 }, hub.Users.Keys.ToArray());
+            }
+        }
+
+        [Fact]
         public void ActionsOutsideTheRolesModulesAreRefused()
         {
             using (var hub = new HubStandIn())
