@@ -70,5 +70,14 @@ namespace Drive.Tests
             Assert.Equal("3", reply.getFieldValue("auth_result"));
             Assert.Null(reply.getFieldValue("user_id"));
         }
+
+        [Fact]
+        public void UserAuth_by_card_logs_in_a_user_without_a_department()
+        {
+            hub.AuthMethod = 5; // any method but account and the four named ones: the card number
+            NetMessage reply = Send("biz_flag", "UserAuth", "account_no", "-1", "user_exist_domain", "0", "card_no", "C0FFEE01");
+            Assert.Equal("1", reply.getFieldValue("auth_result"));
+            Assert.Equal("14", reply.getFieldValue("user_id"));
+        }
     }
 }

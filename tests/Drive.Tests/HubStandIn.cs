@@ -16,6 +16,9 @@ namespace Drive.Tests
 
         public HubStandIn() : base(DesKey) { }
 
+        /// <summary>The hub's Drive/Config/GetAuthMethod (017 AuthMethod; 5, Domain, is the hub's default).</summary>
+        public int AuthMethod = 1;
+
         protected override ResultModel<object> Route(string route, string data)
         {
             switch (route)
@@ -33,7 +36,13 @@ namespace Drive.Tests
                     }
                 case "Drive/User/GetPrintAuth": return Data<int>(data) > 0 ? OK(10) : Error(null);
                 case "Drive/User/GetColorAuth": return Data<int>(data) > 0 ? OK(2) : Error(null);
-                case "Drive/Config/GetAuthMethod": return OK(1);
+                case "Drive/Config/GetAuthMethod": return OK(AuthMethod);
+                case "Drive/User/LoginAuth":
+                    {
+                        // As the hub answers (095 UserBll.LoginAuth): a LoginInfoModel, DepartmentId null for a user without one.
+                        var p = Data<LoginAuthModel>(data);
+                        return p != null && p.Account == "C0FFEE01" ? OK(new LoginInfoModel { Id = 14, Account = "bob", Name = "Bob", RoleId = 2, RoleName = "User" }) : Error("账号不存在！");
+                    }
                 case "Drive/Config/GetAccountAuth": return OK(true);
                 case "Drive/Config/GetIsOpen": return OK(false);
                 case "Drive/Domain/GetList": return OK(new List<IdNameModel> { new IdNameModel { Id = 1, Name = "corp" } });

@@ -11,7 +11,7 @@ namespace GalbeNex.Drive.DTO
 
         public string Name { get; set; }
 
-        public int DepartmentId { get; set; }
+        public int? DepartmentId { get; set; }
 
         public string DepartmentName { get; set; }
 
