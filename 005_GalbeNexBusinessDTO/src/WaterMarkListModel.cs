@@ -7,6 +7,8 @@ namespace GalbeNex.Business.DTO
     {
         public int Id { get; set; }
 
+        public string Name { get; set; }
+
         public string Department { get; set; }
     }
 }

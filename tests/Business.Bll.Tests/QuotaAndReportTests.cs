@@ -136,5 +136,20 @@ namespace Business.Bll.Tests
             Assert.Equal(3, ratio.Data.Single().ReportMonth);
             Assert.Equal(1f, ratio.Data.Single().PrintChainRatio);
         }
+
+        [Fact]
+        public void WatermarkUserListShowsEachUsersName()
+        {
+            int user = db.AddUser("wm-user", db.AddDepartment("WM-Dep"));
+            // As the hub stores the watermark list (Web/WaterMark/UpdatePrintServiceWatchList): users, source 0.
+            WaterMarkDal.Instance.UpdateWaterMarkWatch(ListSourceType.Watermark.GetValue(), 0, ListContentType.User.GetValue(), new List<int> { user });
+
+            // As 063's GetWaterMarkPageList asks for the page.
+            var page = WaterMarkBll.Instance.GetWaterMarkPageList(new WaterMarkSearchModel { ListSourceType = 3, ListContentType = 1, PageIndex = 1, PageSize = 10 });
+
+            var row = page.Data.Single(q => q.Id == user);
+            Assert.Equal("wm-user", row.Name);
+            Assert.Equal("WM-Dep", row.Department);
+        }
     }
 }
