@@ -2,7 +2,7 @@
 # Serve a System.Web site (Global.asax, Web.config, bin/) on Mono: fastcgi-mono-server4 behind nginx
 # (shared/CONVENTIONS.md "Running"; Debian's xsp4 does not start on Mono 6.8).
 # Usage: hosts/start-site.sh <site-folder> <port> <fcgi-port> <workdir>
-# Runs both in the foreground until killed; nginx listens on 127.0.0.1:<port>, temp files go to <workdir>.
+# Runs both in the foreground until killed; nginx listens on <port> on every address, temp files go to <workdir>.
 set -e
 [ $# -eq 4 ] || { echo "usage: $0 <site-folder> <port> <fcgi-port> <workdir>" >&2; exit 2; }
 SITE=$(cd "$1" && pwd); PORT=$2; FCGI=$3; WORK=$4
