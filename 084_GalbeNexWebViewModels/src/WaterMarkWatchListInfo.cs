@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalbeNex.Web.ViewModels
 {
     /// <summary>
@@ -5,6 +7,14 @@ namespace GalbeNex.Web.ViewModels
     /// </summary>
     public class WaterMarkWatchListInfo
     {
+        public List<int> ListContentId { get; set; }
+
+        public int ListContentType { get; set; }
+
         public int OperationId { get; set; }
+
+        public int WatchListType { get; set; }
+
+        public List<IdNameInfo> list { get; set; }
     }
 }
