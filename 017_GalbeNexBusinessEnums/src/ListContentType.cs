@@ -12,9 +12,10 @@ namespace GalbeNex.Business.Enums
 		Department = 2,
 		Inherit = 3,
 		Image = 4,
-		DepartmentList = 5,
-		UserList = 6,
 		WorkNumberList = 7,
-		Null = None
+		Null = None,
+		// 095 ProjectUsedBll compares a project's ProjectContentType (1 user, 2 department) with these.
+		UserList = User,
+		DepartmentList = Department
 	}
 }
