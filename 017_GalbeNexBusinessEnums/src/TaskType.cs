@@ -1,10 +1,11 @@
 namespace GalbeNex.Business.Enums
 {
 	/// <summary>
-	/// Members as the callers name them. The callers show no codes: they are numbered in order.
+	/// Members as the callers name them. 004 UserReportDal.GetUserReportSetData keeps backup tasks in the
+	/// report-set table apart from the ReportType codes (0-5), so the task takes the next code.
 	/// </summary>
 	public enum TaskType
 	{
-		BackupTask = 1
+		BackupTask = 6
 	}
 }
