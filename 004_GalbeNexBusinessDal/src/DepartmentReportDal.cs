@@ -768,13 +768,13 @@ namespace GalbeNex.Business.Dal
                 pagelist.Data.ForEach(item =>
                 {
                     // 状态转换（dbase无延时状态）
-                    if (item.DocumentStatus <= DocumentStatusExtension.GetValue(DocumentStatus.PaperlessReading))
+                    if (item.DocumentStatus <= DocumentStatusExtension.GetValue(DocumentStatus.Printing))
                     {
                         if (item.Timeout.HasValue)
                         {
                             if (item.Timeout.Value < DateTime.Now)
                             {
-                                item.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.OutDelayReading);
+                                item.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.TimeoutCancelPrint);
                             }
                         }
                     }

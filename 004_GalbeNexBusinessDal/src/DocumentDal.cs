@@ -185,7 +185,7 @@ namespace GalbeNex.Business.Dal
             }
 
             //判断时效状态
-            if (dalModel != null && dalModel.DocumentStatus <= DocumentStatus.PendingPrint.GetValue())
+            if (dalModel != null && dalModel.DocumentStatus <= DocumentStatus.Printing.GetValue())
             {
                 // Jobs with no Timeout never expire. An overdue job that is still unprinted is
                 // expired here on read: the database row is updated and refunded, and the returned
@@ -195,7 +195,7 @@ namespace GalbeNex.Business.Dal
                 {
                     if (dalModel.Timeout.Value < DateTime.Now)
                     {
-                        dalModel.DocumentStatus = DocumentStatus.Timeout.GetValue();
+                        dalModel.DocumentStatus = DocumentStatus.TimeoutCancelPrint.GetValue();
 
                         //退回开关
                         dalModel.UserBlackAmount = 0;
@@ -284,7 +284,7 @@ namespace GalbeNex.Business.Dal
                     // which then becomes 0. The highest id among the user's completed jobs is
                     // taken as the last printed one. An unknown account also yields 0.
                     id = (from q in db.Document
-                          where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.Completed
+                          where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.OutputComplete
                           select (int?)q.Id).Max() ?? 0;
                 }
             }
@@ -313,7 +313,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Returns a count, not a list: the number of the user's jobs waiting to print.
                 count = (from q in db.Document
-                          where q.User_Id == userid && q.DocumentStatus == (int)DocumentStatus.PendingPrint
+                          where q.User_Id == userid && q.DocumentStatus == (int)DocumentStatus.Printing
                          select q.Id).Count();
             }
             return count;
@@ -326,7 +326,7 @@ namespace GalbeNex.Business.Dal
             {
                 // The number of the user's cancelled jobs.
                 count = (from q in db.Document
-                         where q.User_Id == userid && q.DocumentStatus == (int)DocumentStatus.Cancel
+                         where q.User_Id == userid && q.DocumentStatus == (int)DocumentStatus.CancelPrint
                          select q.Id).Count();
             }
             return count;
@@ -814,13 +814,13 @@ namespace GalbeNex.Business.Dal
                         }
                     }
                     //判断时效状态
-                    if (item.DocumentStatus <= DocumentStatus.PendingPrint.GetValue())
+                    if (item.DocumentStatus <= DocumentStatus.Printing.GetValue())
                     {
                         if (item.Timeout != null)
                         {
                             if (item.Timeout.Value < DateTime.Now)
                             {
-                                item.DocumentStatus = DocumentStatus.Timeout.GetValue();
+                                item.DocumentStatus = DocumentStatus.TimeoutCancelPrint.GetValue();
 
                                 //退回开关
                                 item.UserBlackAmount = 0;
@@ -898,7 +898,7 @@ namespace GalbeNex.Business.Dal
                 // printed, cancelled or expired matches no row, so cur stays 0 and nothing is
                 // refunded. Every status that may still be cancelled must therefore have a value
                 // no greater than PendingPrint.
-                string strSql = $@"update {db.GetColumn("Document")} set {db.GetColumn("DocumentStatus")}={DocumentStatus.Cancel.GetValue()} where {db.GetColumn("Id")}={id} and {db.GetColumn("DocumentStatus")}<={DocumentStatus.PendingPrint.GetValue()}";
+                string strSql = $@"update {db.GetColumn("Document")} set {db.GetColumn("DocumentStatus")}={DocumentStatus.CancelPrint.GetValue()} where {db.GetColumn("Id")}={id} and {db.GetColumn("DocumentStatus")}<={DocumentStatus.Printing.GetValue()}";
 
                 //修改状态
                 int cur = db.Database.ExecuteSqlCommand(strSql);
@@ -1004,7 +1004,7 @@ namespace GalbeNex.Business.Dal
                 // still listed.
                 var query = (from q in db.Document
                              join info in db.DocumentInfo on q.Id equals info.Id
-                             where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.PendingPrint
+                             where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.Printing
                                   && info.IsSecret == isSecret && (info.Timeout == null || info.Timeout >= now)
                              select new DocumentPrintDalModel
                              {
@@ -1074,7 +1074,7 @@ namespace GalbeNex.Business.Dal
                 // jobs still waiting are included.
                 var query = (from q in db.Document
                          join info in db.DocumentInfo on q.Id equals info.Id
-                         where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.PendingPrint
+                         where q.User_Id == userId && q.DocumentStatus == (int)DocumentStatus.Printing
                          select new DocumentDalModel
                          {
                              Id = q.Id,
@@ -1127,7 +1127,7 @@ namespace GalbeNex.Business.Dal
                 //过滤数据
                 var query = (from q in db.Document
                              join info in db.DocumentInfo on q.Id equals info.Id
-                             where q.User_Id == param.UserId && q.DocumentStatus == (int)DocumentStatus.PendingPrint
+                             where q.User_Id == param.UserId && q.DocumentStatus == (int)DocumentStatus.Printing
                              && info.IsSecret == param.IsSecret && (info.Timeout == null || info.Timeout >= now)
                              select new DocumentDalModel
                              {
@@ -1321,7 +1321,7 @@ namespace GalbeNex.Business.Dal
                         //是否加水印
                         info.IsWatermark = dalModel.IsWatermark;
                         //成本
-                        if (m.DocumentStatus <= DocumentStatus.PendingPrint.GetValue())//防止状态错乱
+                        if (m.DocumentStatus <= DocumentStatus.Printing.GetValue())//防止状态错乱
                         {
                             // Status and cost are changed, and the job is charged, only while it
                             // is still unprinted. Repeating this call for a job already printed,
@@ -1771,7 +1771,7 @@ namespace GalbeNex.Business.Dal
                     DocumentOutputDal.Instance.AddOrUpdate(m.Id, list, db);
 
                     //已完成时修改项目
-                    if (m.DocumentStatus == DocumentStatus.Completed.GetValue())
+                    if (m.DocumentStatus == DocumentStatus.OutputComplete.GetValue())
                     {
                         // The project is credited only for jobs created as Completed that have a
                         // cost.
@@ -1803,7 +1803,7 @@ namespace GalbeNex.Business.Dal
                 // through the guarded update.
                 var idList = (from q in db.Document
                               join info in db.DocumentInfo on q.Id equals info.Id
-                              where (q.DocumentStatus <= (int)DocumentStatus.PendingPrint
+                              where (q.DocumentStatus <= (int)DocumentStatus.Printing
                               && info.Timeout < now)
                               select q.Id).ToList();
                 foreach (var id in idList)
@@ -1871,7 +1871,7 @@ namespace GalbeNex.Business.Dal
         {
             // The status guard lets only one caller expire a given job. When it matches no row
             // (already expired, cancelled or printed), nothing is refunded and 0 is returned.
-            string strSql = $"update {db.GetColumn("Document")} set " + db.GetColumn("DocumentStatus") + $"={DocumentStatus.Timeout.GetValue()} where {db.GetColumn("Id")}={id} and " + db.GetColumn("DocumentStatus") + $"<={DocumentStatus.PendingPrint.GetValue()}";
+            string strSql = $"update {db.GetColumn("Document")} set " + db.GetColumn("DocumentStatus") + $"={DocumentStatus.TimeoutCancelPrint.GetValue()} where {db.GetColumn("Id")}={id} and " + db.GetColumn("DocumentStatus") + $"<={DocumentStatus.Printing.GetValue()}";
             // Turned on so that SaveChanges detects the edits made below to entities loaded by
             // this context. Entity Framework skips change detection on save when it is off.
             db.Configuration.AutoDetectChangesEnabled = true;
@@ -1992,7 +1992,7 @@ namespace GalbeNex.Business.Dal
             // and transaction.
             var list = (from doc in db.Document
                         join info in db.DocumentInfo on doc.Id equals info.Id
-                        where (doc.DocumentStatus <= (int)DocumentStatus.PendingPrint && doc.User_Id == userId)
+                        where (doc.DocumentStatus <= (int)DocumentStatus.Printing && doc.User_Id == userId)
                         select doc.Id).ToList();
             return CancelPrint(list, db);
         }
@@ -2004,7 +2004,7 @@ namespace GalbeNex.Business.Dal
             // cancel or expiry refunds no quota for them.
             var list = (from doc in db.Document
                         join info in db.DocumentInfo on doc.Id equals info.Id
-                        where (doc.User_Id == userId && doc.DocumentStatus <= (int)DocumentStatus.PendingPrint
+                        where (doc.User_Id == userId && doc.DocumentStatus <= (int)DocumentStatus.Printing
                         && info.IsAmount == 1 && (info.UserBlackAmount > 0 || info.UserColorAmount > 0))
                         select doc.Id).ToList();
             db.Configuration.AutoDetectChangesEnabled = true;
@@ -2014,7 +2014,7 @@ namespace GalbeNex.Business.Dal
                 var info = db.DocumentInfo.Where(q => q.Id == id).FirstOrDefault();
                 // The loaded row is checked again because it can change between the id query and
                 // this read.
-                if (m.DocumentStatus <= DocumentStatus.PendingPrint.GetValue() && info.IsAmount == 1)
+                if (m.DocumentStatus <= DocumentStatus.Printing.GetValue() && info.IsAmount == 1)
                 {
                     if (info.UserBlackAmount > 0 || info.UserColorAmount > 0)
                     {
@@ -2034,7 +2034,7 @@ namespace GalbeNex.Business.Dal
             // Same clearing as ResetUserAmount, selected by department instead of user.
             var list = (from doc in db.Document
                         join info in db.DocumentInfo on doc.Id equals info.Id
-                        where (info.Department_Id == depId && doc.DocumentStatus <= (int)DocumentStatus.PendingPrint
+                        where (info.Department_Id == depId && doc.DocumentStatus <= (int)DocumentStatus.Printing
                          && info.IsAmount == 1 && (info.UserBlackAmount > 0 || info.UserColorAmount > 0))
                         select doc.Id).ToList();
             db.Configuration.AutoDetectChangesEnabled = true;
@@ -2043,7 +2043,7 @@ namespace GalbeNex.Business.Dal
             {
                 var m = db.Document.Where(q => q.Id == id).FirstOrDefault();
                 var info = db.DocumentInfo.Where(q => q.Id == id).FirstOrDefault();
-                if (m.DocumentStatus <= DocumentStatus.PendingPrint.GetValue() && info.IsAmount == 1)
+                if (m.DocumentStatus <= DocumentStatus.Printing.GetValue() && info.IsAmount == 1)
                 {
                     if (info.UserBlackAmount > 0 || info.UserColorAmount > 0)
                     {
@@ -2063,7 +2063,7 @@ namespace GalbeNex.Business.Dal
             // Same clearing across all users' unprinted jobs.
             var list = (from doc in db.Document
                         join info in db.DocumentInfo on doc.Id equals info.Id
-                        where (doc.DocumentStatus <= (int)DocumentStatus.PendingPrint && info.IsAmount == 1 &&
+                        where (doc.DocumentStatus <= (int)DocumentStatus.Printing && info.IsAmount == 1 &&
                         (info.UserBlackAmount > 0 || info.UserColorAmount > 0))
                         select doc.Id).ToList();
             db.Configuration.AutoDetectChangesEnabled = true;
@@ -2091,14 +2091,14 @@ namespace GalbeNex.Business.Dal
                         #region 修改状态
                         // Only jobs still AwaitingApproval are touched, so approving the same job
                         // twice changes nothing the second time.
-                        var m = db.Document.Where(q => q.Id == dalModel.Id && q.DocumentStatus == (int)DocumentStatus.AwaitingApproval).FirstOrDefault();
+                        var m = db.Document.Where(q => q.Id == dalModel.Id && q.DocumentStatus == (int)DocumentStatus.Approval).FirstOrDefault();
                         if (m != null)
                         {
                             var info = db.DocumentInfo.Where(q => q.Id == m.Id).FirstOrDefault();
                             info.ApprovalStatus = status.GetValue();
                             // Pass moves the job to PendingPrint. Any other status moves it to
                             // ApprovalCancel, and only Reject also refunds.
-                            m.DocumentStatus = status == ApprovalStatus.Pass ? DocumentStatus.PendingPrint.GetValue() : DocumentStatus.ApprovalCancel.GetValue();
+                            m.DocumentStatus = status == ApprovalStatus.Pass ? DocumentStatus.Printing.GetValue() : DocumentStatus.ApprovalRefusal.GetValue();
 
                             //审核失败退回
                             if (status == ApprovalStatus.Reject)
@@ -2140,7 +2140,7 @@ namespace GalbeNex.Business.Dal
 
                 // Unlike the list overload, this one cancels only jobs already Completed and
                 // refunds their money and quota.
-                string strSql = $@"update {db.GetColumn("Document")} set {db.GetColumn("DocumentStatus")}={DocumentStatus.Cancel.GetValue()} where {db.GetColumn("Id")}={id} and {db.GetColumn("DocumentStatus")}={DocumentStatus.Completed.GetValue()}";
+                string strSql = $@"update {db.GetColumn("Document")} set {db.GetColumn("DocumentStatus")}={DocumentStatus.CancelPrint.GetValue()} where {db.GetColumn("Id")}={id} and {db.GetColumn("DocumentStatus")}={DocumentStatus.OutputComplete.GetValue()}";
 
                 //修改状态
                 int cur = db.Database.ExecuteSqlCommand(strSql);

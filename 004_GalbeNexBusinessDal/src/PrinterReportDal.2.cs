@@ -174,10 +174,10 @@ namespace GalbeNex.Business.Dal
                 pagelist.Data = q.Take(paramModel.PageSize).ToList();
                 pagelist.Data.ForEach(item =>
                 {
-                    if (item.DocumentStatus <= DocumentStatusExtension.GetValue(DocumentStatus.PaperlessReading)
+                    if (item.DocumentStatus <= DocumentStatusExtension.GetValue(DocumentStatus.Printing)
                         && item.Timeout.HasValue && item.Timeout.Value < DateTime.Now)
                     {
-                        item.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.OutDelayReading);
+                        item.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.TimeoutCancelPrint);
                     }
                 });
             }

@@ -269,13 +269,13 @@ namespace GalbeNex.Business.Dal
                     // Unapproved jobs whose Timeout has passed by local time are shown as Overtime
                     // with zeroed amounts. Only the returned objects change, and nothing is saved.
                     // TotalCount and ordering were computed from the stored values.
-                    if (item.DocumentStatus <= DocumentStatus.NotApproval.GetValue())
+                    if (item.DocumentStatus <= DocumentStatus.Printing.GetValue())
                     {
                         if (item.Timeout != null)
                         {
                             if (item.Timeout < DateTime.Now)
                             {
-                                item.DocumentStatus = DocumentStatus.Overtime.GetValue();
+                                item.DocumentStatus = DocumentStatus.TimeoutCancelPrint.GetValue();
                                 item.UserBlackAmount = 0;
                                 item.UserColorAmount = 0;
                                 // A null TotalCost stays null; only a present cost is zeroed.

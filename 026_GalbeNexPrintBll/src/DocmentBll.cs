@@ -469,7 +469,7 @@ namespace GalbeNex.Print.Bll
                             SendFile(doc);
 
                             // The status is set even when SendFile found no reachable server.
-                            doc.DocumentStatus = DocumentStatus.FileBackupUploadDone.GetValue();
+                            doc.DocumentStatus = DocumentStatus.ProcessingComplete.GetValue();
 
                             // The Get runs before the counter test, so ProcessComplete is
                             // attempted up to 6 times, 500 ms apart. The document is logged as

@@ -216,7 +216,7 @@ namespace GalbeNex.Print.Bll
             {
                 DocumentModel doc = Get<DocumentModel>(ConfigUtils.GetBusinessUrl("GetDocument"), id);
                 bool isSuccess = false;
-                if (doc != null && doc.DocumentStatus == DocumentStatusExtension.GetValue(DocumentStatus.Queued))
+                if (doc != null && doc.DocumentStatus == DocumentStatusExtension.GetValue(DocumentStatus.Printing))
                 {
                     LogUtils.Debug("【开始打印文档】id: " + doc.Id + ", DocNo:" + doc.DocNo);
                     //获取文件
@@ -251,7 +251,7 @@ namespace GalbeNex.Print.Bll
                             var twm = Get<TextWatermarkModel>(ConfigUtils.GetBusinessUrl("GetTextWatermark"), paramModel);
                             //开始执行打印
                             PrintUtils.Print(doc, printer, isSdk, path, twm);
-                            doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.Printed);
+                            doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.OutputComplete);
                             Get<bool>(ConfigUtils.GetBusinessUrl("PrintComplete"), doc);
                             DeleteFile(doc);
                             isSuccess = true;

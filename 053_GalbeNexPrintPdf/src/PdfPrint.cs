@@ -113,14 +113,14 @@ namespace GalbeNex.Print.Pdf
                 // or not the helper has exited.
                 process.WaitForExit(5000);
 
-                doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.PrintInWaitPrint);
+                doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.OutputComplete);
                 result = true;
             }
             catch (Exception ex)
             {
                 // Any failure marks the job as failed to send and returns false.
                 LogUtils.Error("print", ex, true);
-                doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.PrintSendFail);
+                doc.DocumentStatus = DocumentStatusExtension.GetValue(DocumentStatus.PrintError);
             }
 
             return result;

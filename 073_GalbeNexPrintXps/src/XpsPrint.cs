@@ -86,7 +86,7 @@ namespace GalbeNex.Print.Xps
                 // throw counts as printed.
                 p.WaitForExit(5000);
 
-                doc.DocumentStatus = DocumentStatus.Print.GetValue();
+                doc.DocumentStatus = DocumentStatus.OutputComplete.GetValue();
                 result = true;
 
                 LogUtils.Debug("GalbeNex.Print.Pdf.Print() end",true);
@@ -94,7 +94,7 @@ namespace GalbeNex.Print.Xps
             catch (Exception ef)
             {
                 CSR.Logs.LogUtils.Error("GalbeNex.Print.Pdf begin.print error",ef,true);
-                doc.DocumentStatus = DocumentStatus.PrintFail.GetValue();
+                doc.DocumentStatus = DocumentStatus.PrintError.GetValue();
             }
 
             return result;

@@ -225,7 +225,7 @@ namespace GalbeNex.Business.Bll
                         // Printing follows each document's own status and needs both a print
                         // service and a printer. The mail below follows the requested vm.Status
                         // instead, one mail per document.
-                        if (m.DocumentStatus == DocumentStatus.Approved.GetValue()) //审批通过
+                        if (m.DocumentStatus == DocumentStatus.ApprovalPermission.GetValue()) //审批通过
                         {
                             if (m.PrintServiceId != null)
                             {

@@ -242,7 +242,7 @@ namespace GalbeNex.Business.Bll
                                         {
                                             var doc = Dal.DocumentDal.Instance.Get(item);
 
-                                            if (doc == null || doc.DocumentStatus != DocumentStatus.NoSendToPrint.GetValue() || doc.UserId != Int32.Parse(vm.CardNo))
+                                            if (doc == null || doc.DocumentStatus != DocumentStatus.Printing.GetValue() || doc.UserId != Int32.Parse(vm.CardNo))
                                             {
                                                 LogUtils.Debug("未找到打印文档！jobID为：" + item);
 

@@ -170,7 +170,7 @@ namespace GalbeNex.Business.Bll
                 result = true;
                 //日志
                 string detail = string.Format("卡号名称: {0}", model.Name);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.CardParseAdd, detail, null, model);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddCardParse, detail, null, model);
             }
 
             return result;
@@ -210,7 +210,7 @@ namespace GalbeNex.Business.Bll
                     //日志
                     var updateData = CardParseDal.Instance.Get(vm.Id);
                     string detail = string.Format("卡号名称: {0}", model.Name);
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.CardParseUpdate, detail, exist, updateData);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateCardParse, detail, exist, updateData);
                 }
                 result = true;
             }
@@ -251,7 +251,7 @@ namespace GalbeNex.Business.Bll
                 foreach (var item in delList)
                 {
                     string detail = string.Format("{0}({1},{2})", item.Name, item.SubstringIndex, item.Substringlength);
-                    OperationLogBll.Instance.Add(deleteModel.OperationCardParseId, OperationLogType.CardParseDelete, detail, item, null);
+                    OperationLogBll.Instance.Add(deleteModel.OperationCardParseId, OperationLogType.DeleteCardParse, detail, item, null);
                 }
 
             }

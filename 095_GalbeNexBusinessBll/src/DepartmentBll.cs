@@ -134,7 +134,7 @@ namespace GalbeNex.Business.Bll
                 result = Get(model);
                 //日志
                 string detail = string.Format("添加部门【{0}】", model.Name);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DepartmentAdd, detail, null, model);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddDepartment, detail, null, model);
             }
             else if (falg == -1)
             {
@@ -180,7 +180,7 @@ namespace GalbeNex.Business.Bll
                     //日志
                     var updateData = DepartmentDal.Instance.Get(vm.Id);
                     string detail = string.Format("将部门【{0}】改成【{1}】", exist.Name, updateData.Name);
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DepartmentUpdate, detail, exist, updateData);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateDepartment, detail, exist, updateData);
                 }
             }
 
@@ -208,7 +208,7 @@ namespace GalbeNex.Business.Bll
                     result.Result = true;
                     //日志
                     string detail = string.Format("删除部门【{0}】", exist.Name);
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DepartmentDelete, detail, exist, null);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteDepartment, detail, exist, null);
                 }
                 else if (falg == ErrorPromptInfo.DepartmentHasUser.GetValue())
                 {

@@ -117,7 +117,7 @@ namespace GalbeNex.Business.Bll
                 }
 
                 string detail = $"{strUserName}";
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DepartmentLimits, detail, null, model);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddOrUpdateDepartLimits, detail, null, model);
             }
 
             return result;

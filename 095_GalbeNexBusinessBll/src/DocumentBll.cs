@@ -75,7 +75,7 @@ namespace GalbeNex.Business.Bll
 
                     PreviewType = PreviewType.Unknown.GetValue(),
                     DocNo = vm.DocNo,
-                    DocumentStatus = DocumentStatus.Process.GetValue(),
+                    DocumentStatus = DocumentStatus.Submit.GetValue(),
                     DocumentType = vm.DocumentType,
                     IsApproval = vm.IsApproval,
                     IsSecret = vm.IsSecret,
@@ -549,7 +549,7 @@ namespace GalbeNex.Business.Bll
         public bool LockProcess(int id)
         {
             // Claims a job for conversion: only a job in Process moves to Processing.
-            return DocumentDal.Instance.UpdateDocumentStatus(id, DocumentStatus.Processing.GetValue(), DocumentStatus.Process.GetValue()) > 0;
+            return DocumentDal.Instance.UpdateDocumentStatus(id, DocumentStatus.Processing.GetValue(), DocumentStatus.Submit.GetValue()) > 0;
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ namespace GalbeNex.Business.Bll
             // The status revert and the print service update are independent. The service id is
             // stored even when no row was in Processing, and the return value reflects only the
             // status change.
-            int i = DocumentDal.Instance.UpdateDocumentStatus(id, DocumentStatus.Process.GetValue(), DocumentStatus.Processing.GetValue());
+            int i = DocumentDal.Instance.UpdateDocumentStatus(id, DocumentStatus.Submit.GetValue(), DocumentStatus.Processing.GetValue());
             if (printServiceId.HasValue && printServiceId.Value > 0)
             {
                 DocumentDal.Instance.UpdatePrintServiceId(id, printServiceId.Value);
@@ -610,7 +610,7 @@ namespace GalbeNex.Business.Bll
                     UserPrintServiceDal.Instance.AddOrUpdate(dalModel.UserId, dalModel.PrintServiceId.Value);
                 }
                 //转换状态
-                if (vm.DocumentStatus == DocumentStatus.Processed.GetValue())
+                if (vm.DocumentStatus == DocumentStatus.ProcessingComplete.GetValue())
                 {
                     // A successful conversion leads to Approval when the job needs approval;
                     // otherwise it goes straight to Printing. Any other reported status is stored
@@ -921,7 +921,7 @@ namespace GalbeNex.Business.Bll
                 {
                     dalModel.PreviewType = PreviewType.Unknown.GetValue();
                 }
-                if (dalModel.DocumentStatus == DocumentStatus.Printed.GetValue())
+                if (dalModel.DocumentStatus == DocumentStatus.OutputComplete.GetValue())
                 {
                     // The output count is pages × copies. Example: 3 pages × 4 copies gives 12
                     // sheets; at a black price of 5 that costs 60, or 120 on A3.
@@ -961,7 +961,7 @@ namespace GalbeNex.Business.Bll
                             }
                         }
                     }
-                }else if(dalModel.DocumentStatus == DocumentStatus.PrintFail.GetValue())
+                }else if(dalModel.DocumentStatus == DocumentStatus.PrintError.GetValue())
                 {
                     // Counts and amounts are zeroed only for charged jobs; uncharged failed jobs
                     // keep their reported values.
@@ -1313,7 +1313,7 @@ namespace GalbeNex.Business.Bll
                         // Printed job without text is sent to the OCR service.
                         CreateIndex(dalModel);
                     }
-                    else if (dalModel.DocumentStatus == DocumentStatus.Printed.GetValue()) //头文件解析
+                    else if (dalModel.DocumentStatus == DocumentStatus.OutputComplete.GetValue()) //头文件解析
                     {
                         if (string.IsNullOrEmpty(dalModel.TxtFilePath))
                         {

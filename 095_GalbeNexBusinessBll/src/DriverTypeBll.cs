@@ -60,7 +60,7 @@ namespace GalbeNex.Business.Bll
 
             result = true;
             string detail = string.Format("删除的驱动名称：{0}，ID：{1}", driver.TypeName, dto.Id);
-            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.DeviceDelete, detail, driver, null);
+            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.DeleteDriveType, detail, driver, null);
             return result;
         }
 
@@ -79,7 +79,7 @@ namespace GalbeNex.Business.Bll
                 {
                     result = true;
                     string detail = "添加的驱动名称：" + dto.TypeName;
-                    OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.DeviceAdd, detail, null, dto);
+                    OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.AddDriveType, detail, null, dto);
                 }
             }
             catch (Exception e)
@@ -117,7 +117,7 @@ namespace GalbeNex.Business.Bll
                 string detail = "把驱动名称由【" + driver.TypeName + "】改成【" + dto.TypeName + "】";
                 // The log holds the stored record as the old state and the request model as the
                 // new state.
-                OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.DeviceUpdate, detail, driver, dto);
+                OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.UpdateDriveType, detail, driver, dto);
             }
             catch (Exception e)
             {

@@ -155,7 +155,7 @@ namespace GalbeNex.Business.Bll
                     para.KeyInfo_2 ?? "",
                     para.KeyInfo_3 ?? "",
                     para.Id);
-                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeywordManagement, logInfo);
+                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeyWord, logInfo);
                 // The DAL add returns nothing that is checked here, so true only reflects that the
                 // department check passed.
                 return true;
@@ -178,7 +178,7 @@ namespace GalbeNex.Business.Bll
                     para.LowPriorityStrategy,
                     para.MatchingKeywordCount,
                     para.UnmetKeywordCount);
-                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeywordManagement, logInfo);
+                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeyWord, logInfo);
                 return true;
             }
             return false;
@@ -202,7 +202,7 @@ namespace GalbeNex.Business.Bll
                     para.MatchingKeywordCount,
                     para.UnmetKeywordCount,
                     para.Id);
-                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeywordManagement, logInfo);
+                OperationLogBll.Instance.Add(para.OperationUserId, OperationLogType.KeyWord, logInfo);
                 return true;
             }
             return false;
@@ -219,7 +219,7 @@ namespace GalbeNex.Business.Bll
             if (result)
             {
                 var logInfo = string.Format("删除关键字 id:{0}", model.Id);
-                OperationLogBll.Instance.Add(model.OperationUserId, OperationLogType.KeywordManagement, logInfo);
+                OperationLogBll.Instance.Add(model.OperationUserId, OperationLogType.KeyWord, logInfo);
                 return true;
             }
             return false;

@@ -56,7 +56,7 @@ namespace GalbeNex.Business.Bll
             if (affectedRows > 0)
             {
                 result = true;
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddPrice, dalModel.Name, null, dalModel);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddPriceInfo, dalModel.Name, null, dalModel);
             }
             return result;
         }
@@ -77,7 +77,7 @@ namespace GalbeNex.Business.Bll
                 var affectedRows = PriceInfoDal.Instance.Update(dbPriceInfo);
                 if (affectedRows > 0)
                 {
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePrice, dbPriceInfo.Name, oldDataStr, dbPriceInfo);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePriceInfo, dbPriceInfo.Name, oldDataStr, dbPriceInfo);
                 }
                 result = true;
             }
@@ -93,7 +93,7 @@ namespace GalbeNex.Business.Bll
                 var affectedRows = PriceInfoDal.Instance.Delete(dbPriceInfo.Id);
                 if (affectedRows > 0)
                 {
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DeletePrice, dbPriceInfo.Name, dbPriceInfo, null);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DeletePriceInfo, dbPriceInfo.Name, dbPriceInfo, null);
                 }
                 result = true;
             }

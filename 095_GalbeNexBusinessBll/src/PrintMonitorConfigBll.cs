@@ -82,7 +82,7 @@ namespace GalbeNex.Business.Bll
                     // The log title is the service name followed by its machine name in brackets,
                     // e.g. "P1" on "SRV01" gives "P1(SRV01)".
                     var Title = string.Format("{0}({1})", ServiceInfoVm.Name, ServiceInfoVm.MachineName);
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.修改打印监控配置, Title, OldHaveAlert??null, NewHaveAlert??null);   
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePrintMonitorConfig, Title, OldHaveAlert??null, NewHaveAlert??null);   
                 }
 
                 //保存告警邮箱设置
@@ -97,7 +97,7 @@ namespace GalbeNex.Business.Bll
                     // The log text reads old->new, e.g. "a@x->a@x;b@x".
                     var LogInfoStr = string.Format("{0}->{1}", OldHaveEmailStr, NewHaveEmailStr);
 
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.修改打印监控邮箱, LogInfoStr, OldHaveEmail ??null, NewHaveEmail??null );
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePrintMonitorEmail, LogInfoStr, OldHaveEmail ??null, NewHaveEmail??null );
                 }
                 
                 // Returns true once the service exists, whatever the two updates returned.

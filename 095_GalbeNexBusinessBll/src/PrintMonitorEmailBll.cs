@@ -63,7 +63,7 @@ namespace GalbeNex.Business.Bll
                 NewHaveEmail = Get(vm.PrintService_Id);
                 // The title carries the service id, e.g. "打印服务: 5".
                 var Title = string.Format("打印服务: {0}", PrintMonitorEmailAddVm.PrintService_Id);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.修改打印监控邮箱, Title, OldHaveEmail??null, NewHaveEmail??null);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePrintMonitorEmail, Title, OldHaveEmail??null, NewHaveEmail??null);
 
             }
             return result;

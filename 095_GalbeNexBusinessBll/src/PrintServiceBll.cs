@@ -329,7 +329,7 @@ namespace GalbeNex.Business.Bll
                 if (PrintServiceDal.Instance.Update(model) > 0)
                 {
                     result = true;
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.添加或编辑打印服务, model.Name, jsonModel, model);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdatePrintService, model.Name, jsonModel, model);
                 }
             }
             return result;
@@ -345,7 +345,7 @@ namespace GalbeNex.Business.Bll
             {
                 result = true;
                 string desc = $"{m.Name}({m.MachineName}, {m.IpAddress})";
-                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.删除打印服务, desc, m, null);
+                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeletePrintService, desc, m, null);
             }
             return result;
         }

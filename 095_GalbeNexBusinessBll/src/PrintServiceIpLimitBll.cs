@@ -49,7 +49,7 @@ namespace GalbeNex.Business.Bll
                     string desc = string.Format("{0}, {1}, {2}", model.Name, model.Address, model.MachineName);
                     // The log entry is written only when rows changed. The method still returns
                     // true when the service exists.
-                    OperationLogBll.Instance.Add(vm.OperationUserId, Enums.OperationLogType.编辑打印服务限制访问的IP, desc, null, null);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, Enums.OperationLogType.UpdatePrintServiceIpLimit, desc, null, null);
                 }
                 result = true;
             }

@@ -297,7 +297,7 @@ namespace GalbeNex.Business.Bll
                 }
                 //记录添加打印机日志
                 var detailMsg = string.Format("打印机名称: {0}", sb.ToString());
-                OperationLogBll.Instance.Add(userId, Enums.OperationLogType.InstallPrinter, detailMsg, null);
+                OperationLogBll.Instance.Add(userId, Enums.OperationLogType.AddPrinterInfo, detailMsg, null);
             }
             return result;
         }
@@ -342,7 +342,7 @@ namespace GalbeNex.Business.Bll
                 int tranResult = PrinterInfoDal.Instance.Update(printer, vm.ListContent);
                 if (tranResult > 0)
                 {
-                    OperationLogBll.Instance.Add(vm.OperationUserId, Enums.OperationLogType.EditPrinter, msg, oldDtl, printer);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, Enums.OperationLogType.UpdatePrinterInfo, msg, oldDtl, printer);
                 }
                 result = true;
 
@@ -367,7 +367,7 @@ namespace GalbeNex.Business.Bll
                 {
                     result = true;
                     var detailMsg = string.Format("打印机名称: {0}", dalModel.Name); ;
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeletePrinter, detailMsg, dalModel);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeletePrinterInfo, detailMsg, dalModel);
                 }
             }
             return result;
@@ -743,7 +743,7 @@ namespace GalbeNex.Business.Bll
                 }
                 //记录添加打印机日志
                 var detailMsg = string.Format("打印机名称: {0}", vm.Name);
-                OperationLogBll.Instance.Add(userId, Enums.OperationLogType.InstallPrinter, detailMsg, null);
+                OperationLogBll.Instance.Add(userId, Enums.OperationLogType.AddPrinterInfo, detailMsg, null);
             }
             return result;
         }

@@ -530,7 +530,7 @@ namespace GalbeNex.Business.Bll
             // The log is written whenever the printer exists, including when it had no SDK row.
             if (result && printer != null)
             {
-                OperationLogBll.Instance.Add(del.OperationUserId, OperationLogType.DeletePD, "删除打印机SDK", printer.Address);
+                OperationLogBll.Instance.Add(del.OperationUserId, OperationLogType.DeletePrinterSdkInfo, "删除打印机SDK", printer.Address);
             }
             return result;
         }

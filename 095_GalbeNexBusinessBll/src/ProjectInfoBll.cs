@@ -121,7 +121,7 @@ namespace GalbeNex.Business.Bll
                     string desc = $"删除项目名称: {m.Name}";
                     // The record read before deletion is logged as the old value, with no new
                     // value.
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.删除, desc, m, null);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteProjectInfo, desc, m, null);
                 }
             }
             return result;
@@ -157,7 +157,7 @@ namespace GalbeNex.Business.Bll
             {
                 result = true;
                 string desc = $"添加项目名称: {model.Name}";
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.添加, desc, null, model);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddProjectInfo, desc, null, model);
             }
 
             return result;
@@ -190,7 +190,7 @@ namespace GalbeNex.Business.Bll
                     // Re-read after the update so the log holds both the before and after states.
                     var proModel = ProjectInfoBll.Instance.Get(vm.Id);
                     string desc = $"{m.Name}";
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.编辑, desc, m, proModel);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateProjectInfo, desc, m, proModel);
                 }
                 // True whenever the project exists, even if the update changed no rows.
                 result = true;

@@ -79,7 +79,7 @@ namespace GalbeNex.Business.Bll
             if (result > 0)
             {
                 string operContent = string.Format("添加项目id: {0}", vm.ProjectInfosId);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddProject, operContent,
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddProjectInfo, operContent,
                     null, vm);
             }
             return flag;

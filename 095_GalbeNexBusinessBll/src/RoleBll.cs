@@ -187,7 +187,7 @@ namespace GalbeNex.Business.Bll
                 {
                     string remark = string.Format("角色名称: {0}", dalModel.Name);
 
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.EditRole, remark, o_DalModel, dalModel);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdataRole, remark, o_DalModel, dalModel);
                 }
 
                 result = true;

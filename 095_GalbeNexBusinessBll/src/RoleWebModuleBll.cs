@@ -236,7 +236,7 @@ namespace GalbeNex.Business.Bll
                 // The remark is the role name followed by its RoleType text in Chinese in
                 // parentheses.
                 string remark = string.Format("{0}({1})",roleInfo.Name, ((RoleType)roleInfo.RoleType).GetText("zh"));
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.EditRoleWebModule, remark, o_webModuleIdList == null ? null : o_webModuleIdList, c_webModuleIdList);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateRoleWebModule, remark, o_webModuleIdList == null ? null : o_webModuleIdList, c_webModuleIdList);
                 
             }
 

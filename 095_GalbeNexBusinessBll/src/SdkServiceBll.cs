@@ -223,7 +223,7 @@ namespace GalbeNex.Business.Bll
                     result = true;
                     //操作日志添加
                     string remark = string.Format("{0}({1}, {2})", dalModel.Name, dalModel.MachineName, dalModel.Address);
-                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.EditSdk, remark, o_dalModelStr, dalModel);
+                    OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateSdkService, remark, o_dalModelStr, dalModel);
                 }
                 result = true;
             }
@@ -251,7 +251,7 @@ namespace GalbeNex.Business.Bll
             {                
                 result = true;
                 string remark = string.Format("{0}({1}, {2})", dalModel.Name, dalModel.MachineName, dalModel.Address);
-                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteSdk, remark, dalModel, null);
+                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteSdkService, remark, dalModel, null);
             }
 
             return result;

@@ -46,7 +46,7 @@ namespace GalbeNex.Business.Bll
             // tells them apart. The remark records the row count the DAL returned, so a count of
             // zero is logged too.
             string remark = string.Format("添加密级级别 Name:{0} 成功条数:{1}", dto.Name, result.ToString());
-            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.EditSecuritylevel, remark, null, null);
+            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.Security, remark, null, null);
             return true;
         }
 
@@ -60,7 +60,7 @@ namespace GalbeNex.Business.Bll
             SecuritylevelDalModel dal = AutoMapperMapper.MapTo<SecuritylevelDalModel>(dto);
             int result = SecurityDal.Instance.UpdateSecuritylevel(dal);
             string remark = string.Format("修改密级级别 Name:{0} IsOpenSecurityMonitor{1} IsOpenMailMonitor{2} 成功条数:{3}", dto.Name, dto.IsOpenSecurityMonitor, dto.IsOpenMailMonitor, result.ToString());
-            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.EditSecuritylevel, remark, null, null);
+            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.Security, remark, null, null);
             return true;
         }
 
@@ -82,7 +82,7 @@ namespace GalbeNex.Business.Bll
                 operationBuilder.Append(string.Format("批量修改密级级别 Name:{0} IsOpenSecurityMonitor{1} IsOpenMailMonitor{2} 成功条数:{3}", item.Name, item.IsOpenSecurityMonitor, item.IsOpenMailMonitor, result.ToString()));
             }
             // The whole batch becomes one log entry credited to the first item's operator.
-            OperationLogBll.Instance.Add(dto[0].OperationUserId, OperationLogType.EditSecuritylevel, operationBuilder.ToString(), null, null);
+            OperationLogBll.Instance.Add(dto[0].OperationUserId, OperationLogType.Security, operationBuilder.ToString(), null, null);
             return true;
         }
 
@@ -98,7 +98,7 @@ namespace GalbeNex.Business.Bll
             dal.Id = dto.Id;
             int result = SecurityDal.Instance.DeleteSecuritylevel(dal);
             string remark = string.Format("删除密级级别 Name:{0}  成功条数:{1}", dal.Name, result.ToString());
-            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.EditSecuritylevel, remark, null, null);
+            OperationLogBll.Instance.Add(dto.OperationUserId, OperationLogType.Security, remark, null, null);
             return true;
         }
 

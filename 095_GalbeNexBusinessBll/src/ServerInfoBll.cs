@@ -132,7 +132,7 @@ namespace GalbeNex.Business.Bll
                 {
                     result = true;
                     var text = string.Format("{0}({1})", dalModel.Name, dalModel.Address);
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.ServerInfoDelete, text, dalModel);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteServerInfo, text, dalModel);
                 }
             }
             return result;

@@ -350,7 +350,7 @@ namespace GalbeNex.Business.Bll
                 {
                     result = true;
                     var text = string.Format("{0}({1}, {2})", dalModel.Name, dalModel.MachineName, dalModel.Address);
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.ServiceInfoDelete, text, dalModel);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteServiceInfo, text, dalModel);
                 }
             }
             return result;
@@ -367,7 +367,7 @@ namespace GalbeNex.Business.Bll
                 {
                     result = true;
                     var text = string.Format("{0} -> {1}", dalModel.Name, updateModel.Name);
-                    OperationLogBll.Instance.Add(updateModel.OperationUserId, OperationLogType.ServiceInfoUpdateName, text, dalModel.Name, updateModel.Name);
+                    OperationLogBll.Instance.Add(updateModel.OperationUserId, OperationLogType.UpdateServiceInfo, text, dalModel.Name, updateModel.Name);
                 }
             }
             return result;

@@ -62,7 +62,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.TableColumnName.GetValue(), info) > 0)
             {
                 string logContent = string.Format("设置列名为：{0}", vm.Value);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.SysConfigTableCloumnSet, logContent
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.SystemSetColumn, logContent
                     , originModel, info);
             }
             return result;
@@ -183,7 +183,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.SystemColorAuth.GetValue(), info) > 0)
             {
                 string logContent = string.Format("色彩权限设置为：{0}", ((ColorAuth)vm.SystemSet).GetText("zh"));
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AccreditSetColorAuthSet, logContent, originModel, info);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.SystemColorAuth, logContent, originModel, info);
             }
 
             return result;
@@ -253,7 +253,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.PrintAuth.GetValue(), info) > 0)
             {
                 string logContent = string.Format("系统打印权限设置为：{0}", ((PrintAuth)value).GetText("zh"));
-                OperationLogBll.Instance.Add(userid, OperationLogType.PrintAuth, logContent, originModel, info);
+                OperationLogBll.Instance.Add(userid, OperationLogType.SystemPrintAuth, logContent, originModel, info);
             }
 
             return result;
@@ -416,7 +416,7 @@ namespace GalbeNex.Business.Bll
             if (deleteInfo != null && DomainInfoDal.Instance.Delete(deleteModel.Id) > 0)
             {
                 var logMsg = string.Format("域: {0} 域管理员账号:{1}", deleteInfo.Domain, deleteInfo.Account);
-                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DomainInfoDel, logMsg
+                OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteDomainInfo, logMsg
                         , deleteInfo);
             }
             return result;
@@ -861,7 +861,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.AdminEmail.GetValue(), info) > 0)
             {
                 string logContent = string.Format("{0}", val);
-                OperationLogBll.Instance.Add(operationUserId, OperationLogType.UpdateEmail, logContent);
+                OperationLogBll.Instance.Add(operationUserId, OperationLogType.UpdateAdminEmail, logContent);
             }
 
             return result;
@@ -1112,7 +1112,7 @@ namespace GalbeNex.Business.Bll
                 //日志
                 string logmsg = string.Format("发件人地址：{0}(服务器地址：{1}，端口：{2}，SSL加密：{3})"
                     , m.EmailAddress, m.ServerAddress, m.Port, exitsKV.Value == "1" ? "是" : "否");
-                OperationLogBll.Instance.Add(m.OperationUserId, OperationLogType.UpdateEmail, logmsg);
+                OperationLogBll.Instance.Add(m.OperationUserId, OperationLogType.UpdateEmailSetting, logmsg);
             }
             return true;
         }
@@ -2191,7 +2191,7 @@ namespace GalbeNex.Business.Bll
             // changes rows.
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.ADInfo.GetValue(), info) > 0)
             {
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.DomainField, "修改域同步列");
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateDomainField, "修改域同步列");
             }
             return result;
         }
@@ -2278,7 +2278,7 @@ namespace GalbeNex.Business.Bll
             info[0].Value = val ? "1" : "0";
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.OpenDomainSync.GetValue(), info) > 0)
             {
-                OperationLogBll.Instance.Add(opUserId, OperationLogType.OpenDomainSync, val ? "开" : "关");
+                OperationLogBll.Instance.Add(opUserId, OperationLogType.UpdateOpenAutoSyncDomain, val ? "开" : "关");
             }
 
             return result;
@@ -2945,7 +2945,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.CCopyAuth.GetValue(), info) > 0)
             {
                 string logContent = string.Format("系统彩复权限设置为：{0}", ((CCopyAuth)value).GetText("zh"));
-                OperationLogBll.Instance.Add(userid, OperationLogType.CCopyAuthSet, logContent, originModel, info);
+                OperationLogBll.Instance.Add(userid, OperationLogType.SystemCCopyAuth, logContent, originModel, info);
             }
 
             return result;
@@ -3007,7 +3007,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.CopyAuth.GetValue(), info) > 0)
             {
                 string logContent = string.Format("系统复印权限设置为：{0}", ((PermissionsType)value).GetText("zh"));
-                OperationLogBll.Instance.Add(userid, OperationLogType.CopyAuth, logContent, originModel, info);
+                OperationLogBll.Instance.Add(userid, OperationLogType.SystemCopyAuth, logContent, originModel, info);
             }
 
             return result;
@@ -3072,7 +3072,7 @@ namespace GalbeNex.Business.Bll
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.ScanAuth.GetValue(), info) > 0)
             {
                 string logContent = string.Format("系统扫描权限设置为：{0}", ((PermissionsType)value).GetText("zh"));
-                OperationLogBll.Instance.Add(userid, OperationLogType.ScanAuth, logContent, originModel, info);
+                OperationLogBll.Instance.Add(userid, OperationLogType.SystemScanAuth, logContent, originModel, info);
             }
 
             return result;

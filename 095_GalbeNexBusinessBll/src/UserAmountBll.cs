@@ -107,7 +107,7 @@ namespace GalbeNex.Business.Bll
                 }
                 string name = string.Format("{0}",  sb.ToString());
                 //记录操作日志
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.编辑资源用户, name, null, dalModel);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddOrUpdateUserAmount, name, null, dalModel);
             }
             return result;
         }

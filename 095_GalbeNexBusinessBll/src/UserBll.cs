@@ -436,7 +436,7 @@ namespace GalbeNex.Business.Bll
                     {
                         infoModel.PwdSimple = userDalModel.Account == EncryptUtils.Decrypt(userDalModel.Password);
                         string description = string.Format("当前登录用户账号为【{0}】", infoModel.Account);
-                        OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.UserLogin, description);
+                        OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.Login, description);
                     }
                 }
             }
@@ -519,7 +519,7 @@ namespace GalbeNex.Business.Bll
                 {
                     infoModel.PwdSimple = userDalModel.Account == EncryptUtils.Decrypt(userDalModel.Password);
                     string description = string.Format("当前登录用户账号为【{0}】", infoModel.Account);
-                    OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.UserLogin, description);
+                    OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.Login, description);
                 }
             }
             return infoModel;
@@ -563,7 +563,7 @@ namespace GalbeNex.Business.Bll
             if (infoModel != null)
             {
                 string description = string.Format("当前登录用户账号为【{0}】", infoModel.Account);
-                OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.UserLogin, description);
+                OperationLogBll.Instance.Add(infoModel.Id, OperationLogType.Login, description);
             }
             return infoModel;
         }
@@ -933,7 +933,7 @@ namespace GalbeNex.Business.Bll
                 {
                     isSuccess = true;
                     string description = string.Format("删除账号为【{0}】的用户", dalModel.Account);
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.WebDeleteUser, description, dalModel);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteUser, description, dalModel);
                 }
             }
             return isSuccess;
@@ -956,7 +956,7 @@ namespace GalbeNex.Business.Bll
                 foreach (var item in usreDalModels)
                 {
                     string description = string.Format("{0}({1})", item.Name, item.Account);
-                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.WebDeleteUser, description, item);
+                    OperationLogBll.Instance.Add(deleteModel.OperationUserId, OperationLogType.DeleteUser, description, item);
                 }
             }
             return true;
@@ -1136,7 +1136,7 @@ namespace GalbeNex.Business.Bll
             if (Dal.UserDal.Instance.Add(dalModel, out result) > 0)
             {
                 string description = string.Format("添加用户名为【{0}】，账号为【{1}】的用户", dalModel.Name, dalModel.Account);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.WebAddUser, description, null, dalModel);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddUser, description, null, dalModel);
                 return true;
             }
             else
@@ -1249,7 +1249,7 @@ namespace GalbeNex.Business.Bll
             if (result > 0)
             {
                 string description = string.Format("批量添加/修改用户数量：{0}", result);
-                OperationLogBll.Instance.Add(userId, OperationLogType.WebBatchAddUser, description);
+                OperationLogBll.Instance.Add(userId, OperationLogType.BatchAddUser, description);
             }
             return true;
         }
@@ -1344,7 +1344,7 @@ namespace GalbeNex.Business.Bll
             if (result > 0)
             {
                 string description = string.Format("批量添加/修改用户数量：{0}", result);
-                OperationLogBll.Instance.Add(userId, OperationLogType.WebBatchAddUser, description);
+                OperationLogBll.Instance.Add(userId, OperationLogType.BatchAddUser, description);
             }
             return true;
         }
@@ -1382,7 +1382,7 @@ namespace GalbeNex.Business.Bll
                 var dalModelAfter = Dal.UserDal.Instance.Get(vm.Id);
                 var dtoModel = Get(dalModelAfter);
                 
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.WebUpdateUser, descriptionMsg, dalModel, dalModelAfter);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UpdateUser, descriptionMsg, dalModel, dalModelAfter);
                 return dtoModel;
             }
             msg = result.GetText(vm.Language);
@@ -1506,7 +1506,7 @@ namespace GalbeNex.Business.Bll
             }
             if (Dal.UserDal.Instance.BatchUpdate(dalModel))
             {
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.WebBatchUpdateUser, message);
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.BatchUpdateUser, message);
             }
             isSuccess = true;
             return isSuccess;
@@ -1525,7 +1525,7 @@ namespace GalbeNex.Business.Bll
                     {
                         isSuccess = true;
                         var dalModel1 = Dal.UserDal.Instance.Get(vm.Id);
-                        OperationLogBll.Instance.Add(vm.Id, OperationLogType.WebUpdatePassword, "修改密码", dalModel, dalModel1);
+                        OperationLogBll.Instance.Add(vm.Id, OperationLogType.UpdataPassword, "修改密码", dalModel, dalModel1);
                     }
                 }
                 else
@@ -1594,7 +1594,7 @@ namespace GalbeNex.Business.Bll
             {
                 string description = string.Format("账号【{0}】添加卡号【{1}】", dalModel.UserId.ToString(), cardNo);
                 var dal = Dal.UserDal.Instance.Get(dalModel.UserId);
-                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddCardToUser, description, dal == null ? null : dal.CardNo, cardNo.ToString());
+                OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.AddUserCard, description, dal == null ? null : dal.CardNo, cardNo.ToString());
             }
             return vm;
         }
@@ -1676,7 +1676,7 @@ namespace GalbeNex.Business.Bll
             if (userModel != null)
             {
                 string description = string.Format("当前登出用户账号为【{0}】", userModel.Account);
-                return OperationLogBll.Instance.Add(userModel.Id, OperationLogType.UserLogout, description);
+                return OperationLogBll.Instance.Add(userModel.Id, OperationLogType.Logout, description);
             }
             return 0;
         }

@@ -173,7 +173,7 @@ namespace GalbeNex.Business.Bll
                         string desc = string.Format("账号: {0}, 金额： {1}", um.Account, vm.Money / 100);
 
 
-                        OperationLogType logtype = vm.Money > 0 ? OperationLogType.UserAddMoney : OperationLogType.UserReduceMoney;
+                        OperationLogType logtype = vm.Money > 0 ? OperationLogType.AddUserMoney : OperationLogType.SubtractUserMoney;
 
                         OperationLogBll.Instance.Add(vm.OperationUserId, logtype, desc, money, null);
                     }
@@ -230,7 +230,7 @@ namespace GalbeNex.Business.Bll
                             // 2.5.
                             string desc = string.Format("账号: {0}, 金额： {1}", um.Account, (vm.Money / userconfig));
 
-                            OperationLogType logtype = vm.Money > 0 ? OperationLogType.UserAddMoney : OperationLogType.UserReduceMoney;
+                            OperationLogType logtype = vm.Money > 0 ? OperationLogType.AddUserMoney : OperationLogType.SubtractUserMoney;
 
                             OperationLogBll.Instance.Add(vm.OperationUserId, logtype, desc, money, null);
                         }

@@ -29,10 +29,10 @@ namespace Business.Bll.Tests
             Assert.True(DocumentBll.Instance.Add(new DocumentSubmitModel { UserId = userId, DocNo = "H21PRINT1", Name = "report.docx", DocumentType = (int)DocumentType.Raw, ColorType = 1, SimpleDuplexType = 1, PrintDirection = 1, PageSize = "A4", PageCount = 1, Copies = 1, PrintFilePath = "H21PRINT1.prn" }));
             int id = DocumentDal.Instance.GetId("H21PRINT1");
 
-            Assert.True(DocumentBll.Instance.ProcessComplete(new DocumentModel { Id = id, DocNo = "H21PRINT1", DocumentStatus = (int)DocumentStatus.Processed, DocumentType = (int)DocumentType.Raw, PrintFilePath = "2024/05/01/H21PRINT1.prn", PageCount = 1, Copies = 1, PageSize = "A4" }));
+            Assert.True(DocumentBll.Instance.ProcessComplete(new DocumentModel { Id = id, DocNo = "H21PRINT1", DocumentStatus = (int)DocumentStatus.ProcessingComplete, DocumentType = (int)DocumentType.Raw, PrintFilePath = "2024/05/01/H21PRINT1.prn", PageCount = 1, Copies = 1, PageSize = "A4" }));
 
             int status = DocumentDal.Instance.Get(id).DocumentStatus;
-            Assert.Equal((int)DocumentStatus.Queued, status);
+            Assert.Equal((int)DocumentStatus.Printing, status);
             Assert.Equal(7, status);
             Assert.True(DocumentBll.Instance.LockPrint(id));
             Assert.Equal((int)DocumentStatus.Locked, DocumentDal.Instance.Get(id).DocumentStatus);

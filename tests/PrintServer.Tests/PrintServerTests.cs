@@ -81,7 +81,7 @@ namespace PrintServer.Tests
                 Assert.Contains("@PJL SET JOBNAME= \"20240501A1.raw\"", job);
                 Assert.EndsWith(") HP-PCL XL;2;0\r\nPAGEDATA", job);
                 Assert.True(Service.WaitFor(() => Service.Hub.Printed.Exists(d => d.Id == 101)));
-                Assert.Equal((int)DocumentStatus.Printed, Service.Hub.Printed.Find(d => d.Id == 101).DocumentStatus);
+                Assert.Equal((int)DocumentStatus.OutputComplete, Service.Hub.Printed.Find(d => d.Id == 101).DocumentStatus);
                 // Printed files are removed from the store; the printer lock is given back.
                 Assert.True(Service.WaitFor(() => !File.Exists(stored)));
                 Assert.True(Service.WaitFor(() => Service.Hub.Count("Print/Printer/ReleaseLock", "5") > 0));
@@ -97,7 +97,7 @@ namespace PrintServer.Tests
         {
             AddPrinter(6);
             var doc = Submitted(102, "20240501B2");
-            doc.DocumentStatus = (int)DocumentStatus.Queued;
+            doc.DocumentStatus = (int)DocumentStatus.Printing;
             doc.PrintFilePath = "20240501B2.prn";
             AddDocument(doc);
             File.WriteAllText(ConfigUtils.GetPath("20240501B2.prn"), PclJob);

@@ -161,7 +161,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 DocumentSdkAddModel copyModel = new DocumentSdkAddModel
                 {
                     JobType = JobType.Copy.GetValue(),
-                    DocumentStatus = DocumentStatus.PreCopied.GetValue(),
+                    DocumentStatus = DocumentStatus.OutputComplete.GetValue(),
                     PrinterInfoId = printer.Id,
                     UserId=userId,
                     DocNo = DocBll.Instance.GetDocNo(),
@@ -189,7 +189,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 DocumentSdkAddModel scanModel = new DocumentSdkAddModel
                 {
                     JobType = JobType.Scan.GetValue(),
-                    DocumentStatus = DocumentStatus.PreCopied.GetValue(),
+                    DocumentStatus = DocumentStatus.OutputComplete.GetValue(),
                     PrinterInfoId = printer.Id,
                     UserId = userId,
                     DocNo = DocBll.Instance.GetDocNo(),

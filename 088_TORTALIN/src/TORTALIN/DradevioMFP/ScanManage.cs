@@ -67,7 +67,7 @@ namespace TORTALIN.DradevioMFP
             try
             {
                 DocumentSdkAddModel d = new DocumentSdkAddModel();
-                d.DocumentStatus = (int)DocumentStatus.NEW;
+                d.DocumentStatus = (int)DocumentStatus.Submit;
                 d.DocNo = RemoteService.MfpService.GenerateNo();
 
                 int userid = 0;
@@ -107,7 +107,7 @@ namespace TORTALIN.DradevioMFP
                     d.PrinterInfoId = terminalDevice.Id;
                     d.UserId = user.S_USER_ID;
                     d.Name = d.DocNo;
-                    d.DocumentStatus = (int)DocumentStatus.SUCCESS;
+                    d.DocumentStatus = (int)DocumentStatus.OutputComplete;
                     d.JobType = (int)JobType.Scan;
                     d.DocumentType = (int)DocType.Scan;
                     d.PrinterInfoId = terminalDevice.Id;
@@ -147,7 +147,7 @@ namespace TORTALIN.DradevioMFP
                         b.COLOR = scaninfo.Color == 1 ? 2 : 1;
                         d.ColorType = scaninfo.Color == 1 ? 2 : 1;
                         d.DocumentType = (int)DocType.Scan;
-                        d.DocumentStatus = (int)DocumentStatus.SUCCESS;
+                        d.DocumentStatus = (int)DocumentStatus.OutputComplete;
                         b.PAGE_COUNT = scaninfo.pageCount;
                         d.PageCount = scaninfo.pageCount;
                         b.OutDocumentCount = scaninfo.pageCount;

@@ -154,7 +154,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             // The session keeps this DocNo before the printer lookup. If the lookup throws, the
             // entry stays.
             SessionManager.AddOrUpdateDocNo(JobID, MfpNode, doc.DocNo);
-            doc.DocumentStatus = (int)DocumentStatus.FileOutStart;
+            doc.DocumentStatus = (int)DocumentStatus.WaitPrint;
             doc.JobType = (int)JobType.Copy;
             doc.DocumentType = (int)DocumentType.MFPJob;
             doc.ColorType = (copyType == 1 || copyType == 3) ? 1 : 2;

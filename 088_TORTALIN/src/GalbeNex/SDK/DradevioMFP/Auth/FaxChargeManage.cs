@@ -47,7 +47,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                         doc.DocNo = MfpService.GenerateNo();
                         doc.UserId = user.S_USER_ID;
                         doc.Name = e.Request.Job.JobID;
-                        doc.DocumentStatus = (int)DocumentStatus.FileOutStart;
+                        doc.DocumentStatus = (int)DocumentStatus.WaitPrint;
                         doc.JobType = (int)JobType.Fax;
                         doc.DocumentType = (int)DocumentType.MFPJob;
                         doc.PageCount = (int)faxpages.DocumentCount;

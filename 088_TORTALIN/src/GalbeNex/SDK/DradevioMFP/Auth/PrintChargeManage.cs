@@ -190,7 +190,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             PrintFilePath = string.Empty,
                             UserId = user.S_USER_ID,
                             Name = e.Request.FileName,
-                            DocumentStatus = (int)DocumentStatus.SdkAdded,
+                            DocumentStatus = (int)DocumentStatus.Submit,
                             ColorType = (int)ColorType.Black,
                             JobType = (int)JobType.PrintDoc,
                             DocumentType = (int)DocumentFileType.PDF,

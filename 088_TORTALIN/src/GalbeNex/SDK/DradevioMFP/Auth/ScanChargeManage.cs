@@ -75,7 +75,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             docModel.UserId = user.S_USER_ID;
                             docModel.Name = e.Request.Job.JobID;
                             docModel.PrintFilePath = string.Empty;
-                            docModel.DocumentStatus = (int)DocumentStatus.SdkAdded;
+                            docModel.DocumentStatus = (int)DocumentStatus.Submit;
 
                             docModel.JobType = (int)JobType.CopyDoc;
                             docModel.DocumentType = (int)DocumentFileType.PDF;
