@@ -26,6 +26,11 @@ namespace Web.Tests
         public readonly List<PrintServiceModel> PrintServices = new List<PrintServiceModel>();
         /// <summary>Security levels the portal added (Web/Securitylevel/AddSecuritylevel).</summary>
         public readonly List<SecurityLevelDto> SecurityLevels = new List<SecurityLevelDto>();
+        /// <summary>The watermark settings, as Web/SysConfig keeps them (the portal's Set* replace them).</summary>
+        public TextWatermarkModel TextWatermark = new TextWatermarkModel { Text = "<UserAccount>", FontSize = 24, Transparent = 50 };
+        public ImageWatermarkModel ImageWatermark = new ImageWatermarkModel { ImagePath = "" };
+        /// <summary>The watermark watch list (Web/WaterMark), replaced by UpdatePrintServiceWatchList.</summary>
+        public WaterMarkWatchListModel WatchList = new WaterMarkWatchListModel();
 
         protected override ResultModel<object> Route(string route, string data)
         {
@@ -70,7 +75,12 @@ namespace Web.Tests
                     SecurityLevels.Add(Data<SecurityLevelDto>(data));
                     return OK(true);
                 case "Web/Securitylevel/GetAllSecurity": return OK(SecurityLevels);
-                case "Web/SysConfig/GetTextWatermark": return OK(new TextWatermarkModel { Text = "<UserAccount>", FontSize = 24, Transparent = 50 });
+                case "Web/SysConfig/GetTextWatermark": return OK(TextWatermark);
+                case "Web/SysConfig/SetTextWatermark": TextWatermark = Data<TextWatermarkModel>(data); return OK(true);
+                case "Web/SysConfig/GetImageWatermark": return OK(ImageWatermark);
+                case "Web/SysConfig/SetImageWatermark": ImageWatermark = Data<ImageWatermarkModel>(data); return OK(true);
+                case "Web/WaterMark/GetWaterMarkWatchList": return OK(WatchList);
+                case "Web/WaterMark/UpdatePrintServiceWatchList": WatchList = Data<WaterMarkWatchListModel>(data); return OK(true);
             }
             return Error("unknown route " + route);
         }
