@@ -49,7 +49,7 @@ namespace PrintServer.Tests
             {
                 Assert.Equal(MsgStatus.OK, Service.Send(socket, MsgCmd.ProcessDoc, 101).Status);
             }
-            Assert.True(Service.WaitFor(() => Service.Hub.Count("Print/Document/ProcessComplete") > 0));
+            Assert.True(Service.WaitFor(() => { lock (Service.Hub.Documents) return Service.Hub.Documents[101].DocumentStatus == 7; }));
             string stored = ConfigUtils.GetPath(Path.Combine("2024", "05", "01", "20240501A1.prn"));
             Assert.True(File.Exists(stored));
             Assert.False(File.Exists(ConfigUtils.GetTempFilePath("20240501A1.prn")));
