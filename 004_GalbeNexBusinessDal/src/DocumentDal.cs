@@ -922,8 +922,8 @@ namespace GalbeNex.Business.Dal
 
                     if (info.IsAmount == 1)
                     {
-                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Back.GetValue(), m.JobType, info.UserBlackAmount, db);
-                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Colour.GetValue(), m.JobType, info.UserColorAmount, db);
+                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, info.UserBlackAmount, db);
+                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, info.UserColorAmount, db);
                     }
 
                     // Cleared after the refund so that no later refund path finds money or quota
@@ -1040,7 +1040,7 @@ namespace GalbeNex.Business.Dal
                 // Jobs are limited to black only when both isPrintColor and isColor are false.
                 if (!isPrintColor && !isColor)
                 {
-                    query = query.Where(q => q.ColorType == (int)ColorType.Back);
+                    query = query.Where(q => q.ColorType == (int)ColorType.Black);
                 }
                 // Oldest first, so jobs come back in submission order.
                 query = query.OrderBy(q => q.CreateTime);
@@ -1163,7 +1163,7 @@ namespace GalbeNex.Business.Dal
                 //黑白打印机只打印黑白
                 if (!param.IsPrintColor && !param.IsColor)
                 {
-                    query = query.Where(q => q.ColorType == (int)ColorType.Back);
+                    query = query.Where(q => q.ColorType == (int)ColorType.Black);
                 }
 
                 //统计数量
@@ -1260,12 +1260,12 @@ namespace GalbeNex.Business.Dal
                 {
                     // The out values report how many black and colour units the deduction actually
                     // took.
-                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Colour.GetValue(), m.JobType, colorCount, db, out int cancelBackCount, out int cancelColorCount);
+                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, colorCount, db, out int cancelBackCount, out int cancelColorCount);
                     info.UserColorAmount = cancelColorCount;
                 }
                 if (backCount > 0)
                 {
-                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Back.GetValue(), m.JobType, backCount, db, out int cancelBackCount, out int cancelColorCount);
+                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, backCount, db, out int cancelBackCount, out int cancelColorCount);
                     info.UserColorAmount = cancelColorCount;
                     info.UserBlackAmount = cancelBackCount;
                 }
@@ -1335,7 +1335,7 @@ namespace GalbeNex.Business.Dal
                             change += db.SaveChanges();
 
                             int backCount = 0, colorCount = 0;
-                            if (m.ColorType == ColorType.Colour.GetValue())
+                            if (m.ColorType == ColorType.Color.GetValue())
                             {
                                 // Every page of every copy counts against one colour. Example: 3
                                 // copies of 10 colour pages give colorCount 30 and backCount 0.
@@ -1392,21 +1392,21 @@ namespace GalbeNex.Business.Dal
             if (info.IsAmount == 1)
             {
                 //退回
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Back.GetValue(), m.JobType, info.UserBlackAmount, db);
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, info.UserBlackAmount, db);
                 // Held quota of both colours is returned before the new counts are deducted, so
                 // the held quota ends equal to the actual output.
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Colour.GetValue(), m.JobType, info.UserColorAmount, db);
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, info.UserColorAmount, db);
                 info.UserBlackAmount = 0;
                 info.UserColorAmount = 0;
 
                 if (colorCount > 0)
                 {
-                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Colour.GetValue(), m.JobType, colorCount, db, out int cancelBackCount, out int cancelColorCount);
+                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, colorCount, db, out int cancelBackCount, out int cancelColorCount);
                     info.UserColorAmount = cancelColorCount;
                 }
                 if (backCount > 0)
                 {
-                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Back.GetValue(), m.JobType, backCount, db, out int cancelBackCount, out int cancelColorCount);
+                    UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, backCount, db, out int cancelBackCount, out int cancelColorCount);
                     info.UserBlackAmount = cancelBackCount;
                     info.UserColorAmount += cancelColorCount;
                 }
@@ -1433,7 +1433,7 @@ namespace GalbeNex.Business.Dal
                         // The whole OutputTotalCount is counted as colour or black according to
                         // the colorType argument, not the job's stored ColorType.
                         int backCount = 0, colorCount = 0;
-                        if (colorType == ColorType.Colour.GetValue())
+                        if (colorType == ColorType.Color.GetValue())
                         {
                             colorCount = dalModel.OutputTotalCount != null ? dalModel.OutputTotalCount.Value : 0;
                         }
@@ -1529,11 +1529,11 @@ namespace GalbeNex.Business.Dal
                     if (m != null && info != null)
                     {
                         //拆分统计
-                        int backCount = list.Where(q => q.ColorType != ColorType.Colour.GetValue()).Sum(q => q.PageCount);
+                        int backCount = list.Where(q => q.ColorType != ColorType.Color.GetValue()).Sum(q => q.PageCount);
                         // Any output whose ColorType is not Colour counts as black. Example:
                         // outputs of 4 colour pages costing 200 and 10 black pages costing 100
                         // give colorCount 4, backCount 10 and total 300.
-                        int colorCount = list.Where(q => q.ColorType == ColorType.Colour.GetValue()).Sum(q => q.PageCount);
+                        int colorCount = list.Where(q => q.ColorType == ColorType.Color.GetValue()).Sum(q => q.PageCount);
 
                         //作业总金额计算
                         long total = list.Sum(q => q.OutputCost ?? 0);
@@ -1762,8 +1762,8 @@ namespace GalbeNex.Business.Dal
                     change += db.SaveChanges();
 
                     // Same black and colour split as in UpdateComplete.
-                    int back = list.Where(q => q.ColorType != ColorType.Colour.GetValue()).Sum(q => q.PageCount);
-                    int color = list.Where(q => q.ColorType == ColorType.Colour.GetValue()).Sum(q => q.PageCount);
+                    int back = list.Where(q => q.ColorType != ColorType.Color.GetValue()).Sum(q => q.PageCount);
+                    int color = list.Where(q => q.ColorType == ColorType.Color.GetValue()).Sum(q => q.PageCount);
                     //成本处理
                     CostAndAmount(m, info, back, color, db);
 
@@ -1838,9 +1838,9 @@ namespace GalbeNex.Business.Dal
             }
             if (info.IsAmount == 1)
             {
-                // Quota goes back under JobType.Normal, whatever the job's own JobType is.
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Back.GetValue(), JobType.Normal.GetValue(), info.UserBlackAmount, db);
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Colour.GetValue(), JobType.Normal.GetValue(), info.UserColorAmount, db);
+                // Quota goes back under JobType.Print, whatever the job's own JobType is.
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), JobType.Print.GetValue(), info.UserBlackAmount, db);
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), JobType.Print.GetValue(), info.UserColorAmount, db);
             }
             #region 清空成本
             // A null TotalCost stays null; any other value becomes 0.
@@ -2162,8 +2162,8 @@ namespace GalbeNex.Business.Dal
 
                     if (info.IsAmount == 1)
                     {
-                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Back.GetValue(), m.JobType, info.UserBlackAmount, db);
-                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Colour.GetValue(), m.JobType, info.UserColorAmount, db);
+                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, info.UserBlackAmount, db);
+                        UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, info.UserColorAmount, db);
                     }
 
                     info.TotalCost = null;

@@ -73,7 +73,7 @@ namespace GalbeNex.Business.Dal
 					// ServiceInfo is joined on the same Id. Only undeleted rows of the print
 					// service type are kept.
 					list = context.PrintService.Join(context.ServiceInfo, q => q.Id, info => info.Id, (q, info) => new { q, info })
-                        .Where(h => h.info.IsDelete == (int)EnumDelete.No && h.info.ServiceType == (int)ServiceType.Print)
+                        .Where(h => h.info.IsDelete == (int)EnumDelete.No && h.info.ServiceType == (int)ServiceType.PrintService)
                         .Select(h => new PrintServiceDalModel {
 						Id = h.q.Id,
 						IsBackup = h.q.IsBackup,
@@ -339,7 +339,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Servers sharing a serial number count once. For example, serials A, A and B give
                 // 2.
-                result = context.ServiceInfo.Where(q=>q.IsDelete==(int)EnumDelete.No&&q.ServiceType==(int)ServiceType.Print).Select(q=>q.SerialNumber).Distinct().Count();
+                result = context.ServiceInfo.Where(q=>q.IsDelete==(int)EnumDelete.No&&q.ServiceType==(int)ServiceType.PrintService).Select(q=>q.SerialNumber).Distinct().Count();
             }
             return result;
         }

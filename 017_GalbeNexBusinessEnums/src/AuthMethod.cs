@@ -1,17 +1,17 @@
 namespace GalbeNex.Business.Enums
 {
 	/// <summary>
-	/// Members as the callers name them. The callers show no codes: they are numbered in order of the Extension labels.
-	/// Other spellings found in the callers share the code of the member they name.
+	/// Codes implied by the callers: 0 account and password, 1 the local user name, 2 IP, 3 MAC, 4 machine name (001 frmUserLogin,
+	/// 052 UserAuthMessage); other codes log in by card. Ip is another spelling of IpAddress (105).
 	/// </summary>
 	public enum AuthMethod
 	{
+		Account = 0,
 		UserLocal = 1,
 		IpAddress = 2,
 		Mac = 3,
 		MachineName = 4,
 		Domain = 5,
-		Account = UserLocal,
 		Ip = IpAddress
 	}
 }

@@ -2,7 +2,7 @@ namespace GalbeNex.Business.Enums
 {
 	/// <summary>
 	/// Members as the callers name them. The callers show no codes: they are numbered in order of the Extension labels.
-	/// Other spellings found in the callers share the code of the member they name.
+	/// One name a code (077 AuditManageController lists the values in a drop-down): the callers name these members.
 	/// </summary>
 	public enum JobType
 	{
@@ -11,11 +11,6 @@ namespace GalbeNex.Business.Enums
 		Scan = 3,
 		Fax = 4,
 		Manual = 5,
-		Overtime = 6,
-		PrintDoc = Print,
-		CopyDoc = Copy,
-		ScanDoc = Scan,
-		FaxDoc = Fax,
-		Normal = Print
+		Overtime = 6
 	}
 }

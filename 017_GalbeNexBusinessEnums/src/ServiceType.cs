@@ -2,9 +2,8 @@ namespace GalbeNex.Business.Enums
 {
 	/// <summary>
 	/// Members as the callers name them. The callers show no codes: they are numbered in order.
-	/// Other spellings found in the callers share the code of the member they name. 044 makes install folder names from
-	/// ToString() (Drive, WebApiService, LPDService, ...): the members stand in the order that gives those names where Mono's
-	/// name lookup lands.
+	/// One name a code (095 LicenseBll counts each value's services): the callers name these members. 044 makes install folder
+	/// names from ToString() (Drive, WebApiService, LPDService, ...), so those members carry the folder names.
 	/// </summary>
 	public enum ServiceType
 	{
@@ -15,7 +14,8 @@ namespace GalbeNex.Business.Enums
 		BusinessHost = 3,
 		BusinessService = 4,
 		DradeVioSDK = 10,
-		Client = 11,
+		// Drive: the socket service and its HTTP site (the Drive folder, 025/044) call all of Drive/*.
+		Drive = 11,
 		EmailRelay = 13,
 		EpsonSdkService = 14,
 		FaxProcessClient = 15,
@@ -54,36 +54,6 @@ namespace GalbeNex.Business.Enums
 		WebApiService = 55,
 		WebService = 56,
 		WebUI = 57,
-		设备SDK_奔图 = 58,
-		Print = PrintService,
-		Sdk = SDK,
-		OcrServer = OCR,
-		Log = Logs,
-		SNMPService = SNMP,
-		WebApi = WebApiService,
-		FileServer = FileBackup,
-		FileService = FileBackup,
-		UnKnow = None,
-		// One service under the names its callers give it: the hub's Auth types compare the registered number exactly.
-		// Drive: the socket service and its HTTP site (the Drive folder, 025/044) call all of Drive/*.
-		Drive = Client,
-		ClientDrive = Client,
-		DriveHttp = Client,
-		// SNMP meter reading calls MeterRead/*.
-		ClientMeterRead = SNMP,
-		// OCR: 079 registers OCR, 044 names it GalbeNexOCRService, 063 authorizes ClientOCR, 095 lists OcrServer.
-		ClientOCR = OCR,
-		GalbeNexOCRService = OCR,
-		OCRServer = OCR,
-		// LPD (067 registers JJYGPrinter, 044 names it LPDService) calls LPD/*.
-		PrintServiceLpd = LPDService,
-		JJYGPrinter = LPDService,
-		// MFP SDK services register through Service/SdkRegister; ServiceInfoBll.Validate looks their keys up for Sdk.
-		PrintSdk = SDK,
-		PrinSdkV1 = SDK,
-		// The web portal (031 registers Web) calls all of Web/*.
-		Cloud = Web,
-		HttpRestService = Web,
-		Manage = Web
+		设备SDK_奔图 = 58
 	}
 }

@@ -32,7 +32,7 @@ namespace GalbeNex.WinTools
         {
             get
             {
-                return ServiceType.Log;
+                return ServiceType.Logs;
             }
         }
         /// <summary>

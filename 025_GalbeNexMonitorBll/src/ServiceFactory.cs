@@ -376,7 +376,7 @@ namespace GalbeNex.Monitor.Bll
                     {
                         var m = new ServiceModel()
                         {
-                            ServiceType = ServiceType.Print.GetValue(),
+                            ServiceType = ServiceType.PrintService.GetValue(),
                             ServiceName = "GalbeNex.Print",
                             service = result,
                             Status = (int)ServiceRunStatus.Stop,
@@ -803,7 +803,7 @@ namespace GalbeNex.Monitor.Bll
                     {
                         var m = new ServiceModel()
                         {
-                            ServiceType = ServiceType.OCRServer.GetValue(),
+                            ServiceType = ServiceType.OCR.GetValue(),
                             ServiceName = "OCRServer",
                             service = result,
                             Status = (int)ServiceRunStatus.Stop,

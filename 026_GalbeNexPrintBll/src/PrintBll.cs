@@ -230,11 +230,11 @@ namespace GalbeNex.Print.Bll
                         {
                             if (printer.IsColor == 0 && doc.ColorType == ColorTypeExtension.GetValue(ColorType.Color))
                             {
-                                doc.ColorType = ColorTypeExtension.GetValue(ColorType.BlackWhite);
+                                doc.ColorType = ColorTypeExtension.GetValue(ColorType.Black);
                             }
-                            if (printer.IsDuplex == 0 && doc.SimpleDuplexType != SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simplex))
+                            if (printer.IsDuplex == 0 && doc.SimpleDuplexType != SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simple))
                             {
-                                doc.SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simplex);
+                                doc.SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simple);
                             }
                             doc.PrinterInfoId = printdoc.PrinterId;
                             doc.PrinterName = printdoc.PrinterName;

@@ -123,11 +123,11 @@ namespace GalbeNex.Web.Bll
         {
             DocumentModel doc = new DocumentModel()
             {
-                ColorType = ColorTypeExtension.GetValue(ColorType.BlackWhite),
+                ColorType = ColorTypeExtension.GetValue(ColorType.Black),
                 PageCount = 12,
                 PageSize = "A4",
                 PrintDirection = PrintDirectionExtension.GetValue(PrintDirection.Vertical),
-                SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.SingleSided)
+                SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simple)
             };
 
             var config = new PdfWatermark();
@@ -144,11 +144,11 @@ namespace GalbeNex.Web.Bll
         {
             DocumentModel doc = new DocumentModel()
             {
-                ColorType = ColorTypeExtension.GetValue(ColorType.BlackWhite),
+                ColorType = ColorTypeExtension.GetValue(ColorType.Black),
                 PageCount = 12,
                 PageSize = "A4",
                 PrintDirection = PrintDirectionExtension.GetValue(PrintDirection.Vertical),
-                SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.SingleSided)
+                SimpleDuplexType = SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simple)
             };
 
             var config = new PdfWatermark();

@@ -29,7 +29,7 @@ namespace GalbeNex.WinTools {
         private static string _desKey;
         public static GalbeNex.Business.Enums.ServiceType CurrentType {
             get {
-                return Business.Enums.ServiceType.GalbeNexOCRService;
+                return Business.Enums.ServiceType.OCR;
             }
         }
 

@@ -24,7 +24,7 @@ namespace GalbeNex.Print.Pdf
 
                 // For any duplex type, an even count whose last page is blank drops that page. For
                 // example, 6 pages with page 6 blank count as 5.
-                if (doc.SimpleDuplexType > SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simplex))
+                if (doc.SimpleDuplexType > SimpleDuplexTypeExtension.GetValue(SimpleDuplexType.Simple))
                 {
                     if (count % 2 == 0)
                     {

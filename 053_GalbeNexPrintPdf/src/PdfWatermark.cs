@@ -135,7 +135,7 @@ namespace GalbeNex.Print.Pdf
         public bool TextWatermark(DocumentModel doc, TextWatermarkModel txtInfo, string filePath)
         {
             var mode = doc.SimpleDuplexType;
-            var tepInt = SimpleDuplexType.PositiveReverse.GetValue();
+            var tepInt = SimpleDuplexType.ShortEdgeBinding.GetValue();
             int iPageCount = 0;
             try
             {
@@ -239,7 +239,7 @@ namespace GalbeNex.Print.Pdf
             int iPageCount = 0;
 
             var mode = doc.SimpleDuplexType;
-            var tepInt = SimpleDuplexType.PositiveReverse.GetValue();
+            var tepInt = SimpleDuplexType.ShortEdgeBinding.GetValue();
             try
             {
                 string guid = Guid.NewGuid().ToString("N");

@@ -111,7 +111,7 @@ namespace GalbeNex.Lpd.Common
         /// </summary>
         public static ServiceType CurrentType
         {
-            get { return ServiceType.JJYGPrinter; }
+            get { return ServiceType.LPDService; }
         }
 
         /// <summary>

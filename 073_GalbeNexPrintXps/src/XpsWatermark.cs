@@ -24,7 +24,7 @@ namespace GalbeNex.Print.Xps
                 // PrintDirection 2 is passed to the tool as the duplex flag.
                 bool isDuplex = doc.PrintDirection == 2;
                 // Any SimpleDuplexType above None sets this flag.
-                bool isOdd = doc.SimpleDuplexType > GalbeNex.Business.Enums.SimpleDuplexType.None.GetValue();
+                bool isOdd = doc.SimpleDuplexType > GalbeNex.Business.Enums.SimpleDuplexType.Simple.GetValue();
                 // 1 when IsTop is set, otherwise 2.
                 int side = txtInfo.IsTop ? 1 : 2;
                 p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Tools/GARVAREN.XPS.exe");
@@ -58,7 +58,7 @@ namespace GalbeNex.Print.Xps
             try
             {
                 Process p = new Process();
-                bool isOdd = doc.SimpleDuplexType > GalbeNex.Business.Enums.SimpleDuplexType.None.GetValue();
+                bool isOdd = doc.SimpleDuplexType > GalbeNex.Business.Enums.SimpleDuplexType.Simple.GetValue();
                 int side = imageInfo.IsTop ? 1 : 2;
                 p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Tools/GARVAREN.XPS.exe");
                 // Positional arguments, with no duplex flag and no constant flag as in the text

@@ -77,7 +77,7 @@ namespace GalbeNex.Web.Controllers
             var simpleDuplexTypes =
                 Enum.GetValues(typeof(SimpleDuplexType))
                     .Cast<SimpleDuplexType>()
-                    .Where(item => item != SimpleDuplexType.Simplex)
+                    .Where(item => item != SimpleDuplexType.Simple)
                     .Select(
                         item => new VMOption
                         {

@@ -51,7 +51,7 @@ namespace GalbeNex.OCRService
             string filePath = string.Empty;
             // A file is fetched only when the command's backup service is in the list returned by
             // the business system. Otherwise the path stays empty.
-            if (Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileServer).SingleOrDefault(s => s.Id == command.BackupServiceId) != null)
+            if (Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileBackup).SingleOrDefault(s => s.Id == command.BackupServiceId) != null)
             {
                 GetFile(command.FileNo, command.OriginFilePath, command.BackupServiceId, string.Empty, "Temp", out filePath);
             }
@@ -119,7 +119,7 @@ namespace GalbeNex.OCRService
                 }
                 using (FileClient client = new FileClient(ConfigUtils.DesKey))
                 {
-                    var fileServer = Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileServer).SingleOrDefault(s => s.Id == fileServiceId);
+                    var fileServer = Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileBackup).SingleOrDefault(s => s.Id == fileServiceId);
                     // When the backup server's serial number matches this machine's, it is reached
                     // through loopback.
                     if (fileServer.SerialNumber == ConfigUtils.SerialNumber)
@@ -185,7 +185,7 @@ namespace GalbeNex.OCRService
                 }
                 using (FileClient client = new FileClient(ConfigUtils.DesKey))
                 {
-                    var fileServer = Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileServer).SingleOrDefault(s => s.Id == file.FileBackupServerId);
+                    var fileServer = Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileBackup).SingleOrDefault(s => s.Id == file.FileBackupServerId);
                     // The remote path is built from the first 4, next 2 and next 2 characters of
                     // FileNo, so FileNo needs at least 8 characters. For example, "ABCD1234XY"
                     // becomes "ABCD/12/34/ABCD1234XY.txt".

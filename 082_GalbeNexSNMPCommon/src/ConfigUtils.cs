@@ -24,7 +24,7 @@ namespace GalbeNex.SNMP.Common
         public const string FILE_INDEX_SUFFIX = ".index";
         public const string FILE_TEMP_SUFFIX = ".temp";
 
-        public static ServiceType CurrentType => ServiceType.SNMPService;
+        public static ServiceType CurrentType => ServiceType.SNMP;
 
         public static string ServiceName => "GalbeNex.SNMPService";
 

@@ -28,7 +28,7 @@ namespace GalbeNex.Print.Common
 
         public static ServiceType CurrentType
         {
-            get { return ServiceType.Print; }
+            get { return ServiceType.PrintService; }
         }
 
         public static string ServiceName

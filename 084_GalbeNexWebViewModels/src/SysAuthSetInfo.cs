@@ -5,6 +5,16 @@ namespace GalbeNex.Web.ViewModels
     /// </summary>
     public class SysAuthSetInfo
     {
+        public int CCopyAuth { get; set; }
+
+        public int ColorAuth { get; set; }
+
+        public int CopyAuth { get; set; }
+
         public int OperationUserId { get; set; }
+
+        public int PrintAuth { get; set; }
+
+        public int ScanAuth { get; set; }
     }
 }

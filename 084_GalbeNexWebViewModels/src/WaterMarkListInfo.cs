@@ -7,6 +7,8 @@ namespace GalbeNex.Web.ViewModels
     {
         public int Id { get; set; }
 
+        public string Name { get; set; }
+
         public string Department { get; set; }
     }
 }

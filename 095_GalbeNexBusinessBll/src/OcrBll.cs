@@ -18,7 +18,7 @@ namespace GalbeNex.Business.Bll
         {
             if (!string.IsNullOrEmpty(dalModel.DocFilePath) && dalModel.FileBackupServiceId.HasValue)
             {
-                var sList = ServiceInfoBll.Instance.GetList((int)ServiceType.OcrServer);
+                var sList = ServiceInfoBll.Instance.GetList((int)ServiceType.OCR);
                 if (sList != null && sList.Count > 0)
                 {
                     var tmpList = new List<ServiceInfoModel>();

@@ -130,7 +130,7 @@ namespace GalbeNex.Business.Bll
                     dal = new SdkServiceDalModel
                     {
                         MachineName = paramModel.MachineName,
-                        Name = PrinterBrandExtension.GetText((PrinterBrand)paramModel.PrinterBrand, "zh") + ServiceTypeExtension.GetText(ServiceType.Sdk, "zh"),
+                        Name = PrinterBrandExtension.GetText((PrinterBrand)paramModel.PrinterBrand, "zh") + ServiceTypeExtension.GetText(ServiceType.SDK, "zh"),
                         Address = paramModel.IpAddress,
                         Port = paramModel.Port,
                         Key = Guid.NewGuid().ToString("n"),

@@ -46,7 +46,7 @@ namespace GalbeNex.Business.Bll
             bool result = false;
             if (!string.IsNullOrEmpty(key))
             {
-                if (type == ServiceType.Sdk)
+                if (type == ServiceType.SDK)
                 {//兼容之前的编号
                     // Sdk keys are looked up in the Sdk service list, not in the service registry,
                     // and no type check applies to them.
@@ -269,7 +269,7 @@ namespace GalbeNex.Business.Bll
                 ServiceIdKeyModel result = null;
                 // None, Sdk, BpService and undefined types are never registered here and get null.
                 if (paramModel.ServiceType == ServiceType.None.GetValue() ||
-                    paramModel.ServiceType == ServiceType.Sdk.GetValue() ||
+                    paramModel.ServiceType == ServiceType.SDK.GetValue() ||
                     paramModel.ServiceType == ServiceType.BpService.GetValue() ||//存在可同时创建BPS的情况，故不限制
                     !Enum.IsDefined(typeof(ServiceType), paramModel.ServiceType))
                 {
@@ -335,7 +335,7 @@ namespace GalbeNex.Business.Bll
         public List<ServiceInfoModel> GetList()
         {
             // All registered services except BpService and Sdk entries.
-            return GetList(null).Where(q => q.ServiceType != ServiceType.BpService.GetValue() && q.ServiceType != ServiceType.Sdk.GetValue()).ToList();
+            return GetList(null).Where(q => q.ServiceType != ServiceType.BpService.GetValue() && q.ServiceType != ServiceType.SDK.GetValue()).ToList();
         }
 
         public bool Delete(ServiceInfoDeleteModel deleteModel)
@@ -380,7 +380,7 @@ namespace GalbeNex.Business.Bll
         {
             //多个打印服务器情况下，名称一致情况支持
             List<string> ipList = new List<string>();
-            var list = GetList(ServiceType.DriveHttp.GetValue());
+            var list = GetList(ServiceType.Drive.GetValue());
             list.ForEach(q =>
             {
                 var ipArr = q.IpAddress.Split(';');
@@ -406,7 +406,7 @@ namespace GalbeNex.Business.Bll
             string ip = SysConfigBll.Instance.GetDriveAddress();
             if (string.IsNullOrEmpty(ip))
             {
-                var list = GetList(ServiceType.DriveHttp.GetValue());
+                var list = GetList(ServiceType.Drive.GetValue());
                 // With no DriveHttp services, the configuration value is returned as it came,
                 // empty or null.
                 if (list.Count > 0)

@@ -76,7 +76,7 @@ namespace Business.Hub.Tests
             ServiceIdKeyModel again = Register(ServiceType.Drive, "SN-REG");
             Assert.Equal(first.Id, again.Id);
             Assert.Equal(first.Key, again.Key);
-            Assert.NotEqual(first.Key, Register(ServiceType.SNMPService, "SN-REG").Key);
+            Assert.NotEqual(first.Key, Register(ServiceType.SNMP, "SN-REG").Key);
 
             var undefined = new ServiceRegisterModel { ServiceType = 999, MachineName = "hub-test", IpAddress = "127.0.0.1", SerialNumber = "SN-REG" };
             Assert.Equal(2, JsonConvert.DeserializeObject<ResultModel<object>>(Post("Service/Register", null, JsonConvert.SerializeObject(undefined))).Status);
@@ -85,8 +85,8 @@ namespace Business.Hub.Tests
         [Fact]
         public void Drive_server_login_is_held_by_the_licence_and_reads_the_balance()
         {
-            // The HTTP Drive server (045) registers as DriveHttp; Drive/User is [Auth(ServiceType.Client)].
-            string key = Register(ServiceType.DriveHttp, "SN-DRIVE").Key;
+            // The HTTP Drive server (045) registers as Drive, as Drive/User's [Auth(ServiceType.Drive)] asks.
+            string key = Register(ServiceType.Drive, "SN-DRIVE").Key;
 
             var login = UntilUnlicensed(() => Call<LoginInfoModel>("Drive/User/Login", key, new LoginParamModel { Account = "admin", Password = "admin" }));
             Assert.Equal(ResultStatus.ErrorLicense.GetValue(), login.Status);
@@ -137,7 +137,7 @@ namespace Business.Hub.Tests
             Assert.Equal(2, none.Status);
             Assert.Equal("非法请求！", none.Msg);
 
-            string snmp = Register(ServiceType.SNMPService, "SN-AUTH").Key;
+            string snmp = Register(ServiceType.SNMP, "SN-AUTH").Key;
             var wrong = Call<long?>("Drive/UserMoney/Get", snmp, 1);
             Assert.Equal(2, wrong.Status);
             Assert.Equal("非法请求！", wrong.Msg);

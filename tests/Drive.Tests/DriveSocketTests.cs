@@ -72,11 +72,15 @@ namespace Drive.Tests
         }
 
         [Fact]
-        public void UserAuth_by_card_logs_in_a_user_without_a_department()
+        public void UserAuth_by_card_or_user_id_logs_in_a_user_without_a_department()
         {
             hub.AuthMethod = 5; // any method but account and the four named ones: the card number
             NetMessage reply = Send("biz_flag", "UserAuth", "account_no", "-1", "user_exist_domain", "0", "card_no", "C0FFEE01");
             Assert.Equal("1", reply.getFieldValue("auth_result"));
+            Assert.Equal("14", reply.getFieldValue("user_id"));
+
+            hub.AuthMethod = 1; // the local user name, which 001 sends as user_id (0 is account and password)
+            reply = Send("biz_flag", "UserAuth", "account_no", "-1", "user_exist_domain", "0", "user_id", "bob");
             Assert.Equal("14", reply.getFieldValue("user_id"));
         }
     }

@@ -41,7 +41,7 @@ namespace Drive.Tests
                     {
                         // As the hub answers (095 UserBll.LoginAuth): a LoginInfoModel, DepartmentId null for a user without one.
                         var p = Data<LoginAuthModel>(data);
-                        return p != null && p.Account == "C0FFEE01" ? OK(new LoginInfoModel { Id = 14, Account = "bob", Name = "Bob", RoleId = 2, RoleName = "User" }) : Error("账号不存在！");
+                        return p != null && (p.Account == "C0FFEE01" || p.Account == "bob") ? OK(new LoginInfoModel { Id = 14, Account = "bob", Name = "Bob", RoleId = 2, RoleName = "User" }) : Error("账号不存在！");
                     }
                 case "Drive/Config/GetAccountAuth": return OK(true);
                 case "Drive/Config/GetIsOpen": return OK(false);

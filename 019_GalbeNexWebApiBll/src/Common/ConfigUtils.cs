@@ -101,7 +101,7 @@ namespace GalbeNex.WebApi.Common
         /// </summary>
         public static ServiceType CurrentType
         {
-            get { return ServiceType.WebApi; }
+            get { return ServiceType.WebApiService; }
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace GalbeNex.DriveServer.Common
 
         #region Const
 
-        public static ServiceType CurrentType { get { return ServiceType.DriveHttp; } }
+        public static ServiceType CurrentType { get { return ServiceType.Drive; } }
 
         /// <summary>
         /// 服务名称

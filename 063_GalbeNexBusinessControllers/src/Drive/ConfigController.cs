@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 配置信息控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class ConfigController : EncryptController
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 服务作业控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class DocumentController : EncryptController
     {
         /// <summary>

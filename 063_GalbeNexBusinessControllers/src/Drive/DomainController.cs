@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 域信息控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class DomainController : EncryptController
     {
         /// <summary>

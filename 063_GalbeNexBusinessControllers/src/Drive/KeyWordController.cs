@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 关键字控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class KeyWordController : EncryptController
     {
         /// <summary>

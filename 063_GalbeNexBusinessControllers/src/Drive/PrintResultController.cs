@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 打印结果控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class PrintResultController : EncryptController
     {
         /// <summary>

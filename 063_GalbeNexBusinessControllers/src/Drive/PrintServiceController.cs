@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 打印服务控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class PrintServiceController : EncryptController
     {
         /// <summary>

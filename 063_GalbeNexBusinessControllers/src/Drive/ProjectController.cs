@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 项目控制器
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class ProjectController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 单价控制
     /// </summary>
-    [Auth(ServiceType.ClientDrive)]
+    [Auth(ServiceType.Drive)]
     public class UnitPriceController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 用户余额
     /// </summary>
-    [Auth(ServiceType.Client)]
+    [Auth(ServiceType.Drive)]
     public class UserAmountController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Drive
     /// <summary>
     /// 用户控制器
     /// </summary>
-    [Auth(ServiceType.Client)]
+    [Auth(ServiceType.Drive)]
     public class UserController : EncryptController
     {
         /// <summary>

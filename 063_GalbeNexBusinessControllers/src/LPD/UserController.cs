@@ -7,7 +7,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.LPD
 {
-    [Auth(ServiceType.PrintServiceLpd)]
+    [Auth(ServiceType.LPDService)]
     public class UserController : EncryptController
     {
         /// <summary>

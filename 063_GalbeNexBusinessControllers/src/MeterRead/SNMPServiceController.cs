@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.MeterRead
     /// <summary>
     /// Sdk
     /// </summary>
-    [Auth(ServiceType.ClientMeterRead)]
+    [Auth(ServiceType.SNMP)]
     public class SNMPServiceController : EncryptController
     {
         /// <summary>

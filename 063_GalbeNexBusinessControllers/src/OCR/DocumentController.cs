@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.OCR
     /// <summary>
     /// 解码服务作业控制器
     /// </summary>
-    [Auth(ServiceType.ClientOCR)]
+    [Auth(ServiceType.OCR)]
     public class DocumentController : EncryptController
     {
         /// <summary>

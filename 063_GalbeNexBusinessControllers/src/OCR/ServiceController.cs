@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.OCR
     /// <summary>
     /// 解码服务控制器
     /// </summary>
-    [Auth(ServiceType.ClientOCR)]
+    [Auth(ServiceType.OCR)]
     public class ServiceController : EncryptController
     {
         /// <summary>

@@ -19,7 +19,7 @@ namespace GalbeNex.Business.Controllers.Print
         public ActionResult GetList()
         {
             var serviceType = GetData<int>();
-            if (serviceType != ServiceType.UnKnow.GetValue() && Enum.IsDefined(typeof(ServiceType), serviceType))
+            if (serviceType != ServiceType.None.GetValue() && Enum.IsDefined(typeof(ServiceType), serviceType))
             {
                 var result = ServiceInfoBll.Instance.GetList(serviceType);
                 return OK(result);

@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.PrintSdk
     /// <summary>
     /// 获取配置
     /// </summary>
-    [Auth(ServiceType.PrintSdk)]
+    [Auth(ServiceType.SDK)]
     public class ConfigController:EncryptController
     {
         /// <summary>

@@ -14,7 +14,7 @@ namespace GalbeNex.Business.Controllers.PrintSdk
     /// The class-level Auth attribute covers every action below. Each action reads its input
     /// through GetData and answers with OK or Error.
     /// </summary>
-    [Auth(ServiceType.PrinSdkV1)]
+    [Auth(ServiceType.SDK)]
     public class DocumentController : EncryptController
     {
         #region 打印SDK接口V1

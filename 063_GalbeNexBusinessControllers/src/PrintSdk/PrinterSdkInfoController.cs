@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.PrintSdk
     /// <summary>
     /// 打印机SDK安装程序功能集合。
     /// </summary>
-    [Auth(ServiceType.PrinSdkV1)]
+    [Auth(ServiceType.SDK)]
     public class PrinterSdkInfoController : EncryptController
     {
         /// <summary>

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace GalbeNex.Business.Controllers.PrintSdk
 {
-    [Auth(ServiceType.PrinSdkV1)]
+    [Auth(ServiceType.SDK)]
     public class ServiceController : EncryptController
     {
         /// <summary>
@@ -19,7 +19,7 @@ namespace GalbeNex.Business.Controllers.PrintSdk
         public ActionResult GetFileServiceList()
         {
             // Only services of the FileService type are listed.
-            List<ServiceInfoModel> list = ServiceInfoBll.Instance.GetList(ServiceType.FileService.GetValue());
+            List<ServiceInfoModel> list = ServiceInfoBll.Instance.GetList(ServiceType.FileBackup.GetValue());
             return OK(list);
         }
 

@@ -5,7 +5,7 @@ using GalbeNex.Business.Utility.Attributes;
 
 namespace GalbeNex.Business.Controllers.PrintSdk
 {
-    [Auth(ServiceType.PrinSdkV1)]
+    [Auth(ServiceType.SDK)]
     public class UserAmountController : EncryptController
     {
         [HttpPost]

@@ -4,7 +4,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.PrintSdk
 {
-    [Auth(ServiceType.PrintSdk)]
+    [Auth(ServiceType.SDK)]
     public class UserMoneyController : EncryptController
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印文件
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class DocumentController : EncryptController
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 域信息管理
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class DomainInfoController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 首页统计
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class HomeController : EncryptController
     {
         /// <summary>

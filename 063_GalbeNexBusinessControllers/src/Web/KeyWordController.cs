@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 关键字配置
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class KeyWordController : EncryptController
     {
         /// <summary>

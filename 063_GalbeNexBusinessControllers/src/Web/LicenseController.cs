@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 授权相关
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class LicenseController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 监视器适配
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class MonitorStatusController : EncryptController
     {
         /// <summary>

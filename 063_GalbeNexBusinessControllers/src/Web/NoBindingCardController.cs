@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 未登记卡号
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class NoBindingCardController : EncryptController
     {
         /// <summary>

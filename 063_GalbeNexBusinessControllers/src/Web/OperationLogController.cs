@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 操作日志
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class OperationLogController : EncryptController
     {
         /// <summary>

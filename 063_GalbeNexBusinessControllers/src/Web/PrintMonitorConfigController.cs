@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印机监视数量配置
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class PrintMonitorConfigController : EncryptController
     {
         /// <summary>

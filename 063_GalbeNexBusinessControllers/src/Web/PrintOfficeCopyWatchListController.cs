@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印办公复印监视信息
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class PrintOfficeCopyWatchListController : EncryptController
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// 打印结果
     /// 创建时间：2019-7-22 15:48:57
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class PrintResultController : EncryptController
     {
         /// <summary>

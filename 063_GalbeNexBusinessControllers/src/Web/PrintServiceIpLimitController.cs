@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印服务ip限制控制器
     /// </summary>
-    [Auth(ServiceType.HttpRestService)]
+    [Auth(ServiceType.Web)]
     public class PrintServiceIpLimitController : EncryptController
     {
         /// <summary>

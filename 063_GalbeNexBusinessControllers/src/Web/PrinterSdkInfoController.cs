@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印机操作SDK
     /// </summary>
-    [Auth(ServiceType.Cloud)]
+    [Auth(ServiceType.Web)]
     public class PrinterSdkInfoController : EncryptController
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 项目信息控制器
     /// </summary>
-    [Auth(ServiceType.HttpRestService)]
+    [Auth(ServiceType.Web)]
     public class ProjectInfoController : EncryptController
     {
         /// <summary>

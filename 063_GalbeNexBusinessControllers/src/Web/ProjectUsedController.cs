@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 项目已使用信息控制器
     /// </summary>
-    [Auth(ServiceType.HttpRestService)]
+    [Auth(ServiceType.Web)]
     public class ProjectUsedController : EncryptController
     {
         /// <summary>

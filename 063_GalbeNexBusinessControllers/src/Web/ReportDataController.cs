@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 获取用户页面趋势报告数据
     /// </summary>
-    [Auth(ServiceType.HttpRestService)]
+    [Auth(ServiceType.Web)]
     public class ReportDataController : EncryptController
     {
         /// <summary>

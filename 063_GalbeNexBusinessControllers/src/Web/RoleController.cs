@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 角色控制器
     /// </summary>
-    [Auth(ServiceType.HttpRestService)]
+    [Auth(ServiceType.Web)]
     public class RoleController : EncryptController
     {
         /// <summary>

@@ -6,7 +6,7 @@ using GalbeNex.Business.Common;
 
 namespace GalbeNex.Business.Controllers.Web
 {
-    [Auth(ServiceType.Manage)]
+    [Auth(ServiceType.Web)]
     public class SNMPMangerController : EncryptController
     {
         [HttpPost]

@@ -6,7 +6,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.Web
 {
-    [Auth(ServiceType.Manage)]
+    [Auth(ServiceType.Web)]
     public class UserController : EncryptController
     {
         /// <summary>

@@ -5,7 +5,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.WebApi
 {
-    [Auth(ServiceType.WebApi)]
+    [Auth(ServiceType.WebApiService)]
     public class CardMachineController : EncryptController
     {
         /// <summary>

@@ -6,7 +6,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.WebApi
 {
-    [Auth(ServiceType.WebApi)]
+    [Auth(ServiceType.WebApiService)]
     public class DepartmentController : EncryptController
     {
         /// <summary>

@@ -7,7 +7,7 @@ using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Controllers.WebApi
 {
-    [Auth(ServiceType.WebApi)]
+    [Auth(ServiceType.WebApiService)]
     public class ServiceController : EncryptController
     {
         #region 用户

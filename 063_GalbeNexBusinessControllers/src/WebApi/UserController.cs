@@ -9,7 +9,7 @@ namespace GalbeNex.Business.Controllers.WebApi
     /// <summary>
     /// 用户Web Api 
     /// </summary>
-    [Auth(ServiceType.WebApi)]
+    [Auth(ServiceType.WebApiService)]
     public class UserController : EncryptController
     {
         /// <summary>

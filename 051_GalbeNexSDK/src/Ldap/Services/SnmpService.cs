@@ -149,7 +149,7 @@ namespace GalbeNex.SDK.Ldap.Services
             int mediaSheets = SnmpHelper.GetJobMediaSheetsCompleted(host, jobId);
             string appFunction = SnmpHelper.GetJobApplication(host, jobId);
 
-            int duplexType = (pageCount == mediaSheets) ? SimpleDuplexType.Simplex.GetValue() : SimpleDuplexType.Duplex.GetValue();
+            int duplexType = (pageCount == mediaSheets) ? SimpleDuplexType.Simple.GetValue() : SimpleDuplexType.ShortEdgeBinding.GetValue();
 
             PrinterInfoModel printer = UserBll.Instance.GetPrinterInfo(host);
             int userId = UserBll.Instance.GetUserIdByAccount(job_account);
@@ -298,7 +298,7 @@ namespace GalbeNex.SDK.Ldap.Services
                     countDic[num].Pages = item.Value;
                 }
             }
-            isColor =ColorType.BlackWhite.GetValue();
+            isColor =ColorType.Black.GetValue();
             foreach (KeyValuePair<string, int> item in mediaImpressionsCompletedColorCatDic)
             {
                 string num = item.Key.Substring(item.Key.Length - 1, 1);
@@ -307,15 +307,15 @@ namespace GalbeNex.SDK.Ldap.Services
                 {
                     case 5:
                     case 22:
-                        colorType = ColorType.BlackWhite.GetValue();
+                        colorType = ColorType.Black.GetValue();
                         break;
                     case 7:
                     case 23:
-                        colorType = ColorType.Complete.GetValue();
+                        colorType = ColorType.Color.GetValue();
                         isColor = colorType;
                         break;
                     default:
-                        colorType = ColorType.BlackWhite.GetValue();
+                        colorType = ColorType.Black.GetValue();
                         break;
                 }
                 if (!output.ContainsKey(num))
@@ -349,7 +349,7 @@ namespace GalbeNex.SDK.Ldap.Services
             {
                 try
                 {
-                    output[item.Key].SimpleDuplexType = item.Value.isDuplex ? SimpleDuplexType.Duplex.GetValue() : SimpleDuplexType.Simplex.GetValue();
+                    output[item.Key].SimpleDuplexType = item.Value.isDuplex ? SimpleDuplexType.ShortEdgeBinding.GetValue() : SimpleDuplexType.Simple.GetValue();
                 }
                 catch
                 {

@@ -192,7 +192,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             Name = e.Request.FileName,
                             DocumentStatus = (int)DocumentStatus.Submit,
                             ColorType = (int)ColorType.Black,
-                            JobType = (int)JobType.PrintDoc,
+                            JobType = (int)JobType.Print,
                             DocumentType = (int)DocumentFileType.PDF,
                             Copies = 1,
                             IsOfficeCopy = MfpService.GetUserIsRetain(user.S_USER_ID) ? 1 : 0,
@@ -216,7 +216,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                                 docModel.ColorType = jobInfo.Color;
                             }
 
-                            docModel.SimpleDuplexType = jobInfo.PrintSide.GetHashCode() == (int)SimpleDuplexType.SINGLE ? (int)SimpleDuplexType.SINGLE : (int)SimpleDuplexType.DOUBLE;
+                            docModel.SimpleDuplexType = jobInfo.PrintSide.GetHashCode() == (int)SimpleDuplexType.Simple ? (int)SimpleDuplexType.Simple : (int)SimpleDuplexType.ShortEdgeBinding;
 
                             docModel.PageSize = jobInfo.Size;
                             docModel.PageCount += jobInfo.Count;
@@ -224,7 +224,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             var outputModel = new DocumentOutputModel
                             {
                                 ColorType = jobInfo.Color,
-                                SimpleDuplexType = jobInfo.PrintSide.GetHashCode() == (int)SimpleDuplexType.SINGLE ? (int)SimpleDuplexType.SINGLE : (int)SimpleDuplexType.DOUBLE,
+                                SimpleDuplexType = jobInfo.PrintSide.GetHashCode() == (int)SimpleDuplexType.Simple ? (int)SimpleDuplexType.Simple : (int)SimpleDuplexType.ShortEdgeBinding,
                                 PageSize = jobInfo.Size,
                                 PageCount = jobInfo.Count
                             };

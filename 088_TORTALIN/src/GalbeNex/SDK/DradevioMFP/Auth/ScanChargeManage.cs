@@ -77,7 +77,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             docModel.PrintFilePath = string.Empty;
                             docModel.DocumentStatus = (int)DocumentStatus.Submit;
 
-                            docModel.JobType = (int)JobType.CopyDoc;
+                            docModel.JobType = (int)JobType.Copy;
                             docModel.DocumentType = (int)DocumentFileType.PDF;
                             docModel.ColorType = color;
                             docModel.PageCount = pagecount;

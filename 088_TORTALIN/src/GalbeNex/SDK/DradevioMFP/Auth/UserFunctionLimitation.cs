@@ -86,16 +86,16 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                         var model = MfpService.GetUserAmount(e.Request.MfpNode);
                         if (user.IsScan == 1)
                         {
-                            functionLimitation.AllowScan = CheckColorAuth(model, JobType.ScanDoc, false);
+                            functionLimitation.AllowScan = CheckColorAuth(model, JobType.Scan, false);
                         }
                         else
                         {
                             functionLimitation.AllowScan = false;
                         }
-                        functionLimitation.AllowFax = CheckColorAuth(model, JobType.FaxDoc, false);
+                        functionLimitation.AllowFax = CheckColorAuth(model, JobType.Fax, false);
                         if (user.IsCopy == 1)
                         {
-                            functionLimitation.AllowCopy = CheckColorAuth(model, JobType.CopyDoc, false);
+                            functionLimitation.AllowCopy = CheckColorAuth(model, JobType.Copy, false);
                         }
                         else
                         {
@@ -105,15 +105,15 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                         functionLimitation.AllowColorPrint = true;
                         if (user.IsColorCopy == 2)
                         {
-                            colorLimit.AllowCopy = CheckColorAuth(model, JobType.CopyDoc, true) ;
+                            colorLimit.AllowCopy = CheckColorAuth(model, JobType.Copy, true) ;
                         }
                         else
                         {
                             colorLimit.AllowCopy = false;
                         }
-                        colorLimit.AllowScan = CheckColorAuth(model, JobType.ScanDoc, true);
-                        colorLimit.AllowPrint = CheckColorAuth(model, JobType.PrintDoc, true);
-                        colorLimit.AllowFax = CheckColorAuth(model, JobType.FaxDoc, true);
+                        colorLimit.AllowScan = CheckColorAuth(model, JobType.Scan, true);
+                        colorLimit.AllowPrint = CheckColorAuth(model, JobType.Print, true);
+                        colorLimit.AllowFax = CheckColorAuth(model, JobType.Fax, true);
                         colorLimit.AllowPrintSend = true;
                         if (MfpService.GetColorAuth(user.Id) == (int)ColorAuth.Color)
                         {
@@ -169,7 +169,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                     }
                     switch (jobtype)
                     {
-                        case JobType.CopyDoc:
+                        case JobType.Copy:
                             if (isColor)
                             {
                                 if (model.CopyColor != null && model.CopyColor.Value <= 0)
@@ -185,7 +185,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                                 }
                             }
                             break;
-                        case JobType.FaxDoc:
+                        case JobType.Fax:
                             if (isColor)
                             {
                                 if (model.CopyColor != null && model.CopyColor.Value <= 0)
@@ -201,7 +201,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                                 }
                             }
                             break;
-                        case JobType.PrintDoc:
+                        case JobType.Print:
                             if (isColor)
                             {
                                 if (model.PrintColor != null && model.PrintColor.Value <= 0)
@@ -217,7 +217,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                                 }
                             }
                             break;
-                        case JobType.ScanDoc:
+                        case JobType.Scan:
                             if (model.Scan != null && model.Scan.Value <= 0)
                             {
                                 result = false;
