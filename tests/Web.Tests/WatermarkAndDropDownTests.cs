@@ -57,6 +57,10 @@ namespace Web.Tests
                 var status = (JObject)JObject.Parse(site.Post("AuditManage/GetDropBox", ""))["documentStatus"];
                 Assert.Equal("待打印", (string)status["8"]);
                 Assert.Equal(status.Count, status.Properties().Select(p => (string)p.Value).Distinct().Count());
+                var box = JObject.Parse(site.Post("AuditManage/GetDropBox", ""));
+                Assert.Equal(new[] { "1", "2", "3", "5", "6" }, box["jobTypes"].Select(t => (string)t["Value"])); // Fax left out
+                Assert.Equal(new[] { "黑白", "彩色" }, box["ColorTypes"].Select(t => (string)t["Text"]));
+                Assert.Equal(new[] { "1", "2" }, box["SimpleDuplexTypes"].Select(t => (string)t["Value"])); // short and long edge
 
                 var types = JObject.Parse(site.Post("ActionLog/GetDropList", ""))["OperationLogTypes"].Select(t => (string)t["Value"]).ToList();
                 Assert.Equal(types.Count, types.Distinct().Count());
