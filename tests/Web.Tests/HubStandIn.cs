@@ -31,6 +31,8 @@ namespace Web.Tests
         public ImageWatermarkModel ImageWatermark = new ImageWatermarkModel { ImagePath = "" };
         /// <summary>The watermark watch list (Web/WaterMark), replaced by UpdatePrintServiceWatchList.</summary>
         public WaterMarkWatchListModel WatchList = new WaterMarkWatchListModel();
+        /// <summary>The system permission settings (Web/SysConfig/UpdateAccreditSet).</summary>
+        public AccreditSet Accredit;
 
         protected override ResultModel<object> Route(string route, string data)
         {
@@ -89,6 +91,7 @@ namespace Web.Tests
                 case "Web/SysConfig/SetImageWatermark": ImageWatermark = Data<ImageWatermarkModel>(data); return OK(true);
                 case "Web/WaterMark/GetWaterMarkWatchList": return OK(WatchList);
                 case "Web/WaterMark/UpdatePrintServiceWatchList": WatchList = Data<WaterMarkWatchListModel>(data); return OK(true);
+                case "Web/SysConfig/UpdateAccreditSet": Accredit = Data<AccreditSet>(data); return OK(true);
             }
             return Error("unknown route " + route);
         }

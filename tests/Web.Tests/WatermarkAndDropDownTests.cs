@@ -46,6 +46,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SystemPermissionSettingsReachTheHub()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.Add("SysManager/UpdateDefaultAuth");
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                Assert.Equal("true", site.Post("SysManager/UpdateDefaultAuth", "data=" + System.Uri.EscapeDataString("{\"PrintAuth\":2,\"ColorAuth\":1,\"CopyAuth\":3,\"CCopyAuth\":4,\"ScanAuth\":5}")));
+                Assert.Equal(new[] { 2, 1, 3, 4, 5 }, new[] { hub.Accredit.PrintAuth, hub.Accredit.ColorAuth, hub.Accredit.CopyAuth, hub.Accredit.CCopyAuth, hub.Accredit.ScanAuth });
+            }
+        }
+
+        [Fact]
         public void AuditAndLogDropDownsListEachCodeOnce()
         {
             using (var hub = new HubStandIn())
