@@ -46,6 +46,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SystemPermissionSettingsReachTheHub()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.Add("SysManager/UpdateDefaultAuth");
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                Assert.Equal("true", site.Post("SysManager/UpdateDefaultAuth", "data=" + System.Uri.EscapeDataString("{\"PrintAuth\":2,\"ColorAuth\":1,\"CopyAuth\":3,\"CCopyAuth\":4,\"ScanAuth\":5}")));
+                Assert.Equal(new[] { 2, 1, 3, 4, 5 }, new[] { hub.Accredit.PrintAuth, hub.Accredit.ColorAuth, hub.Accredit.CopyAuth, hub.Accredit.CCopyAuth, hub.Accredit.ScanAuth });
+            }
+        }
+
+        [Fact]
         public void AuditAndLogDropDownsListEachCodeOnce()
         {
             using (var hub = new HubStandIn())
@@ -57,6 +70,10 @@ namespace Web.Tests
                 var status = (JObject)JObject.Parse(site.Post("AuditManage/GetDropBox", ""))["documentStatus"];
                 Assert.Equal("待打印", (string)status["8"]);
                 Assert.Equal(status.Count, status.Properties().Select(p => (string)p.Value).Distinct().Count());
+                var box = JObject.Parse(site.Post("AuditManage/GetDropBox", ""));
+                Assert.Equal(new[] { "1", "2", "3", "5", "6" }, box["jobTypes"].Select(t => (string)t["Value"])); // Fax left out
+                Assert.Equal(new[] { "黑白", "彩色" }, box["ColorTypes"].Select(t => (string)t["Text"]));
+                Assert.Equal(new[] { "1", "2" }, box["SimpleDuplexTypes"].Select(t => (string)t["Value"])); // short and long edge
 
                 var types = JObject.Parse(site.Post("ActionLog/GetDropList", ""))["OperationLogTypes"].Select(t => (string)t["Value"]).ToList();
                 Assert.Equal(types.Count, types.Distinct().Count());
