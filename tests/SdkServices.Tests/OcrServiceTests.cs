@@ -38,13 +38,22 @@ namespace SdkServices.Tests
             backup = new FileBackupServer();
             backup.Start();
             Hub.FileBackupPort = BackupPort;
-
-            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OCRServer", "Config.xml"),
-                "<Config><Root><Port>" + OcrPort + "</Port><DesKey>" + HubStandIn.DesKey + "</DesKey><DllFolder>Engine</DllFolder>" +
-                "<DeveloperSN>DEVELOPER_SN_PLACEHOLDER</DeveloperSN><IsRetainFile>false</IsRetainFile></Root>" +
-                "<Business><Address>127.0.0.1:" + Hub.Port + "</Address></Business></Config>");
-            ABBYYOCRService.Instance.Initialize();
-            Assert.True(ABBYYOCRService.Instance.Start());
+            try
+            {
+                File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OCRServer", "Config.xml"),
+                    "<Config><Root><Port>" + OcrPort + "</Port><DesKey>" + HubStandIn.DesKey + "</DesKey><DllFolder>Engine</DllFolder>" +
+                    "<DeveloperSN>DEVELOPER_SN_PLACEHOLDER</DeveloperSN><IsRetainFile>false</IsRetainFile></Root>" +
+                    "<Business><Address>127.0.0.1:" + Hub.Port + "</Address></Business></Config>");
+                ABBYYOCRService.Instance.Initialize();
+                Assert.True(ABBYYOCRService.Instance.Start());
+            }
+            catch
+            {
+                // xunit does not dispose a fixture whose constructor threw: left running, the hub stand-in
+                // holds 079's register request open and the runner's AppDomain unload waits on it for good.
+                Dispose();
+                throw;
+            }
         }
 
         public void Dispose()

@@ -1,6 +1,7 @@
 // Stand-in for the in-house CSR framework (not served): a node/name/value store in a plain XML file.
 using System;
 using System.IO;
+using System.Threading;
 using System.Xml;
 
 namespace CSR.Common
@@ -9,7 +10,7 @@ namespace CSR.Common
     /// File format (the one 002's ImportConfig reads): the root element holds one element per node,
     /// each holding one element per name whose text is the value:
     /// <code>&lt;config&gt;&lt;Url&gt;&lt;Business&gt;http://127.0.0.1:8001/&lt;/Business&gt;&lt;/Url&gt;&lt;/config&gt;</code>
-    /// Set creates the file, node and name as needed and saves at once. With enableFileWatcher the
+    /// Set creates the file, node and name as needed and saves at once (a temp file put in its place). With enableFileWatcher the
     /// file is watched: an outside change reloads it and raises ChangedEvent (handler exceptions are
     /// swallowed); the config's own Set does not raise it.
     /// </summary>
@@ -34,9 +35,10 @@ namespace CSR.Common
             if (enableFileWatcher && Directory.Exists(Path.GetDirectoryName(FileName)))
             {
                 fileWatcher = new FileSystemWatcher(Path.GetDirectoryName(FileName), Path.GetFileName(FileName));
-                fileWatcher.NotifyFilter = NotifyFilters.CreationTime | NotifyFilters.LastWrite | NotifyFilters.Size;
+                fileWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.CreationTime | NotifyFilters.LastWrite | NotifyFilters.Size;
                 fileWatcher.Changed += fileWatcher_Changed;
                 fileWatcher.Created += fileWatcher_Changed;
+                fileWatcher.Renamed += fileWatcher_Changed;
                 fileWatcher.EnableRaisingEvents = true;
             }
         }
@@ -67,14 +69,17 @@ namespace CSR.Common
                 stale = false;
                 var d = new XmlDocument();
                 d.XmlResolver = null;
-                if (File.Exists(FileName))
+                // A file that exists and does not parse may be half-way through another writer's save:
+                // it is read again a few times before an empty document is taken.
+                for (int tries = 0; File.Exists(FileName); tries++)
                 {
                     try
                     {
-                        using (var fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        using (var fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
                         {
                             d.Load(fs);
                         }
+                        break;
                     }
                     catch
                     {
@@ -82,7 +87,12 @@ namespace CSR.Common
                         {
                             return doc;
                         }
-                        d = new XmlDocument();
+                        d.RemoveAll();
+                        if (tries == 20)
+                        {
+                            break;
+                        }
+                        Thread.Sleep(50);
                     }
                 }
                 if (d.DocumentElement == null)
@@ -145,7 +155,17 @@ namespace CSR.Common
                     {
                         Directory.CreateDirectory(dir);
                     }
-                    d.Save(FileName);
+                    // Written beside the file, then put in its place whole: a reader sees the old or the new file.
+                    string temp = FileName + "." + Guid.NewGuid().ToString("N") + ".tmp";
+                    d.Save(temp);
+                    if (File.Exists(FileName))
+                    {
+                        File.Replace(temp, FileName, null);
+                    }
+                    else
+                    {
+                        File.Move(temp, FileName);
+                    }
                 }
                 finally
                 {
