@@ -88,6 +88,33 @@ namespace Business.Bll.Tests
         }
 
         [Fact]
+        public void SwitchingTheQuotaModeClearsTheOldModesAmounts()
+        {
+            int depId = db.AddDepartment("Quota-Switch");
+            int user = db.AddUser("quotaswitch", depId);
+            SysConfigBll.Instance.UpdateLimitedConfig(new LimitedConfigModel { LimitedType = 0 });
+            Assert.True(UserResetDal.Instance.AddOrUpdate(new BatchUserResetDalModel { UserId = new List<int> { user }, PrintBlack = 10 }));
+            Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { depId }, PrintBlack = 100 }));
+
+            // Person to department: the DAL clears the users' amounts within its own transaction.
+            SysConfigBll.Instance.UpdateLimitedConfig(new LimitedConfigModel { LimitedType = 1 });
+            Assert.Equal(1, SysConfigDal.Instance.GetLimitedType());
+            using (GalbeNexContext context = db.Open())
+            {
+                Assert.False(context.UserReset.Any(q => q.Id == user));
+                Assert.False(context.UserAmount.Any(q => q.Id == user));
+                Assert.True(context.DepartmentReset.Any(q => q.Id == depId));
+            }
+
+            SysConfigBll.Instance.UpdateLimitedConfig(new LimitedConfigModel { LimitedType = 0 });
+            Assert.Equal(0, SysConfigDal.Instance.GetLimitedType());
+            using (GalbeNexContext context = db.Open())
+            {
+                Assert.False(context.DepartmentReset.Any(q => q.Id == depId));
+            }
+        }
+
+        [Fact]
         public void SdkSettingsCountAgainstLicenceAndMergeConfig()
         {
             int before = PrinterSdkInfoDal.Instance.GetCount();
