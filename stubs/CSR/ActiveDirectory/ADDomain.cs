@@ -111,7 +111,7 @@ namespace CSR.ActiveDirectory
             try
             {
                 using (DirectoryEntry root = Entry(null, account, password))
-                using (var searcher = new DirectorySearcher(root, "(&(objectCategory=person)(objectClass=user))"))
+                using (var searcher = new DirectorySearcher(root, "(objectClass=user)"))
                 {
                     searcher.SizeLimit = 100;
                     var names = new SortedSet<string>(StringComparer.OrdinalIgnoreCase);
