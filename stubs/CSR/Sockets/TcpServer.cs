@@ -29,13 +29,13 @@ namespace CSR.Sockets
 
         public event TcpServerErrorEvent ServerErrorEvent;
 
-        /// <summary>Listens on 127.0.0.1 at the given port; throws when the port cannot be bound.</summary>
+        /// <summary>Listens on every address at the given port; throws when the port cannot be bound.</summary>
         public void Start(int port)
         {
             Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                s.Bind(new IPEndPoint(IPAddress.Loopback, port));
+                s.Bind(new IPEndPoint(IPAddress.Any, port));
                 s.Listen(100);
             }
             catch
