@@ -14,7 +14,7 @@ namespace Web.Tests
 {
     /// <summary>The portal's jobs through 077 as 072 registers them, against a hub stand-in.</summary>
     /// <summary>The portal starts as the README's start does: windir and an X display (PdfWatermark's TextRenderer).</summary>
-    public class PortalTests : IClassFixture<Tests.Shared.XDisplayFixture>
+    public class PortalTests : IClassFixture<XDisplayFixture>
     {
         [Fact]
         public void AdminLogsInAndOut()
