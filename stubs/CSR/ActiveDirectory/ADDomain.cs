@@ -9,8 +9,11 @@ using System.Threading.Tasks;
 namespace CSR.ActiveDirectory
 {
     /// <summary>
-    /// Binds to "LDAP://{domain}" with the account and password given. Nothing throws: a directory
-    /// error goes to ErrorCall and the call answers false / null.
+    /// Binds to "LDAP://{domain}" with the account and password given. Login binds as the entry whose
+    /// sAMAccountName is the account (looked up anonymously first: a plain LDAP server such as slapd,
+    /// unlike Active Directory, takes only a DN in a bind), or as the account itself when it already is
+    /// a DN or no entry has it. Nothing throws: a directory error goes to ErrorCall and the call
+    /// answers false / null.
     /// </summary>
     public class ADDomain
     {
@@ -75,7 +78,7 @@ namespace CSR.ActiveDirectory
         {
             try
             {
-                using (DirectoryEntry entry = Entry(null, account, password))
+                using (DirectoryEntry entry = Entry(null, UserDn(account), password))
                 {
                     entry.RefreshCache();
                     return true;
@@ -85,6 +88,38 @@ namespace CSR.ActiveDirectory
             {
                 OnError(ex);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// The DN of the user whose sAMAccountName is account, searched anonymously (no user's password is
+        /// known before the bind); account itself when it holds '=' (a DN already), no user has it, or the
+        /// directory refuses the search.
+        /// </summary>
+        private string UserDn(string account)
+        {
+            if (string.IsNullOrEmpty(account) || account.Contains("="))
+            {
+                return account;
+            }
+            try
+            {
+                using (DirectoryEntry root = Entry(null, null, null))
+                using (var searcher = new DirectorySearcher(root, "(&(objectClass=user)(sAMAccountName=" + Escape(account) + "))"))
+                {
+                    SearchResult r = searcher.FindOne();
+                    if (r == null)
+                    {
+                        return account;
+                    }
+                    // Path is "LDAP://host[:port]/<DN>".
+                    return r.Path.Substring(r.Path.IndexOf('/', r.Path.IndexOf("//") + 2) + 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                OnError(ex);
+                return account;
             }
         }
 
