@@ -78,6 +78,13 @@ namespace CSR.ActiveDirectory
         {
             try
             {
+                // Mono's System.DirectoryServices binds anonymously when the password is empty, which a
+                // directory that reads anonymously accepts: refused here as the server refuses a name
+                // with no password (an unauthenticated bind).
+                if (!string.IsNullOrEmpty(account) && string.IsNullOrEmpty(password))
+                {
+                    throw new ArgumentException("Unauthenticated bind (a name with no password) disallowed");
+                }
                 using (DirectoryEntry entry = Entry(null, UserDn(account), password))
                 {
                     entry.RefreshCache();
