@@ -27,8 +27,7 @@ namespace GalbeNex.LPDService
 
         public void Start()
         {
-            // This workplace serves on 127.0.0.1 only.
-            listener = new TcpListener(IPAddress.Loopback, port);
+            listener = new TcpListener(IPAddress.Any, port);
             listener.Start();
             running = true;
             new Thread(AcceptLoop) { IsBackground = true, Name = "LPD accept" }.Start();

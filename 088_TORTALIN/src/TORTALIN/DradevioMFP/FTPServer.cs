@@ -8,9 +8,10 @@ using System.Threading;
 namespace TORTALIN.DradevioMFP
 {
     /// <summary>
-    /// The FTP server the printers send scans to: listens on 127.0.0.1 at GarvarenFtpServer.FtpPort,
+    /// The FTP server the printers send scans to: listens on every address at GarvarenFtpServer.FtpPort,
     /// logs users in against GarvarenFtpServer's user list and stores each STOR in the user's Root
-    /// folder, with passive data ports from MinPassvPort to MaxPassvPort.
+    /// folder, with passive data ports from MinPassvPort to MaxPassvPort, named in the PASV answer
+    /// by the address the printer's control connection came to.
     /// </summary>
     public class FTPServer
     {
@@ -23,7 +24,7 @@ namespace TORTALIN.DradevioMFP
             try
             {
                 _nextPassivePort = GarvarenFtpServer.MinPassvPort;
-                _listener = new TcpListener(IPAddress.Loopback, GarvarenFtpServer.FtpPort);
+                _listener = new TcpListener(IPAddress.Any, GarvarenFtpServer.FtpPort);
                 _listener.Start();
                 _running = true;
                 Thread thread = new Thread(AcceptLoop);
@@ -116,7 +117,7 @@ namespace TORTALIN.DradevioMFP
                                         passive.Stop();
                                     passive = OpenPassive();
                                     int port = ((IPEndPoint)passive.LocalEndpoint).Port;
-                                    writer.WriteLine("227 Entering Passive Mode (127,0,0,1," + (port / 256) + "," + (port % 256) + ")");
+                                    writer.WriteLine("227 Entering Passive Mode (" + ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString().Replace('.', ',') + "," + (port / 256) + "," + (port % 256) + ")");
                                 }
                                 else if (command == "STOR" && passive != null)
                                 {
@@ -168,7 +169,7 @@ namespace TORTALIN.DradevioMFP
                 }
                 try
                 {
-                    TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+                    TcpListener listener = new TcpListener(IPAddress.Any, port);
                     listener.Start();
                     return listener;
                 }

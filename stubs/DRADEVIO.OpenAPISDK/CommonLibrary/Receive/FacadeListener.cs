@@ -1,4 +1,4 @@
-// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): HTTP listener on 127.0.0.1 for the Facade servers: each POST /<message> carries one XML message, the started server on that port that has the event of that name answers with XML.
+// Stand-in for the device vendor's OpenAPI SDK library CommonLibrary (not served): HTTP listener on every address for the Facade servers: each POST /<message> carries one XML message, the started server on that port that has the event of that name answers with XML.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +10,7 @@ using System.Xml;
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
 {
     /// <summary>
-    /// Listens on http://127.0.0.1:port/ (the stand-in has no TLS), one listener per port shared by the
+    /// Listens on http://+:port/ (every address; the stand-in has no TLS), one listener per port shared by the
     /// servers started on it. The message name is the path; the reply is 200 with the server's XML, or
     /// 500 with &lt;Fault&gt;text&lt;/Fault&gt; when the handler throws or no server on the port knows the message.
     /// </summary>
@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
         private FacadeListener(int port)
         {
             m_Port = port;
-            m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            m_Listener.Prefixes.Add("http://+:" + port + "/");
         }
 
         /// <summary>Adds the server to the listener of its port, opening that listener if it is the first.</summary>

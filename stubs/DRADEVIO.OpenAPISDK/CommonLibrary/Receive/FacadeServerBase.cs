@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Receive
 
         public string Address { get; private set; }
         public int Port { get; set; }
-        /// <summary>Kept as set; the stand-in listens over plain HTTP on 127.0.0.1.</summary>
+        /// <summary>Kept as set; the stand-in listens over plain HTTP.</summary>
         public bool Ssl { get; set; }
         public string CertificateFilePath { get; set; }
 
