@@ -8,18 +8,22 @@ using System.Xml;
 namespace DRADEVIO.OpenAPISDK.DeviceStandIn
 {
     /// <summary>
-    /// The panel of a device at 127.0.0.1: each action is one message POSTed as &lt;Name&gt;...&lt;/Name&gt;
-    /// to http://127.0.0.1:port/Name of the application's server (authentication, pull print, scan),
+    /// The panel of a device: each action is one message POSTed as &lt;Name&gt;...&lt;/Name&gt;
+    /// to http://address:port/Name of the application's server (authentication, pull print, scan),
     /// and the reply element is given back: &lt;NameResult&gt; from the handler, or &lt;Fault&gt; when the
     /// application refused the message. The device's node (MfpNode) is taken by the application from
     /// the sender's address.
     /// </summary>
     public class StandInPanel
     {
-        public StandInPanel(int port)
+        public StandInPanel(int port, string address = "127.0.0.1")
         {
             Port = port;
+            Address = address;
         }
+
+        /// <summary>The address of the application's server the panel talks to.</summary>
+        public string Address { get; private set; }
 
         /// <summary>The application's port the panel talks to.</summary>
         public int Port { get; private set; }
@@ -27,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         /// <summary>Sends the message with the given inner XML and gives back the reply element.</summary>
         public XmlElement Send(string message, string innerXml)
         {
-            HttpWebRequest http = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Port + "/" + message);
+            HttpWebRequest http = (HttpWebRequest)WebRequest.Create("http://" + Address + ":" + Port + "/" + message);
             http.Method = "POST";
             http.ContentType = "text/xml; charset=utf-8";
             http.Proxy = null;

@@ -11,7 +11,7 @@ namespace DeviceStandInStart
     {
         /// <summary>
         /// DeviceStandIn.exe [admin-password, default 12345678] [SDK server's auth port, default 51007]
-        /// [its pull-print port, default 51009]: the setup device (OpenAPI 50001, description 80), the
+        /// [its pull-print port, default 51009] [its address, default 127.0.0.1]: the setup device (OpenAPI 50001, description 80), the
         /// OpenAPI web service (50083) and the SNMP agent (UDP 161), holding the authentication
         /// application TortalinAuthApp as registered earlier; with Cert/cert.p12 beside it (made by the build)
         /// the OpenAPI port also takes TLS, and the SSL port 50003 too, as a device does once its setup turned SSL on. Panel commands on standard input:
@@ -22,8 +22,9 @@ namespace DeviceStandInStart
         static int Main(string[] args)
         {
             string password = args.Length > 0 ? args[0] : "12345678";
-            StandInPanel auth = new StandInPanel(args.Length > 1 ? int.Parse(args[1]) : 51007);
-            StandInPanel print = new StandInPanel(args.Length > 2 ? int.Parse(args[2]) : 51009);
+            string server = args.Length > 3 ? args[3] : "127.0.0.1";
+            StandInPanel auth = new StandInPanel(args.Length > 1 ? int.Parse(args[1]) : 51007, server);
+            StandInPanel print = new StandInPanel(args.Length > 2 ? int.Parse(args[2]) : 51009, server);
             using (StandInSetupDevice setup = new StandInSetupDevice(password, 50001, 80))
             using (StandInIwsDevice web = new StandInIwsDevice(password, 50083))
             using (StandInSnmpDevice snmp = new StandInSnmpDevice(161))
@@ -39,7 +40,7 @@ namespace DeviceStandInStart
                 snmp.Start();
                 int appNo = setup.Setup.AddApplication("TortalinAuthApp", "FenteTec Authentication", "Authentication", 4, 12);
                 Console.WriteLine("Stand-in device on 127.0.0.1: OpenAPI 50001" + (setup.Certificate != null ? " (plain and TLS), TLS 50003" : "") + ", description 80, web service 50083, SNMP 161; "
-                    + "authentication application TortalinAuthApp is number " + appNo + "; panel to 127.0.0.1:" + auth.Port + "/" + print.Port);
+                    + "authentication application TortalinAuthApp is number " + appNo + "; panel to " + server + ":" + auth.Port + "/" + print.Port);
                 string line;
                 while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
                 {
