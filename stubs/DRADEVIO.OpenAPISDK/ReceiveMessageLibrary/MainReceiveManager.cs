@@ -1,4 +1,4 @@
-// Stand-in for the device vendor's OpenAPI SDK library ReceiveMessageLibrary (not served): HTTP listener on 127.0.0.1 that takes the device's SOAP messages and hands each to the handler registered for its name.
+// Stand-in for the device vendor's OpenAPI SDK library ReceiveMessageLibrary (not served): HTTP listener on every address that takes the device's SOAP messages and hands each to the handler registered for its name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.ReceiveMessageLibrary
 
         /// <summary>
         /// Registers the messages of one address on the setting's port and starts listening there
-        /// if nobody listens yet. The stand-in listens on 127.0.0.1 over plain HTTP.
+        /// if nobody listens yet. The stand-in listens on every address over plain HTTP.
         /// </summary>
         public void SetDevReqCallBack(string ipAddress, ReceiveSetting setting, MessageInfo[] messageInfo, string macAddress)
         {
@@ -174,7 +174,7 @@ namespace DRADEVIO.OpenAPISDK.ReceiveMessageLibrary
             {
                 m_Owner = owner;
                 m_Port = port;
-                m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                m_Listener.Prefixes.Add("http://+:" + port + "/");
                 m_Listener.Start();
                 Thread thread = new Thread(Loop);
                 thread.IsBackground = true;
