@@ -5,9 +5,10 @@ using GalbeNex.Business.DalModels;
 namespace GalbeNex.Business.Dal
 {
     /// <summary>
-    /// Chart series of the report DALs. ReportType picks the measure (1 print pages, 2 copy
-    /// pages, 3 scans, 4 print sheets, 5 copy sheets: a duplex sheet carries two pages); the
-    /// rows are ranked by it, highest first, and cut to TopCount when above 0.
+    /// Chart series of the report DALs: one series for each measure, DataType 1 print pages, 2 copy
+    /// pages, 3 scans, 4 print sheets, 5 copy sheets (a duplex sheet carries two pages), each ranked
+    /// by its own measure, highest first, and cut to TopCount when above 0. ReportType (the entity
+    /// code 031 sends) does not pick the measure.
     /// </summary>
     internal static class ReportChartUtils
     {
@@ -25,24 +26,29 @@ namespace GalbeNex.Business.Dal
 
         internal static List<ChartReportBaseDalModel> Build(ChartDataSearchDalModel param, IEnumerable<Row> rows)
         {
-            var ranked = rows.Select(r => new { r.Name, Value = Measure(param.ReportType, r) })
-                .OrderByDescending(r => r.Value).ToList();
-            if (param.TopCount > 0)
+            var list = new List<ChartReportBaseDalModel>();
+            for (int dataType = 1; dataType <= 5; dataType++)
             {
-                ranked = ranked.Take(param.TopCount).ToList();
+                var ranked = rows.Select(r => new { r.Name, Value = Measure(dataType, r) })
+                    .OrderByDescending(r => r.Value).ToList();
+                if (param.TopCount > 0)
+                {
+                    ranked = ranked.Take(param.TopCount).ToList();
+                }
+                var series = new ChartReportBaseDalModel { DataType = dataType };
+                foreach (var r in ranked)
+                {
+                    series.xAxis.Add(r.Name ?? "");
+                    series.Values.Add(r.Value);
+                }
+                list.Add(series);
             }
-            var series = new ChartReportBaseDalModel { DataType = param.ReportType };
-            foreach (var r in ranked)
-            {
-                series.xAxis.Add(r.Name ?? "");
-                series.Values.Add(r.Value);
-            }
-            return new List<ChartReportBaseDalModel> { series };
+            return list;
         }
 
-        private static int Measure(int reportType, Row r)
+        private static int Measure(int dataType, Row r)
         {
-            switch (reportType)
+            switch (dataType)
             {
                 case 1: return r.PrintTotal;
                 case 2: return r.CopyTotal;

@@ -12,8 +12,10 @@ namespace GalbeNex.Business.Enums
 		Department = 2,
 		Inherit = 3,
 		Image = 4,
-		WorkNumberList = 7,
 		Null = None,
+		// 095 SysConfigBll's office-copy and watermark lists default to a work-number list, a list of
+		// users, which OfficeCopyWatchListBll and WaterMarkBll read as User.
+		WorkNumberList = User,
 		// 095 ProjectUsedBll compares a project's ProjectContentType (1 user, 2 department) with these.
 		UserList = User,
 		DepartmentList = Department

@@ -134,7 +134,7 @@ namespace Business.Bll.Tests
         }
 
         [Fact]
-        public void UserChartRanksByTheChosenMeasureAndMonthRatioFiltersTheRange()
+        public void UserChartAnswersFiveMeasuresEachRankedAndMonthRatioFiltersTheRange()
         {
             int depId = db.AddDepartment("Report-Dept");
             int ann = db.AddUser("reportann", depId);
@@ -150,18 +150,36 @@ namespace Business.Bll.Tests
                 context.SaveChanges();
             }
 
-            // Print pages: ben 30 before ann 10; the day outside the range is left out.
-            var chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 1, TopCount = 5 });
-            Assert.Equal(new List<string> { "reportben", "reportann" }, chart.Single().xAxis);
-            Assert.Equal(new List<int> { 30, 10 }, chart.Single().Values);
-            // Print sheets: ann's 8 duplex pages are 4 sheets, 2 + 4 = 6; TopCount 1 keeps ben.
-            chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 4, TopCount = 1 });
-            Assert.Equal(new List<int> { 30 }, chart.Single().Values);
+            // 031 sends the entity code (0 user report); the chart answers the five measures, DataType 1-5.
+            var chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 0, TopCount = 5 });
+            Assert.Equal(new List<int> { 1, 2, 3, 4, 5 }, chart.Select(c => c.DataType).ToList());
+            // Print pages: ben 30 before ann 10; the day outside the range is left out. Copy pages: ann 50 before ben 1.
+            Assert.Equal(new List<string> { "reportben", "reportann" }, chart[0].xAxis);
+            Assert.Equal(new List<int> { 30, 10 }, chart[0].Values);
+            Assert.Equal(new List<string> { "reportann", "reportben" }, chart[1].xAxis);
+            Assert.Equal(new List<int> { 50, 1 }, chart[1].Values);
+            // Print sheets: ann's 8 duplex pages are 4 sheets, 2 + 4 = 6; TopCount 1 keeps each measure's first.
+            Assert.Equal(new List<int> { 30, 6 }, chart[3].Values);
+            chart = ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "2024-03-01", EndDate = "2024-03-31", DepartmentId = depId, ReportType = 0, TopCount = 1 });
+            Assert.Equal(new List<int> { 30 }, chart[3].Values);
+            Assert.Equal(new List<string> { "reportann" }, chart[1].xAxis);
             Assert.Null(ReportDataBll.Instance.GetUserReportChartData(new UserCountReportChartSeatchParam { BeginDate = "not a date", EndDate = "2024-03-31" }));
 
             var ratio = ReportDataBll.Instance.GetDepartmentMonthRatio(new DepartmentMonthRatioSearchModel { DepartmentName = "Report-Dept", BeginYear = 2024, BeginMonth = 3, EndYear = 2024, EndMonth = 12, PageIndex = 1, PageSize = 10 });
             Assert.Equal(3, ratio.Data.Single().ReportMonth);
             Assert.Equal(1f, ratio.Data.Single().PrintChainRatio);
+        }
+
+        [Fact]
+        public void UnsavedOfficeCopyAndWatermarkListsAreUserLists()
+        {
+            // Nothing saved: both lists default to a work-number list, read as the user list (portal: SecretManage/GetPrintSets).
+            var copy = OfficeCopyWatchListBll.Instance.GetPrintOfficeCopyWatch(0);
+            Assert.Equal(ListContentType.User.GetValue(), copy.ListContentType);
+            Assert.NotNull(copy.list);
+            var watermark = WaterMarkBll.Instance.GetWaterMarkWatch(0);
+            Assert.Equal(ListContentType.User.GetValue(), watermark.ListContentType);
+            Assert.NotNull(watermark.list);
         }
 
         [Fact]
