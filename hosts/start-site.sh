@@ -29,6 +29,7 @@ http {
     root $SITE;
     location / {
       fastcgi_pass 127.0.0.1:$FCGI;
+      fastcgi_read_timeout 110s; fastcgi_send_timeout 110s;  # ASP.NET's wait (executionTimeout), not nginx's 60 s
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
