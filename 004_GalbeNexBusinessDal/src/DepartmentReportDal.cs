@@ -763,8 +763,8 @@ namespace GalbeNex.Business.Dal
                 q = q.Take(paramModel.PageSize);
                 pagelist.Data = q.ToList();
                 // This runs in memory on the page already loaded and uses the local clock.
-                // Documents at or below PaperlessReading whose Timeout has passed are shown as
-                // OutDelayReading. The stored status is left unchanged.
+                // Documents at or below Printing whose Timeout has passed are shown as
+                // TimeoutCancelPrint. The stored status is left unchanged.
                 pagelist.Data.ForEach(item =>
                 {
                     // 状态转换（dbase无延时状态）

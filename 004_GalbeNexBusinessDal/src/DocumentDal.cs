@@ -837,7 +837,7 @@ namespace GalbeNex.Business.Dal
                                 // Each overdue row on the page is expired and refunded in the
                                 // database while the page is being built. Counting and the
                                 // DocumentStatus filter ran before this, so a page filtered on
-                                // PendingPrint can come back holding rows that now show Timeout.
+                                // Printing can come back holding rows that now show TimeoutCancelPrint.
                                 UpdateTimeoutStatus(item.Id, db);
                             }
                         }
@@ -897,7 +897,7 @@ namespace GalbeNex.Business.Dal
                 // The status guard makes cancelling happen at most once per job. A job already
                 // printed, cancelled or expired matches no row, so cur stays 0 and nothing is
                 // refunded. Every status that may still be cancelled must therefore have a value
-                // no greater than PendingPrint.
+                // no greater than Printing.
                 string strSql = $@"update {db.GetColumn("Document")} set {db.GetColumn("DocumentStatus")}={DocumentStatus.CancelPrint.GetValue()} where {db.GetColumn("Id")}={id} and {db.GetColumn("DocumentStatus")}<={DocumentStatus.Printing.GetValue()}";
 
                 //修改状态
@@ -2089,15 +2089,15 @@ namespace GalbeNex.Business.Dal
                     foreach (var dalModel in list)
                     {
                         #region 修改状态
-                        // Only jobs still AwaitingApproval are touched, so approving the same job
+                        // Only jobs still Approval are touched, so approving the same job
                         // twice changes nothing the second time.
                         var m = db.Document.Where(q => q.Id == dalModel.Id && q.DocumentStatus == (int)DocumentStatus.Approval).FirstOrDefault();
                         if (m != null)
                         {
                             var info = db.DocumentInfo.Where(q => q.Id == m.Id).FirstOrDefault();
                             info.ApprovalStatus = status.GetValue();
-                            // Pass moves the job to PendingPrint. Any other status moves it to
-                            // ApprovalCancel, and only Reject also refunds.
+                            // Pass moves the job to Printing. Any other status moves it to
+                            // ApprovalRefusal, and only Reject also refunds.
                             m.DocumentStatus = status == ApprovalStatus.Pass ? DocumentStatus.Printing.GetValue() : DocumentStatus.ApprovalRefusal.GetValue();
 
                             //审核失败退回
