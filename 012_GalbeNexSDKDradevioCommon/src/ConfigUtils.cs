@@ -472,9 +472,9 @@ namespace GalbeNex.SDK.Dradevio.Common
                     {
                         _retainFilePath = System.IO.Path.Combine(AppPath, "RetainFile");
                     }
-                    if (!_retainFilePath.EndsWith("\\"))
+                    if (!_retainFilePath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                     {
-                        _retainFilePath = _retainFilePath + "\\";
+                        _retainFilePath = _retainFilePath + System.IO.Path.DirectorySeparatorChar;
                     }
                 }
                 return _retainFilePath;
@@ -486,9 +486,9 @@ namespace GalbeNex.SDK.Dradevio.Common
                 if (string.IsNullOrEmpty(_retainFilePath))
                 {
                     _retainFilePath = System.IO.Path.Combine(AppPath, "RetainFile");
-                    if (!_retainFilePath.EndsWith("\\"))
+                    if (!_retainFilePath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                     {
-                        _retainFilePath = _retainFilePath + "\\";
+                        _retainFilePath = _retainFilePath + System.IO.Path.DirectorySeparatorChar;
                     }
                 }
             }

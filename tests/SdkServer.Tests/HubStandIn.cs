@@ -14,7 +14,7 @@ namespace SdkServer.Tests
     /// (id 12) with card 12345678. Any other card: NotFoundUser. Alice holds job 301 (report.pdf) on
     /// printer 5 until Document/Print releases it. The user signed in at a device node is kept as
     /// the hub keeps it (Dradevio/AddNodeUser, GetUserByNode). An SDK server of brand 1 registers as
-    /// service 7.
+    /// service 7. Printer 5 has serial number SN5; scan settings (Dradevio/AddScanInfo) are taken.
     /// </summary>
     public sealed class HubStandIn : HubStandInBase
     {
@@ -54,6 +54,10 @@ namespace SdkServer.Tests
                     return OK(true);
                 case "PrintSdk/Dradevio/GetUserIdByParam":
                     return OK(12);
+                case "PrintSdk/Dradevio/AddScanInfo":
+                    return OK(true);
+                case "PrintSdk/PrinterSdkInfo/GetPrinterInfoBySerialNo":
+                    return Data<string>(data) == "SN5" ? OK(new PrinterInfoModel { Id = 5, Address = "127.0.0.1" }) : Fail(2, "请求错误");
                 case "Service/SdkRegister":
                     return Data<SdkRegisterModel>(data).PrinterBrand == 1 ? OK(new ServiceIdKeyModel { Id = 7, Key = "sdk-service-key" }) : Fail(2, "请求错误");
                 case "PrintSdk/Dradevio/AddNodeUser":

@@ -11,7 +11,9 @@ namespace TORTALIN.DradevioMFP
     /// The FTP server the printers send scans to: listens on every address at GarvarenFtpServer.FtpPort,
     /// logs users in against GarvarenFtpServer's user list and stores each STOR in the user's Root
     /// folder, with passive data ports from MinPassvPort to MaxPassvPort, named in the PASV answer
-    /// by the address the printer's control connection came to.
+    /// by the address the printer's control connection came to, or in active mode (PORT), as 088
+    /// tells the printers to send. A file is written under a temporary name and takes its own
+    /// name when the upload has ended, so the folder's watcher sees it whole.
     /// </summary>
     public class FTPServer
     {
@@ -73,6 +75,7 @@ namespace TORTALIN.DradevioMFP
                 string userName = null;
                 string root = null;
                 TcpListener passive = null;
+                IPEndPoint active = null;
                 writer.WriteLine("220 Ready");
                 try
                 {
@@ -115,21 +118,36 @@ namespace TORTALIN.DradevioMFP
                                 {
                                     if (passive != null)
                                         passive.Stop();
+                                    active = null;
                                     passive = OpenPassive();
                                     int port = ((IPEndPoint)passive.LocalEndpoint).Port;
                                     writer.WriteLine("227 Entering Passive Mode (" + ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString().Replace('.', ',') + "," + (port / 256) + "," + (port % 256) + ")");
                                 }
-                                else if (command == "STOR" && passive != null)
+                                else if (command == "PORT")
+                                {
+                                    string[] parts = argument.Split(',');
+                                    active = new IPEndPoint(IPAddress.Parse(string.Join(".", parts, 0, 4)), int.Parse(parts[4]) * 256 + int.Parse(parts[5]));
+                                    if (passive != null)
+                                        passive.Stop();
+                                    passive = null;
+                                    writer.WriteLine("200 PORT command successful");
+                                }
+                                else if (command == "STOR" && (passive != null || active != null))
                                 {
                                     writer.WriteLine("150 Opening data connection");
                                     string file = Path.Combine(root, Path.GetFileName(argument));
-                                    using (TcpClient data = passive.AcceptTcpClient())
-                                    using (FileStream output = File.Create(file))
+                                    string part = Path.Combine(root, Guid.NewGuid().ToString("N") + ".part");
+                                    using (TcpClient data = passive != null ? passive.AcceptTcpClient() : new TcpClient(active.Address.ToString(), active.Port))
+                                    using (FileStream output = File.Create(part))
                                     {
                                         data.GetStream().CopyTo(output);
                                     }
-                                    passive.Stop();
+                                    if (passive != null)
+                                        passive.Stop();
                                     passive = null;
+                                    active = null;
+                                    File.Delete(file);
+                                    File.Move(part, file);
                                     writer.WriteLine("226 Transfer complete");
                                 }
                                 else if (command == "TYPE" || command == "NOOP")

@@ -5,8 +5,10 @@ using TORTALIN.DradevioMFP;
 namespace GalbeNex.SDK.DradevioMFP
 {
     /// <summary>
-    /// Hands each file the printers drop in the scan folder (IPSC.ScanFileSavaPath, the FTP root)
-    /// to BackFileProcess once it is written; BackFileProcess pairs a scan's .pdf with its .log.
+    /// Hands each file the printers drop in the scan folder (IPSC.ScanFileSavaPath, the FTP root,
+    /// shipped as RetainFilePath's todo folder that RetainFileProce reads) to BackFileProcess;
+    /// FTPServer gives a file its name, and so raises Renamed, once its upload has ended.
+    /// BackFileProcess pairs a scan's .pdf with its .log.
     /// </summary>
     public class SdkBackFile
     {
@@ -20,6 +22,7 @@ namespace GalbeNex.SDK.DradevioMFP
                 return;
             string folder = IPSC.ScanFileSavaPath;
             Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.Combine(IPSC.RetainFilePath, "nodo"));
             _watcher = new FileSystemWatcher(folder);
             _watcher.Created += OnFile;
             _watcher.Renamed += OnFile;
