@@ -118,7 +118,6 @@ namespace TORTALIN.DradevioMFP
                                 {
                                     if (passive != null)
                                         passive.Stop();
-                                    active = null;
                                     passive = OpenPassive();
                                     int port = ((IPEndPoint)passive.LocalEndpoint).Port;
                                     writer.WriteLine("227 Entering Passive Mode (" + ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString().Replace('.', ',') + "," + (port / 256) + "," + (port % 256) + ")");
