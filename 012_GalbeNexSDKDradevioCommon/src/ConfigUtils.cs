@@ -34,9 +34,9 @@ namespace GalbeNex.SDK.Dradevio.Common
                     {
                         _appPath = cunstomerPath;
                     }
-                    if (!_appPath.EndsWith("\\"))
+                    if (!_appPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        _appPath += "\\";
+                        _appPath += Path.DirectorySeparatorChar;
                     }
                 }
                 return _appPath;

@@ -16,7 +16,7 @@ namespace SdkServer.Tests
 {
     /// <summary>
     /// 088's FTP server (port 51006, the login it gives the printers) with the scan folder's watcher,
-    /// as the SDK service starts them; the scan folder is RetainFilePath's todo, as shipped.
+    /// as the SDK service starts them; the FTP root is the default "ftp" folder, apart from RetainFilePath.
     /// </summary>
     public sealed class FtpFixture : IDisposable
     {
@@ -24,7 +24,7 @@ namespace SdkServer.Tests
         {
             if (Directory.Exists(ConfigUtils.RetainFilePath))
                 Directory.Delete(ConfigUtils.RetainFilePath, true);
-            ConfigUtils.ScanFileSavaPath = Path.Combine(ConfigUtils.RetainFilePath, "todo");
+            ConfigUtils.ScanFileSavaPath = null;
             Assert.True(GarvarenFtpServer.Start());
             SdkBackFile.Instance.StartTimerTask();
         }

@@ -5,9 +5,10 @@ using TORTALIN.DradevioMFP;
 namespace GalbeNex.SDK.DradevioMFP
 {
     /// <summary>
-    /// Hands each file the printers drop in the scan folder (IPSC.ScanFileSavaPath, the FTP root,
-    /// shipped as RetainFilePath's todo folder that RetainFileProce reads) to BackFileProcess;
-    /// FTPServer gives a file its name, and so raises Renamed, once its upload has ended.
+    /// Hands each file the printers upload to the FTP root (IPSC.ScanFileSavaPath, "ftp" in the run
+    /// folder by default) to BackFileProcess; FTPServer writes an upload to a temporary .part file,
+    /// skipped here, and gives it its name once the upload has ended (Renamed; Mono raises Created). Images and logs are first moved to RetainFilePath's todo folder,
+    /// where RetainFileProce and ScanManage read them; _2.kmcf control files are read where they are.
     /// BackFileProcess pairs a scan's .pdf with its .log.
     /// </summary>
     public class SdkBackFile
@@ -22,6 +23,7 @@ namespace GalbeNex.SDK.DradevioMFP
                 return;
             string folder = IPSC.ScanFileSavaPath;
             Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.Combine(IPSC.RetainFilePath, "todo"));
             Directory.CreateDirectory(Path.Combine(IPSC.RetainFilePath, "nodo"));
             _watcher = new FileSystemWatcher(folder);
             _watcher.Created += OnFile;
@@ -42,7 +44,18 @@ namespace GalbeNex.SDK.DradevioMFP
         {
             try
             {
-                BackFileProcess.Instance.Process(e.FullPath);
+                string file = e.FullPath;
+                if (Path.GetExtension(file) == ".part")
+                    return;
+                string todo = Path.Combine(IPSC.RetainFilePath, "todo");
+                if (!file.Contains("_2.kmcf") && Path.GetFullPath(Path.GetDirectoryName(file)) != Path.GetFullPath(todo))
+                {
+                    string moved = Path.Combine(todo, Path.GetFileName(file));
+                    File.Delete(moved);
+                    File.Move(file, moved);
+                    file = moved;
+                }
+                BackFileProcess.Instance.Process(file);
             }
             catch (Exception ex)
             {
