@@ -148,7 +148,7 @@ namespace TORTALIN.Client
             try
             {
                 //打开文件
-                fs = new FileStream(filePath, FileMode.Open);
+                fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 long CountLength = fs.Length;
                 int Count = (int)Math.Ceiling((double)(CountLength / INT_SIZE));
@@ -178,7 +178,7 @@ namespace TORTALIN.Client
 
                         //读取序列为utf-8的字符串
                         string str = System.Text.Encoding.UTF8.GetString(setValue);
-                        string job = "(" + item.Keyword + "){1,1}";
+                        string job = "(" + System.Text.RegularExpressions.Regex.Escape(item.Keyword) + "){1,1}";
                         regex = new System.Text.RegularExpressions.Regex(job);
 
                         System.Text.RegularExpressions.MatchCollection collection = regex.Matches(str);
@@ -192,7 +192,7 @@ namespace TORTALIN.Client
                             kbytes = System.Text.Encoding.UTF8.GetBytes(item.Keyword2);
                             setValue = GetByte(bytes, CountSize - kbytes.Length + 1, readCount);
 
-                            job = "(" + item.Keyword2 + "){1,1}";
+                            job = "(" + System.Text.RegularExpressions.Regex.Escape(item.Keyword2) + "){1,1}";
                             regex = new System.Text.RegularExpressions.Regex(job);
 
                             //读取序列为utf-8的字符串
@@ -208,7 +208,7 @@ namespace TORTALIN.Client
                             kbytes = System.Text.Encoding.UTF8.GetBytes(item.Keyword3);
                             setValue = GetByte(bytes, CountSize - kbytes.Length + 1, readCount);
 
-                            job = "(" + item.Keyword3 + "){1,1}";
+                            job = "(" + System.Text.RegularExpressions.Regex.Escape(item.Keyword3) + "){1,1}";
                             regex = new System.Text.RegularExpressions.Regex(job);
 
                             //读取序列为utf-8的字符串
