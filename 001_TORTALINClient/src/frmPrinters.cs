@@ -10,6 +10,7 @@ namespace TORTALIN.Client
     public partial class frmPrinters : Form
     {
         string sLastPrinter;
+        bool bServerReachable;
         public frmPrinters()
         {
             InitializeComponent();
@@ -97,6 +98,7 @@ namespace TORTALIN.Client
                         }
                     }
                 }
+                this.bServerReachable = a;
                 // When none is reachable it warns but still loads printers. PrintServerIP,
                 // PrintServerPort and PrintftpPwd keep their previous values.
                 if (!a)
@@ -151,12 +153,13 @@ namespace TORTALIN.Client
                 {
                     globalValue.thisPathLog("获取打印机失败：" + globalValue.Status.ToString() + "  :  " + globalValue.Error);
                     globalValue.theWarnbox("msg-007");
+                    Printer_list.DataSource = null;
                 }
             }
             catch (Exception ex)
             {
                 globalValue.thisPathLog("获取打印机失败：" + ex.Message.ToString());
-                
+                Printer_list.DataSource = null;
             }
         }
 
@@ -176,7 +179,7 @@ namespace TORTALIN.Client
         private void yes_btn_Click(object sender, EventArgs e)
         {
             // Both a server and a printer must be selected before anything is saved.
-            if (string.IsNullOrEmpty(Server_list.Text.ToString()) || string.IsNullOrEmpty(Printer_list.Text.ToString()))
+            if (string.IsNullOrEmpty(Server_list.Text.ToString()) || string.IsNullOrEmpty(Printer_list.Text.ToString()) || !this.bServerReachable)
             {
                 return;
             }
@@ -198,7 +201,7 @@ namespace TORTALIN.Client
                 ConfigHelper.setConfigValue("cache", "last_printername", this.Printer_list.Text);
             }
             ConfigHelper.setConfigValue("cache", "last_Service", globalValue.ServiceID.ToString());
-            // These hold the address found reachable, or earlier values if none was.
+            // These hold the address found reachable.
             ConfigHelper.setConfigValue("cache", "serverip", globalValue.PrintServerIP.ToString());
             ConfigHelper.setConfigValue("cache", "port", globalValue.PrintServerPort.ToString());
  
