@@ -67,6 +67,7 @@ namespace TORTALIN.Client
                                 else
                                 {
                                     this.Close();
+                                    return;
                                 }
                             }
 
@@ -218,6 +219,11 @@ namespace TORTALIN.Client
                                     {
                                         return;
                                     }
+                                }
+                                else
+                                {
+                                    globalValue.continutePrint = false;
+                                    FormShowMode = 1;
                                 }
                                 #endregion
 
