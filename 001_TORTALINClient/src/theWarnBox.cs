@@ -48,8 +48,10 @@ namespace TORTALIN.Client
             {
                 //图标
                 this.Icon = new Icon(AppDomain.CurrentDomain.BaseDirectory.ToString() + "main.ico");
-
-                
+            }
+            catch { }
+            try
+            {
                 this.msg_lb.Text = getMessage();
 
                 this.Width = 59 + this.msg_lb.Width + 50;//设置Form宽度,未加长Form前默认是 160
