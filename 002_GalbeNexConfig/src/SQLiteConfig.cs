@@ -184,6 +184,8 @@ namespace GalbeNex.Config
                     }
                     catch (Exception)
                     {
+                        fileWatcher.EnableRaisingEvents = EnableFileWatcher;
+                        throw;
                     }
                 }
                 fileWatcher.EnableRaisingEvents = EnableFileWatcher;
