@@ -138,10 +138,14 @@ namespace IxteZa
                     Console.WriteLine("file IxteZa:/ \"BraroDexPrinter\" \"BraroDexPrinter\" \"MFG:BraroDex;MDL:BraroDexPrinter;DES:BraroDexPrinter;CLS:PRINTER;CMD:POSTSCRIPT;\"\n");
 
                     string sLine;
-                    StreamWriter sw = new StreamWriter(ps_file, false, Encoding.ASCII);
+                    using (FileStream fs = new FileStream(ps_file, FileMode.Create, FileAccess.Write))
+                    {
+                        Console.OpenStandardInput().CopyTo(fs);
+                    }
+                    StreamReader sr = new StreamReader(ps_file, Encoding.GetEncoding("ISO-8859-1"));
                     do
                     {
-                        sLine = Console.In.ReadLine();
+                        sLine = sr.ReadLine();
                         if (sLine != null)
                         {
                             if (sLine.Contains("*PageSize"))
@@ -228,10 +232,9 @@ namespace IxteZa
                         if (sLine != null)
                         {
                             Console.WriteLine("IxteZa Printing");
-                            sw.Write(sLine + Environment.NewLine);
                         }
                     } while (sLine != null);
-                    sw.Close();
+                    sr.Close();
 
                 }
                 else
