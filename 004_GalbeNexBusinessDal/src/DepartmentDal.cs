@@ -310,7 +310,6 @@ namespace GalbeNex.Business.Dal
                     {                        
                         result += Add(m, db);                        
 
-                        DepartmentLevelDal.Instance.Add(m.Id, m.Level, m.ParentId, db);
                     }
 
                     if (result == all)
