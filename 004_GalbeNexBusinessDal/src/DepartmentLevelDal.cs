@@ -73,7 +73,7 @@ namespace GalbeNex.Business.Dal
                     // itself. The result is empty if the department is deleted.
                     result = db.DepartmentLevel.Join(db.Department, q => q.DepartmentId, d => d.Id, (q, d) => new { q, d })
                         .Where(h => h.d.IsDelete == (int)DataStatus.Normal && h.q.DepartmentId == id)
-                        .OrderBy(h => h.d.ParentId).Select(h => h.q.ParentId).ToList();
+                        .OrderByDescending(h => h.q.ParentLevel).Select(h => h.q.ParentId).ToList();
                 }
                 SetCache(result, id);
             }
