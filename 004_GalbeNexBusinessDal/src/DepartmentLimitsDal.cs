@@ -39,6 +39,11 @@ namespace GalbeNex.Business.Dal
             //数据量比较大，重置额度需要处理的数据操作过多，此处打开自动检查
             db.Configuration.AutoDetectChangesEnabled = true;
 
+            if (!query.Any())
+            {
+                return count;
+            }
+
             ResetAmount(query.FirstOrDefault(), depAmount, db);
 
             return count;
