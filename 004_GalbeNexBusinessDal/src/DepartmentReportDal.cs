@@ -496,7 +496,7 @@ namespace GalbeNex.Business.Dal
 
                         //同比
                         var date2 = new DateTime(q.ReportYear, q.ReportMonth, 1).AddYears(-1);
-                        var rq = dal.UserMonthRatio.Where(w => w.ReportYear == date2.Year && w.ReportMonth == date2.Month && w.Department_Id == item.Department_Id).FirstOrDefault();
+                        var rq = dal.DepartmentMonthTotal.Where(w => w.ReportYear == date2.Year && w.ReportMonth == date2.Month && w.Department_Id == item.Department_Id).FirstOrDefault();
                         if (rq != null)
                         {
                             // A ratio is set only when both counts are above zero. This avoids
@@ -524,7 +524,7 @@ namespace GalbeNex.Business.Dal
                         var date3 = new DateTime(q.ReportYear, q.ReportMonth, 1).AddMonths(-1);
                         // The previous month is taken from the 1st of the month, so January steps
                         // back to December of the year before.
-                        var rq2 = dal.UserMonthRatio.Where(w => w.ReportYear == date3.Year && w.ReportMonth == date3.Month && w.Department_Id == item.Department_Id).FirstOrDefault();
+                        var rq2 = dal.DepartmentMonthTotal.Where(w => w.ReportYear == date3.Year && w.ReportMonth == date3.Month && w.Department_Id == item.Department_Id).FirstOrDefault();
                         if (rq2 != null)
                         {
                             if (rq2.PrintTotalCount > 0 && q.PrintTotalCount > 0)
