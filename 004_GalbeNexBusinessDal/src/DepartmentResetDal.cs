@@ -108,6 +108,7 @@ namespace GalbeNex.Business.Dal
             catch (Exception ex)
             {
                 LogUtils.Error(string.Format("【DeleteDepartmentAmount】清空DepartmentReset、DepartmentLimits表及DocumentInfo中的部门限量异常，异常信息：{0}", ex), true);
+                count = 0;
             }
 
             return count;
