@@ -219,7 +219,7 @@ namespace GalbeNex.Business.Dal
             {
                 using (db.BeginTransaction())
                 {
-                    Delete(cardNos.Split(';'), db);
+                    result = Delete(cardNos.Split(';'), db);
 
                     db.Commit();
                 }
@@ -236,7 +236,7 @@ namespace GalbeNex.Business.Dal
             db.Configuration.AutoDetectChangesEnabled = true;
             foreach (string id in cardNos)
             {
-                Delete(id, db);
+                result += Delete(id, db);
             }
 
             return result;
