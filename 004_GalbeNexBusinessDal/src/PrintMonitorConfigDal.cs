@@ -77,6 +77,7 @@ namespace GalbeNex.Business.Dal
             if (PrintService_Id == 0)
             {
                 service = PrintServiceDal.Instance.GetOne();
+                PrintService_Id = service.Id;
             }
             else
             {
@@ -234,6 +235,13 @@ namespace GalbeNex.Business.Dal
             int updateCount = 0;
             int deletedCount = 0;
 
+            var currentService = PrintServiceDal.Instance.Get(vm.PrintService_Id);
+            if (currentService.IsBackup == 1)
+            {
+                if (currentService.MainId != null)
+                    vm.PrintService_Id = currentService.MainId.Value;
+            }
+
             using (GalbeNexContext db = CreateDbContext())
             {
                 db.Configuration.AutoDetectChangesEnabled = true;
@@ -265,6 +273,11 @@ namespace GalbeNex.Business.Dal
 
                     deletedCount += db.SaveChanges();
                     db.Commit();
+
+                    if (deletedCount > 0)
+                    {
+                        RemoveCache(vm.PrintService_Id);
+                    }
                 }
             }
             // Returns false when none of the requested statuses were stored.
