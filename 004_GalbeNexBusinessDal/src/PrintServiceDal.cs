@@ -192,7 +192,7 @@ namespace GalbeNex.Business.Dal
                         PrinterInfoDal.Instance.UpdateEnabledFilter(mainInfo.Id, mainInfo.IsEnabledFilter, context);
                     }
 
-                    context.SaveChanges();
+                    result += context.SaveChanges();
 
                     //监控信息
                     PrinterWatchListDal.Instance.Update(ListSourceType.Manager.GetValue(), mainInfo.Id, mainInfo.ListContentType, list, context);
