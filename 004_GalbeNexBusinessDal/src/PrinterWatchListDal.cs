@@ -218,7 +218,7 @@ namespace GalbeNex.Business.Dal
                     switch (paramModel.OrderBy)
                     {
                         case "Name":
-                            temp = paramModel.IsDesc ? temp.OrderByDescending(q => q.Name) : temp.OrderBy(q => q.Name);
+                            temp = paramModel.IsDesc ? temp.OrderByDescending(q => q.Department) : temp.OrderBy(q => q.Department);
                             break;
                         // Any other OrderBy value sorts newest id first and ignores IsDesc.
                         default:
