@@ -237,6 +237,7 @@ namespace GalbeNex.Business.Dal
                     db.SysConfig.Add(sysConfig);
                 }
                 db.SaveChanges();
+                RemoveCache(sysConfigType);
 
                 result = true;
             }
