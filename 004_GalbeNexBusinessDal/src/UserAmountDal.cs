@@ -144,11 +144,11 @@ namespace GalbeNex.Business.Dal
                                 case JobType.Copy:
                                     if (colorType == ColorType.Color.GetValue())
                                     {
-                                        department.CopyColor = department.CopyColor + amount;
+                                        department.PrintColor = department.PrintColor + amount;
                                     }
                                     else
                                     {
-                                        department.CopyBlack = department.CopyBlack + amount;
+                                        department.PrintBlack = department.PrintBlack + amount;
                                     }
                                     break;
                                 case JobType.Scan:
@@ -190,11 +190,11 @@ namespace GalbeNex.Business.Dal
                             case JobType.Copy:
                                 if (colorType == ColorType.Color.GetValue())
                                 {
-                                    uAmount.CopyColor = uAmount.CopyColor + amount;
+                                    uAmount.PrintColor = uAmount.PrintColor + amount;
                                 }
                                 else
                                 {
-                                    uAmount.CopyBlack = uAmount.CopyBlack + amount;
+                                    uAmount.PrintBlack = uAmount.PrintBlack + amount;
                                 }
                                 break;
                             case JobType.Scan:
@@ -529,7 +529,7 @@ namespace GalbeNex.Business.Dal
                             case PeriodType.Season:
                                 //获取本季度的开始范围和结束范围
                                 int season = int.Parse(periodZeroTypeConfig.Value);
-                                beginTime = new DateTime(DateTime.Now.Year, season, beginDay);
+                                beginTime = new DateTime(DateTime.Now.Year, season, Math.Min(beginDay, DateTime.DaysInMonth(DateTime.Now.Year, season)));
                                 endTime = beginTime.AddMonths(3).AddDays(-1);
                                 while (endTime < date)
                                 {
