@@ -469,6 +469,7 @@ namespace GalbeNex.Business.Dal
                     if (ids.Count > 0)
                     {
                         int userIdc = ids[0];
+                        RemoveIdCache(card);
                         // Change tracking must be on, or SaveChanges would not notice the edit to
                         // the loaded user's CardNo.
                         db.Configuration.AutoDetectChangesEnabled = true;
@@ -1041,10 +1042,14 @@ namespace GalbeNex.Business.Dal
                         // Card rows and pending prints are removed in the same transaction as the
                         // flag, so either all three persist or none does.
                         db.Commit();
-                        // The caches are cleared only after commit, and under both keys: by id,
-                        // and by account for GetId.
+                        // The caches are cleared only after commit, and under every key: by id,
+                        // and by account and card number for GetId.
                         RemoveCache(id);
                         RemoveIdCache(user.Account);
+                        foreach (string card in (user.CardNo ?? "").Split(';'))
+                        {
+                            RemoveIdCache(card);
+                        }
                     }
                 }
             }
@@ -1349,7 +1354,7 @@ namespace GalbeNex.Business.Dal
                     // An empty cardNo returns 0 without opening a context.
                     using (db.BeginTransaction())
                     {
-                        cardNo = CheckCardNo(cardNo, userId, db);
+                        cardNo = CheckCardNo(cardNo.ToLower(), userId, db);
                         var user = db.User.Where(q => q.Id == userId && q.IsDelete == (int)GalbeNex.Business.Enums.DataStatus.Normal).FirstOrDefault();
                         if (user != null)
                         {
