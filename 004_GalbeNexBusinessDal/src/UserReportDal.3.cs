@@ -166,7 +166,7 @@ namespace GalbeNex.Business.Dal
                     {
                         var item = new PaperCountReportDalModel();
                         // A null page size is reported as an empty string.
-                        item.PaperSize = size ?? "";
+                        item.PaperSize = size;
 
                         // The rows are loaded before summing, so an empty match gives 0 instead of
                         // a SQL NULL.
@@ -200,6 +200,7 @@ namespace GalbeNex.Business.Dal
                             && p.SimpleDuplexType == (int)PrintType.Simple).Select(p => p.PageCount).ToList().Sum();
 
                         item.PrintTotalCount = item.PrintSimpleCount + item.PrintDuplexCount;
+                        item.PaperSize = size ?? "";
                         result.Add(item);
                     }
                 }
