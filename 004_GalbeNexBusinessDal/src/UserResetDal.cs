@@ -185,9 +185,10 @@ namespace GalbeNex.Business.Dal
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and not rethrown. The caller still gets the count reached
-                // so far.
+                // Exceptions are logged and not rethrown. Nothing was committed, so the caller
+                // gets 0.
                 LogUtils.Error("【DeleteUserAmount】清空UserReset、UserAmount表及DocumentInfo中的用户限量异常，异常信息：{0}".FormatThis(ex), true);
+                count = 0;
             }
             return count;
         }
