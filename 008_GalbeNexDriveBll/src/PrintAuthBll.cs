@@ -53,7 +53,7 @@ namespace GalbeNex.Drive.Bll
                             model.colorAuth = 3;
                         }
                     }
-                    else if (uam.PrintColor != null)
+                    else if (pim.color == (int)Color.Color && uam.PrintColor != null)
                     {
                         if (pim.pageCount * pim.copies > uam.PrintColor.Value)
                         {
