@@ -127,6 +127,10 @@ namespace GalbeNex.Drive.Bll
                 IpAddress = clientip
             };
             List<PrintServiceModel> dtosservice = BaseBll.Get<List<PrintServiceModel>>(ConfigUtils.GetBusinessUrl("GetPrintService"), param);
+            if (dtosservice == null)
+            {
+                return 0;
+            }
 
             if (string.IsNullOrEmpty(serverip))
             {
@@ -168,6 +172,7 @@ namespace GalbeNex.Drive.Bll
                     asyncConnect.AsyncWaitHandle.WaitOne(1000, true);//线程阻塞等待回调是否被相应,1000毫秒之后线程将被唤醒  
                     if (asyncConnect.IsCompleted)
                     {
+                        socket.EndConnect(asyncConnect);
                         socket.Close();
                         isConnect = true;
                     }
