@@ -35,7 +35,7 @@ namespace GalbeNex.Drive.Bll
             };
             List<PrintServiceModel> dtosservice = Get<List<PrintServiceModel>>(ConfigUtils.GetBusinessUrl("GetPrintService"), param);
             List<ServiceModel> server = new List<ServiceModel>();
-            foreach (PrintServiceModel psm in dtosservice)
+            foreach (PrintServiceModel psm in dtosservice ?? new List<PrintServiceModel>())
             {
                 if (isPortConnect(psm.IpAddress, 5002))
                 {
@@ -74,6 +74,7 @@ namespace GalbeNex.Drive.Bll
                     asyncConnect.AsyncWaitHandle.WaitOne(1000, true);//线程阻塞等待回调是否被相应,1000毫秒之后线程将被唤醒  
                     if (asyncConnect.IsCompleted)
                     {
+                        socket.EndConnect(asyncConnect);
                         socket.Close();
                         isConnect = true;
                     }
@@ -98,7 +99,7 @@ namespace GalbeNex.Drive.Bll
             };
             List<IdNameModel> dtos = Get<List<IdNameModel>>(ConfigUtils.GetBusinessUrl("GetPrinterList"), param);
             List<PrintersModel> dtosPrinters = new List<PrintersModel>();
-            foreach (IdNameModel dto in dtos)
+            foreach (IdNameModel dto in dtos ?? new List<IdNameModel>())
             {
                 dtosPrinters.Add(new PrintersModel()
                 {
