@@ -103,8 +103,8 @@ namespace GARVAREN.SNMP
                 // successors of the single OID in the list.
                 pdu.NonRepeaters = 0;
                 pdu.MaxRepetitions = 100;
-                // The loop ends when lastOid is cleared: by a varbind outside the root, a non-zero
-                // error status, or no reply.
+                // The loop ends when lastOid is cleared: by a varbind outside the root, a repeated
+                // OID, a non-zero error status, or no reply.
                 while (lastOid != null)
                 {
                     // Once the request id is non-zero, each further round raises it by one. A zero
@@ -127,14 +127,18 @@ namespace GARVAREN.SNMP
                                 // walk after this reply. Only OIDs under the root are stored.
                                 if (rootOid.IsRootOf(v.Oid))
                                 {
-                                    // An OID that is already stored is skipped and does not move
-                                    // lastOid forward.
+                                    // An OID that is already stored means the agent has nothing
+                                    // further, so it clears lastOid.
                                     if (!htGetResult.ContainsKey(v.Oid.ToString()))
                                     {
                                         htGetResult.Add(v.Oid.ToString(), v.Value.ToString());
                                         // The next GetBulk resumes right after the last stored
                                         // OID.
                                         lastOid = (Oid)v.Oid.Clone();
+                                    }
+                                    else
+                                    {
+                                        lastOid = null;
                                     }
                                 }
                                 else
@@ -183,13 +187,14 @@ namespace GARVAREN.SNMP
                 // The port must be a Standard TCP/IP port. Its HostName goes to IPAddress.Parse,
                 // so it has to hold a literal IPv4 or IPv6 address, not a DNS name.
                 Microsoft.Win32.RegistryKey reg2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Print\Monitors\Standard TCP/IP Port\Ports\" + sorts[0] + "");
-                string sHostAddress = (string)reg2.GetValue("HostName");
+                string sHostAddress = reg2 == null ? "" : (string)reg2.GetValue("HostName");
 
                 if (sHostAddress != "")
                     return IPAddress.Parse(sHostAddress);
             }
 
-            // Returns null when the first port name or the HostName is empty.
+            // Returns null when the first port name or the HostName is empty, or the port is not
+            // a Standard TCP/IP port.
             return null;
         }
         #endregion
@@ -214,9 +219,9 @@ namespace GARVAREN.SNMP
             string strConfigName = XmlFileRead.FileXmlRead("Common.xml", "sysObjectID", "name", "oid_prefix");
             string strConfigName_Sn = XmlFileRead.FileXmlRead("Common.xml", "prtGeneralSerialNumber", "name", "oid_prefix");
 
-            Dictionary<string, string> dicInfo = getWalkValue(ip.ToString(), strConfigName);
+            Dictionary<string, string> dicInfo = ip == null ? null : getWalkValue(ip.ToString(), strConfigName);
 
-            Dictionary<string, string> dicInfo_Sn = getWalkValue(ip.ToString(), strConfigName_Sn);
+            Dictionary<string, string> dicInfo_Sn = ip == null ? null : getWalkValue(ip.ToString(), strConfigName_Sn);
             // These fields are reset before reading. A printer that does not answer then leaves
             // empty vendor, model and serial with FileNameFlag "0", not values from the printer
             // queried before it. Model stays empty here; only GetPrinterCounter fills it.
@@ -280,7 +285,7 @@ namespace GARVAREN.SNMP
         {
             string xmlName = "Common.xml";
             string strConfigName = XmlFileRead.FileXmlRead(xmlName, "prtMarkerSuppliesEntry", "name", "oid_prefix");
-            Dictionary<string, string> dicInfo = getWalkValue(ip.ToString(), strConfigName);
+            Dictionary<string, string> dicInfo = ip == null ? null : getWalkValue(ip.ToString(), strConfigName);
             PrinterSupplies ps = new PrinterSupplies();
             ps.suppliesList = new List<SuppliesInfo>();
             SuppliesInfo si;
@@ -532,6 +537,8 @@ namespace GARVAREN.SNMP
             // This must run first. It fills PrinterInfo.Vendor and FileNameFlag, which choose the
             // counter XML file below.
             GetPrinterInfo(ip);
+            if (ip == null)
+                return new PrinterCounter();
 
             string vendor = PrinterInfo.Vendor;
 
@@ -816,7 +823,7 @@ namespace GARVAREN.SNMP
 
             string printerStatus_oid = XmlFileRead.FileXmlRead(strConfigName, "hrPrinterStatus", "name", "oid_prefix");
 
-            Dictionary<string, string> dicInfo = getWalkValue(ip.ToString(), printerStatus_oid);
+            Dictionary<string, string> dicInfo = ip == null ? null : getWalkValue(ip.ToString(), printerStatus_oid);
 
             string sKey = "";
 
@@ -880,10 +887,10 @@ namespace GARVAREN.SNMP
 
             string deviceType_oid = XmlFileRead.FileXmlRead(strConfigName, "hrDeviceType", "name", "oid_prefix");
 
-            Dictionary<string, string> diccontent = getWalkValue(ip.ToString(), deviceStatus_oid);
-            Dictionary<string, string> dicInfo = getWalkValue(ip.ToString(), deviceType_oid);
+            Dictionary<string, string> diccontent = ip == null ? null : getWalkValue(ip.ToString(), deviceStatus_oid);
+            Dictionary<string, string> dicInfo = ip == null ? null : getWalkValue(ip.ToString(), deviceType_oid);
 
-            string sKey = "";
+            string sKey = "0";
 
             string sOid = "";
 
@@ -964,7 +971,7 @@ namespace GARVAREN.SNMP
 
             string AlertStatus_oid = XmlFileRead.FileXmlRead(strConfigName, "prtAlertCode", "name", "oid_prefix");
 
-            Dictionary<string, string> dicInfo = getWalkValue(ip.ToString(), AlertStatus_oid);
+            Dictionary<string, string> dicInfo = ip == null ? null : getWalkValue(ip.ToString(), AlertStatus_oid);
 
             List<GARVAREN_AlertStatus> lstGARVARENAlertStatus = new List<GARVAREN_AlertStatus>();
 
@@ -1296,6 +1303,8 @@ namespace GARVAREN.SNMP
         {
             string xmlName = "Common.xml";
             List<PaperTray> lstPage = new List<PaperTray>();
+            if (ip == null)
+                return lstPage;
 
             string trayName = XmlFileRead.FileXmlRead(xmlName, "prtInputName", "name", "oid_prefix");
             string mediaName = XmlFileRead.FileXmlRead(xmlName, "prtInputMediaName", "name", "oid_prefix");
