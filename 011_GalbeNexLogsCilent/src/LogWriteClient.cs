@@ -176,8 +176,7 @@ namespace GalbeNex.Logs.Cilent
                             {
                                 try
                                 {
-                                    clientSocket.Connect(str[0], port, 0);
-                                    r = true;
+                                    r = clientSocket.Connect(str[0], port, 0) || r;
                                 }
                                 catch (Exception ex)
                                 {
