@@ -235,7 +235,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        Port = v;
+                        Port = 5103;
                     }
                 }
                 return _port.Value;
@@ -662,7 +662,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        AuthServerPort = v;
+                        AuthServerPort = 51007;
                     }
                 }
                 return _AuthServerPort.Value;
@@ -690,7 +690,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        ScanServerPort = v;
+                        ScanServerPort = 51008;
                     }
                 }
                 return _ScanServerPort.Value;
@@ -718,7 +718,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        PrintServerPort = v;
+                        PrintServerPort = 51009;
                     }
                 }
                 return _PrintServerPort.Value;
@@ -746,7 +746,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        BrowserListeningPort = v;
+                        BrowserListeningPort = 10141;
                     }
                 }
                 return _BrowserListeningPort.Value;
@@ -774,7 +774,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        LocahostRemotePort = v;
+                        LocahostRemotePort = 55001;
                     }
                 }
                 return _LocahostRemotePort.Value;
@@ -910,7 +910,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        TestInterval = v;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
