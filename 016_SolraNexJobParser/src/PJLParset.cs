@@ -42,7 +42,7 @@ namespace SolraNex.JobParser
                 if (newLine && declaration != '@')
                 {
                     bytes = (byte[])arrays.ToArray(typeof(byte));
-                    string s = UTF8Encoding.UTF8.GetString(bytes);
+                    string s = System.Text.Encoding.GetEncoding("gb2312").GetString(bytes);
                     PJLInfo = s;
                     ParestParameter(s);
                     // One past the first data byte, so Save steps back by one.
