@@ -80,10 +80,10 @@ namespace GalbeNex.WinTools
                             txt_DbIp.Text = value;
                             break;
                         case DatabaseType.SqlServer:
-                            // SQL Server stores "host,port\instance". For example,
-                            // "db01,1433\SQL1" shows host "db01\SQL1" and port "1433". The
-                            // instance suffix stays with the host so that saving can split it back
-                            // out.
+                            // SQL Server stores "host\instance,port"; older saves used
+                            // "host,port\instance". For example, "db01,1433\SQL1" shows host
+                            // "db01\SQL1" and port "1433". The instance suffix stays with the host
+                            // so that saving writes it back before the port.
                             var svs = value.Split(',');
                             txt_DbIp.Text = svs[0];
                             if (svs.Length > 1)
@@ -206,14 +206,13 @@ namespace GalbeNex.WinTools
             string dbport_s = dbport.ToString();
             if (dbType == DatabaseType.SqlServer)
             {
-                // This reverses the split done on load. "db01\SQL1" with port 1433 becomes host
-                // "db01" and port part "1433\SQL1", which the template writes as "db01,1433\SQL1".
+                // The instance stays with the host, and a '/' separator is written as '\'.
+                // "db01\SQL1" with port 1433 is written by the template as "db01\SQL1,1433".
                 int dex = dataSource.IndexOf('/');
                 if (dex < 0) dex = dataSource.IndexOf('\\');
                 if (dex > 0)
                 {
-                    dbport_s = dbport + dataSource.Substring(dex);
-                    dataSource = dataSource.Substring(0, dex);
+                    dataSource = dataSource.Substring(0, dex) + "\\" + dataSource.Substring(dex + 1);
                 }
             }
             // Every template must use {0} host, {1} port, {2} database, {3} user and {4} password.
