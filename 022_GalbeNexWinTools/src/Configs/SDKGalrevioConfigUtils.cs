@@ -279,7 +279,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5050;
                     }
                 }
                 return _port.Value;
@@ -721,7 +721,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        TestInterval = testInterval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -757,7 +757,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        ServiceRegisterInterval = serviceRegisterInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
