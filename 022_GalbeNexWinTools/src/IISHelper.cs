@@ -63,6 +63,7 @@ namespace GalbeNex.WinTools
             };
 
             proc.Start();
+            proc.BeginOutputReadLine();
             proc.WaitForExit(1800000);
         }
 
@@ -126,7 +127,7 @@ namespace GalbeNex.WinTools
             {
                 // aspnet_regiis.exe文件地址
                 string fileName = Path.GetPathRoot(Environment.SystemDirectory)
-                    + "Windows\\Microsoft.NET\\Framework\\v4.0.30319\\aspnet_regiis.exe";
+                    + "Windows\\Microsoft.NET\\" + (Environment.Is64BitOperatingSystem ? "Framework64" : "Framework") + "\\v4.0.30319\\aspnet_regiis.exe";
 
                 proc.StartInfo.FileName = fileName;
                 proc.StartInfo.Arguments = "-i";
