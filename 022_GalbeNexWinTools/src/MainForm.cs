@@ -209,13 +209,19 @@ namespace GalbeNex.WinTools
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            // Unless the exit menu has set isClosing, the close is cancelled and the form is only
-            // hidden, so the tray icon and the refresh loop stay alive.
-            if (!isClosing)
+            // Unless the exit menu has set isClosing or Windows is shutting down or logging off,
+            // the close is cancelled and the form is only hidden, so the tray icon and the refresh
+            // loop stay alive.
+            FormClosingEventArgs fe = e as FormClosingEventArgs;
+            if (!isClosing && (fe == null || fe.CloseReason != CloseReason.WindowsShutDown))
             {
                 e.Cancel = true;
                 base.OnClosing(e);
                 Hide();
+            }
+            else
+            {
+                base.OnClosing(e);
             }
         }
 
