@@ -66,7 +66,7 @@ namespace GalbeNex.WinTools
             txtBackupPath.Text = SDKHewlettPackardConfigUtils.BackupPath;
 
             sb.Clear();
-            foreach (string ip in PrintConfigUtils.FileBackupAddress)
+            foreach (string ip in SDKHewlettPackardConfigUtils.FileServerAddress)
             {
                 sb.Append(ip);
                 sb.Append(";");
