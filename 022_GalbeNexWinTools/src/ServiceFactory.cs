@@ -1032,6 +1032,7 @@ namespace GalbeNex.WinTools
                             frmType = typeof(SDKFujiXeroxForm)
                         };
                         model.startSite = model.webManager.Sites[SDKFujiXeroxConfigUtils.ServiceName];
+                        iList.Add(model);
                         model.Refresh();
                         if (ServiceIsStart(model.ServiceName)) {
                             if (model.Status == ServiceStatuEnum.Stoped) {
