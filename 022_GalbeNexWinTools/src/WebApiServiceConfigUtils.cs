@@ -206,7 +206,7 @@ namespace GalbeNex.WinTools
                     {
                         // When the key is absent, 5026 is written back so the store shows the port
                         // in use.
-                        Port = port;
+                        Port = 5026;
                     }
                 }
                 return _port.Value;
