@@ -139,6 +139,7 @@ namespace GalbeNex.Print.Bll
                         }
 
                         LogUtils.Debug("【StartProcess】" + id, true);
+                        manualResetEvent.Reset();
 
                         ThreadPool.QueueUserWorkItem(o =>
                         {
@@ -154,6 +155,7 @@ namespace GalbeNex.Print.Bll
                         }, id);
 
                         manualResetEvent.WaitOne();
+                        manualResetEvent.Reset();
 
                         Thread.Sleep(1);
                         if (!manualResetEvent.WaitOne(1000 * 5))
