@@ -190,12 +190,26 @@ namespace GalbeNex.Print.Bll
                         bool isSdk = Get<bool>(ConfigUtils.GetBusinessUrl("PrinterIsSdk"), printerId);
                         if (Get<bool>(ConfigUtils.GetBusinessUrl("LockPrinter"), printer.Id))
                         {
-                            while (queue.Count > 0)
+                            try
                             {
-                                PrintDocModel printdoc = queue.Dequeue();
-                                ExecPrint(printer, isSdk, printdoc);
+                                while (true)
+                                {
+                                    PrintDocModel printdoc;
+                                    lock (printLock)
+                                    {
+                                        if (queue.Count == 0)
+                                        {
+                                            break;
+                                        }
+                                        printdoc = queue.Dequeue();
+                                    }
+                                    ExecPrint(printer, isSdk, printdoc);
+                                }
                             }
-                            Get<bool>(ConfigUtils.GetBusinessUrl("ReleaseLockPrinter"), printer.Id);
+                            finally
+                            {
+                                Get<bool>(ConfigUtils.GetBusinessUrl("ReleaseLockPrinter"), printer.Id);
+                            }
                         }
                         else
                         {
@@ -207,6 +221,10 @@ namespace GalbeNex.Print.Bll
             catch (Exception ex)
             {
                 LogUtils.Error("BeginPrint", ex);
+                lock (printLock)
+                {
+                    printQueue.Remove((int)((object[])obj)[0]);
+                }
             }
         }
 
