@@ -19,7 +19,7 @@ namespace GARVAREN.Print.Pdf
             bool res = false;
             try
             {
-                PdfReader reader = new PdfReader(pdfPath);
+                using (PdfReader reader = new PdfReader(pdfPath))
                 if(reader.NumberOfPages > 0)
                 {
                     // Rotation is applied, so a portrait page rotated 90 degrees counts as
@@ -48,7 +48,7 @@ namespace GARVAREN.Print.Pdf
         {
             try
             {
-                PdfReader reader = new PdfReader(pdfPath);
+                using (PdfReader reader = new PdfReader(pdfPath))
                 if (reader.NumberOfPages > 0)
                 {
                     Rectangle pageSize = reader.GetPageSize(page);
@@ -96,7 +96,7 @@ namespace GARVAREN.Print.Pdf
         /// </summary>
         public static int GetPdfPageCount(string pdfPath)
         {
-            PdfReader reader = new PdfReader(pdfPath);
+            using (PdfReader reader = new PdfReader(pdfPath))
             return reader.NumberOfPages;
         }
     }
