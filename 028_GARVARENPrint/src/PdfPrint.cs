@@ -315,7 +315,7 @@ namespace GARVAREN.Print
         public void PrintStrat(PrintParaDto dto, string filePath, string flieName, string PrintName, string PageSize, int color, int Copies, Duplex doublePage, int Landscape, PrinterBrand brand, bool sign)
         {
 
-            AppLog.DebugFormatted(string.Format("PrintStrat 开始", null));
+            AppLog.DebugFormatted("PrintStrat 开始");
 
             this.filePath = filePath;
             printPara = dto;
@@ -385,7 +385,7 @@ namespace GARVAREN.Print
             }
             if (brand == PrinterBrand.DradeVio)
             {
-                AppLog.DebugFormatted(string.Format("PrintStrat 柯美设置流程开始", null));
+                AppLog.DebugFormatted("PrintStrat 柯美设置流程开始");
                 try
                 {
                     // Settings are written to a driver handle, then its DEVMODE is read back and
@@ -534,7 +534,7 @@ namespace GARVAREN.Print
                 {
                     AppLog.Error("PrintStrat 柯美设置流程出错", er);
                 }
-                AppLog.DebugFormatted(string.Format("PrintStrat 柯美设置流程结束", null));
+                AppLog.DebugFormatted("PrintStrat 柯美设置流程结束");
             }
 
             if (brand == PrinterBrand.Fuji)
@@ -590,7 +590,7 @@ namespace GARVAREN.Print
                 }
 
             }
-            AppLog.DebugFormatted(string.Format("PrintStrat 设置完成，开始打印", null));
+            AppLog.DebugFormatted("PrintStrat 设置完成，开始打印");
 
             // EndPrint disposes printDocument and pdf, so both are null once Print() returns.
             // Nothing after this may use them.
@@ -603,7 +603,7 @@ namespace GARVAREN.Print
             {
                 Print_RawFile(brand);
             }
-            AppLog.DebugFormatted(string.Format("Print end！", null));
+            AppLog.DebugFormatted("Print end！");
         }
         /// <summary>
         /// Fires once after the last page and releases the print document and the PDF.
