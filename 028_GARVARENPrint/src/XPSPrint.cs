@@ -298,6 +298,7 @@ namespace GARVAREN.Print
                 catch
                 {
                     printdoc.PrintController.OnEndPrint(printdoc, new PrintEventArgs());
+                    throw;
                 }
 
 
@@ -408,15 +409,15 @@ namespace GARVAREN.Print
                     encoder = new JpegBitmapEncoder();//JPEG
                     using (ms = new MemoryStream())
                     {
-                        // Colour jobs render as Pbgra32 and mono jobs as Gray16, so mono pages are
-                        // already grey when they reach the printer.
+                        // All jobs render as Pbgra32; mono output comes from the page settings'
+                        // Color flag.
                         bmp = new RenderTargetBitmap((int)(documentPage.Size.Width) * dpiy,
-                             (int)(documentPage.Size.Height) * dpiy, 96 * dpiy, 96 * dpiy, this.Color ? System.Windows.Media.PixelFormats.Pbgra32 : System.Windows.Media.PixelFormats.Gray16);//RenderTargetBitmap 2/4  颜色必须Gray16
+                             (int)(documentPage.Size.Height) * dpiy, 96 * dpiy, 96 * dpiy, System.Windows.Media.PixelFormats.Pbgra32);//RenderTargetBitmap 仅支持Pbgra32
                         bmp.Render(documentPage.Visual);
                         encoder.Frames.Add(BitmapFrame.Create(bmp));
                         encoder.Save(ms);
-                        System.Drawing.Bitmap Bitmap = new Bitmap(ms);
-                        this.bitmapForPrint = Bitmap;
+                        using (System.Drawing.Bitmap Bitmap = new Bitmap(ms))
+                            this.bitmapForPrint = new Bitmap(Bitmap);
                     }
 
                 }
@@ -580,6 +581,7 @@ namespace GARVAREN.Print
             catch (Exception ex)
             {
                 AppLog.Error("绘制异常", ex);
+                throw;
             }
         }
 
