@@ -48,8 +48,8 @@ namespace GalbeNex.Web.Bll
             };
             // A string argument is stored as it is and anything else is stored as JSON. An empty
             // string is stored when serialization gives null.
-            model.NewData = (oldData != null && oldData.GetType() == typeof(string)) ? oldData.ToString() : (JsonUtils.Serialize(oldData) ?? string.Empty);
-            model.OldData = (newData != null && newData.GetType() == typeof(string)) ? newData.ToString() : (JsonUtils.Serialize(newData) ?? string.Empty);
+            model.OldData = (oldData != null && oldData.GetType() == typeof(string)) ? oldData.ToString() : (JsonUtils.Serialize(oldData) ?? string.Empty);
+            model.NewData = (newData != null && newData.GetType() == typeof(string)) ? newData.ToString() : (JsonUtils.Serialize(newData) ?? string.Empty);
             Get<int>(ConfigUtils.GetBusinessUrl("AddOperationLog"), model);
 
         }
