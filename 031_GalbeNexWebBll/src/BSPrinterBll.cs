@@ -109,13 +109,16 @@ namespace GalbeNex.Web.Bll
             PrinterStatusPageParamModel model=ConvertHelper.ConvertVMPrinterSearchParamToPrinterStatusPageParamModel(param);
             PageDataModel<PrinterStatusModel> outModel = Get<PageDataModel<PrinterStatusModel>>(ConfigUtils.GetBusinessUrl("GetPrintStatusMonitorList"),model);
             PageData<VMPrinterStatusMonitorInfo> result = new PageData<VMPrinterStatusMonitorInfo>();
-            // Unlike GetPrintServices, there is no null check here. outModel and its Data must be
+            // As in GetPrintServices, a null outModel leaves the page empty. Its Data must be
             // non-null, and result.rows must already be created by PageData.
-            foreach (var item in outModel.Data)
+            if (outModel != null)
             {
-               result.rows.Add(ConvertHelper.ConvertPrinterStatusModelToVMPrinterStatusMonitorInfo(item));
+                foreach (var item in outModel.Data)
+                {
+                   result.rows.Add(ConvertHelper.ConvertPrinterStatusModelToVMPrinterStatusMonitorInfo(item));
+                }
+                result.total = outModel.TotalCount;
             }
-            result.total = outModel.TotalCount;
             return result;
         }
         #endregion
