@@ -900,10 +900,10 @@ namespace GalbeNex.Web.Bll
                 Name=p.Name,
                 OperationUserId=p.OperationUserId,
             };
-            // Only "是" or "1" mark the default price. Any other non-empty text, including the
-            // "yes" produced for English sessions, gives 0. Empty text leaves IsDefault unset.
+            // Only "是", the "yes" produced for English sessions, or "1" mark the default price.
+            // Any other non-empty text gives 0. Empty text leaves IsDefault unset.
             if (!string.IsNullOrEmpty(p.IsDefault)) {
-                model.IsDefault = (p.IsDefault=="是"||p.IsDefault=="1")?1:0;
+                model.IsDefault = (p.IsDefault=="是"||p.IsDefault=="yes"||p.IsDefault=="1")?1:0;
             }
             // ConvertToLong returns 0 for empty, non-integer or out-of-range text, so "1.5", "abc"
             // and "0" all leave the matching price unset. Negative values are also left unset.
