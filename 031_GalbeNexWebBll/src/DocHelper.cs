@@ -68,7 +68,7 @@ using System.Diagnostics;
                 }
                 else
                 {
-                    using (_FileClient=new FileClient(Common.ConfigUtils.DesKey))
+                    using (var _FileClient = new FileClient(Common.ConfigUtils.DesKey))
                     {
                       
                         ServiceInfoModel serviceModel = PrintServerBll.Instance.GetServiceAddress(fileServiceId);
@@ -105,6 +105,9 @@ using System.Diagnostics;
                                 }
                                 catch (Exception ex)
                                 {
+                                    LogUtils.Debug("【】获取文件出错】", ex, true);
+                                    File.Delete(filePath);
+                                    return false;
                                     
                                 }
                                 return true;
@@ -164,6 +167,7 @@ using System.Diagnostics;
                         + " title='" + size1.Width + "'"
                         + " class=\"dvPageCS \" id='div_" + endnum + "'" + ">第" + endnum + "页</div>";
 
+                    pdfR.Close();
                     return htmlString;
                 }
                 else if (File.Exists(imgBeginPath) && File.Exists(imgEndPath))
@@ -245,9 +249,9 @@ using System.Diagnostics;
                         for (int i = beginnum; i < endnum + 1; i++)
                         {
                             string t = "" + dirPath + "//" + docmentNo + "_" + i + ".jpg";
-                            Image img = Image.FromFile(t);
                             if (File.Exists(t))
                             {
+                                Image img = Image.FromFile(t);
                                 htmlString += "<img src=\"../";
                                 if (i == beginnum)
                                 {
@@ -323,9 +327,10 @@ using System.Diagnostics;
                             beginnum = endnum;
                         }
 
+                        PdfReader pdfR = new PdfReader(filepath);
                         for (int i = beginnum; i < endnum + 1; i++)
                         {
-                            iTextSharp.text.Rectangle size = new PdfReader(filepath).GetPageSizeWithRotation(i);
+                            iTextSharp.text.Rectangle size = pdfR.GetPageSizeWithRotation(i);
                             htmlString += "<img src=\"../";
                             if (i == beginnum)
                             {
@@ -347,6 +352,7 @@ using System.Diagnostics;
                                + " title='" + size.Width + "'"
                                + " class=\"dvPageCS \" id='div_" + i + "'" + ">第" + i + "页</div>";
                         }
+                        pdfR.Close();
                     }
                     catch (System.Exception ex)
                     {
@@ -587,6 +593,7 @@ using System.Diagnostics;
                                     + "\""
                                     + " class=\"dvPageCS \" id='div_" + i + "'" + ">第" + i + "页</div>";
                             }
+                            pdfR.Close();
                             return htmlString;
                         }
                         else
@@ -648,6 +655,7 @@ using System.Diagnostics;
                                         + "\" title='" + img.Width + "'"
                                         + " class=\"dvPageCS \" id='div_" + i + "'" + ">第" + i + "页</div>";
                                 }
+                                img.Dispose();
                             }
                             return htmlString;
                         }
@@ -786,6 +794,13 @@ using System.Diagnostics;
             string pdfText = Encoding.Default.GetString(byteArray);
             var regx = new Regex(@"/Type\s*/Page[^s]");
             var mc = regx.Matches(pdfText);
+            if (mc.Count == 0)
+            {
+                PdfReader reader = new PdfReader(byteArray);
+                int count = reader.NumberOfPages;
+                reader.Close();
+                return count;
+            }
             return mc.Count;
         }
     }
