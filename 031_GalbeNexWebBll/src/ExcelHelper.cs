@@ -986,6 +986,7 @@ namespace GalbeNex.Web.Bll
                     {
 
                         sheet = workbook.CreateSheet() as HSSFSheet;
+                        rowIndex = 0;
                     }
 
                     #region 列头及样式
@@ -1164,6 +1165,7 @@ namespace GalbeNex.Web.Bll
                     {
 
                         sheet = workbook.CreateSheet() as HSSFSheet;
+                        rowIndex = 0;
                     }
 
                     #region 列头及样式
@@ -1356,6 +1358,7 @@ namespace GalbeNex.Web.Bll
                         {
 
                             sheet = workbook.CreateSheet() as HSSFSheet;
+                            rowIndex = 0;
                         }
 
                         #region 表头及样式
@@ -3024,16 +3027,16 @@ namespace GalbeNex.Web.Bll
             XSSFRow headerRow3 = sheet.CreateRow(rowIndex) as XSSFRow;
             headerRow3.HeightInPoints = 21;
             {
-                // Rows 2 and 3 are the two header rows only when the title and remark rows exist,
-                // which is when strHeaderText is non-empty. GetCell fetches or creates each cell,
+                // The two header rows are rowIndex - 1 and rowIndex, which are rows 2 and 3 when
+                // the title and remark rows exist. GetCell fetches or creates each cell,
                 // so the covered parts of merged headers also receive the border style.
-                IRow NewHeaderRow3 = sheet.GetRow(2);
+                IRow NewHeaderRow3 = sheet.GetRow(rowIndex - 1);
                 for (int t = 0; t < dtSource.Columns.Count; t++)
                 {
                     HSSFCellUtil.GetCell(NewHeaderRow3, (short)t).CellStyle = hStyle1;
                 }
-                HSSFCellUtil.GetCell(sheet.GetRow(3), 0).CellStyle = hStyle1;
-                HSSFCellUtil.GetCell(sheet.GetRow(3), 1).CellStyle = hStyle1;
+                HSSFCellUtil.GetCell(sheet.GetRow(rowIndex), 0).CellStyle = hStyle1;
+                HSSFCellUtil.GetCell(sheet.GetRow(rowIndex), 1).CellStyle = hStyle1;
             }
 
             for (int i = 2; i < dtSource.Columns.Count; i++)
@@ -3459,7 +3462,7 @@ namespace GalbeNex.Web.Bll
                         {
                             // A header cell that is blank, or that repeats an earlier name, gets a
                             // generated name, since DataTable rejects duplicate column names.
-                            if (table.Columns.IndexOf(Convert.ToString(j)) > 0)
+                            if (table.Columns.IndexOf(Convert.ToString(j)) >= 0)
                             {
                                 DataColumn column = new DataColumn(Convert.ToString("重复列名" + j));
                                 table.Columns.Add(column);
@@ -3470,7 +3473,7 @@ namespace GalbeNex.Web.Bll
                                 table.Columns.Add(column);
                             }
                         }
-                        else if (table.Columns.IndexOf(headerRow.GetCell(j).ToString()) > 0)
+                        else if (table.Columns.IndexOf(headerRow.GetCell(j).ToString()) >= 0)
                         {
                             DataColumn column = new DataColumn(Convert.ToString("重复列名" + j));
                             table.Columns.Add(column);
@@ -3636,7 +3639,7 @@ namespace GalbeNex.Web.Bll
                     {
                         if (headerRow.GetCell(j) == null)
                         {
-                            if (table.Columns.IndexOf(Convert.ToString(j)) > 0)
+                            if (table.Columns.IndexOf(Convert.ToString(j)) >= 0)
                             {
                                 DataColumn column = new DataColumn(Convert.ToString("重复列名" + j));
                                 table.Columns.Add(column);
@@ -3647,7 +3650,7 @@ namespace GalbeNex.Web.Bll
                                 table.Columns.Add(column);
                             }
                         }
-                        else if (table.Columns.IndexOf(headerRow.GetCell(j).ToString()) > 0)
+                        else if (table.Columns.IndexOf(headerRow.GetCell(j).ToString()) >= 0)
                         {
                             DataColumn column = new DataColumn(Convert.ToString("重复列名" + j));
                             table.Columns.Add(column);
