@@ -436,7 +436,7 @@ namespace GalbeNex.Web.Bll
         /// <returns></returns>
         public List<VMSdkService> GetCurrentSdkService(int printerBrand)
         {
-            var list = Get<List<SdkServiceModel>>(ConfigUtils.GetBusinessUrl("GetCurrentSdkService"), printerBrand);
+            var list = Get<List<SdkServiceModel>>(ConfigUtils.GetBusinessUrl("GetCurrentSdkService"), printerBrand) ?? new List<SdkServiceModel>();
             var result = new List<VMSdkService>();
             foreach (var item in list)
             {
@@ -506,7 +506,7 @@ namespace GalbeNex.Web.Bll
             // The passed-in object is changed in place and returned. Its WatchList is always
             // replaced, and stays empty when the reply is null.
             list.WatchList = new List<VMKeyValuePair>();
-            if (result != null)
+            if (result != null && result.List != null)
             {
                 foreach (var item in result.List)
                 {
@@ -708,7 +708,7 @@ namespace GalbeNex.Web.Bll
         /// <returns></returns>
         public PageData<VMSdkService> GetSDKSerivces()
         {
-            var result = Get<List<SdkServiceModel>>(ConfigUtils.GetBusinessUrl("GetSDKSerivces"), null);
+            var result = Get<List<SdkServiceModel>>(ConfigUtils.GetBusinessUrl("GetSDKSerivces"), null) ?? new List<SdkServiceModel>();
             var view = new PageData<VMSdkService>();
             view.total = result.Count;
             foreach (var item in result)
