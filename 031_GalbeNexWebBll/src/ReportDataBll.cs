@@ -739,7 +739,10 @@ namespace GalbeNex.Web.Bll
                     directory = System.IO.Path.Combine(directory, string.Format("{0}.xlsx", type.GetText("zh")));
 
                     System.IO.File.Copy(path, directory, true);
-                    SendReportMail(directory, model);
+                    if (!SendReportMail(directory, model))
+                    {
+                        return false;
+                    }
                     model.LastSendDate = DateTime.Now.ToString("yyyy-MM-dd");
                     VMUserReportSet set = new VMUserReportSet()
                     {
@@ -1170,7 +1173,15 @@ namespace GalbeNex.Web.Bll
                 {
                     manu.Set();
                     VMUserReportSearchParam vparam = state as VMUserReportSearchParam;
-                    CreateUserDocFile(vparam);
+                    try
+                    {
+                        CreateUserDocFile(vparam);
+                    }
+                    catch (Exception ex)
+                    {
+                        FileSchedule.Remove(vparam.UserId);
+                        LogUtils.Error("创建用户文档导出文件", ex, true);
+                    }
                 }), param);
                 manu.WaitOne();
             }
@@ -1240,6 +1251,7 @@ namespace GalbeNex.Web.Bll
             catch (Exception ex)
             {
                 LogUtils.Error("【GetUserDocumentData】异常信息：" + ex.Message, true);
+                throw;
             }
             return returnData;
         }
@@ -1507,7 +1519,15 @@ namespace GalbeNex.Web.Bll
                 {
                     manu.Set();
                     VMDepartReportSearchParam vparam = state as VMDepartReportSearchParam;
-                    CreateDepartDocFile(vparam);
+                    try
+                    {
+                        CreateDepartDocFile(vparam);
+                    }
+                    catch (Exception ex)
+                    {
+                        FileSchedule.Remove(vparam.UserId);
+                        LogUtils.Error("创建部门文档导出文件", ex, true);
+                    }
                 }), param);
                 manu.WaitOne();
             }
@@ -1738,7 +1758,15 @@ namespace GalbeNex.Web.Bll
                 {
                     manu.Set();
                     VMPrinterReportSearchParam vparam = state as VMPrinterReportSearchParam;
-                    CreatePrinterDocFile(vparam);
+                    try
+                    {
+                        CreatePrinterDocFile(vparam);
+                    }
+                    catch (Exception ex)
+                    {
+                        FileSchedule.Remove(vparam.UserId);
+                        LogUtils.Error("创建打印机文档导出文件", ex, true);
+                    }
                 }), param);
                 manu.WaitOne();
             }
