@@ -81,6 +81,7 @@ namespace GalbeNex.Web.Bll
         public bool Connect(string host, int port, int millisecondsTimeout = 3000)
         {
             bool result = false;
+            bool timedOut = false;
             try
             {
                 using (ManualResetEvent HE = new ManualResetEvent(false))
@@ -95,6 +96,8 @@ namespace GalbeNex.Web.Bll
                                 Port = port;
                                 //处理客户端的数据和响应
                                 clientSocket.Connect(host, port, 0);
+                                if (timedOut)
+                                    clientSocket.Close();
                             }
                             result = true;
                         }
@@ -112,7 +115,13 @@ namespace GalbeNex.Web.Bll
                         }
                     }));
 
-                    HE.WaitOne(millisecondsTimeout);
+                    if (!HE.WaitOne(millisecondsTimeout))
+                    {
+                        //超时：关闭连接；后台连接随后完成时也关闭
+                        timedOut = true;
+                        clientSocket.Close();
+                        return false;
+                    }
                 }
             }
             catch
