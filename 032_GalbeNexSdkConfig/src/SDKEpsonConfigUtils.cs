@@ -339,7 +339,7 @@ namespace GalbeNex.SdkConfig
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5108;
                     }
                 }
 
@@ -585,7 +585,7 @@ namespace GalbeNex.SdkConfig
                     }
                     else
                     {
-                        TestInterval = seconds;
+                        TestInterval = 20;
                     }
 
                 }
@@ -621,7 +621,7 @@ namespace GalbeNex.SdkConfig
                     }
                     else
                     {
-                        ServiceRegisterInterval = seconds;
+                        ServiceRegisterInterval = 60;
                     }
 
                 }
