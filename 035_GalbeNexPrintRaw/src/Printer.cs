@@ -30,9 +30,10 @@ namespace GalbeNex.Print.Raw
         /// </summary>
         private long filesSend;
         /// <summary>
-        /// Rebuilt by every SendFile call, and shared by worker threads that run at the same time.
+        /// Not used by SendFile, which builds each control file in a local variable.
         /// </summary>
         private string controlfile;
+        private static readonly object jobIdLock = new object();
 
         // constants
         private const int pport = 515;
@@ -160,7 +161,7 @@ namespace GalbeNex.Print.Raw
             }
 
             filesSend++;
-            PrintQueue.Enqueue(fileName);
+            lock (PrintQueue) PrintQueue.Enqueue(fileName);
 
             // One thread per file, so several files to the same host can be in transfer at once
             // and may reach the printer in any order.
@@ -192,7 +193,7 @@ namespace GalbeNex.Print.Raw
             {
                 // An exception leaving this thread would end the process, so every failure, such
                 // as a refused connection, is kept in ErrorMsg instead.
-                fileName = (string)PrintQueue.Dequeue();
+                lock (PrintQueue) fileName = (string)PrintQueue.Dequeue();
                 SendFile(fileName, (bool)deleteFileAfterPrint);
             }
             catch (Exception e)
@@ -227,13 +228,14 @@ namespace GalbeNex.Print.Raw
             // Example: job 7 on host PC1 gives the data file name dfA7PC1 and the control file
             // name cfA7PC1. Here dfile holds the control-file name and filename holds the
             // data-file name.
-            int jobID = GetJobId();
+            int jobID;
+            lock (jobIdLock) jobID = GetJobId();
             string filename = String.Format("dfA{0}{1}", jobID, hostname);     // dfA<jobID><hostname>
             string dfile = String.Format("cfA{0}{1}", jobID, hostname);     // cfA<jobID><hostname>
             // Control file lines: H is the host, P the user the job is recorded under, f prints
             // the data file as formatted text, U removes it after printing, and N is the name
             // shown in the queue (the local file name without its folder).
-            controlfile = String.Format("H{0}\nP{1}\nf{2}\nU{3}\nN{4}\n", hostname, puser, filename, filename, Path.GetFileName(fname));
+            string controlfile = String.Format("H{0}\nP{1}\nf{2}\nU{3}\nN{4}\n", hostname, puser, filename, filename, Path.GetFileName(fname));
 
             // byte arrays
             Byte[] bytes4096 = new Byte[4096];
@@ -433,7 +435,7 @@ namespace GalbeNex.Print.Raw
 
             // send LPQ request
             int i = 0;
-            bytes1024[i++] = (byte)(longlist ? 3 : 4);
+            bytes1024[i++] = (byte)(longlist ? 4 : 3);
             for (int j = 0; j < pqueue.Length; j++)
                 bytes1024[i++] = (byte)pqueue[j];
             bytes1024[i++] = 0x20;
