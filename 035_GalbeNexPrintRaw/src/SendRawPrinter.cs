@@ -289,6 +289,7 @@ namespace GalbeNex.Print.Raw
                         {
                             var lastWin32Error = Marshal.GetLastWin32Error();
                             Log($"【LastError】{lastWin32Error}");
+                            return false;
                         }
                     }
 
