@@ -64,9 +64,23 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary
                 return null;
             }
 
-            // The same array comes back, not a copy. Arrays of reference types convert through
-            // covariance; an array of value types such as int[] throws InvalidCastException.
-            return (object[])obj;
+            // Arrays of reference types convert through covariance and the same array comes back,
+            // not a copy. Other arrays, such as int[], are copied into a new array of boxed elements.
+            object[] items = obj as object[];
+            if (items != null)
+            {
+                return items;
+            }
+
+            Array source = (Array)obj;
+            items = new object[source.Length];
+            int index = 0;
+            foreach (object item in source)
+            {
+                items[index++] = item;
+            }
+
+            return items;
         }
     }
 }
