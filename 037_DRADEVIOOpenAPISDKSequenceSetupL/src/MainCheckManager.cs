@@ -420,7 +420,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary
             {
                 throw new CommonLibrary.SDKLibraryArgumentNullException("commonLibrarySetting.LogInfo.OutputFolder");
             }
-            if ((commonLibrarySetting.LogInfo.OutputType < 1) && (commonLibrarySetting.LogInfo.OutputType > 8))
+            if ((commonLibrarySetting.LogInfo.OutputType < 1) || (commonLibrarySetting.LogInfo.OutputType > 8))
             {
                 throw new CommonLibrary.SDKLibraryArgumentOutOfRangeException("commonLibrarySetting.OutputType");
             }
