@@ -663,7 +663,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_0.Convert
                         System.Reflection.PropertyInfo pid = objB.GetType().GetProperty(pis.Name);
                         if (pid == null)
                         {
-                            return true;
+                            continue;
                         }
                         object objBTmp = pid.GetValue(objB, null);
                         if (AToB(pis.GetValue(objA, null), ref objBTmp))//参照を渡してgetしない
