@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_1.CheckData
                 throw new SDKLibraryArgumentNullException("folderPath");
             }
 
-            if (null == wsdlID && 0 == wsdlID.Length)
+            if (null == wsdlID || 0 == wsdlID.Length)
             {
                 throw new SDKLibraryArgumentNullException("wsdlID");
             }
