@@ -610,7 +610,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_3.Convert
                         PropertyInfo infoB = objB.GetType().GetProperty(infoA.Name);
                         if ( infoB == null )
                         {
-                            return true;
+                            continue;
                         }
                         // The current destination value is passed in only to satisfy ref. AToB
                         // replaces it with its own new instance.
