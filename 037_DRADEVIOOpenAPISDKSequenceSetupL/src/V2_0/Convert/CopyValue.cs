@@ -638,11 +638,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert{
                     {
                         PropertyInfo cpy = objB.GetType().GetProperty(info.Name);
 
-                        // The loop ends with success at the first source property the target
-                        // lacks. Properties after it, in GetProperties order, are not copied.
+                        // A source property the target lacks is skipped, and the loop goes on
+                        // with the properties after it, in GetProperties order.
                         if (cpy == null)
                         {
-                            return true;
+                            continue;
                         }
 
 
