@@ -563,10 +563,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_1.Convert
                 {
                     PropertyInfo pB = objB.GetType().GetProperty(p.Name);
 
-                    // The first source property without a same-named destination property ends the
-                    // copy. Properties after it keep the values they were created with.
+                    // A source property without a same-named destination property is skipped, and
+                    // the copy goes on with the next property.
                     if (pB == null)
-                        return true;
+                        continue;
 
                     object o = pB.GetValue(objB, null);
 
