@@ -652,7 +652,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_5.Convert
                         PropertyInfo pi1 = objB.GetType().GetProperty(pi.Name);
                         if (pi1 == null)
                         {
-                            return true;
+                            continue;
                         }
                         object o1 = pi1.GetValue(objB, null);
                         // Recurses into each property. A false result leaves that property at the
