@@ -741,7 +741,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.Convert
                     PropertyInfo pB = objB.GetType().GetProperty(pA.Name);
                     if (null == pB)
                     {
-                        return (true);
+                        continue;
                     }
                     //再帰的なメソッド
                     object valueB = pB.GetValue(objB, null);
