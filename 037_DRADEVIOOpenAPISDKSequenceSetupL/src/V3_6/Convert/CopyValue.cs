@@ -652,7 +652,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
                     foreach (System.Reflection.PropertyInfo PIAB in objA.GetType().GetProperties())
                     {
                         System.Reflection.PropertyInfo PIBB = objB.GetType().GetProperty(PIAB.Name);
-                        if (PIBB == null) return true;
+                        if (PIBB == null) continue;
                         object ob = PIBB.GetValue(objB, null);
                         // Properties are matched by name. A null or array value in A leaves B's
                         // property at the value the fresh instance was created with.
