@@ -661,12 +661,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_7.Convert
                 foreach (System.Reflection.PropertyInfo spi in objA.GetType().GetProperties())
                 {
                     System.Reflection.PropertyInfo dpi = objB.GetType().GetProperty(spi.Name);
-                    // The first source property with no same-named destination property ends the
-                    // loop with true, and the properties after it stay as created. GetProperties
-                    // returns them in no fixed order.
+                    // A source property with no same-named destination property is skipped, and
+                    // the remaining properties are still copied. GetProperties returns them in no
+                    // fixed order.
                     if (dpi == null)
                     {
-                        return true;
+                        continue;
                     }
                     // This value is read only to fill the ref argument; the recursive call
                     // replaces it with a new instance.
