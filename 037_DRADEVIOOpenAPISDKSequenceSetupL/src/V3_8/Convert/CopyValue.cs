@@ -833,7 +833,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_8.Convert
                         System.Reflection.PropertyInfo p2 = objB.GetType().GetProperty(p.Name);
                         if (p2 == null)
                         {
-                            return true;
+                            continue;
                         }
                         // get values to p2.GetValue, refer to objB.
                         object v = p2.GetValue(objB, null);
