@@ -359,13 +359,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_0.Convert
                     foreach (PropertyInfo infoA in objA.GetType().GetProperties())
                     {
                         PropertyInfo infoB = objB.GetType().GetProperty(infoA.Name);
-                        // If the destination type lacks a property with the same name, the loop
-                        // ends and later properties are not copied. GetProperties returns
+                        // If the destination type lacks a property with the same name, that
+                        // property is skipped and later properties are still copied. GetProperties returns
                         // properties in no guaranteed order.
                         if (infoB == null)
                         {
                             bResult = true;
-                            break;
+                            continue;
                         }
                         object obj = infoB.GetValue(objB, null);
                         // The current destination value is passed only to be replaced. A null
