@@ -877,9 +877,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
 
                         if (bnfoB == null)
                         {
-                            // A property missing on B ends this object's copy with true.
-                            // Properties of A not yet visited stay at B's defaults.
-                            return true;
+                            // A property missing on B is skipped; the remaining properties of A
+                            // are still copied.
+                            continue;
                         }
 
 
