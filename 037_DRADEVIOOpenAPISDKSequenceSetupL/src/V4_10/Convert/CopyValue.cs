@@ -774,10 +774,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
 
                         if (propClassB == null)
                         {
-                            // A property of A that has no property of the same name on B ends the
-                            // loop. Every property that GetProperties lists after it is left as
-                            // the new instance has it.
-                            break;
+                            // A property of A that has no property of the same name on B is
+                            // skipped, and the loop goes on with the next property.
+                            continue;
                         }
 
                         Object objSetB = propClassB.GetValue(objB, null);
