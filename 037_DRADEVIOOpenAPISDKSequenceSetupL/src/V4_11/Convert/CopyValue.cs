@@ -917,7 +917,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
                     System.Reflection.PropertyInfo propB = objB.GetType().GetProperty(propA.Name);
                     if (propB == null)
                     {
-                        return true;
+                        continue;
                     }
 
                     // valB only serves as the ref slot. AToB overwrites it whenever it returns
