@@ -612,10 +612,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 					}
 					foreach (PropertyInfo pi in objA.GetType().GetProperties()) {
 						PropertyInfo pi2 = objB.GetType().GetProperty(pi.Name);
-						// Copying stops at the first source property the destination type lacks,
-						// and still reports success. Properties later in GetProperties order keep
-						// the fresh instance's values.
-						if (pi2 == null) return true;
+						// A source property the destination type lacks is skipped, and copying
+						// goes on with the next property.
+						if (pi2 == null) continue;
 						object value = pi2.GetValue(objB, null);
 						// Nested objects are converted recursively with the same rules. The value
 						// read from objB is only a placeholder, because the recursive call
