@@ -696,10 +696,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
 		        foreach (PropertyInfo member in objA.GetType().GetProperties()) {
 			        PropertyInfo bmember = objB.GetType().GetProperty(member.Name);
 			        if (bmember == null) {
-				        // The first source property with no same-named target property ends the
-				        // copy and still reports success. Properties that GetProperties lists
-				        // after it stay at the defaults of the fresh instance.
-				        return true;
+				        // A source property with no same-named target property is skipped, and
+				        // the copy goes on with the properties that GetProperties lists after it.
+				        continue;
 			        }
 			        object Bmember = (object)bmember.GetValue(objB,null);
 			        // A null or array source property makes the recursive call return false, so
