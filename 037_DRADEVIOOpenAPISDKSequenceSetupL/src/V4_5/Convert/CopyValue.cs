@@ -569,9 +569,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
                     foreach (PropertyInfo piA in objA.GetType().GetProperties())
                     {
                         PropertyInfo piB = objB.GetType().GetProperty(piA.Name);
-                        // If objB has no property with this name, the loop stops here. Members not
-                        // yet visited stay uncopied, and the call still returns true.
-                        if (piB == null) return true;
+                        // If objB has no property with this name, this member is skipped and the
+                        // loop goes on with the next one.
+                        if (piB == null) continue;
                         object B = piB.GetValue(objB, null);
                         if (AToB(piA.GetValue(objA, null), ref B))
                             piB.SetValue(objB, B, null);
