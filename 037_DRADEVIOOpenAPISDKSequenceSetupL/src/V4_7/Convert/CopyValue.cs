@@ -775,7 +775,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_7.Convert
 
                             if (null == p)
                             {
-                                return true;
+                                continue;
                             }
 
                             // The target's current value is passed in only to be replaced by the
