@@ -829,17 +829,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
                     else
                     {
                         // Properties are copied in the order GetProperties returns them, recursing
-                        // into each value. The loop stops at the first property that objB's type
-                        // lacks, so every property after it keeps the value the new object was
-                        // created with. A property that AToB rejects (null or array) also keeps
-                        // its created value.
+                        // into each value. A property that objB's type lacks is skipped, and the
+                        // loop goes on with the next one. A property that AToB rejects (null or
+                        // array) keeps its created value.
                         foreach (PropertyInfo pi in objA.GetType().GetProperties())
                         {
                             PropertyInfo piB = objB.GetType().GetProperty(pi.Name);
                             if (piB == null)
                             {
                                 // 同名の種類がない
-                                break;
+                                continue;
                             }
                             else
                             {
