@@ -795,15 +795,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_9.Convert
                             //入力オブジェクトのプロパティと同名の出力オブジェクトのプロパティーを取得
 
                             PropertyInfo objBProp = objB.GetType().GetProperty(objAProp.Name);
-                            // The loop stops at the first property the target type lacks.
-                            // Properties copied before it stay copied; those enumerated after it
-                            // keep the values the new instance was created with.
+                            // The loop skips any property the target type lacks; the other
+                            // properties are still copied.
                             if (objBProp == null)
                             {
                                 //対象項目がなかったら
-                                //処理を終了
+                                //この項目は処理しない
                                 //入力データがあるのに出力できないので問題あり
-                                break;
+                                continue;
                             }
 
                             // ob starts as the target's current value and is replaced only when
