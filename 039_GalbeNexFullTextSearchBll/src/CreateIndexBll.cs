@@ -320,9 +320,8 @@ namespace GalbeNex.FullTextSearch.Bll
                         try
                         {
                             // Decrypts into a side file and then moves it over the original, so
-                            // the path CreateIndex reads stays the same. Any failure is swallowed,
-                            // which leaves the file as fetched, and the fetch result is still
-                            // returned.
+                            // the path CreateIndex reads stays the same. Any failure is logged
+                            // and the method returns false, so the file is not indexed.
                             if (BaseBll.Get<bool>(ConfigUtils.GetBusinessUrl("GetFileBackEncrypt"), null, false).Data)
                             {
                                 EncryptTool.AES_Decrypt(fileFullPath, fileFullPath + ".aes", "<FILE_ENCRYPT_KEY>", CipherMode.CBC, PaddingMode.PKCS7);
@@ -330,8 +329,11 @@ namespace GalbeNex.FullTextSearch.Bll
                                 File.Move(fileFullPath + ".aes", fileFullPath);
                             }
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            LogUtils.Error("GetTxtFile", ex, true);
+                            result = false;
+                        }
                     }
                 }
             }
