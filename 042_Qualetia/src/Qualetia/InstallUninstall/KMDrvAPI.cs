@@ -2493,7 +2493,7 @@ namespace Qualetia.InstallUninstall
 			// that ends early returns only its text. If no null occurs within count characters,
 			// all count characters are kept. A null in the first slot gives an empty string, never
 			// a null reference.
-			int end = text.IndexOf("\0");
+			int end = text.IndexOf('\0');
 			if (end >= 0) {
 				text = text.Substring(0, end);
 			}
