@@ -90,6 +90,7 @@ namespace Qualetia.InstallUninstall
                             // The byte copy holds only this address, so pDM must stay allocated
                             // until SetPrinter returns. It is freed in both branches below.
                             printer_info_.pDM = Marshal.AllocHGlobal((int) num2);
+                            Array.Resize(ref pDevModeOut, (int) num2);
                             WinAPI.CopyMemory(printer_info_.pDM, pDevModeOut, (int) num2);
                             WinAPI.CopyMemory(hpvDest, ref printer_info_, Marshal.SizeOf(printer_info_));
                             // Level 9 replaces the per-user default DEVMODE for the printer, and
