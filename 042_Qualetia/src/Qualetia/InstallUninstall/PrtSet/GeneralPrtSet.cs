@@ -17,6 +17,15 @@ namespace Qualetia.InstallUninstall.PrtSet
         [DllImport("winspool.drv")]
         public static extern bool ClosePrinter(IntPtr hPrinter);
 
+        [DllImport("kernel32.dll")]
+        private static extern IntPtr GlobalLock(IntPtr hMem);
+
+        [DllImport("kernel32.dll")]
+        private static extern bool GlobalUnlock(IntPtr hMem);
+
+        [DllImport("kernel32.dll")]
+        private static extern IntPtr GlobalFree(IntPtr hMem);
+
         /// <summary>
         /// Returns true only when SetPrinter succeeds. An open failure, a SetPrinter failure or any
         /// exception gives false.
@@ -54,8 +63,14 @@ namespace Qualetia.InstallUninstall.PrtSet
 
                 // Passing DefaultPageSettings merges the page settings, including Color, into the
                 // DEVMODE that is returned.
-                IntPtr pDevMode = pd.PrinterSettings.GetHdevmode(pd.DefaultPageSettings);
-                bool b = SetPrinter(phPrinter, 9, pDevMode, 0);
+                IntPtr hDevMode = pd.PrinterSettings.GetHdevmode(pd.DefaultPageSettings);
+                IntPtr pDevMode = GlobalLock(hDevMode);
+                IntPtr pInfo = Marshal.AllocHGlobal(IntPtr.Size);
+                Marshal.WriteIntPtr(pInfo, pDevMode);
+                bool b = SetPrinter(phPrinter, 9, pInfo, 0);
+                Marshal.FreeHGlobal(pInfo);
+                GlobalUnlock(hDevMode);
+                GlobalFree(hDevMode);
                 ClosePrinter(phPrinter);
              
 
