@@ -285,6 +285,7 @@ namespace GalbeNex.FileBackup.Bll
                         // waits about 4 seconds per round while the size changes.
                         if (!System.IO.File.Exists(_savefilePath)) { break; }
                         System.IO.FileInfo _filesize = new System.IO.FileInfo(_savefilePath);
+                        _filesize.Refresh();
                         System.Threading.Thread.Sleep(1000);
                         System.IO.FileInfo _fileagainsize = new System.IO.FileInfo(_savefilePath);
                         //判断文件是否已写完毕     
@@ -334,6 +335,7 @@ namespace GalbeNex.FileBackup.Bll
                 //删除临时文件
                 foreach (string _pdftspath in pdffilestempPath)
                 {
+                    if (!System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmbLockFlie", System.IO.Path.GetFileNameWithoutExtension(_pdftspath) + ".Lock"))) { continue; }
                     System.IO.File.Delete(_pdftspath);
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -352,11 +354,11 @@ namespace GalbeNex.FileBackup.Bll
             try
             {
                 // Expected form: "smb:\\server\share;username:u;password:p", split on ';' with
-                // empty parts dropped. The whole value is lowercased first, so the user name and
-                // password passed on are lowercase too. A missing part throws and is logged here.
+                // empty parts dropped. The server part is lowercased; the user name and
+                // password keep their case. A missing part throws and is logged here.
                 string pdffileServerIp = ConfigUtils.PdfFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[0].Replace("smb:", "");
-                string username = ConfigUtils.PdfFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[1].Replace("username:", "");
-                string password = ConfigUtils.PdfFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[2].Replace("password:", "");
+                string username = System.Text.RegularExpressions.Regex.Replace(ConfigUtils.PdfFilePath.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[1], "username:", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                string password = System.Text.RegularExpressions.Regex.Replace(ConfigUtils.PdfFilePath.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[2], "password:", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 UploadFileBySmb(pdffilestempPath, pdffileServerIp, username, password);
             }
             catch (Exception ex)
@@ -498,8 +500,8 @@ namespace GalbeNex.FileBackup.Bll
             try
             {
                 string txtfileServerIp = ConfigUtils.TxtFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[0].Replace("smb:", "");
-                string username = ConfigUtils.TxtFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[1].Replace("username:", "");
-                string password = ConfigUtils.TxtFilePath.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[2].Replace("password:", "");
+                string username = System.Text.RegularExpressions.Regex.Replace(ConfigUtils.TxtFilePath.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[1], "username:", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                string password = System.Text.RegularExpressions.Regex.Replace(ConfigUtils.TxtFilePath.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries)[2], "password:", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 DownloadFileBySmb(txtfileServerIp, username, password);
             }
             catch (Exception ex)
