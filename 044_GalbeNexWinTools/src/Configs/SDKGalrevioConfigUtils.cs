@@ -261,7 +261,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5050;
                     }
                 }
                 return _port.Value;
@@ -650,7 +650,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        TestInterval = val;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -680,7 +680,7 @@ namespace GalbeNex.WinTools.Configs
                     }
                     else
                     {
-                        ServiceRegisterInterval = val;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
