@@ -242,7 +242,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5002;
                     }
                 }
                 return (int)_port;
