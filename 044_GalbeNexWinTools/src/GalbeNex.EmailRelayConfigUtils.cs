@@ -230,7 +230,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5025;
                     }
                 }
                 return (int)_port;
