@@ -238,7 +238,7 @@ namespace GalbeNex.WinTools {
                         _port = value;
                     }
                     else {
-                        Port = value;
+                        Port = 5009;
                     }
                 }
                 return _port.Value;
@@ -300,7 +300,7 @@ namespace GalbeNex.WinTools {
                         _testInterval = value;
                     }
                     else {
-                        TestInterval = value;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -459,7 +459,7 @@ namespace GalbeNex.WinTools {
                         _serviceRegisterInterval = value;
                     }
                     else {
-                        ServiceRegisterInterval = value;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
