@@ -332,7 +332,7 @@ namespace GalbeNex.WinTools {
             }
             set {
                 _oldPort = value;
-                Config.Set("Root", "OldPort2", _oldPort.Value.ToString());
+                Config.Set("Root", "OldPort", _oldPort.Value.ToString());
             }
         }
         private static int? _oldFtpPort = null;
