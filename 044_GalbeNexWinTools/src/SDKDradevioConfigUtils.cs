@@ -227,7 +227,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = num;
+                        Port = 5103;
                     }
                 }
                 return _port.Value;
@@ -566,7 +566,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        AuthServerPort = num;
+                        AuthServerPort = 51007;
                     }
                 }
                 return _AuthServerPort.Value;
@@ -592,7 +592,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ScanServerPort = num;
+                        ScanServerPort = 51008;
                     }
                 }
                 return _ScanServerPort.Value;
@@ -618,7 +618,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        PrintServerPort = num;
+                        PrintServerPort = 51009;
                     }
                 }
                 return _PrintServerPort.Value;
@@ -644,7 +644,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        LocahostRemotePort = num;
+                        LocahostRemotePort = 55001;
                     }
                 }
                 return _LocahostRemotePort.Value;
@@ -821,7 +821,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = num;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -847,7 +847,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = num;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
