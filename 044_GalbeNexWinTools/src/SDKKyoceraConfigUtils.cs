@@ -259,7 +259,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = i;
+                        Port = 5040;
                     }
                 }
                 return _port.Value;
@@ -626,7 +626,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = i;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
