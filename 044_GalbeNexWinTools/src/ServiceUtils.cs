@@ -98,6 +98,7 @@ namespace GalbeNex.WinTools
                     process.StartInfo.CreateNoWindow = true;
                     process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     process.Start();
+                    process.StandardInput.Close();
                     process.WaitForExit();
                     isSucceed = true;
                 }
@@ -136,6 +137,7 @@ namespace GalbeNex.WinTools
                     process.StartInfo.CreateNoWindow = true;
                     process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     process.Start();
+                    process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     isSucceed = true;
                 }
