@@ -265,12 +265,13 @@ namespace GalbeNex.WinTools
                 if (_port == null)
                 {
                     var newPort = 51003;
+                    int parsedPort;
 
                     var strPort = Config.Get("Root", "Port", null);
                     if (!string.IsNullOrEmpty(strPort)
-                        && int.TryParse(strPort, out newPort))
+                        && int.TryParse(strPort, out parsedPort))
                     {
-                        _port = newPort;
+                        _port = parsedPort;
                     }
                     else
                     {
@@ -440,12 +441,13 @@ namespace GalbeNex.WinTools
                 if (_testInterval == null)
                 {
                     var newInterval = 20;
+                    int parsedInterval;
 
                     var strInterval = Config.Get("Business", "TestInterval", null);
                     if (!string.IsNullOrEmpty(strInterval)
-                        && int.TryParse(strInterval, out newInterval))
+                        && int.TryParse(strInterval, out parsedInterval))
                     {
-                        _testInterval = newInterval;
+                        _testInterval = parsedInterval;
                     }
                     else
                     {
@@ -472,12 +474,13 @@ namespace GalbeNex.WinTools
                 if (_serviceRegisterInterval == null)
                 {
                     var newInterval = 60;
+                    int parsedInterval;
 
                     var strInterval = Config.Get("Business", "ServiceRegisterInterval", null);
                     if (!string.IsNullOrEmpty(strInterval)
-                        && int.TryParse(strInterval, out newInterval))
+                        && int.TryParse(strInterval, out parsedInterval))
                     {
-                        _serviceRegisterInterval = newInterval;
+                        _serviceRegisterInterval = parsedInterval;
                     }
                     else
                     {
