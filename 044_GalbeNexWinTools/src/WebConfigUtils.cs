@@ -295,7 +295,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = newPort;
+                        Port = 8080;
                     }
                 }
 
@@ -435,7 +435,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = newInterval;
+                        TestInterval = 20;
                     }
                 }
 
@@ -467,7 +467,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = newInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
 
