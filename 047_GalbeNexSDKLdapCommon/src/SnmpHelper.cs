@@ -140,6 +140,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     // Check for packet null and SNMP error.
                     if (result != null && result.Pdu.ErrorStatus == 0)
                     {
+                        Oid requestedOid = lastOid;
                         // Walk through the entire returned varbind list.
                         foreach (Vb v in result.Pdu.VbList)
                         {
@@ -166,6 +167,14 @@ namespace GalbeNex.SDK.Ldap.Common
                                 lastOid = null;
                             }
                         }
+                        if (ReferenceEquals(lastOid, requestedOid))
+                        {
+                            lastOid = null;
+                        }
+                    }
+                    else
+                    {
+                        lastOid = null;
                     }
 
                 }
@@ -240,6 +249,10 @@ namespace GalbeNex.SDK.Ldap.Common
                                 lastOid = null;
                             }
                         }
+                    }
+                    else
+                    {
+                        lastOid = null;
                     }
                 }
 
@@ -372,6 +385,10 @@ namespace GalbeNex.SDK.Ldap.Common
                 // Falls back to the raw job-name value when the indexed string lookup finds
                 // nothing.
                 jobName = string.IsNullOrEmpty(jobName) ? dicValues.FirstOrDefault().Value : jobName;
+                if (jobName == null)
+                {
+                    return null;
+                }
                 jobName = jobName.Trim();
                 // Any even-length run of 0-9/A-F counts as hex, so a purely numeric name such as
                 // "1234" is also decoded as GB2312 bytes.
@@ -468,7 +485,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 jobId = ".151" + jobId;
             }
 
-            Dictionary<string, string> dicValue = getWalkValue(host, xcmMediaConsumedName + jobId);
+            Dictionary<string, string> dicValue = getWalkValue(host, xcmMediaConsumedName + jobId) ?? new Dictionary<string, string>();
 
             LogUtils.Debug("【GetMediaConsumedName】 获取纸张尺寸名称", true);
             foreach (var item in dicValue)
@@ -494,7 +511,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 jobId = ".151" + jobId;
             }
 
-            Dictionary<string, string> dicValue = getWalkValue(host, xcmMediaConsumedSheetCount + jobId);
+            Dictionary<string, string> dicValue = getWalkValue(host, xcmMediaConsumedSheetCount + jobId) ?? new Dictionary<string, string>();
 
             LogUtils.Debug("【GetMediaConsumedSheetCount】 获取纸张数量", true);
             foreach (var item in dicValue)
@@ -526,7 +543,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 jobId = ".151" + jobId;
             }
 
-            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeMediumSize + jobId);
+            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeMediumSize + jobId) ?? new Dictionary<string, string>();
 
             LogUtils.Debug("【GetJobImpsByMediumSizeMediumSize】 获取纸张尺寸", true);
             foreach (var item in dicValue)
@@ -558,7 +575,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 jobId = ".151" + jobId;
             }
 
-            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeCountType + jobId);
+            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeCountType + jobId) ?? new Dictionary<string, string>();
 
             LogUtils.Debug("【GetJobImpsByMediumSizeCountType】 获取颜色", true);
             foreach (var item in dicValue)
@@ -586,7 +603,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 jobId = ".151" + jobId;
             }
 
-            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeCount + jobId);
+            Dictionary<string, string> dicValue = getWalkValue(host, xcmJobImpsByMediumSizeCount + jobId) ?? new Dictionary<string, string>();
 
             LogUtils.Debug("【GetJobImpsByMediumSizeCount】 获取纸张尺寸数量", true);
             foreach (var item in dicValue)
@@ -646,9 +663,9 @@ namespace GalbeNex.SDK.Ldap.Common
 
         public static bool GetIsPowerSaver(string host)
         {
-            Dictionary<string, string> dic = getWalkValue(host, prtAlertCode);
+            Dictionary<string, string> dic = getWalkValue(host, prtAlertCode) ?? new Dictionary<string, string>();
 
-            Dictionary<string, string> dicHrv = getOIDValue(host, hrPrinterStatus);
+            Dictionary<string, string> dicHrv = getWalkValue(host, hrPrinterStatus) ?? new Dictionary<string, string>();
 
             int hrvValue = 0;
 
