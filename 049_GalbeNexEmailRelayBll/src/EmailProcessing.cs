@@ -58,7 +58,7 @@ namespace GalbeNex.EmailRelay.Bll
                                 DirectoryInfo directoryInfo = new DirectoryInfo(RootMailDir);
                                 if (!directoryInfo.Exists)
                                     directoryInfo.Create();
-                                string fileFullName = Path.Combine(directoryInfo.FullName, fileName);
+                                string fileFullName = Path.Combine(directoryInfo.FullName, fileName ?? string.Empty);
                                 if (File.Exists(fileFullName))
                                 {
                                     index = index + 1;
@@ -104,11 +104,11 @@ namespace GalbeNex.EmailRelay.Bll
                     else if (attachments.Length == 1)
                     {
                         var attachment = attachments.FirstOrDefault();
-                        string fileName = Path.GetFileName(attachment.ContentDisposition.Param_FileName);//附件名称
+                        string fileName = attachment.ContentDisposition != null ? Path.GetFileName(attachment.ContentDisposition.Param_FileName) : null;//附件名称
                         DirectoryInfo directoryInfo = new DirectoryInfo(Path.Combine(RootMailDir, RootMailDirTemp));
                         if (!directoryInfo.Exists)
                             directoryInfo.Create();
-                        string fileFullName = Path.Combine(directoryInfo.FullName, fileName);
+                        string fileFullName = Path.Combine(directoryInfo.FullName, fileName ?? string.Empty);
                         if (!string.IsNullOrEmpty(fileName))//附件不空
                         {
                             Stream fileData = ((LumiSoft.Net.MIME.MIME_b_SinglepartBase)attachment.Body).GetDataStream();//下载附件
@@ -179,7 +179,7 @@ namespace GalbeNex.EmailRelay.Bll
                             email.ToRecipients.Add(address.Address);
                         }
                         email.Subject = msg.Subject;
-                        email.Body = new Microsoft.Exchange.WebServices.Data.MessageBody();
+                        email.Body = new Microsoft.Exchange.WebServices.Data.MessageBody(msg.Body);
                         if (isAttachment)
                         {
                             email.Body.Text += "请查阅附件！";
