@@ -178,7 +178,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 };
                 int colorType = 0;
                 copyModel.OutputList = GetDocumentOutput(host, jobId, out colorType);
-                copyModel.PageSize = copyModel.OutputList.FirstOrDefault().PageSize;
+                copyModel.PageSize = copyModel.OutputList.Select(o => o.PageSize).FirstOrDefault();
                 copyModel.ColorType = colorType;
 
                 LogUtils.Debug("【GetTrapJob】 上传作业信息：" + copyModel.ToString(), true);
@@ -206,7 +206,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 };
                 int colorType = 0;
                 scanModel.OutputList = GetDocumentOutput(host, jobId, out colorType);
-                scanModel.PageSize = scanModel.OutputList.FirstOrDefault().PageSize;
+                scanModel.PageSize = scanModel.OutputList.Select(o => o.PageSize).FirstOrDefault();
                 scanModel.ColorType = colorType;
 
                 LogUtils.Debug("【GetTrapJob】 上传作业信息：" + scanModel.ToString(), true);
