@@ -104,8 +104,17 @@ namespace GalbeNex.SDK.Ldap.Services
             SocketUDPState so = ar.AsyncState as SocketUDPState;
             try
             {
-                _serverSock.EndReceiveFrom(ar, ref so.remote);
-                RaiseDataReceived(so);
+                int received = _serverSock.EndReceiveFrom(ar, ref so.remote);
+                byte[] full = so.buffer;
+                so.buffer = full.Take(received).ToArray();
+                try
+                {
+                    RaiseDataReceived(so);
+                }
+                finally
+                {
+                    so.buffer = full;
+                }
             }
             catch (Exception e)
             {
