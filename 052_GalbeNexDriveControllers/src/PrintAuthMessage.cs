@@ -75,7 +75,7 @@ namespace GalbeNex.Drive.Controllers
             }
 
             result.addField("print_server_ip", printServerIp);
-            string strPserverList = GetPserverListStr(listService);
+            string strPserverList = listService != null ? GetPserverListStr(listService) : "";
             result.addField("pserver_list", strPserverList);
             result.addField("print_server_list", print_server_list.ToString());
             return result;
