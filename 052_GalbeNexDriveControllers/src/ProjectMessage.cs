@@ -12,7 +12,7 @@ namespace GalbeNex.Drive.Controllers
             string strUserId = netMsg.getFieldValue("user_id");
             int UserId = 0;
             int.TryParse(strUserId, out UserId);
-            client.dic.Add("UserID", UserId);
+            client.dic["UserID"] = UserId;
             List<ProjectModel> listProject = ProjectBll.Instance.GetProject(UserId);
             string strProject = GetProject(listProject);
             result.addField("projects", strProject);
