@@ -15,9 +15,9 @@ namespace GalbeNex.Drive.Controllers
 
             string account_no = netMsg.getFieldValue("account_no");
             int domain = -1;
-            int.TryParse(account_no, out domain);
-            bool user_exsit_domain = (netMsg.getFieldValue("user_exist_domain") == "1");
             int authMethod = ServerInfoBll.Instance.GetAuthMethod();
+            if (!int.TryParse(account_no, out domain) && authMethod != AuthMethodExtension.GetValue(AuthMethod.Account)) domain = -1;
+            bool user_exsit_domain = (netMsg.getFieldValue("user_exist_domain") == "1");
             UserInfoModel user = null;
             if (user_exsit_domain && domain > 0)
             {
