@@ -107,9 +107,10 @@ namespace GalbeNex.Print.Pdf
             width = 0;
             height = 0;
             pageCount = 0;
+            PdfReader reader = null;
             try
             {
-                PdfReader reader = new PdfReader(path);
+                reader = new PdfReader(path);
                 pageCount = reader.NumberOfPages;
 
                 #region 计算PageSize
@@ -125,6 +126,13 @@ namespace GalbeNex.Print.Pdf
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
             return false;
         }
