@@ -67,13 +67,14 @@ namespace GalbeNex.Print.Pdf
                 stamper.Close();
                 reader.Close();
                 // The source file is overwritten only after the temp file is complete. Any
-                // exception is swallowed, so the caller cannot tell whether the pages were
-                // rotated.
+                // exception is logged and not rethrown, so the caller cannot tell whether the
+                // pages were rotated.
                 File.Copy(_temFilePath, sourceFile, true);
                 File.Delete(_temFilePath);
             }
-            catch
+            catch (Exception ex)
             {
+                LogUtils.Error("【PDF旋转异常】", ex, true);
             }
         }
 
@@ -898,11 +899,18 @@ namespace GalbeNex.Print.Pdf
             bool isEmpty = true;
             try
             {
-                // A page counts as blank when its raw content stream is null or at most 100 bytes.
+                // A page counts as blank when its raw content stream is null or at most 100 bytes
+                // and, if not empty, its resources hold no XObject such as a scanned image.
                 // If reading the content fails, the page counts as not blank, so it still gets a
                 // watermark.
                 byte[] bytes = reader.GetPageContent(page);
                 if (bytes != null && bytes.Length > 100)
+                {
+                   return  false;
+                }
+                PdfDictionary res = reader.GetPageN(page).GetAsDict(PdfName.Resources);
+                PdfDictionary xobjects = res == null ? null : res.GetAsDict(PdfName.Xobject);
+                if (bytes != null && bytes.Length > 0 && xobjects != null && xobjects.Size > 0)
                 {
                    return  false;
                 }
