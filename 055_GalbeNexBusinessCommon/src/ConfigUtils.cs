@@ -260,7 +260,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5000;
                     }
                 }
                 return (int)_port;
@@ -340,7 +340,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        UpdateReportInterval = value;
+                        UpdateReportInterval = 5;
                     }
                 }
 
