@@ -33,7 +33,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
 
             using (var client = new HttpClient())
@@ -70,7 +70,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
 
             using (var client = new HttpClient())
@@ -103,7 +103,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
             using (var client = new HttpClient())
             {
@@ -138,7 +138,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
 
             HttpContent content = new StringContent(postData);
@@ -171,7 +171,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
 
             HttpContent content = new StringContent(JsonConvert.SerializeObject(objPsotData));
@@ -186,7 +186,7 @@ namespace GalbeNex.Business.Common
 
                 if(timeout > 0)
                 {
-                    client.Timeout = new TimeSpan(timeout);
+                    client.Timeout = TimeSpan.FromMilliseconds(timeout);
                 }
 
                 HttpResponseMessage response = client.PostAsync(url, content).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
@@ -209,7 +209,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
             HttpContent content = new StringContent(postData);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
@@ -242,7 +242,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
             HttpContent content = new StringContent(HttpClientHelper.DictionaryToJson(dicPsotData));
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
@@ -281,7 +281,7 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
             HttpContent content = new StringContent(JsonConvert.SerializeObject(dicPsotData));
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
@@ -319,10 +319,10 @@ namespace GalbeNex.Business.Common
         {
             if (url.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
             HttpContent content = new StringContent(xmlString);
-            content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            content.Headers.ContentType = new MediaTypeHeaderValue("application/xml");
 
             using (var client = new HttpClient())
             {
