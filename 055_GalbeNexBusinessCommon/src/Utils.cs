@@ -17,12 +17,12 @@ namespace GalbeNex.Business.Common
 
                 // JS发票打印格式：JS全国A4标准（证书用）&A3，JS XX（手机费）- 标清&A3，JS XX（手机费）- 高清&A3
                 // 保温带(ALL)打印报表：ALL-保温带&A4，ALL-保温带&B5，ALL-新保温带&A4
-                var pos = pageSize.IndexOf(" A", StringComparison.OrdinalIgnoreCase);
+                var pos = pageSize.IndexOf("&A", StringComparison.OrdinalIgnoreCase);
                 if (pos > 0)
                 {
                     pageSize = pageSize.Substring(pos + 1);
                 }
-                pos = pageSize.IndexOf(" B", StringComparison.OrdinalIgnoreCase);
+                pos = pageSize.IndexOf("&B", StringComparison.OrdinalIgnoreCase);
                 if (pos > 0)
                 {
                     pageSize = pageSize.Substring(pos + 1);
