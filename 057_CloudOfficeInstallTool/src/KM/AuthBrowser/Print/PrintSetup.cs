@@ -296,7 +296,7 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser.Print
             appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Setup.Highest;
             LogHelper.Info(string.Format("AppFunctionVersion Highest:{0}  SetupFunctionVersion Highest:{1}", appConfig.AppFunctionVersion.Highest, appConfig.SetupFunctionVersion.Highest));
             errorInfo = "";
-            if (!mfpConfig.FunctionVersion.Authentication.List.Contains(appConfig.AppFunctionVersion.Highest) || !mfpConfig.FunctionVersion.Setup.List.Contains(appConfig.SetupFunctionVersion.Highest))
+            if (!mfpConfig.FunctionVersion.PullPrint.List.Contains(appConfig.AppFunctionVersion.Highest) || !mfpConfig.FunctionVersion.Setup.List.Contains(appConfig.SetupFunctionVersion.Highest))
             {
                 errorInfo = "（errinfo）选择的open api版本不支持！";
                 return false;
@@ -347,6 +347,7 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser.Print
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
