@@ -39,6 +39,7 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
         {
             appNo = 0;
             errorInfo = "";
+            bool adminLoggedIn = false;
             try
             {
                 LogHelper.Info("注册open api权限管控开始");
@@ -327,6 +328,7 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                     errorInfo = "登录MFP失败！";
                     return 0;
                 }
+                adminLoggedIn = true;
                 appNo = MfpCommon.SetApplication(mfpConfig.Address, mfpConfig.Password, appConfig, authInfo, Certdata, true, out errorInfo);
                 // One retry is made when the device's error text mentions the keyboard. The
                 // password field is set to the ten-key pad before resending. The cast relies on
@@ -453,6 +455,7 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                 // Logout comes before the mode change, the button rename and the public-user
                 // limits, which all run after the session ends.
                 MfpCommon.AdminLogout(mfpConfig.Address, appConfig);
+                adminLoggedIn = false;
                 // Authentication is switched on only after the old apps are removed, the new app
                 // and its settings are in place and the admin session has ended.
                 AuthMode.SetAuthMode(mfpConfig, appConfig, true, false, false, false, ApplicationType.Authentication);
@@ -467,12 +470,12 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                     return 0;
                 }
                 // Cache and server-down counter settings need the option on and a setup version
-                // with major 4 or more and minor exactly 2. 4.2 qualifies; 5.1 and 4.3 do not.
-                if (appSettings.RegistrationSetting.IsCacheFunction && appConfig.SetupFunctionVersion.Major >= 4 && appConfig.SetupFunctionVersion.Minor == 2)
+                // of 4.2 or later. 4.2, 4.3 and 5.1 all qualify.
+                if (appSettings.RegistrationSetting.IsCacheFunction && (appConfig.SetupFunctionVersion.Major > 4 || appConfig.SetupFunctionVersion.Major == 4 && appConfig.SetupFunctionVersion.Minor >= 2))
                 {
                     SetCacheFunction(mfpConfig, appConfig, ref errorInfo, ref m_IsResult);
                 }
-                if (appSettings.RegistrationSetting.IsCacheFunction && appConfig.SetupFunctionVersion.Major >= 4 && appConfig.SetupFunctionVersion.Minor == 2)
+                if (appSettings.RegistrationSetting.IsCacheFunction && (appConfig.SetupFunctionVersion.Major > 4 || appConfig.SetupFunctionVersion.Major == 4 && appConfig.SetupFunctionVersion.Minor >= 2))
                 {
                     // This overwrites the cache step's result. On failure errorInfo is replaced,
                     // but appNo is still returned, so a nonzero result can carry a message.
@@ -491,6 +494,15 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                 // registered number together with this message.
                 errorInfo = ex.Message;
                 Console.WriteLine("err" + ex.Message);
+                if (adminLoggedIn)
+                {
+                    try
+                    {
+                        MfpCommon.AdminLogout(mfpConfig.Address, appConfig);
+                    }
+                    catch
+                    { }
+                }
             }
             return appNo;
         }
@@ -1073,8 +1085,13 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                     result = "无法获取应用程序列表 ";
                 }
             }
-            catch (Exception)
+            catch (ApplicationException)
             {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                result = ex.Message;
             }
             return result;
         }
