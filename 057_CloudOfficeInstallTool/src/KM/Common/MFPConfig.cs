@@ -565,7 +565,7 @@ namespace CloudOfficeInstallTool.KM.Common
                             // Formatted with the current culture, which is why the split uses
                             // m_Separator. For example, 3.1 becomes "3,1" under a comma culture
                             // and still gives Major "3" and Minor "1".
-                            string strSetupv = string.Format("{0:0.0}", setupv);
+                            string strSetupv = setupv.ToString();
                             funcVer.Major = strSetupv.Substring(0, strSetupv.IndexOf(m_Separator));
                             funcVer.Minor = strSetupv.Substring(strSetupv.IndexOf(m_Separator) + 1);
                             if (mainManager.IsSupportedFunctionVersion(funcVer))
