@@ -8,6 +8,7 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
     {
         public bool Config(string ip, string passwrod, DeviceConfigInfoDto deviceConfigInfo)
         {
+            bool applied = false;
             try
             {
                 var config = new MFPConfig()
@@ -29,6 +30,7 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
                     // Each application type is attempted in its own try, so a failure for
                     // PullPrint does not skip Authentication.
                     AuthMode.SetAuthMode(config, appConfig, false, false, false, false, ApplicationType.PullPrint);
+                    applied = true;
                 }
                 catch
                 {
@@ -36,14 +38,15 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
                 try
                 {
                     AuthMode.SetAuthMode(config, appConfig, false, false, false, false, ApplicationType.Authentication);
+                    applied = true;
                 }
                 catch
                 {
                 }
             }
-            catch { }
-            // Returns true in every case, even when the device query or both calls fail.
-            return true;
+            catch { return false; }
+            // Returns true only when at least one application type was updated.
+            return applied;
         }
     }
 }
