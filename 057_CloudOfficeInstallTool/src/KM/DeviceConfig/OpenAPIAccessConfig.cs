@@ -20,7 +20,7 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
 
         /// <summary>
         /// Sends a single SNMPv2c Set of the integer 1 using community "private". Returns true only
-        /// if a v2 reply arrives, and the reply's error status is not read. Any failure reaches the
+        /// if a v2 reply arrives with an error status of zero. Any failure reaches the
         /// caller as an ApplicationException.
         /// </summary>
         public bool Config(string ip, string passwrod,Dto.DeviceConfigInfoDto deviceConfigInfo)
@@ -45,7 +45,7 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
                     target.Close();
                     throw new ApplicationException("设置开启open api", ex);
                 }
-                if (res != null)
+                if (res != null && res.Pdu.ErrorStatus == 0)
                 {
                     result = true;
                 }
