@@ -47,12 +47,14 @@ namespace CloudOfficeInstallTool.KM.DeviceConfig
                 while (readContenue)
                 {
                     string res = process.StandardOutput.ReadLine();
-                    // Reading stops at the first empty line or at end of output, and that counts
-                    // as success. Later lines are not read.
+                    // Logging stops at the first empty line or at end of output. Later lines are
+                    // discarded, and success follows the exit code.
                     if (string.IsNullOrEmpty(res))
                     {
                         readContenue = false;
-                        result = true;
+                        process.StandardOutput.ReadToEnd();
+                        process.WaitForExit();
+                        result = process.ExitCode == 0;
                     }
                     else
                     {
