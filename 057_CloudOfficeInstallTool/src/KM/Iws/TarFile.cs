@@ -412,7 +412,8 @@ namespace CloudOfficeInstallTool.KM.Iws
         {
 
             // Extracts into the destination directory and returns the entries read. If any error
-            // occurs, the whole destination directory is deleted and the exception is rethrown.
+            // occurs, a destination directory that did not exist before extraction is deleted and
+            // the exception is rethrown.
             Logger.Info("TarFile::ExtractToDirectory [sourceArchiveFileName:" + sourceArchiveFileName + "], [destinationDirectoryName:" + destinationDirectoryName + "], [overwrite:" + overwrite.ToString() + "]");
 
             // 展開するアーカイブが指定されているかチェック
@@ -451,6 +452,8 @@ namespace CloudOfficeInstallTool.KM.Iws
 
             #region tarファイルの展開・書き出し
             TarArchive tarArchive = new TarArchive();
+            bool destinationExisted = Directory.Exists(destinationDirectoryName);
+            FileStream wFile = null;
             try
             {
 
@@ -459,7 +462,6 @@ namespace CloudOfficeInstallTool.KM.Iws
                 // parsed as a header; while it is false the block is data for the open file.
                 byte[] buffer = new byte[512];
                 bool blockEnd = true;
-                FileStream wFile = null;
                 int remainingBytes = 0;
                 TarItem tarItem = null;
 
@@ -546,7 +548,7 @@ namespace CloudOfficeInstallTool.KM.Iws
                                     tarItem.Type = TarItem.FileType.File;
 
                                     // Without overwrite, an existing file throws, and that throw
-                                    // also deletes the destination directory in the catch below.
+                                    // is handled by the catch below.
                                     if (File.Exists(tarItem.AbsolutePath))
                                     {
                                         if (overwrite)
@@ -606,6 +608,11 @@ namespace CloudOfficeInstallTool.KM.Iws
                                     }
 
                                 }
+                                else
+                                {
+                                    // Data blocks of other entry types are read past without being written.
+                                    blockEnd = remainingBytes <= 0;
+                                }
 
                                 tarArchive.TarItems.Add(tarItem);
 
@@ -628,7 +635,10 @@ namespace CloudOfficeInstallTool.KM.Iws
                                 writeBytes = remainingBytes;
                             }
 
-                            wFile.Write(buffer, 0, writeBytes);
+                            if (wFile != null)
+                            {
+                                wFile.Write(buffer, 0, writeBytes);
+                            }
                             remainingBytes = remainingBytes - writeBytes;
 
                             if (remainingBytes > 0)
@@ -644,17 +654,21 @@ namespace CloudOfficeInstallTool.KM.Iws
                                     wFile.Close();
                                     wFile.Dispose();
                                     wFile = null;
-                                }
 
-                                // 日付設定
-                                DateTime date = tarItem.TarHeader.Mtime;
-                                File.SetLastWriteTimeUtc(tarItem.AbsolutePath, date);
-                                Logger.Debug("Set Time    => " + date.ToString());
+                                    // 日付設定
+                                    DateTime date = tarItem.TarHeader.Mtime;
+                                    File.SetLastWriteTimeUtc(tarItem.AbsolutePath, date);
+                                    Logger.Debug("Set Time    => " + date.ToString());
+                                }
 
                                 blockEnd = true;
 
                             }
                         }
+                    }
+                    if (!blockEnd)
+                    {
+                        throw new InvalidOperationException("The archive file ends in the middle of an entry. [path:" + sourceArchiveFileName + "]");
                     }
                 }
             }
@@ -665,12 +679,17 @@ namespace CloudOfficeInstallTool.KM.Iws
                 Logger.Error("Message    : " + e.Message);
                 Logger.Error("StackTrace : " + e.StackTrace);
                 Logger.Error("****************************************************");
-                // The whole destination directory is deleted, including files that were already
-                // there before this call.
+                // The open output file is closed, and the destination directory is deleted only
+                // when it did not exist before extraction began.
                 try
                 {
                     tarArchive = null;
-                    if (Directory.Exists(destinationDirectoryName))
+                    if (wFile != null)
+                    {
+                        wFile.Dispose();
+                        wFile = null;
+                    }
+                    if (!destinationExisted && Directory.Exists(destinationDirectoryName))
                     {
                         Directory.Delete(destinationDirectoryName, true);
                     }
