@@ -51,6 +51,7 @@ namespace GalbeNex.Print.Files
         public bool Connect(string host, int port, int millisecondsTimeout = 5000)
         {
             bool result = false;
+            bool timedOut = false;
 
             try
             {
@@ -61,7 +62,11 @@ namespace GalbeNex.Print.Files
                         try
                         {
                             if (!clientSocket.IsConnected)
+                            {
                                 clientSocket.Connect(host, port, 0);
+                                if (timedOut)
+                                    clientSocket.Close();
+                            }
 
                             result = true;
                         }
@@ -76,7 +81,12 @@ namespace GalbeNex.Print.Files
                         {
                         }
                     });
-                    manual.WaitOne(millisecondsTimeout);
+                    if (!manual.WaitOne(millisecondsTimeout))
+                    {
+                        timedOut = true;
+                        clientSocket.Close();
+                        return false;
+                    }
                 }
             }
             catch (Exception)
