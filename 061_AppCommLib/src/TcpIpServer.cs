@@ -84,7 +84,10 @@ namespace AppCommLib
 			m_Port = port;
 
 			// 初期化処理を実行
-			Initialize();
+			if (!Initialize())
+			{
+				m_ErrorMes = "TcpIpServer: Initialize failed.";
+			}
 
 			logger.Debug("TcpIpServer(int port) end");
 		}
