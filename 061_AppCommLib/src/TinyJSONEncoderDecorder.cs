@@ -91,6 +91,10 @@ namespace AppCommLib
 			foreach (string item in splitMessage)
 			{
 				// キー分割（カラム区切り）
+				if (item.IndexOf(':') == -1)
+				{
+					continue;
+				}
 				string key	= item.Substring(0, item.IndexOf(':'));
 
 				// 値分割
