@@ -183,6 +183,7 @@ namespace KMMfpConfig
                         if (errorResult.TotalStatus == "1")
                         {
                             Console.WriteLine("配置打印机信息成功");
+                            flag = 0;
                             //更新发送配置
                             setupManager.DeviceCommunicationSetting.SendSetting.Ssl = true;
                             setupManager.DeviceCommunicationSetting.SendSetting.Port = 50003;
