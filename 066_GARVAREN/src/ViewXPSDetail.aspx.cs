@@ -91,6 +91,7 @@ public class ViewXPSDetail
             XpsDocument doc = new XpsDocument(docPackage);             
             XpsDocumentWriter writer = XpsDocument.CreateXpsDocumentWriter(doc);
             SerializerWriterCollator cSlam = writer.CreateVisualsCollator();//创建集合
+            cSlam.BeginBatchWrite();
             
             int pageindex = 1;
             if (writeseq == null)
