@@ -164,10 +164,10 @@ namespace GARVAREN.XPS
                                         {
                                             string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp");
                                             if (!Directory.Exists(strPath)) Directory.CreateDirectory(strPath);
-                                            // The marker is written whether or not AddFontWater
+                                            // The marker is written only when AddFontWater
                                             // succeeded. DeteleTempFile removes it only if the
                                             // name begins with yesterday's date stamp.
-                                            File.WriteAllText(tempFile, "1");
+                                            if (result1) File.WriteAllText(tempFile, "1");
                                         }
                                         catch
                                         {
@@ -249,7 +249,7 @@ namespace GARVAREN.XPS
                                     {
                                         string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp");
                                         if (!Directory.Exists(strPath)) Directory.CreateDirectory(strPath);
-                                        File.WriteAllText(tempFile, "1");
+                                        if (result1) File.WriteAllText(tempFile, "1");
                                     }
                                     catch
                                     {
