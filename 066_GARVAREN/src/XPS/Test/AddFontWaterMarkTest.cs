@@ -124,16 +124,17 @@ namespace GARVAREN.XPS.Test
                             num += 1;
 
                             // The same ticket object is changed for each page and passed with it.
-                            // Its media size name, width and height must be set, because .Value
-                            // throws InvalidOperationException when they are null.
+                            // A media size without a name is given only a width and height.
                             if (pt != null)
                             {
-                                PageMediaSize pms = new PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value, pt.PageMediaSize.Width.Value, pt.PageMediaSize.Height.Value);
+                                PageMediaSize pms = pt.PageMediaSize;
                                 // In landscape the media size takes each page's own width and
                                 // height. In portrait it keeps the size from the ticket.
                                 if (IsLandscape)
                                 {
-                                    pms = new PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value, width, heigth);
+                                    pms = (pms != null && pms.PageMediaSizeName.HasValue)
+                                        ? new PageMediaSize(pms.PageMediaSizeName.Value, width, heigth)
+                                        : new PageMediaSize(width, heigth);
                                     pt.PageOrientation = PageOrientation.Landscape;
                                 }
                                 else
@@ -141,7 +142,7 @@ namespace GARVAREN.XPS.Test
                                     pt.PageOrientation = PageOrientation.Portrait;
                                 }
 
-                                pt.PageMediaSize = pms;
+                                if (pms != null) pt.PageMediaSize = pms;
                                 visualsCollator.Write(containerVisual, pt);
                             }
                             else
@@ -187,8 +188,12 @@ namespace GARVAREN.XPS.Test
             System.Windows.Media.ImageSource bitmapSource =
                 System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(ip, IntPtr.Zero, System.Windows.Int32Rect.Empty,
                 System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            DeleteObject(ip);
             return bitmapSource;
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// create a bitmap by char 
@@ -300,6 +305,7 @@ namespace GARVAREN.XPS.Test
         private static System.Windows.Media.ImageBrush createImageBrush(System.Drawing.Bitmap bitmap, int nTransparency, float fAngle, out int width, out int heigth)
         {
             System.Drawing.Bitmap bitmapNew = KiRotate(bitmap, fAngle);
+            bitmapNew = ChangeAlpha(bitmapNew, nTransparency * 1.0f / 100);
 
             System.Windows.Media.ImageSource imageSource = ChangeBitmapToImageSource(bitmapNew);
             System.Windows.Media.ImageBrush brushNew = new ImageBrush(imageSource);
@@ -405,20 +411,10 @@ namespace GARVAREN.XPS.Test
                             int waterHeigth = 0;
                             System.Windows.Media.ImageBrush brush = createImageBrush(markeImage, grayNum, degreesNum, out waterWidth, out waterHeigth);
 
-                            double wRect = (double)waterWidth;
-                            double hRect = (double)waterHeigth;
+                            double wRect = (double)width;
+                            double hRect = (double)heigth;
 
                             UIElement graphic = CreateRectangle(x, y, wRect, hRect, brush);
-                            // This is checked before the watermark is added, so the last child is
-                            // the source page's own element, never the watermark.
-                            System.Windows.Shapes.Path p = page.Children.Count > 0
-                                ? page.Children[page.Children.Count - 1] as System.Windows.Shapes.Path
-                                : null;
-                            if (p != null)
-                            {
-                                p.Width = (200);
-                                p.Height = (200);
-                            }
 
                             if (watermarkImageTop == 1)
                             {
