@@ -212,13 +212,23 @@ namespace GARVAREN.XPS
             return dv;
         }
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private static ImageSource ChangeBitmapToImageSource(System.Drawing.Bitmap bitmap)
         {
             IntPtr ip = bitmap.GetHbitmap();
-            ImageSource bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                                 ip, IntPtr.Zero, Int32Rect.Empty,
-                                 System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
-            return bitmapSource;
+            try
+            {
+                ImageSource bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                                     ip, IntPtr.Zero, Int32Rect.Empty,
+                                     System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                return bitmapSource;
+            }
+            finally
+            {
+                DeleteObject(ip);
+            }
         }
 
         private static System.Drawing.Bitmap ChangeAlpha(System.Drawing.Bitmap bitmap, float nTransparency)
