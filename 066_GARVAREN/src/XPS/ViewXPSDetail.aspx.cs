@@ -56,6 +56,7 @@ namespace GARVAREN.XPS
                 Package package = Package.Open(outFile, System.IO.FileMode.Create);
                 XpsDocumentWriter writer = XpsDocument.CreateXpsDocumentWriter(new XpsDocument(package));
                 SerializerWriterCollator visualsCollator = writer.CreateVisualsCollator();
+                visualsCollator.BeginBatchWrite();
 
                 int index = 1;
                 if (null == fixedDocumentSequence)
