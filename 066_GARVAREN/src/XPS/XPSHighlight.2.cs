@@ -245,7 +245,7 @@ namespace GARVAREN.XPS
                 List<string> acceptKeyWordsLs = new List<string>();
                 indexLs = GetIndexs(srcStr, keywords, containsWords, ref acceptKeyWordsLs);
                 // Height is the em size scaled by the transform's vertical factor. Only the scale
-                // terms M11 and M22 are applied to sizes and positions, not the translation.
+                // terms M11 and M22 are applied to sizes; positions also add the translation.
                 double height = glyphs.FontRenderingEmSize * glyphs.RenderTransform.Value.M22;
                 int index1 = 0;
                 foreach (int index in indexLs)
@@ -255,17 +255,17 @@ namespace GARVAREN.XPS
                     {
                         width = width + glyphRun.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
-                    // Left edge is the scaled origin plus the scaled advances of every character
-                    // before the hit. OriginX 10, M11 2 and two earlier advances of 5 give 20 + 10
-                    // + 10 = 40.
-                    double left = glyphs.OriginX * glyphs.RenderTransform.Value.M11;
+                    // Left edge is the scaled origin plus the translation plus the scaled advances
+                    // of every character before the hit. OriginX 10, M11 2, no translation and two
+                    // earlier advances of 5 give 20 + 10 + 10 = 40.
+                    double left = glyphs.OriginX * glyphs.RenderTransform.Value.M11 + glyphs.RenderTransform.Value.OffsetX;
                     for (int i = 0; i < index; i++)
                     {
                         left = left + glyphRun.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
-                    // Top is the scaled baseline origin. The rectangle goes through IChangeRect
-                    // before it is stored.
-                    double top = glyphs.OriginY * glyphs.RenderTransform.Value.M22;
+                    // Top is the scaled baseline origin plus the translation. The rectangle goes
+                    // through IChangeRect before it is stored.
+                    double top = glyphs.OriginY * glyphs.RenderTransform.Value.M22 + glyphs.RenderTransform.Value.OffsetY;
                     IChangeRect changeRect = new ChangeRect1();//获取的矩形方式1
                     BackgroundRect backgroundRect = changeRect.GetNewRect(new BackgroundRect { X = left, Y = top, Width = width, Height = height });
                     backgroundRectLs.Add(backgroundRect);
@@ -302,7 +302,7 @@ namespace GARVAREN.XPS
             for (int i = 0; i < keywords.Length; i++)
             {
 
-                if (containsWords[i])
+                if (containsWords[i] && keywords[i].Length > 0)
                 {
                     string keyword = keywords[i];
                     int index = value.IndexOf(keyword);//搜索
