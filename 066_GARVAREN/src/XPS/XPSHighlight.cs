@@ -18,6 +18,7 @@ using System.Windows.Shapes;
 using System.Windows.Media.Imaging;
 using System.Xml;
 using System.Windows.Interop;
+using System.Runtime.InteropServices;
 
 namespace GARVAREN.XPS
 {
@@ -116,6 +117,13 @@ namespace GARVAREN.XPS
                                     copyGlyphs(glyphs, firstPartGlyphs);//复制3份Glyph
                                     copyGlyphs(glyphs, secondPartGlyphs);
                                     copyGlyphs(glyphs, keyWordGlyphs);
+                                    IList<double> advances = glyphs.ToGlyphRun().AdvanceWidths;
+                                    double keyWordOffsetX = 0;
+                                    for (int k = 0; k < index && k < advances.Count; k++)
+                                    {
+                                        keyWordOffsetX += advances[k];
+                                    }
+                                    keyWordGlyphs.OriginX = glyphs.OriginX + keyWordOffsetX;
                                     // Entry j of Indices is matched to character j of
                                     // UnicodeString. That holds only when every character maps to
                                     // exactly one glyph entry. Ligatures or cluster mappings would
@@ -145,8 +153,8 @@ namespace GARVAREN.XPS
 
                                     firstPartGlyphs.UnicodeString = firstPartStr;//设置新的3个Gylphs对象
                                     secondPartGlyphs.UnicodeString = secondPartStr;
-                                    glyphs.UnicodeString = keyWord;
-                                    Brush newBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 0, 0));
+                                    keyWordGlyphs.UnicodeString = keyWord;
+                                    Brush newBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
 
                                     for (int j = 0; j < indices.Length; j++)
                                     {
@@ -180,6 +188,7 @@ namespace GARVAREN.XPS
                                     firstPartGlyphs.Indices = firstPartIndexStr.ToString();
                                     secondPartGlyphs.Indices = secondPartStrIndexStr.ToString();
                                     keyWordGlyphs.Indices = keyWordIndexStr.ToString();
+                                    keyWordGlyphs.Fill = newBrush;
                                     // The keyword copy goes into the same Canvas as the source
                                     // run, so it shares that Canvas's transform and clip.
                                     // Otherwise it goes into the page root.
@@ -227,11 +236,10 @@ namespace GARVAREN.XPS
                             // Value on these nullable fields throws when the ticket has no media
                             // size name or width. The catch then turns that into a false result.
                             System.Printing.PageMediaSize size = new System.Printing.PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value, pt.PageMediaSize.Width.Value, pt.PageMediaSize.Height.Value);
-                            if (isLandscape)
+                            if (height < width)
                             {
-                                // isLandscape is always true here, so every page is written as
-                                // Landscape with the first page's size.
-                                size = new System.Printing.PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value, iWidth, iHeight);
+                                // Each landscape page is written as Landscape with its own size.
+                                size = new System.Printing.PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value, width, height);
                                 pt.PageOrientation = System.Printing.PageOrientation.Landscape;
                             }
                             else
@@ -256,6 +264,8 @@ namespace GARVAREN.XPS
                 //关闭XPS文档
                 xpsPackage.Close();
                 xpsDoc.Close();
+                System.IO.File.Copy(fileName, inFileName, true);
+                System.IO.File.Delete(fileName);
             }
             catch
             {
@@ -597,6 +607,9 @@ namespace GARVAREN.XPS
             return drawingVisual;
         }
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         //使用Icon.GetHicon转化图片应该特别注意：icon只是能转化44*44以内的图片，
         //所以想转化为ImageSource还是只能使用GetHbitmap
         private static ImageSource ChangeBitmapToImageSource(System.Drawing.Bitmap bitmap)
@@ -607,6 +620,7 @@ namespace GARVAREN.XPS
             ImageSource wpfBitmap = Imaging.CreateBitmapSourceFromHBitmap(
                     iptr, IntPtr.Zero, Int32Rect.Empty,
                     System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            DeleteObject(iptr);
 
 
             return wpfBitmap;
