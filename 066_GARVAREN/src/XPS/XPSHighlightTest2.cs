@@ -50,7 +50,7 @@ namespace GARVAREN.XPS
             string[] keyWord = keyWords;
             if (!File.Exists(sourceFile))
                 return;
-            using (XpsDocument document = new XpsDocument(sourceFile, System.IO.FileAccess.ReadWrite))
+            using (XpsDocument document = new XpsDocument(sourceFile, System.IO.FileAccess.Read))
             {
                 FixedDocumentSequence fixedDocumentSequence = document.GetFixedDocumentSequence();
                 Package package = Package.Open(outFile, System.IO.FileMode.Create);
