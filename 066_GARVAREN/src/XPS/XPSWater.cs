@@ -129,7 +129,7 @@ namespace GARVAREN.XPS
                 IXpsFixedDocumentSequenceReader reader = appDoc.FixedDocumentSequenceReader;
 
                 PrintTicket pt = reader.PrintTicket;
-                LogHelper.WriteLog(pt.Collation.ToString());
+                if (pt != null) LogHelper.WriteLog(pt.Collation.ToString());
                 collator = xpsdw.CreateVisualsCollator(reader.PrintTicket, reader.PrintTicket);
 
                 Font vFont = new System.Drawing.Font("宋体", wSize, FontStyle.Regular);
@@ -814,6 +814,7 @@ namespace GARVAREN.XPS
                 PrintTicket pt = reader.PrintTicket;
 
                 collator = xpsdw.CreateVisualsCollator(reader.PrintTicket, reader.PrintTicket);
+                collator.BeginBatchWrite();
 
 
                 double width = 0d, height = 0d;
@@ -1002,6 +1003,9 @@ namespace GARVAREN.XPS
         /// 将Bitmap转换为ImageSource
         /// </summary>
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         static ImageSource ChangeBitmapToImageSource(Bitmap bitmap)
         {
             IntPtr hBitmap = bitmap.GetHbitmap();
@@ -1011,6 +1015,7 @@ namespace GARVAREN.XPS
                                                                    IntPtr.Zero,
                                                                  System.Windows.Int32Rect.Empty,
                                                                   System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            DeleteObject(hBitmap);
             return WpfBitmap;
         }
 
