@@ -30,16 +30,19 @@ namespace GARVAREN.XPS
         /// <param name="sourceFile">待清除的文档路径</param>
         public static bool ClearWater(string sourceFile)
         {
+            string saveXPSPath = null;
+            XpsDocument m_XpsDoc = null;
+            Package package = null;
             try
             {
                 Guid guid = Guid.NewGuid();
                 string guidResult = guid.ToString();
                 // The temp name is relative, so the file lands in the process's current directory.
                 // A new GUID keeps concurrent calls from sharing one file.
-                string saveXPSPath = string.Format("temp{0}.xps", guidResult);
-                XpsDocument m_XpsDoc = new XpsDocument(sourceFile, FileAccess.Read);
+                saveXPSPath = string.Format("temp{0}.xps", guidResult);
+                m_XpsDoc = new XpsDocument(sourceFile, FileAccess.Read);
                 FixedDocumentSequence m_fds = m_XpsDoc.GetFixedDocumentSequence();
-                Package package = Package.Open(saveXPSPath, FileMode.Create);
+                package = Package.Open(saveXPSPath, FileMode.Create);
                 XpsDocument m_newXpsDoc = new XpsDocument(package);
 
                 XpsDocumentWriter m_xdw = XpsDocument.CreateXpsDocumentWriter(m_newXpsDoc);
@@ -99,6 +102,15 @@ namespace GARVAREN.XPS
             }
             finally
             {
+                try
+                {
+                    if (package != null) package.Close();
+                    if (m_XpsDoc != null) m_XpsDoc.Close();
+                    if (saveXPSPath != null && File.Exists(saveXPSPath)) File.Delete(saveXPSPath);
+                }
+                catch
+                {
+                }
             }
         }
 
