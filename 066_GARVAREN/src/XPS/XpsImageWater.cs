@@ -219,11 +219,12 @@ namespace GARVAREN.XPS
                 {
                     double hyp = Math.Sqrt(imageWidth * imageWidth + imageHeight * imageHeight);
                     double asin = Math.Asin(imageWidth / hyp);
-                    // degreesNum is replaced by the angle whose sine is width over diagonal. The
+                    // degreesNum is replaced by the angle whose sine is width over diagonal, with
+                    // its sign kept. The
                     // box becomes 2*width*height/diagonal wide and one diagonal high, so 200x100
                     // gives about 63.4 degrees and a 178.9 x 223.6 box. Later steps use the new
                     // angle.
-                    degreesNum = (float)(asin * 180 / Math.PI);
+                    degreesNum = (float)(Math.Sign(degreesNum) * asin * 180 / Math.PI);
                     double imageNewWidth = Math.Cos(asin) * imageWidth * 2;
                     imageWidth = (float)imageNewWidth;
                     imageHeight = (float)hyp;
@@ -366,15 +367,19 @@ namespace GARVAREN.XPS
                 // The source is closed before it is overwritten below.
                 m_XpsDoc.Close();
 
-                // Copy and delete failures are swallowed, so true can be returned while the source
-                // still holds the old pages.
+                // A copy failure makes the call return false. Delete failures are swallowed.
+                bool copied = true;
                 if (!XpsImageWater.DEBUG)
                 {
                     try
                     {
                         File.Copy(saveXPSPath, inputfilepath, true);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        LogUtil.Error("", ex);
+                        copied = false;
+                    }
 
                     try
                     {
@@ -383,6 +388,8 @@ namespace GARVAREN.XPS
                     catch { }
                 }
                 bitmap.Dispose();
+                if (!copied)
+                    return false;
             }
             catch (Exception ex)
             {
@@ -452,9 +459,9 @@ namespace GARVAREN.XPS
             }
             else if ((90 < degrees && degrees < 180) || (270 < degrees && degrees < 360))
             {
-                // Between 90 and 180 degrees, the complement of the remainder is used, and the
+                // Between 90 and 180 degrees, the remainder is used, and the
                 // corner angle comes from the width instead.
-                int para = 90 - (int)degrees % 90;
+                int para = (int)degrees % 90;
                 double angle = Math.Asin(imageWidth / 2 / hyp) / (Math.PI / 180);
 
                 deltaDown2Right = (float)(hyp * Math.Sin(Math.PI / 180 * (angle + para)));
