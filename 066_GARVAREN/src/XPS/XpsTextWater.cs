@@ -288,11 +288,15 @@ namespace GARVAREN.XPS
                 {
                     try
                     {
-                        // Errors from the copy and the delete are not reported, and the method
-                        // still returns true.
+                        // A failed copy is logged and returns false, keeping the watermarked file
+                        // in the temp folder. Errors from the delete are not reported.
                         File.Copy(newFilePath, fileName, true);
                     }
-                    catch { }
+                    catch (Exception copyEx)
+                    {
+                        LogUtil.Error("", copyEx);
+                        return false;
+                    }
                     try
                     {
                         File.Delete(newFilePath);
@@ -779,10 +783,20 @@ namespace GARVAREN.XPS
         private static ImageSource ChangeBitmapToImageSource(System.Drawing.Bitmap bitmap)
         {
             var hBitmap = bitmap.GetHbitmap();
-            ImageSource wpfBitmap = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                 hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty,
-                  System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
-            return wpfBitmap;
+            try
+            {
+                ImageSource wpfBitmap = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                     hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty,
+                      System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                return wpfBitmap;
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
 }
