@@ -73,15 +73,20 @@ namespace GalbeNex.SwipingCard.Controllers
         public void Stop()
         {
             isAccept = false;
+            Socket s = server;
+            if (s != null)
+            {
+                try { s.Close(); }
+                catch { }
+            }
         }
 
         private void OnAccept()
         {
-
+            isAccept = true;
             ThreadPool.QueueUserWorkItem(
                 (o) =>
                 {
-                    isAccept = true;
                     while (isAccept)
                     {
                         try
@@ -313,8 +318,8 @@ namespace GalbeNex.SwipingCard.Controllers
                 udpcRecv = new UdpClient(localIpep); //创建一个Udpclient  
 
                 thrRecv = new Thread(ReceiveMessage);
-                thrRecv.Start();
                 IsUdpcRecvStart = true;
+                thrRecv.Start();
             }
             catch (Exception ex)
             {
