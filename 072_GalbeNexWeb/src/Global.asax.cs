@@ -35,11 +35,11 @@ namespace GalbeNex.Web
             MvcConfig.RegisterController(typeof(BaseController).Assembly);
 
             string asmStr = ConfigurationManager.AppSettings["Assembly"];
-            var path = Server.MapPath("/");
+            var path = Server.MapPath("~/");
             if (!string.IsNullOrEmpty(asmStr))
             {
                 // Empty entries are skipped, so "A.dll,,B.dll" registers A.dll and B.dll from the
-                // site's bin folder.
+                // application's bin folder.
                 var asms = asmStr.Split(',');
                 foreach (var asm in asms)
                 {
