@@ -970,7 +970,7 @@ namespace GalbeNex.Business.CardParsing
                 // i.e. "0008073273".
                 var digits = sourceCardNo.Replace(",", "");
                 var regionHex = Convert.ToInt64(digits.Substring(0, 3)).ToString("X");
-                var numberHex = Convert.ToInt64(digits.Substring(3)).ToString("X");
+                var numberHex = Convert.ToInt64(digits.Substring(3)).ToString("X4");
                 var outputCard = Convert.ToInt64(regionHex + numberHex, 16).ToString("D10");
                 return outputCard.Length != 10 ? string.Empty : outputCard;
             }
