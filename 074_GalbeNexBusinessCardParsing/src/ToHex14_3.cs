@@ -18,7 +18,7 @@ namespace GalbeNex.Business.CardParsing
                 // The first three digits are always the type. At least one ID digit must follow,
                 // or the empty ID throws.
                 string cardType = Convert.ToInt64(sourceCardNo.Substring(0, 3)).ToString("X");
-                string cardID = Convert.ToInt64(sourceCardNo.Substring(3)).ToString("X");
+                string cardID = Convert.ToInt64(sourceCardNo.Substring(3)).ToString("X4");
                 sourceCardNo = Convert.ToInt64(cardType + cardID, 16).ToString("D10");
                 if (sourceCardNo.Length != 10)
                 {
