@@ -89,7 +89,7 @@ namespace GalbeNex.FileBackup.Controllers
                     {
                         msg.Rest();
                         msg.Status = MsgStatus.Succ;
-                        client.Send(msg.Serialize());
+                        client.Send(EncryptUtils.Encrypt(msg.Serialize()));
                         return;
                     }
 
