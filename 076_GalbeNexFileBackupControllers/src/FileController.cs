@@ -117,6 +117,7 @@ namespace GalbeNex.FileBackup.Controllers
             {
                 var filePath = UserInfo.FileStream.Name;
                 UserInfo.CloseFile();
+                File.Delete(filePath);
             }
 
             return OK();
