@@ -47,7 +47,7 @@ namespace GalbeNex.Web.Controllers
             List<MonitorStatusInfo> ltMonitorInfo = BSPrinterBll.GetMoinStatusInfos();
             List<int> ltMonitorId = BSPrinterBll.GetPrintMonitorStatus(pID);
             List<MonitorStatusInfo> substractMonitorInfo = null;
-            if (ltMonitorInfo != null && ltMonitorInfo.Count > 0)
+            if (ltMonitorInfo != null && ltMonitorInfo.Count > 0 && ltMonitorId != null)
             {
                 substractMonitorInfo = ltMonitorId.Select(i => ltMonitorInfo.Find(p => p.ID == i)).ToList();
             }
