@@ -20,7 +20,7 @@ namespace GalbeNex.Web.Controllers
             var type = Request["type"];
             DirectoryInfo root = new DirectoryInfo(Server.MapPath("~/HelpDoc/" + type));
             List<string> fileNameList = new List<string>();
-            if (UserBll.Instance.GetRoleType() != 1 && type == "admin")
+            if (UserBll.Instance.GetRoleType() != 1 && IsInAdminDoc(root.FullName))
             {
                 return Json(fileNameList);
             }
@@ -43,9 +43,9 @@ namespace GalbeNex.Web.Controllers
             var fileNeme = Request["name"];
             var filePath = Server.MapPath("~/HelpDoc/" + fileNeme);
             var file = new FileInfo(filePath);
-            if (file.Exists && IsInHelpDoc(file.FullName))
+            if (file.Exists && IsInHelpDoc(file.FullName) && (UserBll.Instance.GetRoleType() == 1 || !IsInAdminDoc(file.FullName)))
             {
-                using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
                     byte[] bytes = new byte[(int)fs.Length];
                     fs.Read(bytes, 0, bytes.Length);
@@ -94,6 +94,14 @@ namespace GalbeNex.Web.Controllers
             var target = Path.GetFullPath(fullPath).TrimEnd(Path.DirectorySeparatorChar);
             return string.Equals(target, baseDir, StringComparison.OrdinalIgnoreCase)
                 || target.StartsWith(baseDir + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private bool IsInAdminDoc(string fullPath)
+        {
+            var adminDir = Path.GetFullPath(Server.MapPath("~/HelpDoc/admin")).TrimEnd(Path.DirectorySeparatorChar);
+            var target = Path.GetFullPath(fullPath).TrimEnd(Path.DirectorySeparatorChar);
+            return string.Equals(target, adminDir, StringComparison.OrdinalIgnoreCase)
+                || target.StartsWith(adminDir + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
