@@ -91,8 +91,15 @@ namespace GalbeNex.Web.Controllers
                 {
                     return Json(new { result = false, data = "" });
                 }
-                string uploadfile = CreateDocNo();
+                var session = System.Web.HttpContext.Current.Session;
+                string uploadfile = (chunk == 0 || session["WebPrintUploadDocNo"] == null) ? CreateDocNo() : (string)session["WebPrintUploadDocNo"];
+                session["WebPrintUploadDocNo"] = uploadfile;
                 string filetype = filename.Substring(filename.LastIndexOf('.'));
+                string lowerType = filetype.ToLower();
+                if (lowerType != ".doc" && lowerType != ".docx" && lowerType != ".pdf")
+                {
+                    return Json(new { result = false, data = "" });
+                }
                 string filepath = GetUploadDocPath() + uploadfile + filetype;
 
                 if (Context.Request.Files.Count > 0)
