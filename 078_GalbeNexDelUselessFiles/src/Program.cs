@@ -34,8 +34,9 @@ namespace GalbeNex.DelUselessFiles
                 path = Path.Combine(root.Parent.FullName, "PrintServer", "PrintService", "Doc");
                 DelFiles(path, days);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Console.WriteLine(ex.Message);
             }
 
 
@@ -61,7 +62,14 @@ namespace GalbeNex.DelUselessFiles
                     if (createDays > days)
                     {
                         Console.WriteLine("文件" + file + "过期，删除");
-                        File.Delete(file);
+                        try
+                        {
+                            File.Delete(file);
+                        }
+                        catch (System.Exception ex)
+                        {
+                            Console.WriteLine("文件" + file + "删除失败：" + ex.Message);
+                        }
                     }
                 }
             }
