@@ -143,7 +143,7 @@ namespace GalbeNex.Business.Models.Init
                         string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserCard.index");
                         if (!System.IO.File.Exists(fileName))
                         {
-                            string sql = "DROP INDEX " +  context.GetColumn( "IX_UserCard_CardNo") + " ON UserCard" +  context.GetColumn("UserCard");
+                            string sql = "DROP INDEX " +  context.GetColumn( "IX_UserCard_CardNo") + " ON " +  context.GetColumn("UserCard");
                             try
                             {
                                 context.Database.ExecuteSqlCommand(sql);
