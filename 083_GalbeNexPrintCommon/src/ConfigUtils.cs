@@ -394,7 +394,7 @@ namespace GalbeNex.Print.Common
             set
             {
                 _oldPort = value;
-                Config.Set("Root", "OldPort2", _oldPort.Value.ToString());
+                Config.Set("Root", "OldPort", _oldPort.Value.ToString());
             }
         }
 
