@@ -18,6 +18,7 @@ namespace GalbeNex.FileBackup.WebApi
         public async Task<ResultModel<string>> UploadFile()
         {
             CSR.Logs.LogUtils.Debug("调用接口【UploadFile】", true);
+            MultipartFormDataStreamProvider streamProvider = null;
             try
             {
                 //检查是否是multipart/form-data 
@@ -34,7 +35,7 @@ namespace GalbeNex.FileBackup.WebApi
                     Directory.CreateDirectory(tempPath);
                 }
                 //初始化为 MultipartFormDatastreamProvider 的新实例  
-                MultipartFormDataStreamProvider streamProvider = new MultipartFormDataStreamProvider(tempPath);
+                streamProvider = new MultipartFormDataStreamProvider(tempPath);
 
                 //读取 MIME 多部分内容 
                 await Request.Content.ReadAsMultipartAsync(streamProvider);
@@ -98,6 +99,13 @@ namespace GalbeNex.FileBackup.WebApi
             catch (Exception e)
             {
                 CSR.Logs.LogUtils.Debug("接口【UploadFile】，异常信息：" + e.Message, true);
+                if (streamProvider != null)
+                {
+                    foreach (var v in streamProvider.FileData)
+                    {
+                        File.Delete(v.LocalFileName);
+                    }
+                }
                 return new ResultModel<string>()
                 {
                     Data = "",
