@@ -594,7 +594,8 @@ namespace GalbeNex.Logs.Common
                         {
                             var _filedt = item.FullName;
                             DateTime temp;
-                            if (DateTime.TryParse(Path.GetFileNameWithoutExtension(_filedt), out temp))
+                            if (DateTime.TryParseExact(Path.GetFileNameWithoutExtension(_filedt), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out temp)
+                                || DateTime.TryParse(Path.GetFileNameWithoutExtension(_filedt), out temp))
                             {
                                 if (temp <= dt)
                                 {
