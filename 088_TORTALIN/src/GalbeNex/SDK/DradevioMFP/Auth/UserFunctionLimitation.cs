@@ -125,6 +125,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                             LogHelper.WriteInfo("黑白黑白黑白黑白黑白黑白黑白黑白黑白黑白黑白黑白");
                             functionLimitation.AllowColorPrint = false;
                         }
+                        functionLimitation.ReferenceLevel = 5;
                         e.Response.FunctionLimitation = functionLimitation;
                         LogHelper.WriteInfo("GetFunction end");
                     }
