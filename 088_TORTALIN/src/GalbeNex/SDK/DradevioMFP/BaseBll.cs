@@ -105,7 +105,7 @@ namespace GalbeNex.SDK.DradevioMFP
                             model.Port = ConfigUtils.Port;
                             model.SerialNumber = ConfigUtils.SerialNumber;
                             ResultModel<ServiceIdKeyModel> result = Get<ServiceIdKeyModel>(ConfigUtils.GetBusinessUrl("ServiceRegister"), model, false);
-                            if (result != null && result.Status == ResultStatusExtension.GetValue(ResultStatus.OK))
+                            if (result != null && result.Data != null && result.Status == ResultStatusExtension.GetValue(ResultStatus.OK))
                             {
                                 if (ConfigUtils.Id != result.Data.Id)
                                     ConfigUtils.Id = result.Data.Id;
@@ -195,7 +195,7 @@ namespace GalbeNex.SDK.DradevioMFP
             }
             if (result == null)
             {
-                LogUtils.Info("【BaseBll.Get<T>】return null, url: " + url + data.ToString() + "param:" + JsonUtils.Serialize(data), true);
+                LogUtils.Info("【BaseBll.Get<T>】return null, url: " + url + (data == null ? string.Empty : data.ToString()) + "param:" + JsonUtils.Serialize(data), true);
             }
             else if (result.Status != ResultStatusExtension.GetValue(ResultStatus.OK))
             {
