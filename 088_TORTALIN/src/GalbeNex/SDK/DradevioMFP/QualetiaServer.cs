@@ -185,7 +185,7 @@ namespace GalbeNex.SDK.DradevioMFP
         /// <returns></returns>
         public static LoginCodeDto UserLogin(CodeRegisterDto dto)
         {
-            LogHelper.Debug("账号密码登录：" + JsonConvert.SerializeObject(dto));
+            LogHelper.Debug("账号密码登录：ip: " + dto?.Ip + ", account: " + dto?.Account);
             var responseInfo = new LoginCodeDto();
             if (dto == null || string.IsNullOrEmpty(dto.Ip) || string.IsNullOrEmpty(dto.Password))
             {
@@ -262,7 +262,7 @@ namespace GalbeNex.SDK.DradevioMFP
         /// <returns></returns>
         public static LoginCodeDto CodeRegister(CodeRegisterDto dto)
         {
-            LogHelper.Debug("扫码注册：" + JsonConvert.SerializeObject(dto));
+            LogHelper.Debug("扫码注册：ip: " + dto?.Ip + ", account: " + dto?.Account + ", openId: " + dto?.OpenId);
             var responseInfo = new LoginCodeDto();
             if (dto == null || string.IsNullOrEmpty(dto.Ip) || string.IsNullOrEmpty(dto.Password))
             {
