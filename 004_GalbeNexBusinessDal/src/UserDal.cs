@@ -1089,6 +1089,10 @@ namespace GalbeNex.Business.Dal
                             DocumentDal.Instance.CancelUserPrint(id, db);
                             RemoveCache(id);
                             RemoveIdCache(user.Account);
+                            foreach (string card in (user.CardNo ?? "").Split(';'))
+                            {
+                                RemoveIdCache(card);
+                            }
                         }
                     }
                     db.SaveChanges();
