@@ -595,7 +595,7 @@ namespace GalbeNex.Business.Dal
                     if (q.Count() > 0)
                     {
                         PaperCountReportDalModel model = new PaperCountReportDalModel();
-                        model.PaperSize = size ?? "";
+                        model.PaperSize = size;
                         // Black and colour use PrintColorType values, so rows with any other
                         // colour type fall into neither.
                         model.CopyBlackCount = q.Where(p => p.PageSize == model.PaperSize && p.JobType == (int)JobType.Copy && p.ColorType == (int)PrintColorType.Black).ToList().Select(p => p.PageCount).Sum();
@@ -611,6 +611,7 @@ namespace GalbeNex.Business.Dal
                         model.PrintDuplexCount = q.Where(p => p.PageSize == model.PaperSize && p.JobType == (int)JobType.Print && p.SimpleDuplexType != (int)PrintSimpleDuplexType.Simple).ToList().Select(p => p.PageCount).Sum();
                         model.PrintSimpleCount = q.Where(p => p.PageSize == model.PaperSize && p.JobType == (int)JobType.Print && p.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple).ToList().Select(p => p.PageCount).Sum();
                         model.PrintTotalCount = model.PrintSimpleCount + model.PrintDuplexCount;
+                        model.PaperSize = size ?? "";
 
                         list.Add(model);
                     }
