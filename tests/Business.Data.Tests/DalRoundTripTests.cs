@@ -160,6 +160,69 @@ namespace Business.Data.Tests
             }
         }
 
+        [Fact]
+        public void BatchAddedDepartmentHasOneLevelRow()
+        {
+            var dep = new DepartmentDalModel { Name = "Dept-Batch", DomainId = 0 };
+            Assert.Equal(1, DepartmentDal.Instance.Add(new List<DepartmentDalModel> { dep }));
+            using (GalbeNexContext context = db.Open())
+            {
+                Assert.Equal(1, context.DepartmentLevel.Count(q => q.DepartmentId == dep.Id));
+            }
+        }
+
+        [Fact]
+        public void DeletedUserIsNoLongerFoundByCard()
+        {
+            UpdateUserMsg msg;
+            var user = new UserDalModel { Account = "heidi", Name = "Heidi", RoleId = db.UserRoleId(), CardNo = "feed01" };
+            UserDal.Instance.Add(user, out msg);
+            Assert.Equal(user.Id, UserDal.Instance.GetId("feed01"));
+
+            Assert.True(UserDal.Instance.Delete(user.Id) > 0);
+            Assert.Equal(0, UserDal.Instance.GetId("feed01"));
+        }
+
+        [Fact]
+        public void DepartmentMonthRatioComparesTheDepartmentsTotals()
+        {
+            int depId = db.AddDepartment("Dept-Ratio");
+            using (GalbeNexContext context = db.Open())
+            {
+                context.DepartmentMonthTotal.Add(new DepartmentMonthTotal { ReportYear = 2022, ReportMonth = 3, Department_Id = depId, PrintTotalCount = 150 });
+                context.DepartmentMonthTotal.Add(new DepartmentMonthTotal { ReportYear = 2021, ReportMonth = 3, Department_Id = depId, PrintTotalCount = 120 });
+                context.DepartmentMonthTotal.Add(new DepartmentMonthTotal { ReportYear = 2022, ReportMonth = 2, Department_Id = depId, PrintTotalCount = 100 });
+                context.SaveChanges();
+            }
+
+            DepartmentReportDal.Instance.UpdateMonthRatio(new DateTime(2022, 3, 1));
+            using (GalbeNexContext context = db.Open())
+            {
+                DepartmentMonthRatio ratio = context.DepartmentMonthRatio.Single(q => q.Department_Id == depId && q.ReportYear == 2022 && q.ReportMonth == 3);
+                Assert.Equal(25f, ratio.PrintSameRatio);
+                Assert.Equal(50f, ratio.PrintChainRatio);
+            }
+        }
+
+        [Fact]
+        public void UserPaperCountCountsRowsWithoutPageSize()
+        {
+            int depId = db.AddDepartment("Dept-Paper");
+            int userId = db.AddUser("ivan", depId);
+            var day = new DateTime(2023, 6, 5);
+            using (GalbeNexContext context = db.Open())
+            {
+                context.UserDayReport.Add(new UserDayReport { ReportDate = day, User_Id = userId, Department_Id = depId, JobType = (int)JobType.Print, PageSize = null, ColorType = (int)JobColorType.BlackWhite, SimpleDuplexType = (int)PrintType.Simple, PageCount = 7 });
+                context.SaveChanges();
+            }
+
+            var list = UserReportDal.Instance.GetUserPaperCountData(new PaperReportSearchParamDalModel { Id = userId, DepartmentId = depId, BeginDate = day, EndDate = day });
+            PaperCountReportDalModel item = list.Single();
+            Assert.Equal("", item.PaperSize);
+            Assert.Equal(7, item.PrintBlackCount);
+            Assert.Equal(7, item.PrintTotalCount);
+        }
+
         private static void Output(GalbeNexContext context, int userId, int depId, DateTime outputTime, int jobType, int colorType, int duplex, int pages, long cost)
         {
             var doc = new Document { User_Id = userId, DocNo = "D" + outputTime.Ticks, Name = "doc", JobType = jobType, ColorType = colorType, SimpleDuplexType = duplex, PageSize = "A4", PageCount = pages, Copies = 1, CreateTime = outputTime };
