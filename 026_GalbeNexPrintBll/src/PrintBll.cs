@@ -100,7 +100,11 @@ namespace GalbeNex.Print.Bll
                                         File.Move(file + ".aes", file);
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex)
+                                {
+                                    LogUtils.Error("PrintBll.GetFile", ex);
+                                    File.Delete(file);
+                                }
 
                             }
                         }
