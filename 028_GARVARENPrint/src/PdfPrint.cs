@@ -164,7 +164,7 @@ namespace GARVAREN.Print
             var result = false;
             try
             {
-                PdfReader reader = new PdfReader(filePath);
+                using (PdfReader reader = new PdfReader(filePath))
 
 
                 if (reader.AcroFields.GetSignatureNames().Count <= 0) //是否有数字签名
@@ -209,7 +209,7 @@ namespace GARVAREN.Print
             bool result = false;
             try
             {
-                PdfReader reader = new PdfReader(pdfPath);
+                using (PdfReader reader = new PdfReader(pdfPath))
                 if (reader.NumberOfPages > 0)
                 {
                     // count is a 1-based page number. The size has the page rotation applied, so a
@@ -247,6 +247,7 @@ namespace GARVAREN.Print
                 // password needed.
                 reader = new PdfReader(pdfPath);
                 int pageNumber = reader.NumberOfPages;
+                reader.Close();
                 return true;
             }
             catch (Exception ex)
