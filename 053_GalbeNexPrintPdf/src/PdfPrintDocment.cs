@@ -51,13 +51,20 @@ namespace GalbeNex.Print.Pdf
         //判断pdf的空白页
         public bool IsEmpty(PdfReader reader, int page)
         {
-            // A page is blank when its content stream is missing or at most 40 bytes long. A read
-            // error counts as not blank, so the page is kept.
+            // A page is blank when its content stream is missing or at most 40 bytes long and, if
+            // not empty, its resources hold no XObject such as a scanned image. A read error
+            // counts as not blank, so the page is kept.
             bool result = true;
             try
             {
                 byte[] content = reader.GetPageContent(page);
                 if (content != null && content.Length > 40)
+                {
+                    return false;
+                }
+                PdfDictionary res = reader.GetPageN(page).GetAsDict(PdfName.Resources);
+                PdfDictionary xobjects = res == null ? null : res.GetAsDict(PdfName.Xobject);
+                if (content != null && content.Length > 0 && xobjects != null && xobjects.Size > 0)
                 {
                     return false;
                 }
