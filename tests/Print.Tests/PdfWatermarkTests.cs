@@ -102,5 +102,34 @@ namespace Print.Tests
                 Directory.Delete(windir, true);
             }
         }
+
+        [Fact]
+        public void TextWatermarkIsStampedOnAScannedPage()
+        {
+            string windir = PrepareFontFolder();
+            string pdf = Path.Combine(windir, "scan.pdf");
+            using (var fs = new FileStream(pdf, FileMode.Create))
+            {
+                // One page that only draws one image, as a scanner writes it.
+                var document = new Document(PageSize.A4);
+                PdfWriter.GetInstance(document, fs);
+                document.Open();
+                document.Add(Image.GetInstance(2, 2, 1, 8, new byte[] { 0, 255, 255, 0 }));
+                document.Close();
+            }
+            var mark = new TextWatermarkModel { Text = "CONFIDENTIAL", FontSize = 40, Transparent = 30, Position = 5, IsTop = true };
+
+            Assert.True(new PdfWatermark().TextWatermark(new DocumentModel(), mark, pdf));
+            var reader = new PdfReader(pdf);
+            try
+            {
+                Assert.Contains("Tj", Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(1)));
+            }
+            finally
+            {
+                reader.Close();
+                Directory.Delete(windir, true);
+            }
+        }
     }
 }
