@@ -122,6 +122,29 @@ namespace Relay.Tests
         }
 
         [Fact]
+        public void MailWithAnUnnamedInlinePartIsStillRelayed()
+        {
+            fx.PrinterIps.Add("127.0.0.1");
+            string subject = "inline " + Guid.NewGuid().ToString("N");
+            using (var client = new SmtpClient("127.0.0.1", fx.EmailPort))
+            using (var msg = new MailMessage("mfp@printer.test", "alice@galbenex.test", subject, "scan"))
+            {
+                msg.Attachments.Add(new System.Net.Mail.Attachment(new MemoryStream(Encoding.ASCII.GetBytes("%PDF-1.4 scan")), "scan.pdf", "application/pdf"));
+                // An inline part with a disposition but no file name, such as a logo image.
+                var logo = new System.Net.Mail.Attachment(new MemoryStream(new byte[] { 137, 80, 78, 71 }), new System.Net.Mime.ContentType("image/png"));
+                logo.ContentDisposition.Inline = true;
+                msg.Attachments.Add(logo);
+                client.Send(msg);
+            }
+
+            MimeKit.MimeMessage relayed = TestSupport.Poll(
+                () => fx.Received.Select(b => MimeKit.MimeMessage.Load(new MemoryStream(b))).FirstOrDefault(m => m.Subject == subject),
+                m => m != null);
+            Assert.NotNull(relayed);
+            Assert.EndsWith(".zip", ((MimeKit.MimePart)relayed.Attachments.Single()).FileName);
+        }
+
+        [Fact]
         public void RelayListensOnTheAddressItIsGiven()
         {
             // MailServerImpl binds IPAddress.Any: printers on the network reach it, not only this machine.
