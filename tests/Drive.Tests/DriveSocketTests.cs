@@ -83,5 +83,13 @@ namespace Drive.Tests
             reply = Send("biz_flag", "UserAuth", "account_no", "-1", "user_exist_domain", "0", "user_id", "bob");
             Assert.Equal("14", reply.getFieldValue("user_id"));
         }
+
+        [Fact]
+        public void PrintAuth_leaves_out_a_print_service_that_refuses_connections()
+        {
+            NetMessage reply = Send("biz_flag", "PrintAuth", "user_id", "12", "doc_name", "report.docx", "color", "1", "copies", "1", "page_count", "1");
+            Assert.Equal("104", reply.getFieldValue("print_type"));
+            Assert.True(string.IsNullOrEmpty(reply.getFieldValue("pserver_list")), reply.getFieldValue("pserver_list"));
+        }
     }
 }

@@ -59,6 +59,9 @@ namespace Drive.Tests
                         return p != null && p.UserId > 0 && !string.IsNullOrEmpty(p.DocNo) ? OK(true) : Error(null);
                     }
                 case "Drive/PrintResult/Add": return OK(null);
+                case "Drive/PrintService/GetList":
+                    // One print service on this machine, whose port 5002 nothing listens on here.
+                    return OK(new List<PrintServiceModel> { new PrintServiceModel { Id = 3, Name = "ps", IpAddress = "127.0.0.1", Port = 5002 } });
             }
             return Error("unknown route " + route);
         }
