@@ -63,7 +63,7 @@ namespace GalbeNex.Drive.Controllers
             if (user != null)
             {
                 result.addField("user_id", user.Id.ToString());
-                client.dic.Add("UserID", user.Account);
+                client.dic["UserID"] = user.Account;
                 result.addField("auth_result", "1");
             }
             else
