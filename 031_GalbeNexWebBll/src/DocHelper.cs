@@ -641,9 +641,9 @@ using System.Diagnostics;
                                 var imgName = guid + "_" + i + ".jpg";
                                 var imgPath = dirPath + "//" + imgName;
                                
-                                Image img = Image.FromFile(imgPath);
                                 if (File.Exists(imgPath))
                                 {
+                                    Image img = Image.FromFile(imgPath);
                                     htmlString += "<img src=\"../Preview/" + guid + "/" + imgName + "\""
                                     + " style='width:" + img.Width * portions + "px'"
                                     + " alt='" + img.Width + "'"
@@ -654,8 +654,8 @@ using System.Diagnostics;
                        + "padding-bottom:" + 10 * portions + "px;font-size:" + 12 * portions + "px; "
                                         + "\" title='" + img.Width + "'"
                                         + " class=\"dvPageCS \" id='div_" + i + "'" + ">第" + i + "页</div>";
+                                    img.Dispose();
                                 }
-                                img.Dispose();
                             }
                             return htmlString;
                         }
