@@ -34,13 +34,19 @@ namespace Drive.Tests
         /// <summary>One request per connection, as the handlers' per-connection dic implies.</summary>
         private NetMessage Send(params string[] fields)
         {
-            var parser = new NetMessageParser();
-            var msg = new NetMessage();
-            for (int i = 0; i < fields.Length; i += 2) msg.addField(fields[i], fields[i + 1]);
             using (var client = new TcpClient("127.0.0.1", port))
             {
                 client.ReceiveTimeout = 20000;
-                NetworkStream stream = client.GetStream();
+                return Send(client.GetStream(), fields);
+            }
+        }
+
+        private NetMessage Send(NetworkStream stream, params string[] fields)
+        {
+            var parser = new NetMessageParser();
+            var msg = new NetMessage();
+            for (int i = 0; i < fields.Length; i += 2) msg.addField(fields[i], fields[i + 1]);
+            {
                 byte[] package = parser.getPackage(msg);
                 stream.Write(package, 0, package.Length);
                 var reply = new List<byte>();
@@ -90,6 +96,18 @@ namespace Drive.Tests
             NetMessage reply = Send("biz_flag", "PrintAuth", "user_id", "12", "doc_name", "report.docx", "color", "1", "copies", "1", "page_count", "1");
             Assert.Equal("104", reply.getFieldValue("print_type"));
             Assert.True(string.IsNullOrEmpty(reply.getFieldValue("pserver_list")), reply.getFieldValue("pserver_list"));
+        }
+
+        [Fact]
+        public void A_project_request_after_auth_on_the_same_connection_is_answered()
+        {
+            using (var client = new TcpClient("127.0.0.1", port))
+            {
+                client.ReceiveTimeout = 20000;
+                NetworkStream stream = client.GetStream();
+                Assert.Equal("1", Send(stream, "biz_flag", "UserAuth", "account_no", "0", "user_exist_domain", "0", "user_name", "alice", "password", "secret").getFieldValue("auth_result"));
+                Assert.Equal("4|Audit", Send(stream, "biz_flag", "Project", "user_id", "12").getFieldValue("projects"));
+            }
         }
     }
 }

@@ -62,6 +62,7 @@ namespace Drive.Tests
                 case "Drive/PrintService/GetList":
                     // One print service on this machine, whose port 5002 nothing listens on here.
                     return OK(new List<PrintServiceModel> { new PrintServiceModel { Id = 3, Name = "ps", IpAddress = "127.0.0.1", Port = 5002 } });
+                case "Drive/Project/GetList": return Data<int>(data) == 12 ? OK(new List<IdNameModel> { new IdNameModel { Id = 4, Name = "Audit" } }) : Error(null);
             }
             return Error("unknown route " + route);
         }
