@@ -13,12 +13,13 @@ namespace Web.Tests
     /// </summary>
     public class PreviewTests
     {
-        private static void WritePdf(string path)
+        private static void WritePdf(string path, bool fullCompression = false)
         {
             using (var stream = new FileStream(path, FileMode.Create))
             {
                 var document = new Document(PageSize.A4);
-                PdfWriter.GetInstance(document, stream);
+                var writer = PdfWriter.GetInstance(document, stream);
+                if (fullCompression) writer.SetFullCompression();
                 document.Open();
                 document.Add(new Paragraph("Quarterly invoice summary"));
                 document.NewPage();
@@ -57,6 +58,23 @@ namespace Web.Tests
                 Assert.Contains("1 1 0 rg", Encoding.ASCII.GetString(reader.GetPageContent(1)));
                 Assert.DoesNotContain("1 1 0 rg", Encoding.ASCII.GetString(reader.GetPageContent(2)));
                 reader.Close();
+            }
+        }
+
+        [Fact]
+        public void PdfWhosePagesSitInObjectStreamsCountsItsPages()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                hub.Methods.AddRange(new[] { "PrintDoc/DocView", "PrintDoc/InitViewPdfPage" });
+                site.Post("User/Login", site.LoginForm("admin", "123456"));
+                string preview = Path.Combine(site.Folder, "site", "Preview");
+                Directory.CreateDirectory(preview);
+                WritePdf(Path.Combine(preview, "D2.pdf"), true);
+
+                Assert.Equal("true", site.Post("PrintDoc/DocView", "DocNo=D2&DocFilePath=D2.pdf&FileBackupServiceId=1"));
+                Assert.Equal(2, (int)JObject.Parse(site.Post("PrintDoc/InitViewPdfPage", ""))["total"]);
             }
         }
     }
