@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_5.CheckData
                 throw new CommonLibrary.SDKLibraryArgumentNullException("folderPath");
             }
             //WSDL ID
-            if (wsdlID == null && 0 == wsdlID.Length)
+            if (wsdlID == null || 0 == wsdlID.Length)
             {
                 throw new CommonLibrary.SDKLibraryArgumentNullException("wsdlID");
             }
