@@ -380,11 +380,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_2.Convert
                     {
                         System.Reflection.PropertyInfo piTarget = objB.GetType().GetProperty(pi.Name);
 
-                        // The first source property without a same-named target property ends the
-                        // loop with success, so properties after it are not copied.
+                        // A source property without a same-named target property is skipped, and
+                        // the loop goes on with the properties after it.
                         if (piTarget == null)
                         {
-                            return true;
+                            continue;
                         }
                         else
                         {
