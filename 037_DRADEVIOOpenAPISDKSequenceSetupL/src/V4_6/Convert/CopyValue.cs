@@ -1250,15 +1250,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
                         //指定したオブジェクト名と同じ項目を取得
                         PropertyInfo pTo = objB.GetType().GetProperty(p.Name);
 
-                        //存在しない場合は処理を終える
+                        //存在しない場合はこの項目を処理しない
                         if (pTo == null)
                         {
-                            // Every public property of the source type needs a property of the
-                            // same name on the target. The first one that is missing ends the
-                            // walk, and the result is still true. GetProperties returns properties
-                            // in no fixed order, so which properties were copied before that point
-                            // is not fixed either.
-                            return true;
+                            // A source property with no property of the same name on the target
+                            // is skipped, and the walk goes on with the next property.
+                            continue;
                         }
                         object getData = null;
 
