@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.CommonLibrarySettingNS;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.Common.PowerSaveSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ReqSetRemoteSetupNS;
@@ -64,6 +66,21 @@ namespace Sdk.Setup.Tests
             Assert.Equal("LowPowerSetting", item.Name);
             Assert.Equal("On|Off", item.Values);
             Assert.Null(manager.Validate(Request("Off")));
+        }
+
+        [Fact]
+        public void InitCommonLibrarySettingRefusesOutputTypeOutOfRange()
+        {
+            MainCheckManager manager = new MainCheckManager(m_Folder, WsdlId, Version("4", "12"));
+
+            Assert.Throws<SDKLibraryArgumentOutOfRangeException>(() => manager.InitCommonLibrarySetting(
+                new CommonLibrarySetting { LogInfo = new LogInfo { OutputType = 0, OutputFolder = m_Folder } }));
+        }
+
+        [Fact]
+        public void EmptyWsdlIdIsRefusedForVersion1_0()
+        {
+            Assert.Throws<SDKLibraryArgumentNullException>(() => new MainCheckManager(m_Folder, "", Version("1", "0")));
         }
     }
 }
