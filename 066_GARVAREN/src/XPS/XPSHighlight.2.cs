@@ -53,7 +53,7 @@ namespace GARVAREN.XPS
             string[] keywords = keyWords;
             if (!File.Exists(fileIn))
                 return;
-            using (XpsDocument xpsInDoc = new XpsDocument(fileIn, FileAccess.ReadWrite))
+            using (XpsDocument xpsInDoc = new XpsDocument(fileIn, FileAccess.Read))
             {
 
                 FixedDocumentSequence fds = xpsInDoc.GetFixedDocumentSequence();
