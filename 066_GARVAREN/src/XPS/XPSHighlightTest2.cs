@@ -255,13 +255,13 @@ namespace GARVAREN.XPS
                         rectWidth += obj.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
 
-                    double rectWidth2 = glyphs.OriginX * glyphs.RenderTransform.Value.M11;
+                    double rectWidth2 = glyphs.OriginX * glyphs.RenderTransform.Value.M11 + glyphs.RenderTransform.Value.OffsetX;
                     for (int i = 0; i < item; i++)                              //将当前GlyphRun里面关键词之前的每个字符的宽度
                     {
                         rectWidth2 += obj.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
 
-                    double rectY = glyphs.OriginY * glyphs.RenderTransform.Value.M22;       //需要添加的Rectangle 的Y轴
+                    double rectY = glyphs.OriginY * glyphs.RenderTransform.Value.M22 + glyphs.RenderTransform.Value.OffsetY;       //需要添加的Rectangle 的Y轴
 
                     IChangeRect changeRect = new ChangeRect1();
                     BackgroundRect newbRect = changeRect.GetNewRect(new BackgroundRect
@@ -291,7 +291,7 @@ namespace GARVAREN.XPS
             //类似给Xml标签搜索字串
             for (int j = 0; j < keywords.Length; j++)
             {
-                if (containsWords[j])
+                if (containsWords[j] && keywords[j].Length > 0)
                 {
                     string keyword = keywords[j];
                     int index = value.IndexOf(keyword);
