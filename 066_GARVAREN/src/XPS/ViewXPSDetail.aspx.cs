@@ -50,7 +50,7 @@ namespace GARVAREN.XPS
             string outFile = @"e.xps";
             if (!File.Exists(sourceFile))
                 return;
-            using (XpsDocument document = new XpsDocument(sourceFile, System.IO.FileAccess.ReadWrite))
+            using (XpsDocument document = new XpsDocument(sourceFile, System.IO.FileAccess.Read))
             {
                 FixedDocumentSequence fixedDocumentSequence = document.GetFixedDocumentSequence();
                 Package package = Package.Open(outFile, System.IO.FileMode.Create);
@@ -220,15 +220,16 @@ namespace GARVAREN.XPS
                         rectWidth += obj.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
 
-                    // The left edge is OriginX plus the advances before the match. With OriginX
-                    // 10, scale 1 and two prior advances of 12, X is 34.
-                    double rectWidth2 = glyphs.OriginX * glyphs.RenderTransform.Value.M11;
+                    // The left edge is OriginX plus the translation plus the advances before the
+                    // match. With OriginX 10, scale 1, no translation and two prior advances of
+                    // 12, X is 34.
+                    double rectWidth2 = glyphs.OriginX * glyphs.RenderTransform.Value.M11 + glyphs.RenderTransform.Value.OffsetX;
                     for (int i = 0; i < item; i++)                              //将当前GlyphRun里面关键词之前的每个字符的宽度
                     {
                         rectWidth2 += obj.AdvanceWidths[i] * glyphs.RenderTransform.Value.M11;
                     }
 
-                    double rectY = glyphs.OriginY * glyphs.RenderTransform.Value.M22;       //需要添加的Rectangle 的Y轴
+                    double rectY = glyphs.OriginY * glyphs.RenderTransform.Value.M22 + glyphs.RenderTransform.Value.OffsetY;       //需要添加的Rectangle 的Y轴
 
                     IChangeRect changeRect = new ChangeRect3();
                     BackgroundRect newbRect = changeRect.GetNewRect(new BackgroundRect
