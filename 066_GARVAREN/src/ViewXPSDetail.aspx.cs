@@ -83,7 +83,7 @@ public class ViewXPSDetail
         
         if (!File.Exists(sourcePath))
             return;
-        using (XpsDocument writeDoc = new XpsDocument(sourcePath, FileAccess.ReadWrite))
+        using (XpsDocument writeDoc = new XpsDocument(sourcePath, FileAccess.Read))
         {
             FixedDocumentSequence writeseq = writeDoc.GetFixedDocumentSequence();
 
@@ -331,7 +331,7 @@ public class ViewXPSDetail
                 }
 
                 ///获取字符的x坐标值
-                double x = glyphs.OriginX * glyphs.RenderTransform.Value.M11;
+                double x = glyphs.OriginX * glyphs.RenderTransform.Value.M11 + glyphs.RenderTransform.Value.OffsetX;
                 // x is the origin plus the advances before the match. OriginX 100 with advances 10
                 // and 12 before index 2 gives 122 at scale 1.
                 for (int j = 0; j < i; j++)
@@ -339,7 +339,7 @@ public class ViewXPSDetail
                     x += (glyphRun.AdvanceWidths[j] * glyphs.RenderTransform.Value.M11);
                 }
                 // y is the baseline; ChangeRect1 then lifts the box so it covers the characters.
-                double y = glyphs.OriginY * glyphs.RenderTransform.Value.M22;
+                double y = glyphs.OriginY * glyphs.RenderTransform.Value.M22 + glyphs.RenderTransform.Value.OffsetY;
 
                 ///用于调整位置，使背景覆盖字符
                 IChangeRect changRectY = new ChangeRect1();
