@@ -32,7 +32,7 @@ namespace GARVAREN.XPS.Test
                 return;
             }
 
-            using (XpsDocument doc = new XpsDocument(sourceXpsPath, FileAccess.ReadWrite))
+            using (XpsDocument doc = new XpsDocument(sourceXpsPath, FileAccess.Read))
             {
                 FixedDocumentSequence fds = doc.GetFixedDocumentSequence();
 
