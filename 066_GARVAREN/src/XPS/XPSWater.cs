@@ -394,7 +394,7 @@ namespace GARVAREN.XPS
                 else if ((90 < cos && cos < 180) || (270 < cos && cos < 360))
                 {
                     //计算图片为菱形时的X偏移
-                    cos = 90 - (int)cos % 90;
+                    cos = (int)cos % 90;
                     double angleInRadians = Math.Asin(imageWidth / 2 / imageHalfDiagonal) / (Math.PI / 180.0);
                     imageYOffset = (float)(imageHalfDiagonal * Math.Sin((Math.PI / 180.0) * (angleInRadians + cos)));
                     imageXOffset = (float)(imageHalfDiagonal * Math.Cos((Math.PI / 180.0) * (angleInRadians - cos)));
@@ -1167,13 +1167,14 @@ namespace GARVAREN.XPS
                 }
                 else if (Math.Abs(degreesNum) == 45)
                 {
-                    // For ±45, the drawn height becomes the diagonal and the angle is recomputed.
+                    // For ±45, the drawn height becomes the diagonal and the angle is recomputed with its
+                    // sign kept.
                     // Example: 100×50 gives a diagonal of 111.8, an angle of asin(100/111.8) ≈
                     // 63.4 degrees, and a drawn width of 2·cos(63.4°)·100 ≈ 89.4.
                     double outHeight = Math.Sqrt(bmpImageWidth * bmpImageWidth + bmpImageHeight * bmpImageHeight);
 
                     double angle = Math.Asin(bmpImageWidth / outHeight);
-                    degreesNum = (float)(angle * 180 / Math.PI);
+                    degreesNum = (float)(Math.Sign(degreesNum) * angle * 180 / Math.PI);
                     double outWidth = 2 * Math.Cos(angle) * bmpImageWidth;
 
                     bmpImageWidth = (float)outWidth;
@@ -1434,7 +1435,7 @@ namespace GARVAREN.XPS
                 else if ((90 < cos && cos < 180) || (270 < cos && cos < 360))
                 {
                     //计算图片为菱形时的X偏移
-                    int a = 90 - (int)cos % 90;
+                    int a = (int)cos % 90;
                     double angleInRadians = Math.Asin(imageWidth / 2 / imageHalfDiagonal) / (Math.PI / 180);
                     imageYOffset = (float)(imageHalfDiagonal * Math.Sin((Math.PI / 180) * (angleInRadians + a)));
                     imageXOffset = (float)(imageHalfDiagonal * Math.Cos((Math.PI / 180) * (angleInRadians - a)));
