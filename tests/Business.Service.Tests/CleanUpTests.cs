@@ -81,5 +81,25 @@ namespace Business.Service.Tests
             Assert.False(System.IO.File.Exists(eightDays));
             Assert.True(System.IO.File.Exists(sixDays));
         }
+
+        [Fact]
+        public void AFileThatCannotBeDeletedDoesNotStopTheCleanUp()
+        {
+            string locked = File(Path.Combine("Web", "Preview"), "locked.jpg", TimeSpan.FromDays(10));
+            string oldDoc = File(Path.Combine("PrintServer", "PrintService", "Doc"), "old.pdf", TimeSpan.FromDays(10));
+            // The immutable flag makes the delete fail even for root.
+            Process.Start("chattr", "+i \"" + locked + "\"").WaitForExit();
+            try
+            {
+                Run("3");
+            }
+            finally
+            {
+                Process.Start("chattr", "-i \"" + locked + "\"").WaitForExit();
+            }
+
+            Assert.True(System.IO.File.Exists(locked));
+            Assert.False(System.IO.File.Exists(oldDoc));
+        }
     }
 }
