@@ -265,7 +265,7 @@ namespace GalbeNex.WinTools
                     {
                         // When the key is missing, 5001 is saved. This matches the
                         // LogServerAddress default that the other services fall back to.
-                        Port = port;
+                        Port = 5001;
                     }
                 }
                 return _port.Value;
@@ -456,7 +456,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = testInterval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -487,7 +487,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = serviceRegisterInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
