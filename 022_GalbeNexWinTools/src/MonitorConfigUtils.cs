@@ -420,7 +420,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = testInterval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -451,7 +451,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = serviceRegisterInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
