@@ -406,7 +406,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = testInterval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -437,7 +437,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = serviceRegisterInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -468,7 +468,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdatePrinterInterval = updatePrinterInterval;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return _updatePrinterInterval.Value;
