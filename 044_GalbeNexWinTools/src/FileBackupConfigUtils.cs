@@ -271,7 +271,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = result;
+                        Port = 5004;
                     }
                 }
                 return _port.Value;
@@ -491,7 +491,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = result;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -522,7 +522,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = result;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
