@@ -228,7 +228,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = result;
+                        Port = 5005;
                     }
                 }
                 return _port.Value;
@@ -457,7 +457,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = result;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -488,7 +488,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = result;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
