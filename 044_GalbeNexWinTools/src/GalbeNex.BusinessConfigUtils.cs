@@ -209,7 +209,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdateReportInterval = interval;
+                        UpdateReportInterval = 60;
                     }
                 }
                 return (int)_updateReportInterval;
@@ -241,7 +241,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdateReportTimeout = timeout;
+                        UpdateReportTimeout = 60;
                     }
                 }
                 return (int)_updateReportTimeout;
@@ -273,7 +273,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        DomainSyncUserTimeout = timeout;
+                        DomainSyncUserTimeout = 60;
                     }
                 }
                 return (int)_domainSyncUserTimeout;
@@ -468,7 +468,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        RedisPort = port;
+                        RedisPort = 6379;
                     }
                 }
                 return (int)_redisPort;
