@@ -329,7 +329,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        IsOld = flag;
+                        IsOld = true;
                     }
                 }
                 return (bool)isOld;
@@ -362,7 +362,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        OldPort = port;
+                        OldPort = 51001;
                     }
                 }
                 return (int)_oldPort;
@@ -487,7 +487,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = interval;
+                        TestInterval = 20;
                     }
                 }
                 return (int)_testInterval;
@@ -518,7 +518,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = interval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return (int)_serviceRegisterInterval;
