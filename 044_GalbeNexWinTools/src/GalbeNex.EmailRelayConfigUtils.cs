@@ -341,7 +341,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        EmailPort = port;
+                        EmailPort = 25;
                     }
                 }
                 return (int)_emailPort;
@@ -374,7 +374,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        CycleTime = time;
+                        CycleTime = 5;
                     }
                 }
                 return (int)_cycleTime;
@@ -448,7 +448,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        FileExpirationDate = fileExpirationDate;
+                        FileExpirationDate = 24;
                     }
                 }
                 return (int)_fileExpirationDate;
@@ -543,7 +543,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = interval;
+                        TestInterval = 20;
                     }
                 }
                 return (int)_testInterval;
@@ -574,7 +574,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = interval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return (int)_serviceRegisterInterval;
@@ -605,7 +605,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdatePrinterInterval = interval;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return (int)_updatePrinterInterval;
