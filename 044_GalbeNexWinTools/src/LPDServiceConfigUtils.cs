@@ -220,7 +220,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = result;
+                        Port = 515;
                     }
                 }
                 return _port.Value;
@@ -485,7 +485,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = result;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -516,7 +516,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = result;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -548,7 +548,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdatePrinterInterval = result;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return _updatePrinterInterval.Value;
