@@ -178,7 +178,7 @@ namespace GalbeNex.WinTools {
                         _port = value;
                     }
                     else {
-                        Port = value;
+                        Port = 5003;
                     }
                 }
                 return _port.Value;
@@ -204,7 +204,7 @@ namespace GalbeNex.WinTools {
                         _webApiPort = value;
                     }
                     else {
-                        WebApiPort = value;
+                        WebApiPort = 5555;
                     }
                 }
                 return _webApiPort.Value;
@@ -282,7 +282,7 @@ namespace GalbeNex.WinTools {
                         isOld = value;
                     }
                     else {
-                        IsOld = value;
+                        IsOld = true;
                     }
                 }
                 return isOld.Value;
@@ -325,7 +325,7 @@ namespace GalbeNex.WinTools {
                         _oldPort = value;
                     }
                     else {
-                        OldPort = value;
+                        OldPort = 51002;
                     }
                 }
                 return _oldPort.Value;
@@ -349,7 +349,7 @@ namespace GalbeNex.WinTools {
                         _oldFtpPort = value;
                     }
                     else {
-                        OldFtpPort = value;
+                        OldFtpPort = 210;
                     }
                 }
                 return _oldFtpPort.Value;
@@ -513,7 +513,7 @@ namespace GalbeNex.WinTools {
                         _testInterval = value;
                     }
                     else {
-                        TestInterval = value;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -539,7 +539,7 @@ namespace GalbeNex.WinTools {
                         _serviceRegisterInterval = value;
                     }
                     else {
-                        ServiceRegisterInterval = value;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -564,7 +564,7 @@ namespace GalbeNex.WinTools {
                         _updatePrinterInterval = value;
                     }
                     else {
-                        UpdatePrinterInterval = value;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return _updatePrinterInterval.Value;
