@@ -250,7 +250,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = tmpPort;
+                        Port = 5107;
                     }
                 }
 
@@ -448,7 +448,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = interval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -479,7 +479,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = interval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
 
@@ -511,7 +511,7 @@ namespace GalbeNex.WinTools
                 }
                 else
                 {
-                    LdapPort = tmpLdapPort;
+                    LdapPort = 389;
                 }
 
                 return _ldapPort.Value;
