@@ -240,7 +240,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = temp;
+                        Port = 5051;
                     }
                 }
 
@@ -397,7 +397,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = temp;
+                        TestInterval = 20;
                     }
                 }
 
@@ -482,7 +482,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -509,7 +509,7 @@ namespace GalbeNex.WinTools
                 }
                 else
                 {
-                    LdapPort = temp;
+                    LdapPort = 389;
                 }
 
                 return _ldapPort.Value;
