@@ -337,7 +337,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = tmpPort;
+                        Port = 5106;
                     }
                 }
                 return _port.Value;
@@ -587,7 +587,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = interval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -618,7 +618,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = interval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
 
