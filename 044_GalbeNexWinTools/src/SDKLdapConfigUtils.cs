@@ -227,7 +227,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = i;
+                        Port = 5051;
                     }
                 }
                 return _port.Value;
@@ -405,7 +405,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = i;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -434,7 +434,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = i;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -460,7 +460,7 @@ namespace GalbeNex.WinTools
                 }
                 else
                 {
-                    LdapPort = i;
+                    LdapPort = 389;
                 }
                 return _ldapPort.Value;
             }
