@@ -241,7 +241,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = temp;
+                        Port = 55003;
                     }
                 }
 
@@ -602,7 +602,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = temp;
+                        TestInterval = 20;
                     }
                 }
 
@@ -635,7 +635,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
