@@ -240,7 +240,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = temp;
+                        Port = 5102;
                     }
                 }
 
@@ -554,7 +554,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = temp;
+                        TestInterval = 20;
                     }
                 }
 
@@ -587,7 +587,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
