@@ -133,7 +133,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = newPort;
+                        Port = 5008;
                     }
                 }
 
