@@ -277,7 +277,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        Port = newPort;
+                        Port = 5026;
                     }
                 }
 
@@ -509,7 +509,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        TestInterval = newInterval;
+                        TestInterval = 20;
                     }
                 }
 
@@ -541,7 +541,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        ServiceRegisterInterval = newInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
 
@@ -574,7 +574,7 @@ namespace GalbeNex.WinTools
                     }
                     else
                     {
-                        UpdatePrinterInterval = newInterval;
+                        UpdatePrinterInterval = 60;
                     }
                 }
 
