@@ -677,6 +677,7 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser
                     }//..Application Properties
 
                     // Login
+                    bool adminLoggedIn = false;
                     try
                     {
                         string responseMessage = string.Empty;
@@ -684,13 +685,14 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser
 
                         // Every device request from here up to the logout at 1148 runs inside this
                         // admin session. Only the WebDAV failure path logs out before throwing.
-                        // Other exceptions leave through the catch at 1285 without a logout.
+                        // Other exceptions are logged out in the catch at the end of this block.
                         m_Islogin = CloudOfficeInstallTool.KM.Common.MfpCommon.AdminLogin(mfpConfig.Address, mfpConfig.Password, appConfig);
 
                         if (!m_Islogin)
                         {
                             throw new ApplicationException("登录打印机失败");
                         }
+                        adminLoggedIn = true;
 
                         // When the SLK file is absent, m_SolutionKey keeps its earlier value,
                         // which is null on a new instance, and SetApplication receives that value.
@@ -1271,9 +1273,10 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser
                             }
                             if (!result.TotalStatus)
                             {
-                                // The session is closed before throwing here, because the catch
-                                // above does not log out.
+                                // The session is closed before throwing here, and the catch
+                                // below then skips its logout.
                                 m_Islogout = CloudOfficeInstallTool.KM.Common.MfpCommon.AdminLogout(mfpConfig.Address, appConfig);
+                                adminLoggedIn = false;
                                 throw new ApplicationException("WebDAV upload failure");
                             }
 
@@ -1287,6 +1290,7 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser
                         // The logout result is stored but not checked. The following steps do not
                         // depend on it.
                         m_Islogout = CloudOfficeInstallTool.KM.Common.MfpCommon.AdminLogout(mfpConfig.Address, appConfig);
+                        adminLoggedIn = false;
                         LogHelper.Info("退出登录完毕");
                         #endregion
 
@@ -1442,6 +1446,15 @@ namespace CloudOfficeInstallTool.KM.AuthBrowser
                     } //..login
                     catch (Exception ex)
                     {
+                        if (adminLoggedIn)
+                        {
+                            try
+                            {
+                                CloudOfficeInstallTool.KM.Common.MfpCommon.AdminLogout(mfpConfig.Address, appConfig);
+                            }
+                            catch
+                            { }
+                        }
                         // Every failure inside the login block is rethrown with this prefix. The
                         // outer catch then adds its own prefix, so the final message carries both
                         // prefixes before the original text.
