@@ -69,6 +69,19 @@ namespace Admin.Tests
         }
 
         [Fact]
+        public void WinTools_reads_an_unparsable_stored_web_port_as_the_default()
+        {
+            // The portal keeps its store in App_Code.
+            var web = Path.Combine(NewDir(), "Web") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Path.Combine(web, "App_Code"));
+            File.WriteAllText(Path.Combine(web, "App_Code", "Config.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Root><Port>80a</Port></Root></Config>");
+            SetStatic(typeof(GalbeNex.WinTools.WebConfigUtils), "_appPath", web);
+
+            Assert.Equal(8080, GalbeNex.WinTools.WebConfigUtils.Port);
+        }
+
+        [Fact]
         public void Updater_copies_the_package_and_honours_FileUpdate_rules()
         {
             var root = NewDir();
