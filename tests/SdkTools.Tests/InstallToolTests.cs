@@ -72,6 +72,19 @@ namespace SdkTools.Tests
         }
 
         [Fact]
+        public void Extract_WithoutOverwriteOverAnExistingFile_KeepsTheFolderItExtractsInto()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "iws" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, ".appinfo"), "<AppInfo/>");
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "mine");
+
+            Assert.ThrowsAny<Exception>(() => new TarFile().ExtractToDirectory(MakePackage("ScanApp"), folder, false));
+
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(folder, "notes.txt")));
+        }
+
+        [Fact]
         public void Install_WithTheWrongAdministratorPassword_IsRefusedByTheDevice()
         {
             int port = FreePort();
