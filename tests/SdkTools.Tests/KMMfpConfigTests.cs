@@ -26,6 +26,8 @@ namespace SdkTools.Tests
             return port;
         }
 
+        private static int exitCode;
+
         private static string RunMain(params string[] args)
         {
             MethodInfo main = Assembly.Load("KMMfpConfig").GetType("KMMfpConfig.Program")
@@ -35,7 +37,7 @@ namespace SdkTools.Tests
             Console.SetOut(output);
             try
             {
-                main.Invoke(null, new object[] { args });
+                exitCode = (int)main.Invoke(null, new object[] { args });
             }
             finally
             {
@@ -58,6 +60,18 @@ namespace SdkTools.Tests
                 Assert.Contains("<UseSsl>2</UseSsl>", openApi);
                 Assert.Contains("<PortNo>59158</PortNo>", device.GetRemoteSetup("TcpSocketSetting"));
                 Assert.Contains("<SleepTransitionTime>30</SleepTransitionTime>", device.GetRemoteSetup("PowerSaveSetting"));
+            }
+        }
+
+        [Fact]
+        public void Main_ExitsWithZeroOnceTheDeviceTookTheSetup()
+        {
+            using (StandInSetupDevice device = new StandInSetupDevice("admin-pw", FreePort(), 80))
+            {
+                device.Start();
+                RunMain("127.0.0.1", "admin-pw", "5.0");
+
+                Assert.Equal(0, exitCode);
             }
         }
 
