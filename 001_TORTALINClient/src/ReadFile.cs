@@ -285,7 +285,7 @@ namespace TORTALIN.Client
             try
             {
                 //打开文件
-                fs = new FileStream(filePath, FileMode.Open);
+                fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 long CountLength = fs.Length;
                 int Count = (int)Math.Ceiling((double)(CountLength / INT_SIZE));
@@ -294,7 +294,7 @@ namespace TORTALIN.Client
                 int readCount = 0;
 
                 //预设字符串转正则
-                string job = "(" + exitstr + "){1,1}";
+                string job = "(" + System.Text.RegularExpressions.Regex.Escape(exitstr) + "){1,1}";
                 System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(job);
 
                 int ResultCount = 0;
