@@ -940,7 +940,7 @@ namespace GalbeNex.SDK.Dradevio.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = v;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
