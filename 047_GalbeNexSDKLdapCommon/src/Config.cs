@@ -305,7 +305,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        Port = value;
+                        Port = 389;
                     }
                 }
                 return _port.Value;
@@ -481,7 +481,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        AuthServerPort = value;
+                        AuthServerPort = 51007;
                     }
                 }
                 return _AuthServerPort.Value;
@@ -510,7 +510,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        ScanServerPort = value;
+                        ScanServerPort = 51008;
                     }
                 }
                 return _ScanServerPort.Value;
@@ -538,7 +538,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        PrintServerPort = value;
+                        PrintServerPort = 51009;
                     }
                 }
                 return _PrintServerPort.Value;
@@ -566,7 +566,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        LocahostRemotePort = value;
+                        LocahostRemotePort = 55001;
                     }
                 }
                 return _LocahostRemotePort.Value;
@@ -637,7 +637,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        TestInterval = value;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -665,7 +665,7 @@ namespace GalbeNex.SDK.Ldap.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = value;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -760,7 +760,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 }
                 else
                 {
-                    _ldapPort = value;
+                    _ldapPort = 389;
                 }
                 return _ldapPort.Value;
             }
