@@ -75,5 +75,17 @@ namespace Base.Tests
                 Assert.Equal("127.0.0.1", config.Get("Log", "Host"));
             }
         }
+
+        // An existing Config.db is used as it is: without the config table the write fails, and the caller hears of it.
+        [Fact]
+        public void SetThatCannotWriteThrows()
+        {
+            string db = Path.Combine(dir, "Config.db");
+            File.WriteAllBytes(db, new byte[0]);
+            using (var config = new SQLiteConfig(db))
+            {
+                Assert.ThrowsAny<Exception>(() => config.Set("Log", "Host", "127.0.0.1"));
+            }
+        }
     }
 }
