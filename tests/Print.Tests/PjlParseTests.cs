@@ -53,5 +53,26 @@ namespace Print.Tests
                 File.Delete(path);
             }
         }
+
+        // A driver writes a Chinese job name in gb2312; Save writes the header back in gb2312.
+        [Fact]
+        public void SaveKeepsAGb2312JobName()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                Encoding gb2312 = Encoding.GetEncoding("gb2312");
+                var stream = new MemoryStream(gb2312.GetBytes(Header.Replace("report.docx", "报告") + ") HP-PCL XL;2;0\r\nDATA"));
+                var pjl = new PJLParset(stream);
+                Assert.Equal("\"报告\"", pjl.JobName.Values);
+                pjl.Save(path);
+
+                Assert.Contains("@PJL SET JOBNAME=\"报告\"", gb2312.GetString(File.ReadAllBytes(path)));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
