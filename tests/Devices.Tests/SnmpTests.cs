@@ -149,6 +149,15 @@ namespace Devices.Tests
             Assert.Equal(310, SNMPPrintInfo.GetPrinterCounter(IPAddress.Loopback, "DradeVio").TotalCounter);
         }
 
+        // The last subtree of the table: the agent answers past it with endOfMibView on the same OID.
+        [Fact]
+        public void WalkOfTheLastSubtreeEnds()
+        {
+            var walk = System.Threading.Tasks.Task.Run(() => SNMPPrintInfo.getWalkValue("127.0.0.1", "1.3.6.1.6.3.1.1.6"));
+            Assert.True(walk.Wait(20000));
+            Assert.Equal("1", Assert.Single(walk.Result).Value);
+        }
+
         [Fact]
         public void MissingVendorFileLeavesCountersAtZero()
         {
