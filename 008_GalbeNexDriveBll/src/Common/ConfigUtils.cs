@@ -267,7 +267,7 @@ namespace GalbeNex.Drive.Common
                     }
                     else
                     {
-                        Port = temp;// 无效则重置
+                        Port = 5002;// 无效则重置
                     }
                 }
 
@@ -445,7 +445,7 @@ namespace GalbeNex.Drive.Common
                     }
                     else
                     {
-                        TestInterval = temp;// 无效则重置
+                        TestInterval = 20;// 无效则重置
                     }
                 }
 
@@ -475,7 +475,7 @@ namespace GalbeNex.Drive.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;// 无效则重置
+                        ServiceRegisterInterval = 60;// 无效则重置
                     }
                 }
 
