@@ -322,7 +322,7 @@ namespace GalbeNex.WebApi.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _port = value;
                     else
-                        Port = value;
+                        Port = 5026;
                 }
                 return _port.Value;
             }
@@ -524,7 +524,7 @@ namespace GalbeNex.WebApi.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _testInterval = v;
                     else
-                        TestInterval = v;
+                        TestInterval = 20;
                 }
                 return _testInterval.Value;
             }
@@ -549,7 +549,7 @@ namespace GalbeNex.WebApi.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _serviceRegisterInterval = v;
                     else
-                        ServiceRegisterInterval = v;
+                        ServiceRegisterInterval = 60;
                 }
                 return _serviceRegisterInterval.Value;
             }
