@@ -404,7 +404,7 @@ namespace GalbeNex.Monitor.Common
                     }
                     else
                     {
-                        TestInterval = v;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -434,7 +434,7 @@ namespace GalbeNex.Monitor.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = v;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -466,7 +466,7 @@ namespace GalbeNex.Monitor.Common
                     }
                     else
                     {
-                        _startSleepTime = v;
+                        _startSleepTime = 1;
                     }
                 }
                 return _startSleepTime.Value;
@@ -497,7 +497,7 @@ namespace GalbeNex.Monitor.Common
                     }
                     else
                     {
-                        _sleepTime = v;
+                        _sleepTime = 1;
                     }
                 }
                 return _sleepTime.Value;
@@ -557,7 +557,7 @@ namespace GalbeNex.Monitor.Common
                     }
                     else
                     {
-                        _beforTime = v;
+                        _beforTime = 1;
                     }
                 }
                 return _beforTime.Value;
