@@ -270,7 +270,7 @@ namespace GalbeNex.DriveServer.Common
                     }
                     else
                     {
-                        Port = temp;// 无效则重置
+                        Port = 5002;// 无效则重置
                     }
                 }
 
@@ -448,7 +448,7 @@ namespace GalbeNex.DriveServer.Common
                     }
                     else
                     {
-                        TestInterval = temp;// 无效则重置
+                        TestInterval = 20;// 无效则重置
                     }
                 }
 
@@ -478,7 +478,7 @@ namespace GalbeNex.DriveServer.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;// 无效则重置
+                        ServiceRegisterInterval = 60;// 无效则重置
                     }
                 }
 
