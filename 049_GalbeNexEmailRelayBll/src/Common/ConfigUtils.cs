@@ -345,7 +345,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _port = value;
                     else
-                        Port = value;
+                        Port = 5025;
                 }
                 return _port.Value;
             }
@@ -461,7 +461,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _emailPort = value;
                     else
-                        EmailPort = value;
+                        EmailPort = 25;
                 }
                 return _emailPort.Value;
             }
@@ -486,7 +486,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _cycleTime = value;
                     else
-                        CycleTime = value;
+                        CycleTime = 5;
                 }
                 return _cycleTime.Value;
             }
@@ -541,7 +541,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _fileExpirationDate = value;
                     else
-                        FileExpirationDate = value;
+                        FileExpirationDate = 24;
                 }
                 return _fileExpirationDate.Value;
             }
@@ -566,7 +566,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _attachmentFileSize = value;
                     else
-                        AttachmentFileSize = value;
+                        AttachmentFileSize = 10;
                 }
                 return _attachmentFileSize.Value;
             }
@@ -634,7 +634,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _testInterval = v;
                     else
-                        TestInterval = v;
+                        TestInterval = 20;
                 }
                 return _testInterval.Value;
             }
@@ -659,7 +659,7 @@ namespace GalbeNex.EmailRelay.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _serviceRegisterInterval = v;
                     else
-                        ServiceRegisterInterval = v;
+                        ServiceRegisterInterval = 60;
                 }
                 return _serviceRegisterInterval.Value;
             }
