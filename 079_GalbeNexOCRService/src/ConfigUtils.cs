@@ -293,7 +293,7 @@ namespace GalbeNex.OCRService
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5009;
                     }
                 }
                 return _port.Value;
@@ -372,7 +372,7 @@ namespace GalbeNex.OCRService
                     }
                     else
                     {
-                        TestInterval = testInterval;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -580,7 +580,7 @@ namespace GalbeNex.OCRService
                     }
                     else
                     {
-                        ServiceRegisterInterval = serviceRegisterInterval;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
