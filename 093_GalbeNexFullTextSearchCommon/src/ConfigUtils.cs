@@ -269,7 +269,7 @@ namespace GalbeNex.FullTextSearch.Common
                     }
                     else
                     {
-                        Port = temp;// 无效则重置
+                        Port = 5005;// 无效则重置
                     }
                 }
 
@@ -516,7 +516,7 @@ namespace GalbeNex.FullTextSearch.Common
                     }
                     else
                     {
-                        TestInterval = temp;// 无效则重置
+                        TestInterval = 20;// 无效则重置
                     }
                 }
 
@@ -546,7 +546,7 @@ namespace GalbeNex.FullTextSearch.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;// 无效则重置
+                        ServiceRegisterInterval = 60;// 无效则重置
                     }
                 }
 
