@@ -220,7 +220,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        Port = value;
+                        Port = 5004;
                     }
                 }
                 return _port.Value;
@@ -475,7 +475,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        WebApiPort = value;
+                        WebApiPort = 5556;
                     }
                 }
                 return _webApiPort.Value;
@@ -604,7 +604,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        TestInterval = value;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -636,7 +636,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = value;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -694,7 +694,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        ShortPeriod = value;
+                        ShortPeriod = 24;
                     }
                 }
                 return _shortPeriod.Value;
@@ -726,7 +726,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        MediumPeriod = value;
+                        MediumPeriod = 7;
                     }
                 }
                 return _mediumPeriod.Value;
@@ -758,7 +758,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        LongPeriod = value;
+                        LongPeriod = 1;
                     }
                 }
                 return _longPeriod.Value;
@@ -790,7 +790,7 @@ namespace GalbeNex.FileBackup.Common
                     }
                     else
                     {
-                        _saveMonths = value;
+                        _saveMonths = 6;
                     }
                 }
                 return _saveMonths.Value;
