@@ -241,7 +241,7 @@ namespace GalbeNex.SwipingCard.Common
                     }
                     else
                     {
-                        Port = temp;// 无效则重置
+                        Port = 51003;// 无效则重置
                     }
                 }
 
@@ -394,7 +394,7 @@ namespace GalbeNex.SwipingCard.Common
                     }
                     else
                     {
-                        TestInterval = temp;// 无效则重置
+                        TestInterval = 20;// 无效则重置
                     }
                 }
 
@@ -424,7 +424,7 @@ namespace GalbeNex.SwipingCard.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = temp;// 无效则重置
+                        ServiceRegisterInterval = 60;// 无效则重置
                     }
                 }
 
