@@ -371,7 +371,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        UpdateReportTimeout = value;
+                        UpdateReportTimeout = 60;
                     }
                 }
 
@@ -402,7 +402,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        _updateDomainSyncInterval = value;
+                        _updateDomainSyncInterval = 5;
                     }
                 }
 
@@ -433,7 +433,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        DomainSyncUserTimeout = value;
+                        DomainSyncUserTimeout = 60;
                     }
                 }
 
@@ -481,7 +481,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        UpdateDepartmentAmountTimeout = value;
+                        UpdateDepartmentAmountTimeout = 60;
                     }
                 }
 
@@ -687,7 +687,7 @@ namespace GalbeNex.Business.Common
                     }
                     else
                     {
-                        RedisPort = value;
+                        RedisPort = 6379;
                     }
                 }
                 return (int)_redisPort;
