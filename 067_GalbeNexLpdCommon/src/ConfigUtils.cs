@@ -332,7 +332,7 @@ namespace GalbeNex.Lpd.Common
                     if (!String.IsNullOrEmpty(str) && Int32.TryParse(str, out value))
                         _port = value;
                     else
-                        Port = value;
+                        Port = 515;
                 }
                 return _port.Value;
             }
@@ -584,7 +584,7 @@ namespace GalbeNex.Lpd.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _testInterval = v;
                     else
-                        TestInterval = v;
+                        TestInterval = 20;
                 }
                 return _testInterval.Value;
             }
@@ -609,7 +609,7 @@ namespace GalbeNex.Lpd.Common
                     if (!String.IsNullOrEmpty(result) && Int32.TryParse(result, out v))
                         _serviceRegisterInterval = v;
                     else
-                        ServiceRegisterInterval = v;
+                        ServiceRegisterInterval = 60;
                 }
                 return _serviceRegisterInterval.Value;
             }
