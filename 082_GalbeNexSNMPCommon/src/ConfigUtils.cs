@@ -341,7 +341,7 @@ namespace GalbeNex.SNMP.Common
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5008;
                     }
                 }
                 return _port.Value;
@@ -581,7 +581,7 @@ namespace GalbeNex.SNMP.Common
                     }
                     else
                     {
-                        TestInterval = time;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -615,7 +615,7 @@ namespace GalbeNex.SNMP.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = time;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -649,7 +649,7 @@ namespace GalbeNex.SNMP.Common
                     }
                     else
                     {
-                        UpdatePrinterInterval = time;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return _updatePrinterInterval.Value;
