@@ -223,7 +223,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        Port = port;
+                        Port = 5003;
                     }
                 }
                 return _port.Value;
@@ -251,7 +251,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        WebApiPort = port;
+                        WebApiPort = 5555;
                     }
                 }
                 return _webApiPort.Value;
@@ -358,7 +358,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        IsOld = b;
+                        IsOld = true;
                     }
                 }
                 return isOld.Value;
@@ -386,7 +386,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        OldPort = port;
+                        OldPort = 51002;
                     }
                 }
                 return _oldPort.Value;
@@ -414,7 +414,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        OldFtpPort = port;
+                        OldFtpPort = 210;
                     }
                 }
                 return _oldFtpPort.Value;
@@ -695,7 +695,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        TestInterval = s;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -723,7 +723,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        ServiceRegisterInterval = s;
+                        ServiceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
@@ -752,7 +752,7 @@ namespace GalbeNex.Print.Common
                     }
                     else
                     {
-                        UpdatePrinterInterval = s;
+                        UpdatePrinterInterval = 60;
                     }
                 }
                 return _updatePrinterInterval.Value;
