@@ -446,7 +446,7 @@ namespace GalbeNex.Logs.Common
                     }
                     else
                     {
-                        TestInterval = id;
+                        TestInterval = 20;
                     }
                 }
                 return _testInterval.Value;
@@ -476,7 +476,7 @@ namespace GalbeNex.Logs.Common
                     }
                     else
                     {
-                        _serviceRegisterInterval = id;
+                        _serviceRegisterInterval = 60;
                     }
                 }
                 return _serviceRegisterInterval.Value;
