@@ -1,8 +1,10 @@
 using GalbeNex.FileBackup.Client;
 using GalbeNex.FileBackup.Common;
 using GalbeNex.FileBackup.Controllers;
+using GalbeNex.FileBackup.DTO;
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
@@ -85,6 +87,43 @@ namespace FileBackup.Tests
                 }
                 Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(store), "outside.txt.save")));
             }
+        }
+
+        [Fact]
+        public void HeartBeat_IsAnsweredEncryptedWithTheKey()
+        {
+            int port; string store;
+            using (StartServer(out port, out store))
+            using (var socket = new CSR.Sockets.TcpSocket(8192, 8192, 5000, 5000))
+            {
+                Assert.True(socket.Connect("127.0.0.1", port, 5000));
+                Assert.Equal(MsgStatus.OK, Exchange(socket, new MsgData { Cmd = MsgCmd.HeartBeat }).Status);
+            }
+        }
+
+        [Fact]
+        public void DeleteOpenFile_RemovesTheFileBeingUploaded()
+        {
+            int port; string store;
+            using (StartServer(out port, out store))
+            using (var socket = new CSR.Sockets.TcpSocket(8192, 8192, 5000, 5000))
+            {
+                Assert.True(socket.Connect("127.0.0.1", port, 5000));
+                var create = new MsgData { Cmd = MsgCmd.CreateFile };
+                create.SetData(new CreateFileModel { FilePath = @"2026\12\13\DOC1.pdf", FileLength = 10 });
+                Assert.Equal(MsgStatus.OK, Exchange(socket, create).Status);
+                string temp = Directory.GetFiles(Path.Combine(store, "temp")).Single();
+
+                Assert.Equal(MsgStatus.OK, Exchange(socket, new MsgData { Cmd = MsgCmd.DeleteOpenFile }).Status);
+                Assert.False(File.Exists(temp));
+            }
+        }
+
+        /// <summary>One request and its reply as FileClient speaks them: DES with the key, one frame each way.</summary>
+        private static MsgData Exchange(CSR.Sockets.TcpSocket socket, MsgData msg)
+        {
+            socket.Send(CSR.Common.DESUtils.Encrypt(msg.Serialize(), Key));
+            return MsgData.Deserialize(CSR.Common.DESUtils.Decrypt(socket.Receive(), Key));
         }
     }
 }
