@@ -16,12 +16,6 @@ namespace GARVAREN.Print.Print
         public static extern bool OpenPrinter(string lpszPrinterName, ref IntPtr hPrinter, int pDefault);
         [DllImport("winspool.drv", EntryPoint = "ClosePrinter")]
         public static extern bool ClosePrinter(IntPtr hPrinter);
-        [DllImport("kernel32.dll", EntryPoint = "GlobalLock")]
-        public static extern IntPtr GlobalLock(IntPtr hMem);
-        [DllImport("kernel32.dll", EntryPoint = "GlobalUnlock")]
-        public static extern bool GlobalUnlock(IntPtr hMem);
-        [DllImport("kernel32.dll", EntryPoint = "GlobalFree")]
-        public static extern IntPtr GlobalFree(IntPtr hMem);
         [DllImport("winspool.drv", EntryPoint = "GetPrinter")]
         public static extern int GetPrinter(int hPrinter, int Level, ref int pPrinter, int cbBuf, ref int pcbNeeded);
 
@@ -49,11 +43,11 @@ namespace GARVAREN.Print.Print
                 IntPtr hdevmode = pt.PrinterSettings.GetHdevmode(pt.DefaultPageSettings);
                 // Level 9 takes a PRINTER_INFO_9, whose one field points at the locked DEVMODE.
                 IntPtr pInfo = Marshal.AllocHGlobal(IntPtr.Size);
-                Marshal.WriteIntPtr(pInfo, GlobalLock(hdevmode));
+                Marshal.WriteIntPtr(pInfo, PrtSetDuplex.GlobalLock(hdevmode));
                 bool success = SetPrinter(hPrinter, 9, pInfo, 0);
                 Marshal.FreeHGlobal(pInfo);
-                GlobalUnlock(hdevmode);
-                GlobalFree(hdevmode);
+                PrtSetDuplex.GlobalUnlock(hdevmode);
+                PrtSetDuplex.GlobalFree(hdevmode);
                 ClosePrinter(hPrinter);
                 if (!success)
                 {
