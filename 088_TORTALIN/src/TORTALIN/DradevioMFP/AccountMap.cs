@@ -71,16 +71,16 @@ namespace TORTALIN.DradevioMFP
                             // FirstOrDefault takes the first matching row, so duplicate rows for
                             // the same paper and job type are ignored. The match on Paper ignores
                             // case, so "A4" also matches.
-                            a4 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a4" && a.JobType == GARVAREN.Entity.JobType.复印);
-                            a3 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a4" && a.JobType == GARVAREN.Entity.JobType.打印);
+                            a4 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a4" && a.JobType == GARVAREN.Entity.JobType.打印);
+                            a3 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a4" && a.JobType == GARVAREN.Entity.JobType.复印);
                             // The scan row is not filtered by paper, so all three IDs get the same
                             // scan prices.
                             ys = cost.Sprice.FirstOrDefault(a => a.JobType == GARVAREN.Entity.JobType.扫描);
                         }
                         else
                         {
-                            a4 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a3" && a.JobType == GARVAREN.Entity.JobType.复印);
-                            a3 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a3" && a.JobType == GARVAREN.Entity.JobType.打印);
+                            a4 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a3" && a.JobType == GARVAREN.Entity.JobType.打印);
+                            a3 = cost.Sprice.FirstOrDefault(a => a.Paper.ToLower() == "a3" && a.JobType == GARVAREN.Entity.JobType.复印);
                             ys = cost.Sprice.FirstOrDefault(a => a.JobType == GARVAREN.Entity.JobType.扫描);
                         }
                         if (a4 != null)
