@@ -100,9 +100,11 @@ namespace TORTALIN.DradevioMFP
 
             try
             {
-                StartService(port);
-                StartStatus = true;
-                LogUtils.Info("AuthenticationBrowserService Start Success Port:" + port, true);
+                StartStatus = StartService(port);
+                if (StartStatus)
+                {
+                    LogUtils.Info("AuthenticationBrowserService Start Success Port:" + port, true);
+                }
             }
             catch(Exception e)
             {
