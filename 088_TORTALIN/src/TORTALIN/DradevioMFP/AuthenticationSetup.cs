@@ -498,8 +498,8 @@ namespace TORTALIN.DradevioMFP
 
                 appConfig.AppFunctionVersion.List.Add(mfpConfig.FunctionVersion.Authentication.Highest);
                 appConfig.AppFunctionVersion.Highest = mfpConfig.FunctionVersion.Authentication.Highest;
-                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Authentication.Highest);
-                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Authentication.Highest;
+                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Setup.Highest);
+                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Setup.Highest;
             }
             errorInfo = "";
 
@@ -534,8 +534,7 @@ namespace TORTALIN.DradevioMFP
                 return false;
             }
 
-            // Returns true even if individual deletions failed, because DeleteAnyAuthApps does not
-            // raise them.
+            // Individual deletion failures are raised by DeleteAnyAuthApps and reported above.
             return true;
         }
 
@@ -1113,7 +1112,11 @@ namespace TORTALIN.DradevioMFP
             }
             catch (Exception)
             {
-
+                throw;
+            }
+            if (!string.IsNullOrEmpty(errMsg))
+            {
+                throw new Exception(errMsg);
             }
         }
     }
