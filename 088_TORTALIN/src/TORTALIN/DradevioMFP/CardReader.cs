@@ -65,9 +65,14 @@ namespace TORTALIN.DradevioMFP
             }
             else
             {
-                // TrimEnd takes a character set, so every trailing 'F' is removed, not only pairs.
-                // For example, "12FF" gives "12" and "1AF" gives "1A".
-                return card.ToUpper().TrimEnd("FF".ToCharArray());
+                // Trailing "FF" byte pairs are removed whole, so a final data digit 'F' is kept.
+                // For example, "12FF" gives "12" and "1A1F" stays "1A1F".
+                string result = card.ToUpper();
+                while (result.Length >= 2 && result.EndsWith("FF", StringComparison.Ordinal))
+                {
+                    result = result.Substring(0, result.Length - 2);
+                }
+                return result;
             }
         }
         #endregion
