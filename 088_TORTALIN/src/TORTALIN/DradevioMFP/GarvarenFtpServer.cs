@@ -144,13 +144,15 @@ namespace TORTALIN.DradevioMFP
                 {
                     return false;
                 }
+                ListUsers.Remove(OldUserName);
+                _user.UserName = UserName;
             }
 
             _user.Root = StartUpPath;
             _user.Password = Password;
             _user.PermissionSet = PermissionSet;
             _user.Enabled = Enabled;
-            ListUsers[OldUserName] = _user;
+            ListUsers[UserName] = _user;
 
             return true;
         }
