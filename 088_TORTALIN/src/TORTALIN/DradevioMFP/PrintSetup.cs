@@ -329,8 +329,8 @@ namespace TORTALIN.DradevioMFP
                 mfpConfig.OpenAPIVersionMinor = mfpConfig.FunctionVersion.PullPrint.Minor;
                 appConfig.AppFunctionVersion.List.Add(mfpConfig.FunctionVersion.PullPrint.Highest);
                 appConfig.AppFunctionVersion.Highest = mfpConfig.FunctionVersion.PullPrint.Highest;
-                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.PullPrint.Highest);
-                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.PullPrint.Highest;
+                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Setup.Highest);
+                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Setup.Highest;
             }
 
 
@@ -370,7 +370,7 @@ namespace TORTALIN.DradevioMFP
                 if (applications.Count >= 0)
                 {
                     // Every application with the configured name is deleted, not only the first.
-                    // An exception while listing or deleting stops the loop and is swallowed here,
+                    // An exception while listing or deleting stops the loop and is passed to the caller,
                     // leaving later matches in place.
                     foreach (ApplicationInfo app in applications)
                     {
@@ -384,7 +384,7 @@ namespace TORTALIN.DradevioMFP
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
         }
     }
