@@ -162,6 +162,8 @@ namespace TORTALIN.DradevioMFP
                 IpAddress = Convert.ToInt32(part1) + "." + Convert.ToInt32(part2) + "." + Convert.ToInt32(part3) + "." + Convert.ToInt32(part4);
             }
             var res = GetPrinterSdkInfo(IpAddress);
+            if (res == null)
+                return null;
             var model = new S_TerminalDevice()
                 {
                     Brand = Brand.Dradevio,
@@ -213,6 +215,8 @@ namespace TORTALIN.DradevioMFP
                 IpAddress = Convert.ToInt32(part1) + "." + Convert.ToInt32(part2) + "." + Convert.ToInt32(part3) + "." + Convert.ToInt32(part4);
             }
             var res = GetPrinterSdkInfo(IpAddress);
+            if (res == null)
+                return null;
             var model = new S_TerminalDevice()
             {
                 Brand = Brand.Dradevio,
