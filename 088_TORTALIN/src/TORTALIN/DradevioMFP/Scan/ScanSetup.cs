@@ -361,8 +361,8 @@ namespace TORTALIN.DradevioMFP.Scan
             //先获得应用程序列表
             try
             {
-                // Exceptions from listing or deleting are swallowed here, so callers always go on
-                // as if removal succeeded.
+                // Exceptions from listing or deleting are passed on, so callers report the
+                // failure instead of going on.
                 ApplicationInfoCollection appList = Common.GetApplicationList(mfpConfig.Address, appConfig);
                 if (appList.Count >= 0)
                 {
@@ -380,6 +380,7 @@ namespace TORTALIN.DradevioMFP.Scan
             }
             catch (Exception)
             {
+                throw;
 
             }
         }
