@@ -199,10 +199,10 @@ namespace TORTALIN.DradevioMFP
                         ArrayList alist = new ArrayList();
                         foreach (var file in files)
                         {
-                            // The test looks at the whole path, not only the extension. Any file
-                            // whose folder or name contains "kmcf" or "end" is left out, along
-                            // with the .kmcf control files and .end markers.
-                            if (!file.Contains("kmcf") && !file.Contains("end"))
+                            // The test looks only at the extension, so only the .kmcf control
+                            // files and .end markers are left out.
+                            var fileExtension = Path.GetExtension(file).ToLowerInvariant();
+                            if (fileExtension != ".kmcf" && fileExtension != ".end")
                             {
                                 alist.Add(file);
                             }
