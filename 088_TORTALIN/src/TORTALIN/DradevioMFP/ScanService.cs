@@ -217,7 +217,7 @@ namespace TORTALIN.DradevioMFP
                     string info = ": Select the output folder for your scans";
                     var s = new OptionalCustomAuthenticationScreen("OPTIONALAUTH", info);
                     e.Response.Result = true;
-                    e.Response.PanelScreen = s;
+                    e.Response.PanelScreen = panelScreen;
                 }
                 else
                 {
