@@ -6,6 +6,7 @@ using GARVAREN.Entity;
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using GalbeNex.SDK.Dradevio.Common;
 
 namespace TORTALIN.DradevioMFP
@@ -32,7 +33,9 @@ namespace TORTALIN.DradevioMFP
         /// <param name="ClientSocket"></param>
         internal Session(Socket ClientSocket)
         {
-            this.ID = "SI" + System.DateTime.Now.Ticks;
+            byte[] rnd = new byte[16];
+            using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(rnd);
+            this.ID = "SI" + System.DateTime.Now.Ticks + BitConverter.ToString(rnd).Replace("-", "");
             this.LastInteraction = System.DateTime.Now;
             this.EndPoint = ClientSocket.RemoteEndPoint.ToString().Substring(0, ClientSocket.RemoteEndPoint.ToString().IndexOf(':')).ToLower();
         }
