@@ -107,7 +107,7 @@ namespace TORTALIN.DradevioMFP
             var model = new MfpNodeUserModel()
             {
                 UserId = user.S_USER_ID,
-                MfpNode = mfpNode,
+                MfpNode = ChangeMfpNode(mfpNode),
                 Account = user.ID,
                 Name = user.NAME,
                 Email = user.EMAIL
