@@ -75,10 +75,13 @@ namespace GalbeNex.Logs.Bll
                         List<LogInfoModel> list = new List<LogInfoModel>(10);
                         // Writes in batches of up to 10. For example, 25 queued entries are
                         // written as 10, 10 and 5.
-                        while (queue.Count > 0 && index < 10)
+                        lock (addLock)
                         {
-                            list.Add(queue.Dequeue());
-                            index++;
+                            while (queue.Count > 0 && index < 10)
+                            {
+                                list.Add(queue.Dequeue());
+                                index++;
+                            }
                         }
                         // 批量添加日志
                         DAL.LogInfoDal.Instance.Add(list);
