@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
             // what differs.
             String[,] param = {
                 {"AppResExtGetRemoteBrowserSetup.Result", "ResGetRemoteBrowserSetup.Result"}
-                ,{"AppResExtGetRemoteSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"}
+                ,{"AppResExtGetRemoteBrowserSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"}
             };
 
             ResGetRemoteBrowserSetup output = new ResGetRemoteBrowserSetup();
