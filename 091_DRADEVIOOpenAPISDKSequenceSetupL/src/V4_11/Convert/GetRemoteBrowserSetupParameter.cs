@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
             // reply direction.
             string[,] assignPaths = {
                                         {"AppResExtGetRemoteBrowserSetup.Result","ResGetRemoteBrowserSetup.Result"},
-                                        {"AppResExtGetRemoteSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}
+                                        {"AppResExtGetRemoteBrowserSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}
                                    };
             ResGetRemoteBrowserSetup output = new ResGetRemoteBrowserSetup();
             CopyValue cp = new CopyValue();
