@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
 
 			string[,] input_relations = {
 							{"AppResExtGetRemoteBrowserSetup.Result", "ResGetRemoteBrowserSetup.Result"},
-							{"AppResExtGetRemoteSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"},
+							{"AppResExtGetRemoteBrowserSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"},
 						};
 
 			IF.ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup output = new IF.ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup();
