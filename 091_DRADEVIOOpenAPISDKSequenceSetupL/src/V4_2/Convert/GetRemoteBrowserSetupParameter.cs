@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             string[,] tblParam = new string[2, 2] { 
                 { "AppResExtGetRemoteBrowserSetup.Result", 
                   "ResGetRemoteBrowserSetup.Result"}, 
-                { "AppResExtGetRemoteSetup.WebBrowserSetting", 
+                { "AppResExtGetRemoteBrowserSetup.WebBrowserSetting", 
                   "ResGetRemoteBrowserSetup.WebBrowserSetting"} };
 
             ResGetRemoteBrowserSetup output = new ResGetRemoteBrowserSetup();
