@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
             // Rows pair a message-side name in the first column with an SDK-side name in the
             // second, the same layout as the other converters.
             string[,] matchList ={ {"AppResExtGetRemoteBrowserSetup.Result","ResGetRemoteBrowserSetup.Result"}
-            ,{"AppResExtGetRemoteSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}};
+            ,{"AppResExtGetRemoteBrowserSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}};
 
             DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup output = new DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup();
             // Passes false, like the other response conversion,
