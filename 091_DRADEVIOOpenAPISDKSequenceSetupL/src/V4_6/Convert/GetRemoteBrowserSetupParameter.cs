@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
             // Only two rows, the result and the web browser setting; no other setting is mapped.
             string[,] map = new string[,] {
                 { "AppResExtGetRemoteBrowserSetup.Result","ResGetRemoteBrowserSetup.Result"},
-				{ "AppResExtGetRemoteSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}
+				{ "AppResExtGetRemoteBrowserSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}
 
 			};
             // A new object on each call.
