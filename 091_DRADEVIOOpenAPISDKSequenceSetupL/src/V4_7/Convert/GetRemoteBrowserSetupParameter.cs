@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_7.Convert
             // converters; CopyTo takes false for this reply direction.
             string[,] s = {
                 {"AppResExtGetRemoteBrowserSetup.Result", "ResGetRemoteBrowserSetup.Result"},
-                {"AppResExtGetRemoteSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"}
+                {"AppResExtGetRemoteBrowserSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting"}
             };
 
             ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup output = new ResGetRemoteBrowserSetupNS.ResGetRemoteBrowserSetup();
