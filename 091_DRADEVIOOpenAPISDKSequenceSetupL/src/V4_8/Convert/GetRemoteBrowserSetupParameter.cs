@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
         {
             // Define mapping table
             string[,] arrSrcTo = {       { "AppResExtGetRemoteBrowserSetup.Result", "ResGetRemoteBrowserSetup.Result" }
-                    ,                    { "AppResExtGetRemoteSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting" } };
+                    ,                    { "AppResExtGetRemoteBrowserSetup.WebBrowserSetting", "ResGetRemoteBrowserSetup.WebBrowserSetting" } };
 
 
             // retSdk
