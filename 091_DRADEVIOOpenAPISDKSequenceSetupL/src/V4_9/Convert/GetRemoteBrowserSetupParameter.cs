@@ -35,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_9.Convert
             // run time.
             string[,] setTableTarget = {
                                                             {"AppResExtGetRemoteBrowserSetup.Result","ResGetRemoteBrowserSetup.Result"},
-                                                            {"AppResExtGetRemoteSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}                                                            
+                                                            {"AppResExtGetRemoteBrowserSetup.WebBrowserSetting","ResGetRemoteBrowserSetup.WebBrowserSetting"}                                                            
                                                     };
 
             ResGetRemoteBrowserSetup inputTarget = new ResGetRemoteBrowserSetup();
