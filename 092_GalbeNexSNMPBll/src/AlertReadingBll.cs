@@ -13,7 +13,7 @@ namespace GalbeNex.SNMP.Bll
 {
     /// <summary>
     /// Polls each printer's alert table on a self-rescheduling timer, drops alerts matched by the
-    /// ignore file, and posts only alerts not seen before for that printer.
+    /// ignore file, and posts only alerts not present in the previous run for that printer.
     /// </summary>
     public class AlertReadingBll : BaseBll
     {
@@ -23,10 +23,12 @@ namespace GalbeNex.SNMP.Bll
         /// </summary>
         const string AlertOid = "1.3.6.1.2.1.43.18.1.1";
         Timer _AlertReadingTimer;
+        private readonly object _TimerLock = new object();
+        private bool _Suspended;
         List<PrinterInfoModel> _Printers;
         PrintServiceModel _Service;
         /// <summary>
-        /// Printer address to (record id to alert): the last set reported for each printer, used to
+        /// Printer address to (record id to alert): the set read on the last run for each printer, used to
         /// decide what counts as new.
         /// </summary>
         private Dictionary<string, Dictionary<string, PrtAlert>> _PrinterAlertDatas;
@@ -57,12 +59,20 @@ namespace GalbeNex.SNMP.Bll
         {
             _Service = ser;
             // Fires once at once with no period; each run re-arms the timer itself at its end.
-            _AlertReadingTimer.Change(0, 0);
+            lock (_TimerLock)
+            {
+                _Suspended = false;
+                _AlertReadingTimer.Change(0, 0);
+            }
         }
 
         public void Suspend()
         {
-            _AlertReadingTimer.Change(-1, -1);
+            lock (_TimerLock)
+            {
+                _Suspended = true;
+                _AlertReadingTimer.Change(-1, -1);
+            }
         }
 
         /// <summary>
@@ -137,12 +147,11 @@ namespace GalbeNex.SNMP.Bll
                             var rebuildAlerts = DeleteNoUseData(prtAlerts);
                             List<PrtAlert> newAlert;
                             var isNeedAdd = CompareAlertList(rebuildAlerts, item.Address, out newAlert);
+                            // The stored set is replaced on every run, so an alert that clears
+                            // and later returns is reported again.
+                            _PrinterAlertDatas[item.Address] = rebuildAlerts;
                             if (isNeedAdd)
                             {
-                                // The stored set is replaced only when at least one new alert was
-                                // found; a run with only known alerts, or fewer alerts, keeps the
-                                // previous set.
-                                _PrinterAlertDatas[item.Address] = rebuildAlerts;
                                 List<PrinterAlertModel> models = new List<PrinterAlertModel>();
                                 foreach (PrtAlert newItem in newAlert)
                                 {
@@ -162,7 +171,13 @@ namespace GalbeNex.SNMP.Bll
             }
             // Outside the try so the timer is re-armed even after a failure; AlertReadTime is in
             // seconds, e.g. 30 gives 30000 ms.
-            _AlertReadingTimer.Change(ConfigUtils.AlertReadTime * 1000, 0);
+            lock (_TimerLock)
+            {
+                if (!_Suspended)
+                {
+                    _AlertReadingTimer.Change(ConfigUtils.AlertReadTime * 1000, 0);
+                }
+            }
         }
 
         public Dictionary<string, string> ReadAlertFunction(string ip)
