@@ -93,6 +93,8 @@ namespace GalbeNex.SNMP.Bll
         {
             //备用服务检测
             _BackUpServiceCheckTimer.Change(-1, -1);
+            try
+            {
             var isNeedActive = ServerBll.CheckIsNeedActive(_PrintService.Id);
             if (isNeedActive)
             {
@@ -110,6 +112,12 @@ namespace GalbeNex.SNMP.Bll
             }
             else//如果不是激活服务则激活备用服务
             {
+                _BackUpServiceCheckTimer.Change((int)TimeSpan.FromSeconds(60).TotalMilliseconds, 0);
+            }
+            }
+            catch (Exception ex)
+            {
+                LogUtils.Debug("ServiceCheck", ex, true);
                 _BackUpServiceCheckTimer.Change((int)TimeSpan.FromSeconds(60).TotalMilliseconds, 0);
             }
 
