@@ -151,13 +151,15 @@ namespace GalbeNex.Business.WinService
                                 }
                             }
                             // In yesterday's own year, month-ends are added from the begin month
-                            // up to the month before yesterday's month. Example: begin 2024-01-15
+                            // (January when the begin year is earlier) up to the month before
+                            // yesterday's month. Example: begin 2024-01-15
                             // and yesterday 2024-03-05 add Jan 31 and Feb 29.
-                            if (end.Value.Year == yesterday.Year)
+                            if (end.Value.Year <= yesterday.Year)
                             {
-                                if (end.Value.Month < yesterday.Month)
+                                int beginMonth = end.Value.Year < yesterday.Year ? 1 : end.Value.Month;
+                                if (beginMonth < yesterday.Month)
                                 {
-                                    for (int m = end.Value.Month; m < yesterday.Month; m++)
+                                    for (int m = beginMonth; m < yesterday.Month; m++)
                                     {
                                         months.Add(new DateTime(yesterday.Year, m, 1).AddMonths(1).AddDays(-1));
                                     }
