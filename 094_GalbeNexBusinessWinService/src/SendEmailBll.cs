@@ -264,7 +264,8 @@ namespace GalbeNex.Business.WinService
                     }
                     else
                     {
-                        SmtpClient client = new SmtpClient();
+                        using (SmtpClient client = new SmtpClient())
+                        {
                         client.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         client.EnableSsl = info.IsSSL;
                         client.Host = info.ServerAddress;
@@ -273,7 +274,8 @@ namespace GalbeNex.Business.WinService
                         // SmtpClient throws on UseDefaultCredentials = true, so it is set false.
                         client.UseDefaultCredentials = false;
                         client.Credentials = new NetworkCredential(info.Account, info.Password);
-                        MailMessage message = new MailMessage();
+                        using (MailMessage message = new MailMessage())
+                        {
                         message.Priority = MailPriority.Normal;
                         message.From = new MailAddress(info.EmailAddress);
                         foreach (string email in emailArr)
@@ -298,6 +300,8 @@ namespace GalbeNex.Business.WinService
                             }
                         }
                         client.Send(message);
+                        }
+                        }
                     }
                     isSuccess = true;
                 }
