@@ -158,7 +158,7 @@ namespace GalbeNex.Business.WinService
                             while (end < now)
                             {
                                 begin = begin.AddMonths(3);
-                                end = end.AddMonths(3);
+                                end = begin.AddMonths(3).AddDays(-1);
                             }
                     
                             break;
