@@ -241,8 +241,8 @@ namespace GalbeNex.Business.Bll
                             if (!dicuser.TryGetValue(m.UserId, out email))
                             {
                                 var user = UserDal.Instance.Get(m.UserId);
-                                dicuser[m.UserId] = user.Email;
-                                email = user.Email;
+                                email = user != null ? user.Email : null;
+                                dicuser[m.UserId] = email;
                             }
                             if (!string.IsNullOrEmpty(email))
                             {
