@@ -240,12 +240,15 @@ namespace GalbeNex.Business.Bll
             foreach (var dto in deleteModel.Id)
             {
                 var exist = CardParseDal.Instance.Get(dto);
-                delList.Add(exist);
+                if (exist != null)
+                {
+                    delList.Add(exist);
+                }
             }
 
 
             // Log entries are written only when the delete reports affected rows, one entry per
-            // requested id.
+            // requested id that had a stored record.
             if (CardParseDal.Instance.Delete(deleteModel.Id) > 0)
             {
                 foreach (var item in delList)
