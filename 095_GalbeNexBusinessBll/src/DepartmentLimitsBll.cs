@@ -100,7 +100,8 @@ namespace GalbeNex.Business.Bll
                 model.DepartmentId = new List<int>();
             }
             // A single DAL call applies the same quotas and end time to every listed department.
-            if (DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(model))
+            result = DepartmentLimitsDal.Instance.AddOrUpdateDepartLimits(model);
+            if (result)
             {
                 StringBuilder strUserName = new StringBuilder();
 
