@@ -89,7 +89,8 @@ namespace GalbeNex.Business.Bll
             }
 
             // A single DAL call applies the same quotas and end time to every listed department.
-            if (DepartmentResetDal.Instance.AddOrUpdate(model))
+            result = DepartmentResetDal.Instance.AddOrUpdate(model);
+            if (result)
             {
                 StringBuilder strUserName = new StringBuilder();
 
