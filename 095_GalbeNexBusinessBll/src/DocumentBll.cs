@@ -1729,6 +1729,10 @@ namespace GalbeNex.Business.Bll
             string value = "未找到打印文档！";
             int minutes = SysConfigBll.Instance.GetPrinterLockTimeout() * 60;
             var printerInfo = PrinterInfoDal.Instance.Get(printerId);
+            if (printerInfo == null)
+            {
+                return result;
+            }
             // A locked printer never gets jobs released.
             if (!PrinterInfoBll.Instance.IsLock(printerId))
             {
