@@ -199,7 +199,7 @@ namespace GalbeNex.Business.Bll
         }
 
         /// <summary>
-        /// The chosen server itself is always a candidate. When its IsBackup is 1, the records
+        /// The chosen server itself is always a candidate. When its IsBackup is 0, the records
         /// GetBackupList returns for this id are added before the random pick.
         /// </summary>
         public PrintServiceModel GetRandomPrintService(int id)
@@ -208,7 +208,7 @@ namespace GalbeNex.Business.Bll
             var psm = Get(id);
             list.Add(psm);
 
-            if (psm.IsBackup == 1)
+            if (psm.IsBackup == 0)
             {
                 var slist = PrintServiceDal.Instance.GetBackupList(id).Select(q => Get(q)).ToList();
                 if (slist.Count > 0)
