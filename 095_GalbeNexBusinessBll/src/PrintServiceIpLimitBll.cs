@@ -86,6 +86,8 @@ namespace GalbeNex.Business.Bll
                     var ends = m.EndIp.Split('.');
                     bool beginResult = true;
                     bool endResult = true;
+                    bool beginAbove = false;
+                    bool endBelow = false;
                     for (int i = 0; i < begins.Length; i++)
                     {
                         var beginIp = begins[i];
@@ -95,10 +97,11 @@ namespace GalbeNex.Business.Bll
                             int userip;
                             if (int.TryParse(beginIp, out begin) && int.TryParse(garvaren[i], out userip))
                             {
-                                if (begin <= userip)
+                                if (beginAbove || begin < userip)
                                 {
+                                    beginAbove = true;
                                 }
-                                else
+                                else if (begin > userip)
                                 {
                                     beginResult = false;
                                 }
@@ -123,10 +126,11 @@ namespace GalbeNex.Business.Bll
                                 int userip;
                                 if (int.TryParse(endIp, out end) && int.TryParse(garvaren[i], out userip))
                                 {
-                                    if (end >= userip)
+                                    if (endBelow || end > userip)
                                     {
+                                        endBelow = true;
                                     }
-                                    else
+                                    else if (end < userip)
                                     {
                                         endResult = false;
                                     }
