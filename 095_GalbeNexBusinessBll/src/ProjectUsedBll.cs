@@ -24,7 +24,12 @@ namespace GalbeNex.Business.Bll
             ProjectUsedModel vm = new ProjectUsedModel();
             vm.ProjectInfosId = P_ProjectInfoId;
 
-            vm.ProjectContentType = ProjectInfoDal.Instance.Get(vm.ProjectInfosId).ProjectContentType;
+            var projectInfo = ProjectInfoDal.Instance.Get(vm.ProjectInfosId);
+            if (projectInfo == null)
+            {
+                return vm;
+            }
+            vm.ProjectContentType = projectInfo.ProjectContentType;
             // An id of 0 loads neither list.
             if (vm.ProjectContentType == ListContentType.UserList.GetValue() && P_ProjectInfoId != 0)
             {
