@@ -165,7 +165,13 @@ namespace GalbeNex.Business.Bll
             // Only the first row of this config type is read and written. A missing row is created
             // here and saved together with the new value.
             var info = SysConfigDal.Instance.GetList(SysConfigType.SystemColorAuth.GetValue());
-            var originModel = info;
+            var originModel = info.Select(q => new SysConfigDalModel()
+            {
+                Id = q.Id,
+                SysConfigType = q.SysConfigType,
+                Key = q.Key,
+                Value = q.Value
+            }).ToList();
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -1696,12 +1702,12 @@ namespace GalbeNex.Business.Bll
                 info.Add(model);
             }
 
-            // value must not be null, because ToString is called on it here and again for the log.
-            info[0].Value = value.ToString();
+            // A null value is stored as an empty string.
+            info[0].Value = value ?? string.Empty;
 
             if (SysConfigDal.Instance.AddOrUpdate(SysConfigType.DriveServeAdress.GetValue(), info) > 0)
             {
-                string logContent = string.Format("驱动服务地址：{0}", value.ToString());
+                string logContent = string.Format("驱动服务地址：{0}", info[0].Value);
                 OperationLogBll.Instance.Add(userid, OperationLogType.SysConfigSet, logContent
                     , originModel, info);
             }
