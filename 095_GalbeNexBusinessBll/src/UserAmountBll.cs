@@ -87,7 +87,8 @@ namespace GalbeNex.Business.Bll
 
             // The log is written only when the data layer reports success, so a failed save leaves
             // no log entry.
-            if (UserAmountDal.Instance.AddOrUpdate(dalModel))
+            result = UserAmountDal.Instance.AddOrUpdate(dalModel);
+            if (result)
             {
                 StringBuilder sb = new StringBuilder();
                 foreach (int userId in dalModel.UserId)
