@@ -1088,7 +1088,7 @@ namespace GalbeNex.Business.Bll
 
         public bool ExistEmail(string Email)
         {
-            return Dal.UserDal.Instance.GetId(Email) > 0;
+            return Dal.UserDal.Instance.GetEamilId(new UserExistEamilDalModel { Email = Email }) > 0;
         }
 
         public bool ExistUpdateEmail(UserExistEamilModel Email)
