@@ -120,6 +120,10 @@ namespace GalbeNex.Business.Bll
                 string detail = $"{strUserName}";
                 OperationLogBll.Instance.Add(vm.OperationUserId, OperationLogType.UserResettingUpdate, detail, null, model);
             }
+            else
+            {
+                result = false;
+            }
 
             return result;
         }
