@@ -53,7 +53,10 @@ namespace GalbeNex.Business.Bll
                 }
                 // Returns ids only. The owner id and content type both come from the main service
                 // when this one is a backup.
-                list = PrinterWatchListDal.Instance.GetList(ListSourceType.PrintService.GetValue(), printService.Id, printService.ListContentType);
+                if (printService != null)
+                {
+                    list = PrinterWatchListDal.Instance.GetList(ListSourceType.PrintService.GetValue(), printService.Id, printService.ListContentType);
+                }
             }
             return list;
         }
@@ -93,15 +96,14 @@ namespace GalbeNex.Business.Bll
                 }
                 if (vm.ListContentType == ListContentType.User.GetValue())
                 {
-                    // Entries are read under the requested id as given. Only the content type
-                    // comes from the main service.
-                    var userList = PrinterWatchListDal.Instance.GetUserList(ListSourceType.PrintService.GetValue(), vm.PrintServiceId);
+                    // Entries and the content type both come from the main service for a backup.
+                    var userList = PrinterWatchListDal.Instance.GetUserList(ListSourceType.PrintService.GetValue(), printService.Id);
                     // Shown as "Name(Account)": a user named X with account x1 becomes "X(x1)".
                     vm.List = userList.Select(q => new IdNameModel() { Id = q.Id, Name = string.Format("{0}({1})", q.Name, q.Account) }).ToList();
                 }
                 else if (vm.ListContentType == ListContentType.Department.GetValue())
                 {
-                    var departmentList = PrinterWatchListDal.Instance.GetDepartmentList(ListSourceType.PrintService.GetValue(), vm.PrintServiceId);
+                    var departmentList = PrinterWatchListDal.Instance.GetDepartmentList(ListSourceType.PrintService.GetValue(), printService.Id);
                     vm.List = departmentList.Select(q => new IdNameModel() { Id = q.Id, Name = q.Name }).ToList();
                 }
             }
@@ -180,11 +182,10 @@ namespace GalbeNex.Business.Bll
                 {
                     // In user mode an unrecognized ListType denies, since result stays false.
                     result = false;
-                    // Ids are read under printServiceId as passed, not under the main service's
-                    // id.
+                    // Ids are read under the main service's id when this one is a backup.
                     var userIdList = PrinterWatchListDal.Instance.GetList(
                         ListSourceType.PrintService.GetValue(),
-                        printServiceId,
+                        printService.Id,
                         ListContentType.User.GetValue());
                     if (printService.ListType == WatchListType.Black.GetValue())
                     {
@@ -204,7 +205,7 @@ namespace GalbeNex.Business.Bll
                     {
                         var deptIdList = PrinterWatchListDal.Instance.GetList(
                             ListSourceType.PrintService.GetValue(),
-                            printServiceId,
+                            printService.Id,
                             ListContentType.Department.GetValue());
                         if (printService.ListType == WatchListType.Black.GetValue())
                         {
