@@ -52,6 +52,7 @@ namespace GalbeNex.Update
                 {
                     this.sync.Post((o) =>
                     {
+                        this.isrun = false;
                         Application.Exit();
                     }, null);
                     return;
@@ -990,6 +991,8 @@ namespace GalbeNex.Update
                             process.StartInfo.CreateNoWindow = true;
                             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             process.Start();
+                            process.BeginOutputReadLine();
+                            process.BeginErrorReadLine();
 
                             string temp = null;
                             while ((temp = sr.ReadLine()) != null)
@@ -1005,7 +1008,7 @@ namespace GalbeNex.Update
 
                                         while ((subIndex = temp.IndexOf(SETUP, subIndex, StringComparison.OrdinalIgnoreCase)) >= 0)
                                         {
-                                            if (subIndex > 0) tempSB.Append(temp.Substring(0, subIndex));
+                                            tempSB.Append(temp.Substring(neiIndex, subIndex - neiIndex));
                                             tempSB.Append(this.setupPath);
                                             subIndex += SETUP.Length;
                                             neiIndex = subIndex;
@@ -1019,7 +1022,7 @@ namespace GalbeNex.Update
 
                                         while ((subIndex = temp.IndexOf(ROOT, subIndex, StringComparison.OrdinalIgnoreCase)) >= 0)
                                         {
-                                            if (subIndex > 0) tempSB.Append(temp.Substring(0, subIndex));
+                                            tempSB.Append(temp.Substring(neiIndex, subIndex - neiIndex));
                                             tempSB.Append(this.root);
                                             subIndex += ROOT.Length;
                                             neiIndex = subIndex;
@@ -1033,7 +1036,7 @@ namespace GalbeNex.Update
 
                                         while ((subIndex = temp.IndexOf(UNZIP, subIndex, StringComparison.OrdinalIgnoreCase)) >= 0)
                                         {
-                                            if (subIndex > 0) tempSB.Append(temp.Substring(0, subIndex));
+                                            tempSB.Append(temp.Substring(neiIndex, subIndex - neiIndex));
                                             tempSB.Append(this.unzipTempPath);
                                             subIndex += UNZIP.Length;
                                             neiIndex = subIndex;
