@@ -594,6 +594,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
                     throw ex;
             }
 
+            // Keep the negotiated send version so it can be put back after the receive loop.
+            IF.Common.FunctionVersionNS.FunctionVersion sendFunctionVersion = dcs.FunctionVersionSetting.FunctionVersion;
+
             // Generate instance of corresponding version Receive library
             if (DeviceCommunicationSettingNS.ReceiveFunctionVersionType.Single == receiveFVType)
             {
@@ -838,6 +841,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
             }
             // Stored only at the end. If anything above throws, these stay null, because the
             // caller cleared them beforehand.
+            dcs.FunctionVersionSetting.FunctionVersion = sendFunctionVersion;
             this.m_Configuration.DeviceCommunicationSetting = dcs;
             this.m_Configuration.ReceiveFunctionVersionList = fvList;
         }
