@@ -73,27 +73,7 @@ namespace GARVAREN.Printing.Default
 
                 string sPageMediaSize = GetRegexValue(@"PAPER\s*=\s*(?<res>.+)\s+", headContent);
 
-                if (sPageMediaSize != "")
-                {
-                    // "A4" becomes "ISOA4" and "B5" becomes "JISB5". Both checks are
-                    // case-sensitive, and a value holding both letters gets both prefixes.
-                    if (sPageMediaSize.Contains("A"))
-                    {
-                        sPageMediaSize = "ISO" + sPageMediaSize;
-                    }
-                    if (sPageMediaSize.Contains("B"))
-                    {
-                        sPageMediaSize = "JIS" + sPageMediaSize;
-                    }
-                    // An unknown size name leaves PageMediaSize unset.
-                    try
-                    {
-                        ticket.SystemPrintTicket.PageMediaSize = new PageMediaSize((PageMediaSizeName)Enum.Parse(typeof(PageMediaSizeName), sPageMediaSize));
-                    }
-                    catch
-                    {
-                    }
-                }
+                SetPageMediaSize(ticket, sPageMediaSize);
 
                     String sDup = GetRegexValue(@"DUPLEX\s*=\s*(?<res>.+)\s+", headContent); ;
                     if (sDup != "")
@@ -188,6 +168,7 @@ namespace GARVAREN.Printing.Default
                 }
                 
                 string sPageMediaSize = GetRegexValue("%%\\w+:\\s*\\*PageSize\\s*(?<res>\\S+)\\s", headContent);
+                SetPageMediaSize(ticket, sPageMediaSize);
 
                 string sDup = GetRegexValue("%%\\w+:\\s*\\*Duplex\\s*(?<res>\\S+)\\s", headContent);
                 if (sDup != "")
@@ -295,6 +276,34 @@ namespace GARVAREN.Printing.Default
             catch
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Sets the ticket's PageMediaSize from a size name such as "A4" or "B5".
+        /// </summary>
+        private void SetPageMediaSize(GARVAREN_PrintTicket ticket, string sPageMediaSize)
+        {
+            if (sPageMediaSize != "")
+            {
+                // "A4" becomes "ISOA4" and "B5" becomes "JISB5". Both checks are
+                // case-sensitive, and a value holding both letters gets both prefixes.
+                if (sPageMediaSize.Contains("A"))
+                {
+                    sPageMediaSize = "ISO" + sPageMediaSize;
+                }
+                if (sPageMediaSize.Contains("B"))
+                {
+                    sPageMediaSize = "JIS" + sPageMediaSize;
+                }
+                // An unknown size name leaves PageMediaSize unset.
+                try
+                {
+                    ticket.SystemPrintTicket.PageMediaSize = new PageMediaSize((PageMediaSizeName)Enum.Parse(typeof(PageMediaSizeName), sPageMediaSize));
+                }
+                catch
+                {
+                }
             }
         }
 
