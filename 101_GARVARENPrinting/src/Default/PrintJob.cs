@@ -291,6 +291,7 @@ namespace GARVAREN.Printing.Default
                         {
                             int errCode = System.Runtime.InteropServices.Marshal.GetLastWin32Error();
                             LogHelper.LogProvider.Write("GetLastWin32Error", LogHelper.LogMessageType.Debug, LogHelper.LogicType.OtherLogger);
+                            return false;
                         }
                     }
 
