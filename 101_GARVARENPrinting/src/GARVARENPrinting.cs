@@ -119,6 +119,8 @@ namespace GARVAREN.Printing
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.Arguments = parms;
                 p.Start();
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
                 // Waits at most 900000 ms (15 minutes). If the process is still running, reading
                 // ExitCode throws InvalidOperationException and the method returns false.
                 p.WaitForExit(900000);
