@@ -157,7 +157,8 @@ namespace GARVAREN.Printing
             {
                 PrintTicket garvarenPT = new PrintTicket();
                 XpsDocument doc = new XpsDocument(xps.FullName, FileAccess.Read);
-
+                try
+                {
                 IXpsFixedDocumentSequenceReader docSeqReader = doc.FixedDocumentSequenceReader;
 
                 if (docSeqReader != null)
@@ -187,7 +188,11 @@ namespace GARVAREN.Printing
                     // Duplexing and media size are copied as they are and may be null.
                     garvarenPT.PageMediaSize = pt.PageMediaSize;
                 }
-                doc.Close();
+                }
+                finally
+                {
+                    doc.Close();
+                }
                 return garvarenPT;
             }
             catch
