@@ -29,7 +29,7 @@ namespace GARVAREN.Printing.KM
             string endContent = "";
 
             //读取头部
-            using (FileStream aFile = new FileStream(pcl.FullName, FileMode.Open))
+            using (FileStream aFile = new FileStream(pcl.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 int iHeadLenth;
                 // Reads at most the first 8192 bytes, so PJL settings past that point are not
