@@ -14,11 +14,11 @@ namespace GARVAREN.Printing
     public static class WinAPI
     {
         /// <summary>
-        /// Unicode DEVMODE layout. Field order and sizes must match the native structure because it
+        /// ANSI DEVMODE layout, as returned by the Ansi GetJob import. Field order and sizes must match the native structure because it
         /// is filled by copying raw memory. Only fields up to dmReserved2 are read, and any
         /// driver-private bytes after them are ignored.
         /// </summary>
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         private struct DevMode
         {
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
@@ -238,7 +238,7 @@ namespace GARVAREN.Printing
                 //DMBIN_UPPER = 1　上部纸盘 
                 //DMBIN_ONLYONE = 1　只有一个纸盘 
                 //DMBIN_MANUAL = 4　手动进纸 
-                pt.InputBin = iDM.dmDefaultSource == 0x0007 ? InputBin.AutoSelect : InputBin.Manual;
+                pt.InputBin = iDM.dmDefaultSource == 0x0004 ? InputBin.Manual : InputBin.AutoSelect;
 
                 //dmColor 
                 //DMCOLOR_COLOR = 2 彩色打印 
@@ -246,23 +246,23 @@ namespace GARVAREN.Printing
                 pt.OutputColor = iDM.dmColor == 0x0002 ? OutputColor.Color : OutputColor.Monochrome;
 
                 // DEVMODE widths and lengths are in tenths of a millimetre. When either is zero or
-                // less, the fallback below is A4 given as 2100 by 2970 in those units.
+                // less, the fallback below is A4 given as 2100 by 2970 in those units. All are
+                // converted to the 1/96 inch units PageMediaSize takes.
                 if (iDM.dmPaperWidth > 0 && iDM.dmPaperLength > 0)
                 {
-                    // Codes 1 to 0x80 are cast straight to a PageMediaSizeName. Enum.ToObject
-                    // accepts any number, so no check is made that the name exists.
-                    if (iDM.dmPaperSize <= 0x80 && iDM.dmPaperSize > 0)
+                    // Known paper codes are mapped to a PageMediaSizeName; others get an unnamed size.
+                    if (ToMediaSizeName(iDM.dmPaperSize) != PageMediaSizeName.Unknown)
                     {
-                        pt.PageMediaSize = new PageMediaSize(((PageMediaSizeName)Enum.ToObject(typeof(PageMediaSizeName), iDM.dmPaperSize)), iDM.dmPaperWidth, iDM.dmPaperLength);
+                        pt.PageMediaSize = new PageMediaSize(ToMediaSizeName(iDM.dmPaperSize), iDM.dmPaperWidth * 96.0 / 254.0, iDM.dmPaperLength * 96.0 / 254.0);
                     }
                     else 
                     {
-                        pt.PageMediaSize = new PageMediaSize(iDM.dmPaperWidth, iDM.dmPaperLength);
+                        pt.PageMediaSize = new PageMediaSize(iDM.dmPaperWidth * 96.0 / 254.0, iDM.dmPaperLength * 96.0 / 254.0);
                     }
                 }
                 else 
                 {
-                    pt.PageMediaSize = new PageMediaSize(PageMediaSizeName.ISOA4, 2100, 2970);
+                    pt.PageMediaSize = new PageMediaSize(PageMediaSizeName.ISOA4, 2100 * 96.0 / 254.0, 2970 * 96.0 / 254.0);
                 }
 
                 //dmOrientation 
@@ -288,6 +288,20 @@ namespace GARVAREN.Printing
                 throw new Exception("Could not get job details");
             }
             return pt;
+        }
+
+        private static PageMediaSizeName ToMediaSizeName(short dmPaperSize)
+        {
+            switch (dmPaperSize)
+            {
+                case 1: return PageMediaSizeName.NorthAmericaLetter;
+                case 8: return PageMediaSizeName.ISOA3;
+                case 9: return PageMediaSizeName.ISOA4;
+                case 11: return PageMediaSizeName.ISOA5;
+                case 12: return PageMediaSizeName.JISB4;
+                case 13: return PageMediaSizeName.JISB5;
+                default: return PageMediaSizeName.Unknown;
+            }
         }
     }
 }
