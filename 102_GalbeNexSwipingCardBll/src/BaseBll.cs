@@ -62,7 +62,7 @@ namespace GalbeNex.SwipingCard.Bll
                 while (isTest)
                 {
                     var httpClient = new HttpClient($"http://{ BusinessAddress }/");
-                    httpClient.Timeout = 1200000;
+                    httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                     var uploadFile = new UrlencodedFormData();
                     string result = string.Empty;
                     using (var htmlContent = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), uploadFile))
