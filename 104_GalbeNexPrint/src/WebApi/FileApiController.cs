@@ -48,10 +48,10 @@ namespace GalbeNex.Print.WebApi
                     string fileName = Path.GetFileName(files.Headers.ContentDisposition.FileName.Replace("\"", ""));
                     string filePath = files.LocalFileName;
 
-                    pfdFile = ConfigUtils.GetTempFilePath(fileName);
+                    pfdFile = ConfigUtils.GetTempFilePath(fileName).Replace(".galbenex", ".pdf");
                     if (!File.Exists(pfdFile))
                     {
-                        File.Copy(filePath, pfdFile.Replace(".galbenex", ".pdf"));
+                        File.Copy(filePath, pfdFile);
                     }
 
                     File.Delete(filePath);
