@@ -510,9 +510,8 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
         /// <summary>
         /// Switches authentication mode off, then removes every authentication app from the device.
         /// Returns false with errorInfo set on a version, SSL or delete failure. The device's
-        /// highest authentication version is used for both the app and the setup version, so it
-        /// must also be in the device's setup list. Each call appends to the version lists held in
-        /// appConfig.
+        /// highest authentication and setup versions are used for the app and the setup version.
+        /// Each call appends to the version lists held in appConfig.
         /// </summary>
         public static bool DeleteAuth(MFPConfig mfpConfig, AppConfig appConfig, out string errorInfo)
         {
@@ -520,8 +519,8 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
             mfpConfig.OpenAPIVersionMinor = mfpConfig.FunctionVersion.Authentication.Minor;
             appConfig.AppFunctionVersion.List.Add(mfpConfig.FunctionVersion.Authentication.Highest);
             appConfig.AppFunctionVersion.Highest = mfpConfig.FunctionVersion.Authentication.Highest;
-            appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Authentication.Highest);
-            appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Authentication.Highest;
+            appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Setup.Highest);
+            appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Setup.Highest;
 
             errorInfo = "";
 
