@@ -299,9 +299,9 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
         /// <returns></returns>
         public static bool DeleteScan(MFPConfig mfpConfig, AppConfig appConfig, out string errorInfo)
         {
-            // This differs from registration: new firmware uses app 4.8 and setup 4.7, and the
-            // setup version comes from the scan function. Each call appends to appConfig's version
-            // lists.
+            // New firmware uses app 4.8 and setup 4.7; otherwise the app version comes from the
+            // scan function and the setup version from the setup function. Each call appends to
+            // appConfig's version lists.
             LogHelper.Info("删除扫描开始...");
             mfpConfig.QueryMFP();
 
@@ -320,8 +320,8 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
                 mfpConfig.OpenAPIVersionMinor = mfpConfig.FunctionVersion.Scan.Minor;
                 appConfig.AppFunctionVersion.List.Add(mfpConfig.FunctionVersion.Scan.Highest);
                 appConfig.AppFunctionVersion.Highest = mfpConfig.FunctionVersion.Scan.Highest;
-                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Scan.Highest);
-                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Scan.Highest;
+                appConfig.SetupFunctionVersion.List.Add(mfpConfig.FunctionVersion.Setup.Highest);
+                appConfig.SetupFunctionVersion.Highest = mfpConfig.FunctionVersion.Setup.Highest;
             }
 
             errorInfo = "";
