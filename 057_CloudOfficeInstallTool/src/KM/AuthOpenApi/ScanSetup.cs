@@ -364,8 +364,8 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
             //先获得应用程序列表
             try
             {
-                // Exceptions from listing or deleting are swallowed here, so callers always go on
-                // as if removal succeeded.
+                // Exceptions from listing or deleting are passed on, so callers report the
+                // failure instead of going on.
                 ApplicationInfoCollection appList = MfpCommon.GetApplicationList(mfpConfig.Address, appConfig);
                 if (appList.Count >= 0)
                 {
@@ -383,7 +383,7 @@ namespace CloudOfficeInstallTool.KM.AuthOpenApi
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }
