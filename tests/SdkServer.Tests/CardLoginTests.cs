@@ -83,6 +83,15 @@ namespace SdkServer.Tests
         }
 
         [Fact]
+        public void CardEndingInAnFDigitReachesTheHubWhole()
+        {
+            SwipeCard(new byte[] { 0x12, 0x34, 0x56, 0x7F });
+
+            lock (fx.Hub.Calls)
+                Assert.Contains(fx.Hub.Calls, c => c.Key == "PrintSdk/User/CardLogin" && c.Value.Contains("\"1234567F\""));
+        }
+
+        [Fact]
         public void UnknownCardIsRefused()
         {
             XmlElement reply = SwipeCard(new byte[] { 0x0A, 0x0B, 0x0C, 0x0D });
