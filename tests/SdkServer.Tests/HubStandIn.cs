@@ -15,6 +15,7 @@ namespace SdkServer.Tests
     /// printer 5 until Document/Print releases it. The user signed in at a device node is kept as
     /// the hub keeps it (Dradevio/AddNodeUser, GetUserByNode). An SDK server of brand 1 registers as
     /// service 7. Printer 5 has serial number SN5; scan settings (Dradevio/AddScanInfo) are taken.
+    /// Printer 5's prices (UserMoney/GetPrinterPrice, in hundredths): print 10/50, copy 20/80, scan 5.
     /// </summary>
     public sealed class HubStandIn : HubStandInBase
     {
@@ -56,6 +57,10 @@ namespace SdkServer.Tests
                     return OK(12);
                 case "PrintSdk/Dradevio/AddScanInfo":
                     return OK(true);
+                case "PrintSdk/UserMoney/GetPrinterPrice":
+                    return Data<int>(data) == 5
+                        ? OK(new PriceInfoModel { Id = 1, PrintBlack = 10, PrintColor = 50, CopyBlack = 20, CopyColor = 80, Scan = 5 })
+                        : Fail(2, "请求错误");
                 case "PrintSdk/PrinterSdkInfo/GetPrinterInfoBySerialNo":
                     return Data<string>(data) == "SN5" ? OK(new PrinterInfoModel { Id = 5, Address = "127.0.0.1" }) : Fail(2, "请求错误");
                 case "Service/SdkRegister":
