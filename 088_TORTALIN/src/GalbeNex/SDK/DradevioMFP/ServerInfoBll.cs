@@ -16,7 +16,7 @@ namespace GalbeNex.SDK.DradevioMFP
     {
         public static ToolResultDto<ToolServerDto> GetServerInfo(string ip)
         {
-            // GetTerminalDevice reads the same answer without a null check: asked only once the printer is known.
+            // GetTerminalDevice reads the same answer again: asked only once the printer is known.
             PrinterSdkInfoModel sdkInfo = RemoteService.MfpService.GetPrinterSdkInfo(ip);
             string authType = null;
             S_TerminalDevice device = sdkInfo == null ? null : RemoteService.MfpService.GetTerminalDevice(ip, out authType);
