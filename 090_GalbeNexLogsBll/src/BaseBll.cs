@@ -62,7 +62,7 @@ namespace GalbeNex.Logs.Bll
                     // The client is rebuilt on every pass so that the check follows the address
                     // after a switch.
                     HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    httpClient.Timeout = 1200000;
+                    httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData data = new UrlencodedFormData();
                     string htmlContent = "";
                     using (HtmlContent htmlResult = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), data))
