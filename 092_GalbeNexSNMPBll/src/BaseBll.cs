@@ -54,7 +54,7 @@ namespace GalbeNex.SNMP.Bll
             while (isTest)
             {
                 HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                httpClient.Timeout = 1000 * 60 * 20;
+                httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                 UrlencodedFormData formData = new UrlencodedFormData();
                 string result = "";
                 using (HtmlContent html = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), formData))
