@@ -53,7 +53,7 @@ namespace GalbeNex.ServerInfo.Bll
                     // switch.
                     HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress))
                     {
-                        Timeout = 1200000
+                        Timeout = ConfigUtils.TestInterval * 1000
                     };
                     UrlencodedFormData urlencodedFormData = new UrlencodedFormData();
                     string result = "";
