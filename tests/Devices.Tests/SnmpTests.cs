@@ -6,7 +6,9 @@ using GalbeNex.SNMP.Common;
 using GARVAREN.SNMP;
 using Newtonsoft.Json;
 using SnmpAgent;
+using SnmpSharpNet;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -23,11 +25,13 @@ namespace Devices.Tests
     public class SnmpTests : IDisposable
     {
         private readonly TableAgent agent;
+        private readonly SortedList<Oid, AsnType> table;
         private readonly string baseDir = AppDomain.CurrentDomain.BaseDirectory;
 
         public SnmpTests()
         {
-            agent = new TableAgent(TableAgent.LoadTable(Path.Combine(baseDir, "printer.table")));
+            table = TableAgent.LoadTable(Path.Combine(baseDir, "printer.table"));
+            agent = new TableAgent(table);
             agent.Start(161);
         }
 
@@ -99,6 +103,39 @@ namespace Devices.Tests
             // The start's own first round runs beside it: let it end before the test does.
             Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdateMeterReadData"));
             Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdatePrinterAlertData"));
+        }
+
+        [Fact]
+        public void AlertThatClearsAndComesBackIsReportedAgain()
+        {
+            ConfigUtils.DesKey = HubStub.DesKey;
+            ConfigUtils.BusinessAddress = new List<string> { HubStub.Instance.Address };
+            ConfigUtils.AlertReadTime = 600;
+            var hub = HubStub.Instance;
+            string alertRoute = "MeterRead/SNMPService/UpdatePrinterAlertData";
+            while (hub.Posts.GetOrAdd(alertRoute, r => new BlockingCollection<string>()).TryTake(out _)) { }
+            hub.On("MeterRead/SNMPService/GetPrinters", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":[{\"Id\":3,\"Address\":\"127.0.0.1\",\"PrinterBrand\":14}]}");
+            var alertOid = new Oid("1.3.6.1.2.1.43.18.1.1");
+            var alertRows = table.Where(r => alertOid.IsRootOf(r.Key)).ToList();
+            var reader = new AlertReadingBll();
+            reader.Start(new PrintServiceModel { Id = 7 });
+            try
+            {
+                Assert.Equal(808, Assert.Single(JsonConvert.DeserializeObject<List<PrinterAlertModel>>(hub.Next(alertRoute))).prtAlertCode);
+                // The next rounds (run here, the timer waits 600 s) find the alert cleared, then back.
+                alertRows.ForEach(r => table.Remove(r.Key));
+                reader.ReadAlertFunction((object)null);
+                alertRows.ForEach(r => table[r.Key] = r.Value);
+                reader.ReadAlertFunction((object)null);
+
+                string again = hub.Next(alertRoute);
+                Assert.NotNull(again);
+                Assert.Equal("Tray 2 empty", Assert.Single(JsonConvert.DeserializeObject<List<PrinterAlertModel>>(again)).prtAlertDescription);
+            }
+            finally
+            {
+                reader.Suspend();
+            }
         }
 
         /// <summary>Writes Config/*.xml in a fresh folder and makes it current (009 reads .\Config\).</summary>
