@@ -949,7 +949,10 @@ namespace GalbeNex.Business.Bll
             foreach (int _ in deleteModel.Id)
             {
                 var item = Dal.UserDal.Instance.Get(_);
-                usreDalModels.Add(item);
+                if (item != null)
+                {
+                    usreDalModels.Add(item);
+                }
             }
             if (Dal.UserDal.Instance.BatchDelete(deleteModel.Id) > 0)
             {
