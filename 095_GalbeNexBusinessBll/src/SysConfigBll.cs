@@ -44,7 +44,7 @@ namespace GalbeNex.Business.Bll
             // Only rows for this table name are fetched. The new column value goes on the first
             // match, and a missing row is created with it.
             var info = SysConfigDal.Instance.GetList(SysConfigType.TableColumnName.GetValue(), vm.Key);
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -165,13 +165,7 @@ namespace GalbeNex.Business.Bll
             // Only the first row of this config type is read and written. A missing row is created
             // here and saved together with the new value.
             var info = SysConfigDal.Instance.GetList(SysConfigType.SystemColorAuth.GetValue());
-            var originModel = info.Select(q => new SysConfigDalModel()
-            {
-                Id = q.Id,
-                SysConfigType = q.SysConfigType,
-                Key = q.Key,
-                Value = q.Value
-            }).ToList();
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -243,7 +237,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.PrintAuth.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -307,7 +301,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.AccountApprove.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -502,7 +496,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.AuthMethod.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -575,7 +569,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.PrintOutputType.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -639,7 +633,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.AutoAddUser.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -704,7 +698,7 @@ namespace GalbeNex.Business.Bll
             bool result = true;
 
             var info = SysConfigDal.Instance.GetList(SysConfigType.WebPrintSize.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel sysinfo = new SysConfigDalModel()
@@ -1165,7 +1159,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.BlackPrinterPintColor.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1230,7 +1224,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.PrintRawBrandRoaming.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1294,7 +1288,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.FileBackEncrypt.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1416,7 +1410,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.AuthorizedTimeout.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1485,7 +1479,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.PrinterLockTimeout.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1556,7 +1550,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.OutputjobTimeout.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1690,7 +1684,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.DriveServeAdress.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1757,7 +1751,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.LicenseError.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -1819,7 +1813,7 @@ namespace GalbeNex.Business.Bll
         {
             bool result = true;
             var info = SysConfigDal.Instance.GetList(SysConfigType.PwdComplex.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -2935,7 +2929,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.CCopyAuth.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -2997,7 +2991,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.CopyAuth.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -3062,7 +3056,7 @@ namespace GalbeNex.Business.Bll
                 return false;
             }
             var info = SysConfigDal.Instance.GetList(SysConfigType.ScanAuth.GetValue());
-            var originModel = info;
+            var originModel = CopyRows(info);
             if (info.Count == 0)
             {
                 SysConfigDalModel model = new SysConfigDalModel()
@@ -3085,5 +3079,12 @@ namespace GalbeNex.Business.Bll
         }
         #endregion
 
+        /// <summary>
+        /// A copy of the stored rows, kept as the operation log's old data before they are changed.
+        /// </summary>
+        private static List<SysConfigDalModel> CopyRows(List<SysConfigDalModel> rows)
+        {
+            return rows.Select(q => new SysConfigDalModel() { Id = q.Id, SysConfigType = q.SysConfigType, Key = q.Key, Value = q.Value }).ToList();
+        }
     }
 }
