@@ -77,7 +77,12 @@ namespace GalbeNex.Business.Bll
             }
             // The content type is reloaded from the project record, so any value the caller set on
             // vm is overwritten before saving.
-            vm.ProjectContentType = ProjectInfoDal.Instance.Get(vm.ProjectInfosId).ProjectContentType;
+            var projectInfo = ProjectInfoDal.Instance.Get(vm.ProjectInfosId);
+            if (projectInfo == null)
+            {
+                return false;
+            }
+            vm.ProjectContentType = projectInfo.ProjectContentType;
 
             int result = ProjectUsedDal.Instance.AddOrUpdate(vm.ProjectInfosId, vm.ProjectContentType, vm.ContentId);
             // The operation log is written only when AddOrUpdate reports a result above zero.
