@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using GalbeNex.Business.Bll;
+using GalbeNex.Business.DTO;
+using GalbeNex.Business.Dal;
+using GalbeNex.Business.Enums;
+using GalbeNex.Business.Models;
+using Xunit;
+using Tests.Shared;
+
+namespace Business.Bll.Tests
+{
+    /// <summary>
+    /// Print services as the hub keeps them: registered by the print service (Register), a backup
+    /// made by pointing it at its main (PrintServiceDal.Update with MainId).
+    /// </summary>
+    [Collection("BusinessDb")]
+    public class PrintServiceTests
+    {
+        private readonly BusinessDbFixture db;
+
+        public PrintServiceTests(BusinessDbFixture db)
+        {
+            this.db = db;
+        }
+
+        private static int Register(string serial)
+        {
+            return PrintServiceBll.Instance.Register(new PrintRegisterModel { MachineName = serial, IpAddress = "127.0.0.1", Port = 9100, SerialNumber = serial }).Id;
+        }
+
+        private static int AddBackup(int mainId, string serial)
+        {
+            int id = Register(serial);
+            var model = PrintServiceDal.Instance.Get(id);
+            model.MainId = mainId;
+            Assert.True(PrintServiceDal.Instance.Update(model) > 0);
+            return id;
+        }
+
+        [Fact]
+        public void BackupShowsTheWatchListStoredUnderItsMain()
+        {
+            int user = db.AddUser("wl-user", db.AddDepartment("WL-Dep"));
+            int main = Register("WL-MAIN");
+            using (GalbeNexContext context = db.Open())
+            {
+                // As the list is stored for a backup: under its main's id (PrinterWatchListDal.Update).
+                context.Configuration.AutoDetectChangesEnabled = true;
+                var service = context.PrintService.Single(q => q.Id == main);
+                service.IsEnabledFilter = 1;
+                service.ListType = WatchListType.White.GetValue();
+                service.ListContentType = ListContentType.User.GetValue();
+                context.PrinterWatchList.Add(new PrinterWatchList { ListSourceType = ListSourceType.PrintService.GetValue(), Source_Id = main, ListContentType = ListContentType.User.GetValue(), ListContent_Id = user });
+                context.SaveChanges();
+            }
+            int backup = AddBackup(main, "WL-BACKUP");
+
+            var read = WatchListBll.Instance.GetPrintServiceWatchList(new PrintServiceWatchListModel { PrintServiceId = backup, ListContentType = ListContentType.User.GetValue() });
+
+            Assert.Equal(new[] { user }, read.List.Select(q => q.Id).ToArray());
+        }
+    }
+}
