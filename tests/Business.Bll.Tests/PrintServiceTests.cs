@@ -3,6 +3,7 @@ using System.Linq;
 using GalbeNex.Business.Bll;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
+using GalbeNex.Business.DalModels;
 using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using Xunit;
@@ -59,6 +60,26 @@ namespace Business.Bll.Tests
             var read = WatchListBll.Instance.GetPrintServiceWatchList(new PrintServiceWatchListModel { PrintServiceId = backup, ListContentType = ListContentType.User.GetValue() });
 
             Assert.Equal(new[] { user }, read.List.Select(q => q.Id).ToArray());
+        }
+
+        [Fact]
+        public void IpLimitComparesWholeAddresses()
+        {
+            int service = Register("IP-LIMIT");
+            Assert.True(PrintServiceIpLimitDal.Instance.AddOrUpdate(service, new List<PrintServiceIpLimitDalModel>
+            {
+                new PrintServiceIpLimitDalModel { BeginIp = "10.0.0.1", EndIp = "10.0.2.255" },
+                new PrintServiceIpLimitDalModel { BeginIp = "192.168.1.7", EndIp = "192.168.1.7" }
+            }) > 0);
+
+            Assert.True(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.1.5"));
+            Assert.True(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.1.0"));
+            Assert.True(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.0.1"));
+            Assert.True(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.2.255"));
+            Assert.True(PrintServiceIpLimitBll.Instance.Valid(service, "192.168.1.7"));
+            Assert.False(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.3.0"));
+            Assert.False(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.0.0"));
+            Assert.False(PrintServiceIpLimitBll.Instance.Valid(service, "192.168.1.8"));
         }
     }
 }
