@@ -81,5 +81,19 @@ namespace Business.Bll.Tests
             Assert.False(PrintServiceIpLimitBll.Instance.Valid(service, "10.0.0.0"));
             Assert.False(PrintServiceIpLimitBll.Instance.Valid(service, "192.168.1.8"));
         }
+
+        [Fact]
+        public void LoginServerChoiceIncludesTheMainsBackup()
+        {
+            int main = Register("RANDOM-MAIN");
+            int backup = AddBackup(main, "RANDOM-BACKUP");
+
+            // Printers stay bound to the main (PrinterInfoDal reads a backup's printers from it):
+            // over many logins the backup is picked at least once.
+            var picked = Enumerable.Range(0, 64).Select(_ => PrintServiceBll.Instance.GetRandomPrintService(main).Id).ToList();
+
+            Assert.Contains(backup, picked);
+            Assert.All(picked, id => Assert.Contains(id, new[] { main, backup }));
+        }
     }
 }
