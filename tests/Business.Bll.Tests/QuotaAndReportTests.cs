@@ -196,5 +196,22 @@ namespace Business.Bll.Tests
             Assert.Equal("wm-user", row.Name);
             Assert.Equal("WM-Dep", row.Department);
         }
+
+        [Fact]
+        public void BatchQuotaSavesReportWhetherAnythingWasSaved()
+        {
+            int dep = db.AddDepartment("Batch-Dep");
+            int user = db.AddUser("batch-user", dep);
+            var gone = new List<int> { 999999 };
+
+            // No department or user behind the id: nothing is saved and the portal is told so.
+            Assert.False(DepartmentLimitsBll.Instance.BatchAddOrUpdate(new BatchDepartmentAmountUpdateModel { DepartmentId = gone, PrintBlack = 10, OperationUserId = 1 }));
+            Assert.False(DepartmentResetBll.Instance.BatchAddOrUpdate(new BatchDepartmentAmountUpdateModel { DepartmentId = gone, PrintBlack = 10, OperationUserId = 1 }));
+            Assert.False(UserResetBll.Instance.BatchAddOrUpdate(new BatchUserResetUpdateModel { UserId = gone, PrintBlack = 10, OperationUserId = 1 }));
+
+            Assert.True(DepartmentLimitsBll.Instance.BatchAddOrUpdate(new BatchDepartmentAmountUpdateModel { DepartmentId = new List<int> { dep }, PrintBlack = 10, OperationUserId = 1 }));
+            Assert.True(DepartmentResetBll.Instance.BatchAddOrUpdate(new BatchDepartmentAmountUpdateModel { DepartmentId = new List<int> { dep }, PrintBlack = 10, OperationUserId = 1 }));
+            Assert.True(UserResetBll.Instance.BatchAddOrUpdate(new BatchUserResetUpdateModel { UserId = new List<int> { user }, PrintBlack = 10, OperationUserId = 1 }));
+        }
     }
 }
