@@ -195,7 +195,7 @@ namespace GalbeNex.Business.Dal
                     result += context.SaveChanges();
 
                     //监控信息
-                    PrinterWatchListDal.Instance.Update(ListSourceType.Manager.GetValue(), mainInfo.Id, mainInfo.ListContentType, list, context);
+                    PrinterWatchListDal.Instance.Update(ListSourceType.PrintService.GetValue(), mainInfo.Id, mainInfo.ListContentType, list, context);
                     context.Commit();
 
                     // The cache is cleared only after Commit, so the next GetList reloads
