@@ -12,6 +12,7 @@ namespace GalbeNex.Business.Enums
 		WaterMark = 3,
 		Manager = 4,
 		Watermark = WaterMark,
-		PrinterService = PrintService
+		// 004 PrinterInfoDal stores a printer's watch list under Printer; 095 WatchListBll reads it as PrinterService.
+		PrinterService = Printer
 	}
 }
