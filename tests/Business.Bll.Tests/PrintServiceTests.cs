@@ -95,5 +95,30 @@ namespace Business.Bll.Tests
             Assert.Contains(backup, picked);
             Assert.All(picked, id => Assert.Contains(id, new[] { main, backup }));
         }
+
+        [Fact]
+        public void PrinterWatchListIsReadWhereItIsStored()
+        {
+            int user = db.AddUser("pwl-user", db.AddDepartment("PWL-Dep"));
+            int other = db.AddUser("pwl-other", db.AddDepartment("PWL-Other"));
+            int service = Register("PWL-SERVICE");
+            int printer;
+            using (GalbeNexContext context = db.Open())
+            {
+                var row = new PrinterInfo { PrintService_Id = service, Name = "PWL-Printer", Drive = "PCL6", PrinterBrand = 1, WatchListType = WatchListType.White.GetValue(), ListContentType = ListContentType.User.GetValue() };
+                context.PrinterInfo.Add(row);
+                context.SaveChanges();
+                printer = row.Id;
+                // As PrinterInfoDal.Update stores a printer's list: source Printer, the printer's id.
+                context.PrinterWatchList.Add(new PrinterWatchList { ListSourceType = ListSourceType.Printer.GetValue(), Source_Id = printer, ListContentType = ListContentType.User.GetValue(), ListContent_Id = user });
+                context.SaveChanges();
+            }
+
+            var read = WatchListBll.Instance.GetPrinterInfoWatchList(new PrinterInfoWatchListModel { PrinterInfoId = printer, ListContentType = ListContentType.User.GetValue() });
+
+            Assert.Equal(new[] { user }, read.List.Select(q => q.Id).ToArray());
+            Assert.True(WatchListBll.Instance.ValidPrinterInfo(printer, user));
+            Assert.False(WatchListBll.Instance.ValidPrinterInfo(printer, other));
+        }
     }
 }
