@@ -67,6 +67,29 @@ namespace Business.Service.Tests
         }
 
         [Fact]
+        public void PassResumedFromLastYearCompilesTheEarlierMonthsOfThisYear()
+        {
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+            // January of this year is a finished month before last month from March on; in January
+            // and February the previous year's January stands in.
+            DateTime january = new DateTime(yesterday.Month < 3 ? yesterday.Year - 1 : yesterday.Year, 1, 10);
+            int dep = db.AddDepartment("Report-Year");
+            int cid = db.AddUser("cid", dep);
+            using (GalbeNexContext context = db.Open())
+            {
+                TestData.Output(context, cid, dep, january.AddHours(9), 4, 40);
+            }
+            TestData.SetConfig((int)SysConfigType.LastReportDay, "", new DateTime(january.Year - 1, 12, 30).ToString("yyyy-MM-dd"));
+
+            ReportPass();
+
+            using (GalbeNexContext context = db.Open())
+            {
+                Assert.Equal(4, context.UserMonthReport.Where(q => q.User_Id == cid && q.ReportYear == january.Year && q.ReportMonth == 1).ToList().Sum(q => q.PageCount));
+            }
+        }
+
+        [Fact]
         public void PassIsSkippedWhileAnotherWorkerCompiles()
         {
             DateTime yesterday = DateTime.Now.Date.AddDays(-1);
