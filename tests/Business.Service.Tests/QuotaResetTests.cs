@@ -85,6 +85,23 @@ namespace Business.Service.Tests
         }
 
         [Fact]
+        public void QuarterlyResetEndsOnTheLastDayOfTheQuarter()
+        {
+            int dep = db.AddDepartment("Reset-Quarter");
+            Assert.True(DepartmentResetDal.Instance.AddOrUpdate(new BatchDepartmentAmountDalModel { DepartmentId = new List<int> { dep }, PrintBlack = 60 }));
+            Limits(dep, 2);
+            MonthlyDepartmentReset(string.Empty);
+            SysConfigBll.Instance.AddorUpdateDepartDepartResetPeriod(new UserReportSetModel { IsOpen = 1, PeriodType = (int)PeriodType.Quarter, BeginMonth = 1, SendDay = 1 });
+
+            UpdateDepartmentAmountBll.Instance.Update();
+
+            // Quarters from January 1st: Jan–Mar, Apr–Jun, Jul–Sep, Oct–Dec.
+            DateTime quarter = new DateTime(DateTime.Now.Year, (DateTime.Now.Month - 1) / 3 * 3 + 1, 1);
+            Assert.Equal(60, Read(dep).PrintBlack);
+            Assert.Equal(quarter.AddMonths(3).AddDays(-1), Read(dep).EndTime);
+        }
+
+        [Fact]
         public void ClosedResetLeavesQuotasAlone()
         {
             int dep = db.AddDepartment("Reset-Closed");
