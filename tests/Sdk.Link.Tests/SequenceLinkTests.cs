@@ -19,7 +19,7 @@ namespace Sdk.Link.Tests
             return new FunctionVersion { ApplicationType = "13", Major = major, Minor = minor, Special = "" };
         }
 
-        private static MainControlManager Manager(int devicePort, int appPort, string major, string minor)
+        private static MainControlManager Manager(int devicePort, int appPort, string major, string minor, ReceiveFunctionVersionType? receive = null)
         {
             MainControlManager manager = new MainControlManager("127.0.0.1");
             manager.InitCommonLibrarySetting(new CommonLibrarySetting { LogInfo = new LogInfo { OutputFolder = Path.GetTempPath() } });
@@ -33,7 +33,8 @@ namespace Sdk.Link.Tests
             };
             dcs.ReceiveSetting = new ReceiveSetting { Port = appPort };
             dcs.FunctionVersionSetting = new FunctionVersionSetting { FunctionVersion = Version(major, minor) };
-            manager.InitDeviceCommunicationSetting(dcs);
+            if (receive.HasValue) manager.InitDeviceCommunicationSetting(dcs, receive.Value);
+            else manager.InitDeviceCommunicationSetting(dcs);
             return manager;
         }
 
@@ -72,6 +73,17 @@ namespace Sdk.Link.Tests
                 Assert.Contains("<ContentID>content-alice</ContentID>", answer);
                 Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
                 Assert.Contains("<Minor>" + minor + "</Minor>", answer);
+            }
+        }
+
+        [Fact]
+        public void Receiving_on_every_version_keeps_the_send_version_in_the_setting()
+        {
+            using (MainControlManager manager = Manager(MessageLink51Tests.FreePort(), MessageLink51Tests.FreePort(), "4", "10", ReceiveFunctionVersionType.Any))
+            {
+                FunctionVersion version = manager.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
+                Assert.Equal("4", version.Major);
+                Assert.Equal("10", version.Minor);
             }
         }
 
