@@ -117,6 +117,33 @@ namespace Admin.Tests
         }
 
         [Fact]
+        public void Updater_fills_every_placeholder_of_a_BeforeCmd_line_once()
+        {
+            // "cmd" stand-in on PATH: writes each line it is given to lines.txt until "exit".
+            var bin = NewDir();
+            File.WriteAllText(Path.Combine(bin, "cmd"), "#!/bin/sh\nwhile IFS= read -r l; do case \"$l\" in exit*) exit 0;; esac; printf '%s\\n' \"$l\" >> \"$(dirname \"$0\")/lines.txt\"; done\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "cmd")).WaitForExit();
+            var file = Path.Combine(NewDir(), "BeforeCmd.txt");
+            File.WriteAllText(file, "copy %setup%\\a.txt %setup%\\b.txt %unzip%\\c\r\n");
+            var form = FormatterServices.GetUninitializedObject(typeof(GalbeNex.Update.MainForm));
+            SetField(form, "setupPath", "S");
+            SetField(form, "unzipTempPath", "U");
+            SetField(form, "root", "R");
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+            try
+            {
+                Call(form, "ExecCmd", file);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+
+            Assert.Equal("copy S\\a.txt S\\b.txt U\\c\n", File.ReadAllText(Path.Combine(bin, "lines.txt")));
+        }
+
+        [Fact]
         public void Watchdog_starts_a_stopped_site_unless_it_is_marked_off()
         {
             var setup = NewDir();
