@@ -224,6 +224,8 @@ namespace GalbeNex.Business.WinService
                         processDelUseless.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
                         processDelUseless.Start();
+                        // The tool writes a line per deleted file; read them, or a full pipe blocks it.
+                        processDelUseless.BeginOutputReadLine();
 
                         // The wait returns after at most 30 minutes. Disposing the Process frees
                         // only the handle and does not end a tool that is still running.
