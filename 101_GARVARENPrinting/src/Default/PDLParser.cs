@@ -34,7 +34,7 @@ namespace GARVAREN.Printing.Default
                 string endContent="";
 
                 //读取头部
-                using (FileStream aFile = new FileStream(pcl.FullName, FileMode.Open))
+                using (FileStream aFile = new FileStream(pcl.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     int iHeadLenth;
                     // Files of up to 8192 bytes are read whole.
@@ -136,7 +136,7 @@ namespace GARVAREN.Printing.Default
                 string endContent;
 
                 //读取头部
-                using (FileStream aFile = new FileStream(ps.FullName, FileMode.Open))
+                using (FileStream aFile = new FileStream(ps.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     int iHeadLenth;
                     if ((int)aFile.Length > PSFileHeadLength)
