@@ -236,6 +236,8 @@ namespace GARVAREN.Printing.Default
                 ticket.SystemPrintTicket = new PrintTicket();
 
                 XpsDocument xpsDocument = new XpsDocument(xps.FullName, System.IO.FileAccess.Read);
+                try
+                {
                 if (xpsDocument.FixedDocumentSequenceReader != null)
                 {
                     PrintTicket pt = xpsDocument.FixedDocumentSequenceReader.PrintTicket;
@@ -270,7 +272,11 @@ namespace GARVAREN.Printing.Default
                     // back null.
                     ticket.SystemPrintTicket.PageMediaSize = new PageMediaSize(pt.PageMediaSize.PageMediaSizeName.Value);
                 }
-                xpsDocument.Close();
+                }
+                finally
+                {
+                    xpsDocument.Close();
+                }
                 return ticket;
             }
             catch
