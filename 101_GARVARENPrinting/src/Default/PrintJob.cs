@@ -265,7 +265,7 @@ namespace GARVAREN.Printing.Default
                 int iWritten = 0;
                 // FileMode.Open throws if the file is missing, and the catch below turns that into
                 // false. An empty file writes nothing and still returns true.
-                using (FileStream raw = File.Open(fileName, FileMode.Open))
+                using (FileStream raw = File.Open(fileName, FileMode.Open, FileAccess.Read))
                 {
                     lStreamLength = raw.Length;
                     byte[] buffer = new byte[BUFFER_SIZE];
