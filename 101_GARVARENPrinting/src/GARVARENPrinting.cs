@@ -307,6 +307,8 @@ namespace GARVAREN.Printing
             try
             {
                 XpsDocument doc = new XpsDocument(sRaw, FileAccess.Read);
+                try
+                {
                 IXpsFixedDocumentSequenceReader docSeqReader = doc.FixedDocumentSequenceReader;
                 // Throws when the package has no fixed document; the catch then returns false.
                 IXpsFixedDocumentReader docReader = docSeqReader.FixedDocuments[0];
@@ -359,8 +361,11 @@ namespace GARVAREN.Printing
                 tw.Write(sb.ToString());
                 sb.Remove(0, sb.Length);
                 tw.Close();
-
-                doc.Close();
+                }
+                finally
+                {
+                    doc.Close();
+                }
                 return true;
             }
             catch (Exception)
