@@ -39,7 +39,7 @@ namespace GalbeNex.SDK.Ldap.Common
                 while (isTest)
                 {
                     HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    httpClient.Timeout = 1200000;
+                    httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData formData = new UrlencodedFormData();
                     string html = "";
                     using (HtmlContent htmlContent = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), formData))
