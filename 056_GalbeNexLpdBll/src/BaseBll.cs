@@ -55,7 +55,7 @@ namespace GalbeNex.Lpd.Bll
                     // The client is rebuilt on every pass so that it targets whatever address the
                     // last rotation chose.
                     HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    httpClient.Timeout = 1200000;
+                    httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData formData = new UrlencodedFormData();
 
                     string result = string.Empty;
