@@ -63,8 +63,7 @@ namespace GalbeNex.Print.Bll
                 while (isTest)
                 {
                     var client = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    // 1000 * 60 * 20 = 1,200,000, which is 20 minutes if the unit is milliseconds.
-                    client.Timeout = 1000 * 60 * 20;
+                    client.Timeout = ConfigUtils.TestInterval * 1000;
                     var data = new UrlencodedFormData();
 
                     string html = "";
