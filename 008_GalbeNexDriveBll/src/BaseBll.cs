@@ -58,7 +58,7 @@ namespace GalbeNex.Drive.Bll
             {
                 string resultHtml = string.Empty;
                 HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                httpClient.Timeout = 1200000;
+                httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                 UrlencodedFormData viewData = new UrlencodedFormData();
                 using (HtmlContent htmlContent = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), viewData))
                 {
