@@ -46,7 +46,7 @@ namespace GalbeNex.SDK.DradevioMFP
                     while (isTest)
                     {
                         HttpClient httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                        httpClient.Timeout = 1200000;
+                        httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                         UrlencodedFormData formData = new UrlencodedFormData();
                         string html = "";
                         using (var htmlContent = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), formData))
