@@ -40,7 +40,7 @@ namespace GalbeNex.OCRService
                 while (isTest)
                 {
                     var client = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    client.Timeout = 1200000;
+                    client.Timeout = ConfigUtils.TestInterval * 1000;
                     var formData = new UrlencodedFormData();
                     var html = string.Empty;
                     using (var response = client.Post(ConfigUtils.GetBusinessUrl("Test"), formData))
