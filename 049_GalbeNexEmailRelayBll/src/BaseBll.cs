@@ -39,7 +39,7 @@ namespace GalbeNex.EmailRelay.Bll
             while (isTest)
             {
                 var http = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                http.Timeout = 1200000;
+                http.Timeout = ConfigUtils.TestInterval * 1000;
                 var fd = new UrlencodedFormData();
                 string html = "";
                 using (var res = http.Post(ConfigUtils.GetBusinessUrl("Test"), fd))
