@@ -58,9 +58,9 @@ namespace GalbeNex.DriveServer.Bll
                 while (isTest)
                 {
                     HttpClient client = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    // 1000 * 60 * 20 = 1,200,000. A probe that hangs holds this loop, and no
-                    // switch happens until the request returns.
-                    client.Timeout = 1000 * 60 * 20;
+                    // A probe that hangs holds this loop for TestInterval seconds at most before the
+                    // switch.
+                    client.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData param = new UrlencodedFormData();
                     string html = "";
                     using (HtmlContent result = client.Post(ConfigUtils.GetBusinessUrl("Test"), param))
