@@ -53,7 +53,7 @@ namespace GalbeNex.Web.Bll
                 while (isTest)
                 {
                     var httpClient = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    httpClient.Timeout = 1200000;
+                    httpClient.Timeout = ConfigUtils.TestInterval * 1000;
                     var data = new UrlencodedFormData();
                     string html = "";
                     using (var result = httpClient.Post(ConfigUtils.GetBusinessUrl("Test"), data))
