@@ -73,7 +73,7 @@ namespace GalbeNex.WebApi.Bll
                     // BusinessAddress is read again on each pass, so after a switch the next probe
                     // goes to the new server.
                     HttpClient client = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    client.Timeout = 1000 * 60 * 20;   //设置超时时间为20分钟
+                    client.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData formData = new UrlencodedFormData();
                     var result = "";
                     using (HtmlContent content = client.Post(ConfigUtils.GetBusinessUrl("Test"), formData))
