@@ -55,7 +55,7 @@ namespace GalbeNex.FullTextSearch.Bll
                 while (isTest)
                 {
                     HttpClient http = new HttpClient(string.Format("http://{0}/", BusinessAddress));
-                    http.Timeout = 1200000;
+                    http.Timeout = ConfigUtils.TestInterval * 1000;
                     UrlencodedFormData form = new UrlencodedFormData();
                     string html = "";
                     using (HtmlContent hc = http.Post(ConfigUtils.GetBusinessUrl("Test"), form))
