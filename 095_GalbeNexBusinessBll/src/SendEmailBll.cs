@@ -122,7 +122,8 @@ namespace GalbeNex.Business.Bll
                     else
                     {
                         //SmtpClient
-                        SmtpClient smtpClient = new SmtpClient();
+                        using (SmtpClient smtpClient = new SmtpClient())
+                        {
                         smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                         smtpClient.EnableSsl = info.IsSSL;
                         smtpClient.Host = info.ServerAddress;
@@ -132,7 +133,8 @@ namespace GalbeNex.Business.Bll
                         smtpClient.UseDefaultCredentials = false;
                         smtpClient.Credentials = new NetworkCredential(info.Account, info.Password);
 
-                        MailMessage mailMessage = new MailMessage();
+                        using (MailMessage mailMessage = new MailMessage())
+                        {
                         mailMessage.Priority = MailPriority.Normal;
                         mailMessage.From = new MailAddress(info.EmailAddress);
                         foreach (var emailItem in receiverArr)
@@ -156,6 +158,8 @@ namespace GalbeNex.Business.Bll
                             }
                         }
                         smtpClient.Send(mailMessage);
+                        }
+                        }
                     }
 
                     result = true;
