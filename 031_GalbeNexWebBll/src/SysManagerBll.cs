@@ -338,7 +338,8 @@ namespace GalbeNex.Web.Bll
                 }
                 else
                 {
-                    var smtpClient = new SmtpClient();
+                    using (var smtpClient = new SmtpClient())
+                    {
 
                     smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                     smtpClient.EnableSsl = set.SSL;
@@ -352,7 +353,8 @@ namespace GalbeNex.Web.Bll
                     //Username是你自已的邮箱帐号
                     smtpClient.Credentials = new NetworkCredential(set.LoginUserName, set.LoginPassword);
 
-                    var mail = new MailMessage();
+                    using (var mail = new MailMessage())
+                    {
                     mail.Priority = MailPriority.Normal;
                     // The sender address doubles as display name, encoded as UTF-8 so non-ASCII
                     // names survive.
@@ -372,6 +374,8 @@ namespace GalbeNex.Web.Bll
 
                     mail.Body = "BIPS测试邮件";
                     smtpClient.Send(mail);
+                    }
+                    }
                 }
 
 
