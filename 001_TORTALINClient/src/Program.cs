@@ -1297,7 +1297,7 @@ namespace TORTALIN.Client
         {
             try
                 {
-                    FileStream fs = new FileStream(filename, FileMode.Open);
+                    FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     long filelength = fs.Length;
                     byte[] FLPDL = new byte[2048];
                     int maxheadlength = FLPDL.Length;
