@@ -10,6 +10,11 @@ namespace Logs.Tests
 {
     public class LogServerTests
     {
+        public LogServerTests()
+        {
+            TestSupport.LoadModel();
+        }
+
         [Fact]
         public void LineWrittenThroughLogWriteClientIsReadBackThroughLogClient()
         {

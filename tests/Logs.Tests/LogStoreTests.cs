@@ -11,6 +11,11 @@ namespace Logs.Tests
 {
     public class LogStoreTests
     {
+        public LogStoreTests()
+        {
+            TestSupport.LoadModel();
+        }
+
         private static LogInfoModel Line(DateTime time, LogLevel level, string msg)
         {
             return new LogInfoModel { Type = LogType.Web.GetValue(), Level = level.GetValue(), Time = time, MachineName = "m", Address = "127.0.0.1", Msg = msg };

@@ -1,3 +1,6 @@
+using GalbeNex.Logs.Bll;
+using GalbeNex.Logs.Dal;
+using GalbeNex.Logs.DTO;
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -11,6 +14,26 @@ namespace Logs.Tests
 {
     static class TestSupport
     {
+        /// <summary>
+        /// EF6 fills its entity-set cache on a context type's first use and reads it without a lock,
+        /// so the log writer's first insert and a first query on two threads can fail together
+        /// (seen on Mono as a NullReferenceException in MetadataOptimization on the writer's pool
+        /// thread, which ends the test process): one query on this thread fills it first.
+        /// No hub runs beside these tests: with no hub address the server's registration loop sends
+        /// no request (on Mono, a request still open when the runner unloads the test domain hangs
+        /// the unload).
+        /// </summary>
+        static TestSupport()
+        {
+            BaseBll.BusinessAddress = string.Empty;
+            LogInfoDal.Instance.GetPageList(new GetPageListParamModel { PageIndex = 1, PageSize = 1, Date = DateTime.Today, EndHour = 23, EndMinute = 59, EndSecond = 59 });
+        }
+
+        /// <summary>Runs the static constructor above before a test starts any thread.</summary>
+        public static void LoadModel()
+        {
+        }
+
         public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
