@@ -1,0 +1,26 @@
+using System;
+using System.Linq;
+using System.Text;
+
+namespace GalbeNex.Business.CardParsing
+{
+    internal class CardNo7_2 : CardNoBase
+    {
+        /// <summary>
+        /// Same as CardNo7_1 but left-padded to 10 digits, so 3430008 becomes "0003430008". Longer
+        /// results are not cut.
+        /// </summary>
+        public override string ConvertTo(string sourceCardNo)
+        {
+            if (string.IsNullOrEmpty(sourceCardNo))
+                return string.Empty;
+
+            string upperCardNo = long.Parse(sourceCardNo).ToString("X");
+            if (upperCardNo.Length <= 2)
+                return string.Empty;
+
+            upperCardNo = Convert.ToInt64(upperCardNo.Substring(2), 16).ToString("D10");
+            return upperCardNo;
+        }
+    }
+}
