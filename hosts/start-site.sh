@@ -1,6 +1,6 @@
 #!/bin/sh
 # Serve a System.Web site (Global.asax, Web.config, bin/) on Mono: fastcgi-mono-server4 behind nginx
-# (shared/CONVENTIONS.md "Running"; Debian's xsp4 does not start on Mono 6.8).
+# (Debian's xsp4 does not start on Mono 6.8).
 # Usage: hosts/start-site.sh <site-folder> <port> <fcgi-port> <workdir>
 # Runs both in the foreground until killed; nginx listens on <port> on every address, temp files go to <workdir>.
 set -e

@@ -10,7 +10,7 @@ using Tests.Shared;
 
 namespace Business.Bll.Tests
 {
-    /// <summary>Issue 32: the codes the portal sends (017 enums) as 095 reads them, on a real SQLite file.</summary>
+    /// <summary>The codes the portal sends (017 enums) as 095 reads them, on a real SQLite file.</summary>
     [Collection("BusinessDb")]
     public class ProjectAndPaperReportTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J51: GalbeNex.DelUselessFiles.exe, run from &lt;setup&gt;\WinTools as ReportBll starts it, deletes
+    /// GalbeNex.DelUselessFiles.exe, run from &lt;setup&gt;\WinTools as ReportBll starts it, deletes
     /// files older than N whole days under &lt;setup&gt;\Web\Preview and
     /// &lt;setup&gt;\PrintServer\PrintService\Doc.
     /// </summary>

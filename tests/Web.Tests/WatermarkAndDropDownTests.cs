@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Web.Tests
 {
-    /// <summary>Issue 32: what the portal's watermark and drop-down pages get through 077/031 and the 084 view models.</summary>
+    /// <summary>What the portal's watermark and drop-down pages get through 077/031 and the 084 view models.</summary>
     public class WatermarkAndDropDownTests
     {
         private static string Key(string json)
