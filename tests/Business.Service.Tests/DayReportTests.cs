@@ -11,7 +11,7 @@ using Tests.Shared;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J7b: one report pass of ReportBll (its private UpdateReport, the step Exec runs every
+    /// One report pass of ReportBll (its private UpdateReport, the step Exec runs every
     /// UpdateReportInterval minutes) compiles the days since LastReportDay up to yesterday.
     /// </summary>
     [Collection("BusinessDb")]

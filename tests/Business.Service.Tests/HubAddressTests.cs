@@ -6,7 +6,7 @@ using Tests.Shared;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J7c/J7d reach the hub through BaseBll.BusinessAddress: the row the hub registers for itself
+    /// The domain sync and the notification mail reach the hub through BaseBll.BusinessAddress: the row the hub registers for itself
     /// (095 ServiceInfoBll.StartRegister, as 050's Application_Start runs it) on this machine.
     /// </summary>
     [Collection("BusinessDb")]

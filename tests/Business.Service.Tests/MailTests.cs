@@ -14,7 +14,7 @@ using Tests.Shared;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J7d: SendEmailBll sends a notification with the mail settings kept in the SysConfig table
+    /// SendEmailBll sends a notification with the mail settings kept in the SysConfig table
     /// (type Email): over SMTP, or over EWS when the server address names Exchange, to a listener
     /// on 127.0.0.1.
     /// </summary>

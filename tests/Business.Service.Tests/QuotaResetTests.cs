@@ -14,7 +14,7 @@ using Tests.Shared;
 namespace Business.Service.Tests
 {
     /// <summary>
-    /// J7a: the hourly pass of UpdateDepartmentAmountBll, with monthly periods from the 1st and
+    /// The hourly pass of UpdateDepartmentAmountBll, with monthly periods from the 1st and
     /// department quotas, both saved as the portal saves them (095 SysConfigBll).
     /// </summary>
     [Collection("BusinessDb")]
