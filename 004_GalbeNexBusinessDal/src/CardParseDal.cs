@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -55,7 +56,7 @@ namespace GalbeNex.Business.Dal
                 using (GalbeNexContext db = CreateDbContext())
                 {
                     list = db.CardParse
-                        .Where(q => q.IsDelete == 0)
+                        .Where(q => q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new CardParseDalModel() { Id = q.Id, Name = q.Name, CardType = q.CardType, ParseFunc = q.ParseFunc, SubstringIndex = q.SubstringIndex, Substringlength = q.Substringlength })
                         .ToList();
                 }
@@ -79,7 +80,7 @@ namespace GalbeNex.Business.Dal
             pageData.PageSize = paramModel.PageSize;
             using (GalbeNexContext db = CreateDbContext())
             {
-                var query = db.CardParse.Where(q => q.IsDelete == 0)
+                var query = db.CardParse.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new CardParseInfoDalModel() { Id = q.Id, Name = q.Name, CardType = q.CardType, ParseFunc = q.ParseFunc, SubstringIndex = q.SubstringIndex, Substringlength = q.Substringlength });
 
                 if (paramModel.CardType.HasValue)
@@ -131,10 +132,10 @@ namespace GalbeNex.Business.Dal
                     db.Configuration.AutoDetectChangesEnabled = true;
                     foreach (int item in id)
                     {
-                        CardParse p = db.CardParse.Where(q => q.Id == item && q.IsDelete == 0).FirstOrDefault();
+                        CardParse p = db.CardParse.Where(q => q.Id == item && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                         if (p != null)
                         {
-                            p.IsDelete = 1;
+                            p.IsDelete = (int)DataStatus.Delete;
                             count++;
                             // Changes are flushed every 5 rows, and the final save writes the
                             // rest. For example, 12 rows save after the 5th and 10th, then the
@@ -190,7 +191,7 @@ namespace GalbeNex.Business.Dal
                 ParseFunc = dalModel.ParseFunc,
                 SubstringIndex = dalModel.SubstringIndex,
                 Substringlength = dalModel.Substringlength,
-                IsDelete = 0
+                IsDelete = (int)DataStatus.Normal
             };
             db.CardParse.Add(cp);
             int count = db.SaveChanges();
@@ -211,7 +212,7 @@ namespace GalbeNex.Business.Dal
             int count = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
             {
-                CardParse p = db.CardParse.Where(q => q.Id == dalModel.Id && q.IsDelete == 0).FirstOrDefault();
+                CardParse p = db.CardParse.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (p != null)
                 {
                     p.CardType = dalModel.CardType;
