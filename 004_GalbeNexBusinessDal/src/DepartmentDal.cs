@@ -66,7 +66,7 @@ namespace GalbeNex.Business.Dal
                 { 
                     // Only non-deleted rows are loaded. An empty table gives an empty list, which
                     // is still cached.
-                    list=db.Department.Where(q => q.IsDelete == 0).Select(q => new DepartmentDalModel
+                    list=db.Department.Where(q => q.IsDelete == (int)DataStatus.Normal).Select(q => new DepartmentDalModel
                     {
                         Id = q.Id,
                         Name = q.Name,
@@ -131,7 +131,7 @@ namespace GalbeNex.Business.Dal
                         // A segment matches a non-deleted department with the same name under the
                         // current parent. For the first segment that parent is null, meaning the
                         // root.
-                        Department dep = db.Department.Where(q => q.IsDelete == 0 && q.Name == s && q.ParentId == depId).FirstOrDefault();
+                        Department dep = db.Department.Where(q => q.IsDelete == (int)DataStatus.Normal && q.Name == s && q.ParentId == depId).FirstOrDefault();
                         if (dep == null)
                         {
                             if (domainId == 0)
@@ -155,7 +155,7 @@ namespace GalbeNex.Business.Dal
                                     dep = db.Department.Where(q => q.Name == s && q.ParentId == depId && q.IsDomain == 1 && q.DomainStatus == "domain" && q.DomainId == domainId).FirstOrDefault();
                                     if (dep!=null)
                                     {
-                                        dep.IsDelete = 0;
+                                        dep.IsDelete = (int)DataStatus.Normal;
                                         dep.DomainStatus = "";
                                     }
                                 }
@@ -234,18 +234,18 @@ namespace GalbeNex.Business.Dal
             using (var db = CreateDbContext())
             {
                 db.Configuration.AutoDetectChangesEnabled = true;
-                var model = db.Department.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+                var model = db.Department.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
 
                 if (model != null)
                 {
                     // Only leaves can be deleted. Any non-deleted child blocks the delete.
-                    var chidModel = db.Department.Where(q => q.ParentId == id && q.IsDelete == 0).FirstOrDefault();
+                    var chidModel = db.Department.Where(q => q.ParentId == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                     if (chidModel != null)
                     {
                         return ErrorPromptInfo.DeleteUnit.GetValue();
                     }
 
-                    var userList = db.User.Where(q => q.Department_Id == id && q.IsDelete == 0).ToList();
+                    var userList = db.User.Where(q => q.Department_Id == id && q.IsDelete == (int)DataStatus.Normal).ToList();
                     if (userList.Count > 0)
                     {
                         return ErrorPromptInfo.DeleteUnitUser.GetValue();
@@ -254,7 +254,7 @@ namespace GalbeNex.Business.Dal
                     if (chidModel == null && userList.Count == 0)
                     {
                         // This is a soft delete. The row stays and is only flagged.
-                        model.IsDelete = 1;
+                        model.IsDelete = (int)DataStatus.Delete;
                         result=db.SaveChanges();
                         if (result <= 0)
                             return result;
@@ -329,7 +329,7 @@ namespace GalbeNex.Business.Dal
             if (dalModel.ParentId.HasValue)
             {
                 // The parent must exist and not be deleted, otherwise 0 is returned.
-                var dep = db.Department.Where(q => q.Id == dalModel.ParentId.Value && q.IsDelete == 0).FirstOrDefault();
+                var dep = db.Department.Where(q => q.Id == dalModel.ParentId.Value && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (dep == null)
                     return result;
                 // Departments owned by a domain take no manually added children, and this is
@@ -343,7 +343,7 @@ namespace GalbeNex.Business.Dal
 
             // A non-deleted sibling with the same name makes this return 0. At the root the
             // siblings are those with a null ParentId.
-            var depCount = db.Department.Where(q => q.ParentId == dalModel.ParentId && q.Name == dalModel.Name && q.IsDelete == 0).Count();
+            var depCount = db.Department.Where(q => q.ParentId == dalModel.ParentId && q.Name == dalModel.Name && q.IsDelete == (int)DataStatus.Normal).Count();
             if (depCount > 0)
                 return result;
             
@@ -352,7 +352,7 @@ namespace GalbeNex.Business.Dal
                 ParentId = dalModel.ParentId,
                 Name = dalModel.Name,
                 Level = dalModel.Level,
-                IsDelete = 0,
+                IsDelete = (int)DataStatus.Normal,
                 DomainId = 0,
                 IsDomain = 0
             };
@@ -384,14 +384,14 @@ namespace GalbeNex.Business.Dal
             // Duplicates are checked against the ParentId the caller passes. Saving a department
             // under its current name matches itself and is refused. Only Name is changed below,
             // never the parent.
-            var depCount = db.Department.Where(q => q.ParentId == dalModel.ParentId && q.Name == dalModel.Name && q.IsDelete == 0).Count();
+            var depCount = db.Department.Where(q => q.ParentId == dalModel.ParentId && q.Name == dalModel.Name && q.IsDelete == (int)DataStatus.Normal).Count();
             if (depCount > 0)
             {
                 msg = "同级部门名称存在同名的，请重新修改";
                 return result;
             }
 
-            var model = db.Department.Where(q => q.Id == dalModel.Id && q.IsDelete == 0).FirstOrDefault();
+            var model = db.Department.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (model != null)
             {
                 model.Name = dalModel.Name;
@@ -432,7 +432,7 @@ namespace GalbeNex.Business.Dal
             int count = 0;
             using (var db = CreateDbContext())
             {
-                count = db.Department.Where(q => q.IsDelete == 0).Count();
+                count = db.Department.Where(q => q.IsDelete == (int)DataStatus.Normal).Count();
             }
             return count;
         }
