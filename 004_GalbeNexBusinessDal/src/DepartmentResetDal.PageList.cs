@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -22,7 +23,7 @@ namespace GalbeNex.Business.Dal
                 var query = from d in db.Department
                             join l in db.DepartmentReset on d.Id equals l.Id into lj
                             from l in lj.DefaultIfEmpty()
-                            where d.IsDelete == 0
+                            where d.IsDelete == (int)DataStatus.Normal
                             select new DepartLimitsDalModel
                             {
                                 Id = d.Id,
