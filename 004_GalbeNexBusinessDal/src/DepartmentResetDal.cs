@@ -4,6 +4,7 @@ using System.Linq;
 using CSR.Entity;
 using GalbeNex.Business.Models;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using CSR.Logs;
 
 namespace GalbeNex.Business.Dal
@@ -36,7 +37,7 @@ namespace GalbeNex.Business.Dal
                     {
                         // Only departments that exist and are not deleted get a quota; other ids
                         // are skipped without error.
-                        if (db.Department.Count(q => q.Id == item && q.IsDelete == 0) != 0)
+                        if (db.Department.Count(q => q.Id == item && q.IsDelete == (int)DataStatus.Normal) != 0)
                         {
                             var model = db.DepartmentReset.Where(q => q.Id == item).FirstOrDefault();
 
