@@ -2,6 +2,7 @@ using CSR.Common;
 using CSR.Logs;
 using GalbeNex.Business.Common;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using System;
 using System.Collections.Generic;
@@ -64,7 +65,7 @@ namespace GalbeNex.Business.Dal
                     {
                         m = m,
                         u = u
-                    }).Where(h => h.u.IsDelete == 0 && h.m.MfpNode == node).Select(h => new MfpNodeUserDalModel()
+                    }).Where(h => h.u.IsDelete == (int)DataStatus.Normal && h.m.MfpNode == node).Select(h => new MfpNodeUserDalModel()
                     {
                         Id = h.m.Id,
                         UserId = h.m.UserId,
