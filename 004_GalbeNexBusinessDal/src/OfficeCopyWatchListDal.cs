@@ -1,5 +1,6 @@
 using CSR.Entity;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using System.Collections.Generic;
 using System.Linq;
@@ -172,7 +173,7 @@ namespace GalbeNex.Business.Dal
                 var query = from q in db.OfficeCopyWatchList
                             join u in db.User
                             on q.ListContent_Id equals u.Id
-                            where u.IsDelete == 0 && q.ListContentType == 1
+                            where u.IsDelete == (int)DataStatus.Normal && q.ListContentType == 1
                             select new { u.Id, u.Account, u.Name };
 
                 list = query.ToList().Select(q =>
@@ -200,7 +201,7 @@ namespace GalbeNex.Business.Dal
                 var query = from q in db.OfficeCopyWatchList
                             join d in db.Department
                             on q.ListContent_Id equals d.Id
-                            where d.IsDelete == 0 && q.ListContentType == 2
+                            where d.IsDelete == (int)DataStatus.Normal && q.ListContentType == 2
                             select new { d.Id, d.Name };
 
                 list = query.ToList().Select(q =>
