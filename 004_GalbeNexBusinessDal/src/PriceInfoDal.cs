@@ -114,7 +114,7 @@ namespace GalbeNex.Business.Dal
                             m = new PriceInfo();
                             m.Name = "默认价格";
                             m.IsDefault = 1;
-                            m.IsDelete = 0;
+                            m.IsDelete = (int)DataStatus.Normal;
                             dbContext.PriceInfo.Add(m);
                             dbContext.SaveChanges();
                             // Commit is needed only when a row was inserted; when the default
@@ -147,7 +147,7 @@ namespace GalbeNex.Business.Dal
                 {
                     // Soft-deleted plans are filtered out, so Get returns null for them even
                     // though their rows remain.
-                    result = dbContext.PriceInfo.Where(q => q.Id == id && q.IsDelete == 0).Select(q => new PriceInfoDalModel()
+                    result = dbContext.PriceInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).Select(q => new PriceInfoDalModel()
                     {
                         Id = q.Id,
                         Name = q.Name,
@@ -176,7 +176,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Names must be unique among live plans only; the name of a soft-deleted plan can
                 // be reused.
-                var exist = dbContext.PriceInfo.Where(q => q.Name == dalModel.Name && q.IsDelete == 0).FirstOrDefault();
+                var exist = dbContext.PriceInfo.Where(q => q.Name == dalModel.Name && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 // A duplicate name returns 0 and leaves dalModel.Id unchanged.
                 if (exist != null) return result;
 
@@ -189,7 +189,7 @@ namespace GalbeNex.Business.Dal
                 m.Scan = dalModel.Scan;
                 // Plans added here are never the default; only GetDefaultId creates the default.
                 m.IsDefault = 0;
-                m.IsDelete = 0;
+                m.IsDelete = (int)DataStatus.Normal;
 
                 dbContext.PriceInfo.Add(m);
                 result = dbContext.SaveChanges();
@@ -212,7 +212,7 @@ namespace GalbeNex.Business.Dal
                 // Turned on so that SaveChanges picks up the property edits made on the tracked
                 // entity below.
                 dbContext.Configuration.AutoDetectChangesEnabled = true;
-                var m = dbContext.PriceInfo.Where(q => q.Id == dalModel.Id && q.IsDelete == 0).FirstOrDefault();
+                var m = dbContext.PriceInfo.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (m != null)
                 {
                     m.Name = dalModel.Name;
@@ -250,10 +250,10 @@ namespace GalbeNex.Business.Dal
                 {
                     // The default plan never matches this filter, so it cannot be deleted and the
                     // result stays 0.
-                    var m = dbContext.PriceInfo.Where(q => q.Id == id && q.IsDelete == 0 && q.IsDefault == 0).FirstOrDefault();
+                    var m = dbContext.PriceInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal && q.IsDefault == 0).FirstOrDefault();
                     if (m != null)
                     {
-                        m.IsDelete = 1;
+                        m.IsDelete = (int)DataStatus.Delete;
                         result = dbContext.SaveChanges();
                         //更新所有打印机的价格
                         result += PrinterInfoDal.Instance.DeletePriceInfo(id, dbContext);
@@ -286,7 +286,7 @@ namespace GalbeNex.Business.Dal
                 // Called for its side effect: it creates the default plan if none exists, so the
                 // list never comes back without one.
                 var defaultId = GetDefaultId();
-                var list = dbContext.PriceInfo.Where(q => q.IsDelete == 0)
+                var list = dbContext.PriceInfo.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PriceInfoDalModel()
                     {
                         Id = q.Id,
@@ -360,7 +360,7 @@ namespace GalbeNex.Business.Dal
                 // This is an inner join, so a printer whose PriceInfo_Id matches no plan is left
                 // out. Only the printer's IsDelete is checked here.
                 var list = dbContext.PrinterInfo.Join(dbContext.PriceInfo, q => q.PriceInfo_Id, c => c.Id, (q, c) => new { q, c })
-                    .Where(q => q.q.IsDelete == 0)
+                    .Where(q => q.q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PrinterPriceDalModel()
                     {
                         PrinterId = q.q.Id,
@@ -456,7 +456,7 @@ namespace GalbeNex.Business.Dal
             PriceInfoDalModel result = null;
             using (var dbContext = CreateDbContext())
             {
-                var list = dbContext.PriceInfo.Where(q => q.IsDelete == 0)
+                var list = dbContext.PriceInfo.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PriceInfoDalModel()
                     {
                         Id = q.Id,
@@ -505,7 +505,7 @@ namespace GalbeNex.Business.Dal
                 // This assignment replaces the empty instance above, so the method returns null
                 // when the printer is missing, soft-deleted, or linked to no plan.
                 result = dbContext.PrinterInfo.Join(dbContext.PriceInfo, q => q.PriceInfo_Id, c => c.Id, (q, c) => new { q, c })
-                    .Where(q => q.q.IsDelete == 0 && q.q.Id == printerId)
+                    .Where(q => q.q.IsDelete == (int)DataStatus.Normal && q.q.Id == printerId)
                     .Select(q => new PrinterPriceDalModel()
                     {
                         PrinterId = q.q.Id,
