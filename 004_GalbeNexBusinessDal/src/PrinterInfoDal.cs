@@ -72,7 +72,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 var query = context.PrinterInfo
-                    .Where(q => q.IsDelete == 0 && q.PrintService_Id == printServiceId)
+                    .Where(q => q.IsDelete == (int)DataStatus.Normal && q.PrintService_Id == printServiceId)
                     .Select(q => new PrinterInfoDalModel
                     {
                         Id = q.Id,
@@ -120,7 +120,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 var query = context.PrinterInfo
-                    .Where(q => q.IsDelete == 0)
+                    .Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PrinterInfoDalModel
                     {
                         Id = q.Id,
@@ -181,7 +181,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Returns 0 when no live printer has that name. If names repeat, the query does
                 // not fix which Id comes first.
-                id = context.PrinterInfo.Where(q => q.IsDelete == 0 && q.PrintService_Id == printServiceId && q.Name == printerName).Select(q => q.Id).FirstOrDefault();
+                id = context.PrinterInfo.Where(q => q.IsDelete == (int)DataStatus.Normal && q.PrintService_Id == printServiceId && q.Name == printerName).Select(q => q.Id).FirstOrDefault();
             }
 
             return id;
@@ -199,7 +199,7 @@ namespace GalbeNex.Business.Dal
                 {
                     // Drive comes from the linked driver type's name here. The GetList overloads
                     // read the stored Drive column instead and do not fill DriverId.
-                    model = context.PrinterInfo.Where(q => q.Id == id && q.IsDelete == 0)
+                    model = context.PrinterInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new PrinterInfoDalModel
                         {
                             Id = q.Id,
@@ -283,7 +283,7 @@ namespace GalbeNex.Business.Dal
                         // Add, Delete, a brand change in Update and a drive change in
                         // UpdateInstall clear this entry.
                         list =
-                            context.PrinterInfo.Where(q => q.PrinterBrand == brand && q.IsDelete == 0).Select(q => q.Drive).
+                            context.PrinterInfo.Where(q => q.PrinterBrand == brand && q.IsDelete == (int)DataStatus.Normal).Select(q => q.Drive).
                                 Distinct().
                                 ToList();
                         SetDriveListCache(brand, list);
@@ -302,7 +302,7 @@ namespace GalbeNex.Business.Dal
             model.PageSize = paramModel.PageSize;
             using (var context = CreateDbContext())
             {
-                var query = context.PrinterInfo.Where(q => q.IsDelete == 0).Select(q => new PrinterInfoDalModel
+                var query = context.PrinterInfo.Where(q => q.IsDelete == (int)DataStatus.Normal).Select(q => new PrinterInfoDalModel
                 {
                     Id = q.Id,
                     PrintServiceId = q.PrintService_Id.HasValue ? q.PrintService_Id.Value : 0,
@@ -443,7 +443,7 @@ namespace GalbeNex.Business.Dal
             // SaveChanges detects plain property edits on tracked entities only while automatic
             // change detection is on. The edits below rely on that.
             db.Configuration.AutoDetectChangesEnabled = true;
-            var model = db.PrinterInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+            var model = db.PrinterInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             // Only a live printer is deleted. An unknown or already deleted id returns 0 and
             // touches nothing. Linked records are cleared first, in the same context and
             // transaction.
@@ -464,7 +464,7 @@ namespace GalbeNex.Business.Dal
                 SNMPServiceDal.Instance.DeleteNoUserData(id, db);
 
                 // This is a soft delete: the row stays, and every read filters on IsDelete == 0.
-                model.IsDelete = 1;
+                model.IsDelete = (int)DataStatus.Delete;
                 result = db.SaveChanges();
                 // Caches are cleared only after the save, so a failed save leaves them as they
                 // were. The brand's driver list is built from live printers, so it is dropped as
@@ -534,7 +534,7 @@ namespace GalbeNex.Business.Dal
             }
             if (dalModel.DriverId > 0)
             {
-                var driver = db.DriverType.Where(q => q.Id == dalModel.DriverId && q.IsDelete == 0).FirstOrDefault();
+                var driver = db.DriverType.Where(q => q.Id == dalModel.DriverId && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (driver == null)
                 {
                     return result;
@@ -560,7 +560,7 @@ namespace GalbeNex.Business.Dal
 
             // Addresses are unique among live printers. A second printer at the same address is
             // refused with 0.
-            var ipModel = db.PrinterInfo.Where(q => q.Address == dalModel.Address && q.IsDelete == 0).FirstOrDefault();
+            var ipModel = db.PrinterInfo.Where(q => q.Address == dalModel.Address && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (ipModel != null)
             {
                 return result;
@@ -590,7 +590,7 @@ namespace GalbeNex.Business.Dal
                 WatchListType = WatchListType.None.GetValue(),
                 ListContentType = ListContentType.None.GetValue(),
                 IsInstall = 1,
-                IsDelete = 0
+                IsDelete = (int)DataStatus.Normal
             };
             db.PrinterInfo.Add(printerInfoDb);
             result = db.SaveChanges();
@@ -634,7 +634,7 @@ namespace GalbeNex.Business.Dal
         {
             var result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
-            var model = db.PrinterInfo.Where(q => q.Id == dalModel.Id && q.IsDelete == 0).FirstOrDefault();
+            var model = db.PrinterInfo.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (model != null)
             {
                 if (dalModel.CardMachineId != null)
@@ -669,7 +669,7 @@ namespace GalbeNex.Business.Dal
                 if (dalModel.DriverId > 0)
                 {
                     var driver =
-                        db.DriverType.Where(q => q.Id == dalModel.DriverId && q.IsDelete == 0).FirstOrDefault();
+                        db.DriverType.Where(q => q.Id == dalModel.DriverId && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                     if (driver == null)
                     {
                         return result;
@@ -768,7 +768,7 @@ namespace GalbeNex.Business.Dal
                             Delete(vm.Id, context);
                             continue;
                         }
-                        var print = context.PrinterInfo.Where(q => q.Id == vm.Id && q.IsDelete == 0)
+                        var print = context.PrinterInfo.Where(q => q.Id == vm.Id && q.IsDelete == (int)DataStatus.Normal)
                                 .FirstOrDefault();
                         if (print != null)
                         {
@@ -797,7 +797,7 @@ namespace GalbeNex.Business.Dal
             var result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
             var model =
-                db.PrinterInfo.Where(q => q.Id == printerInfoId && q.IsDelete == 0)
+                db.PrinterInfo.Where(q => q.Id == printerInfoId && q.IsDelete == (int)DataStatus.Normal)
                     .FirstOrDefault();
             if (model != null)
             {
@@ -815,7 +815,7 @@ namespace GalbeNex.Business.Dal
             var result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
             var printerInfoList =
-                db.PrinterInfo.Where(q => q.CardParse_Id == cardParseId && q.IsDelete == 0)
+                db.PrinterInfo.Where(q => q.CardParse_Id == cardParseId && q.IsDelete == (int)DataStatus.Normal)
                     .ToList();
             foreach (var printerInfo in printerInfoList)
             {
@@ -833,7 +833,7 @@ namespace GalbeNex.Business.Dal
             var result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
             var printerInfoList =
-                db.PrinterInfo.Where(q => q.PrintService_Id == printServiceId && q.IsDelete == 0)
+                db.PrinterInfo.Where(q => q.PrintService_Id == printServiceId && q.IsDelete == (int)DataStatus.Normal)
                     .ToList();
             foreach (var printerInfo in printerInfoList)
             {
@@ -848,7 +848,7 @@ namespace GalbeNex.Business.Dal
 
                 // Each printer is soft-deleted and saved on its own, inside the caller's
                 // transaction.
-                printerInfo.IsDelete = 1;
+                printerInfo.IsDelete = (int)DataStatus.Delete;
                 result += db.SaveChanges();
                 RemoveCache(printerInfo.Id);
             }
@@ -860,7 +860,7 @@ namespace GalbeNex.Business.Dal
             var result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
             var printerInfoList =
-           db.PrinterInfo.Where(q => q.PriceInfo_Id == priceInfoId && q.IsDelete == 0)
+           db.PrinterInfo.Where(q => q.PriceInfo_Id == priceInfoId && q.IsDelete == (int)DataStatus.Normal)
                .ToList();
             // Printers on a removed price rule fall back to the default one, which is looked up
             // once before the loop.
@@ -879,7 +879,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 // Only Id and Address are filled.
-                return context.PrinterInfo.Where(p => p.IsDelete == 0 && p.PrinterType == 2)
+                return context.PrinterInfo.Where(p => p.IsDelete == (int)DataStatus.Normal && p.PrinterType == 2)
                     .Select(p => new PrinterInfoDalModel
                     {
                         Id = p.Id,
@@ -904,7 +904,7 @@ namespace GalbeNex.Business.Dal
                 using (context.BeginTransaction())
                 {
                     //检查PriceInfo是否存在
-                    var count = context.PriceInfo.Where(q => q.Id == priceInfoId && q.IsDelete == 0).Count();
+                    var count = context.PriceInfo.Where(q => q.Id == priceInfoId && q.IsDelete == (int)DataStatus.Normal).Count();
                     // With no live price rule, nothing is changed. Returning before Commit ends
                     // the transaction without committing.
                     if (count == 0)
@@ -916,7 +916,7 @@ namespace GalbeNex.Business.Dal
                     // the save changed a row.
                     foreach (var id in list)
                     {
-                        var printerInfo = context.PrinterInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+                        var printerInfo = context.PrinterInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                         if (printerInfo != null)
                         {
                             printerInfo.PriceInfo_Id = priceInfoId;
@@ -946,7 +946,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 // Counts live printers only.
-                count = context.PrinterInfo.Where(q => q.IsDelete == 0).Count();
+                count = context.PrinterInfo.Where(q => q.IsDelete == (int)DataStatus.Normal).Count();
             }
 
             return count;
@@ -960,7 +960,7 @@ namespace GalbeNex.Business.Dal
         {
             using (var context = CreateDbContext())
             {
-                return context.PrinterInfo.Any(q => q.IsDelete == 0 && q.Address.Contains(ip));
+                return context.PrinterInfo.Any(q => q.IsDelete == (int)DataStatus.Normal && q.Address.Contains(ip));
             }
         }
 
@@ -970,7 +970,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 // This is an exact match on the address, unlike GetPrinterByIP.
-                dalModel = context.PrinterInfo.Where(q => q.Address == ip && q.IsDelete == 0)
+                dalModel = context.PrinterInfo.Where(q => q.Address == ip && q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PrinterInfoDalModel
                     {
                         Id = q.Id,
@@ -1017,7 +1017,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Serial numbers are set by RegisterSerialNo. If several live printers share one,
                 // the query does not fix which is returned.
-                dalModel = context.PrinterInfo.Where(q => q.SerialNo == serialNo && q.IsDelete == 0)
+                dalModel = context.PrinterInfo.Where(q => q.SerialNo == serialNo && q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new PrinterInfoDalModel
                     {
                         Id = q.Id,
@@ -1073,7 +1073,7 @@ namespace GalbeNex.Business.Dal
                 {
                     // Matches the exact address and takes only the first live printer there. A
                     // result of 0 means no printer was found, and that case is logged.
-                    var model = context.PrinterInfo.Where(q => q.Address == printerIp && q.IsDelete == 0).FirstOrDefault();
+                    var model = context.PrinterInfo.Where(q => q.Address == printerIp && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                     if (model != null)
                     {
                         model.SerialNo = serialNo;
@@ -1103,7 +1103,7 @@ namespace GalbeNex.Business.Dal
                 // Only live printers count, so a driver used only by deleted printers reports
                 // false.
                 if (
-                    context.PrinterInfo.Where(q => q.Driver_Id == id && q.IsDelete == 0)
+                    context.PrinterInfo.Where(q => q.Driver_Id == id && q.IsDelete == (int)DataStatus.Normal)
                         .FirstOrDefault() !=
                     null)
                 {
