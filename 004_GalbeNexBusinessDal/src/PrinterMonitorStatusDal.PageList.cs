@@ -1,5 +1,6 @@
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -19,7 +20,7 @@ namespace GalbeNex.Business.Dal
                 var query = from q in context.PrinterInfo
                             join s in context.PrinterMonitorStatus on q.Id equals s.Id into sj
                             from s in sj.DefaultIfEmpty()
-                            where q.IsDelete == 0
+                            where q.IsDelete == (int)DataStatus.Normal
                             select new PrinterStatusDalModel
                             {
                                 Id = q.Id,
