@@ -1,5 +1,6 @@
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -52,7 +53,7 @@ namespace GalbeNex.Business.Dal
             {
                 return (from s in db.PrinterSdkInfo
                         join p in db.PrinterInfo on s.Id equals p.Id
-                        where s.SdkServiceId == sdkServiceId && p.Address == printerIPAddress && p.IsDelete == 0
+                        where s.SdkServiceId == sdkServiceId && p.Address == printerIPAddress && p.IsDelete == (int)DataStatus.Normal
                         select s.Id).FirstOrDefault();
             }
         }
