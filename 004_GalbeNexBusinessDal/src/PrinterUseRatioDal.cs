@@ -109,7 +109,7 @@ namespace GalbeNex.Business.Dal
                 // Deleted printers and rows with speed 0 are left out, so the zero ratios stored
                 // for speed 0 never show here.
                 var query = context.PrinterUseRatio.Join(context.PrinterInfo, q => q.PrinterInfo_Id, a => a.Id, (q, a) => new { q, a })
-                    .Where(h => h.a.IsDelete == 0 && h.q.PrintSpeed > 0)
+                    .Where(h => h.a.IsDelete == (int)DataStatus.Normal && h.q.PrintSpeed > 0)
                         .Select(h => new PrinterUseRatioDalModel
                         {
                             Id = h.q.Id,
