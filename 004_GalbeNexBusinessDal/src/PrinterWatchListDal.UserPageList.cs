@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -19,7 +20,7 @@ namespace GalbeNex.Business.Dal
             {
                 var temp = (from q in db.PrinterWatchList
                             join u in db.User on q.ListContent_Id equals u.Id
-                            where u.IsDelete == 0 && q.Source_Id == paramModel.SourceId && q.ListContentType == 1 && q.ListSourceType == paramModel.ListSourceType
+                            where u.IsDelete == (int)DataStatus.Normal && q.Source_Id == paramModel.SourceId && q.ListContentType == 1 && q.ListSourceType == paramModel.ListSourceType
                             select new WaterMarkListDalModel
                             {
                                 Id = u.Id,
