@@ -68,7 +68,7 @@ namespace GalbeNex.Business.Dal
                 {
                     // The cached models carry neither CreateUserName nor UsedMoney, so Get and
                     // GetList never return those fields.
-                    list = db.ProjectInfo.Where(q => q.IsDelete == 0)
+                    list = db.ProjectInfo.Where(q => q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
                         {
                             Id = q.Id,
@@ -117,7 +117,7 @@ namespace GalbeNex.Business.Dal
             {
                 //初始化查询实体
                 var query = db.ProjectInfo
-                    .Where(q => q.IsDelete == 0)
+                    .Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
                     {
                         Id = q.Id,
@@ -228,11 +228,11 @@ namespace GalbeNex.Business.Dal
                     db.Configuration.AutoDetectChangesEnabled = true;
                     // Only a project not yet deleted is matched, so deleting twice returns 0 the
                     // second time.
-                    var model = db.ProjectInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+                    var model = db.ProjectInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                     if (model != null)
                     {
                         // Soft delete: the row stays and only its flag is set.
-                        model.IsDelete = 1;
+                        model.IsDelete = (int)DataStatus.Delete;
                         result = db.SaveChanges();
 
                         // Uses the same context and transaction, so the project's usage rows are
@@ -283,7 +283,7 @@ namespace GalbeNex.Business.Dal
         {
             int result = 0;
             //项目名称不能重复
-            if (db.ProjectInfo.Where(q => q.Name == dalModel.Name && q.IsDelete == 0).Count() == 0)
+            if (db.ProjectInfo.Where(q => q.Name == dalModel.Name && q.IsDelete == (int)DataStatus.Normal).Count() == 0)
             {
                 var model = new ProjectInfo();
                 model.Id = dalModel.Id;
