@@ -1,4 +1,5 @@
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 using System;
 using System.Collections.Generic;
@@ -56,7 +57,7 @@ namespace GalbeNex.Business.Dal
             {
                 using (var db = CreateDbContext())
                 {
-                    list = db.Role.Where(q => q.IsDelete == 0)
+                    list = db.Role.Where(q => q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new RoleDalModel
                         {
                             Id = q.Id,
@@ -100,7 +101,7 @@ namespace GalbeNex.Business.Dal
 
             using (var db = CreateDbContext())
             {
-                var query = db.Role.Where(q => q.IsDelete == 0)
+                var query = db.Role.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new RoleInfoDalModel
                     {
                         Id = q.Id,
@@ -165,10 +166,10 @@ namespace GalbeNex.Business.Dal
                 db.Configuration.AutoDetectChangesEnabled = true;
                 using (db.BeginTransaction())
                 {
-                    var record = db.Role.Where(q => q.Id == id && q.IsDelete == 0 && q.IsSystem == 0).FirstOrDefault();
+                    var record = db.Role.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == 0).FirstOrDefault();
                     if (null != record)
                     {
-                        record.IsDelete = 1;
+                        record.IsDelete = (int)DataStatus.Delete;
                         result = db.SaveChanges();
                         db.Commit();
                         if (result > 0)
@@ -207,7 +208,7 @@ namespace GalbeNex.Business.Dal
         {
             int result = 0;
             //判断角色名称唯一
-            Role oldModel = db.Role.Where(q => q.Name == dalModel.Name && q.IsDelete == 0).FirstOrDefault();
+            Role oldModel = db.Role.Where(q => q.Name == dalModel.Name && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (null != oldModel)
             {
                 return result;
@@ -218,7 +219,7 @@ namespace GalbeNex.Business.Dal
                 RoleType = dalModel.RoleType,
                 Name = dalModel.Name,
                 IsSystem = 0,
-                IsDelete = 0
+                IsDelete = (int)DataStatus.Normal
             };
             db.Role.Add(newModel);
             result = db.SaveChanges();
@@ -240,7 +241,7 @@ namespace GalbeNex.Business.Dal
         {
             int result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
-            Role record = db.Role.Where(q => q.Id == dalModel.Id && q.IsDelete == 0 && q.IsSystem == 0).FirstOrDefault();
+            Role record = db.Role.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == 0).FirstOrDefault();
             if (null != record)
             {
                 record.RoleType = dalModel.RoleType;
@@ -274,7 +275,7 @@ namespace GalbeNex.Business.Dal
             int result = 0;
             using (var db = CreateDbContext())
             {
-                result = db.Role.Where(q => q.IsDelete == 0).Count();
+                result = db.Role.Where(q => q.IsDelete == (int)DataStatus.Normal).Count();
             }
             return result;
         }
