@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -17,7 +18,7 @@ namespace GalbeNex.Business.Dal
             List<PrinterNetReadMonthDataDalModel> result = new List<PrinterNetReadMonthDataDalModel>();
             using (GalbeNexContext db = this.CreateDbContext())
             {
-                var printers = db.PrinterInfo.Where(p => p.IsDelete == 0)
+                var printers = db.PrinterInfo.Where(p => p.IsDelete == (int)DataStatus.Normal)
                     .Select(p => new { p.Id, p.Name, p.Address, p.PrinterBrand }).ToList();
                 foreach (var printer in printers)
                 {
