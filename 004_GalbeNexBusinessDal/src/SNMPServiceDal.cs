@@ -225,7 +225,7 @@ namespace GalbeNex.Business.Dal
             {
                 var view = from p in db.PrinterNetReadMonthData
                            join pr in db.PrinterInfo on p.PrinterInfo_Id equals pr.Id 
-                           where pr.IsDelete==0
+                           where pr.IsDelete==(int)DataStatus.Normal
                            orderby p.Id descending
                            select new PrinterNetReadMonthDataDalModel {
                                BlackAndWhiteCount=p.BlackAndWhiteCount,
@@ -277,7 +277,7 @@ namespace GalbeNex.Business.Dal
             {
                 List<PrinterNetReadMonthData> datas = new List<PrinterNetReadMonthData>();
                 var view = from p in db.PrinterInfo
-                           where p.IsDelete == 0
+                           where p.IsDelete == (int)DataStatus.Normal
                            select new { Id = p.Id, Address = p.Address };
                 // Iterating view keeps a reader open on db, so the per-printer queries go through
                 // a second context.
@@ -445,7 +445,7 @@ namespace GalbeNex.Business.Dal
                         var last = db.PrinterNetReadMonthData.Where(p => p.PrinterInfo_Id == netRead.printerId).Count();
                         if (last == 0)
                         {
-                            var printer = db.PrinterInfo.Where(p => p.Id == netRead.printerId && p.IsDelete == 0).FirstOrDefault();
+                            var printer = db.PrinterInfo.Where(p => p.Id == netRead.printerId && p.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                             if (printer != null)
                             {
                                 PrinterNetReadMonthData itemData = new PrinterNetReadMonthData
@@ -536,7 +536,7 @@ namespace GalbeNex.Business.Dal
             using (GalbeNexContext db = this.CreateDbContext())
             {
                 var view = from p in db.PrinterInfo
-                           where p.IsDelete == 0
+                           where p.IsDelete == (int)DataStatus.Normal
                            select p;
                 // Materialised first so the per-printer queries on the same context don't run
                 // while this reader is open.
@@ -563,7 +563,7 @@ namespace GalbeNex.Business.Dal
             {
                 var view = from p in db.PrinterNetReadMonthData
                            join pr in db.PrinterInfo on p.PrinterInfo_Id equals pr.Id
-                           where pr.IsDelete == 0
+                           where pr.IsDelete == (int)DataStatus.Normal
                            group p by p.PrinterInfo_Id into t
                            select new { Key = t.Key, Id = t.Max(n => n.Id) };
                 var list = (from r in db.PrinterNetReadMonthData
