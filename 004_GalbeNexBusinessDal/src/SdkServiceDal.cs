@@ -49,7 +49,7 @@ namespace GalbeNex.Business.Dal
             {
                 using (var db = CreateDbContext())
                 {
-                    list = db.SdkService.Where(q => q.IsDelete == 0)
+                    list = db.SdkService.Where(q => q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new SdkServiceDalModel
                         {
                             Id = q.Id,
@@ -112,13 +112,13 @@ namespace GalbeNex.Business.Dal
                 db.Configuration.AutoDetectChangesEnabled = true;
                 using (db.BeginTransaction())
                 {
-                    var record = db.SdkService.Where(q => q.SerialNumber == dalModel.SerialNumber && q.PrinterBrand == dalModel.PrinterBrand && q.IsDelete == 0)
+                    var record = db.SdkService.Where(q => q.SerialNumber == dalModel.SerialNumber && q.PrinterBrand == dalModel.PrinterBrand && q.IsDelete == (int)DataStatus.Normal)
                     .FirstOrDefault();
                     if (null == record)
                     {
                         record = new SdkService
                         {
-                            IsDelete = 0,
+                            IsDelete = (int)DataStatus.Normal,
                             Key = dalModel.Key,
                             Name = dalModel.Name,
                             SerialNumber = dalModel.SerialNumber,
@@ -166,7 +166,7 @@ namespace GalbeNex.Business.Dal
         {
             int result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
-            SdkService record = db.SdkService.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+            SdkService record = db.SdkService.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (null != record)
             {
                 record.Name = name;
@@ -198,7 +198,7 @@ namespace GalbeNex.Business.Dal
                 {
                     var ListTmp = db.SdkService
                             .Where(s =>
-                                s.IsDelete == 0
+                                s.IsDelete == (int)DataStatus.Normal
                                 && s.PrinterBrand == dalModel.PrinterBrand
                                 );
                     //MainId>0时，要做3方面的判断
@@ -244,11 +244,11 @@ namespace GalbeNex.Business.Dal
                 db.Configuration.AutoDetectChangesEnabled = true;
                 using (db.BeginTransaction())
                 {
-                    var recordList = db.SdkService.Where(q => (q.Id == id || q.MainId == id) && q.IsDelete == 0).ToList();
+                    var recordList = db.SdkService.Where(q => (q.Id == id || q.MainId == id) && q.IsDelete == (int)DataStatus.Normal).ToList();
                     foreach (var record in recordList)
                     {
                         PrinterSdkInfoDal.Instance.DeletePrinterSdk(record.Id, db);
-                        record.IsDelete = 1;
+                        record.IsDelete = (int)DataStatus.Delete;
                         db.SaveChanges();
                     }
                     db.Commit();
@@ -264,7 +264,7 @@ namespace GalbeNex.Business.Dal
             int result = 0;
             using (var db = CreateDbContext())
             {
-                result = db.SdkService.Where(q => q.IsDelete == 0).Count();
+                result = db.SdkService.Where(q => q.IsDelete == (int)DataStatus.Normal).Count();
             }
             return result;
         }
