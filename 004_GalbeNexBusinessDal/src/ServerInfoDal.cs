@@ -4,6 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using CSR.Common;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -35,7 +36,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Soft-deleted rows (IsDelete not 0) count as absent. The result is null when no
                 // live row has this id.
-                dalModel = db.ServerInfo.Where(q => q.Id == id && q.IsDelete == 0)
+                dalModel = db.ServerInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new ServerInfoDalModel
                     {
                         Id = q.Id,
@@ -76,7 +77,7 @@ namespace GalbeNex.Business.Dal
                 RAMSize = dalModel.RAMSize,
                 RunTime = dalModel.RunTime,
                 StartTime = dalModel.StartTime,
-                IsDelete = 0,
+                IsDelete = (int)DataStatus.Normal,
                 UpdateTime = DateTime.Now
             };
 
@@ -102,7 +103,7 @@ namespace GalbeNex.Business.Dal
             db.Configuration.AutoDetectChangesEnabled = true;
             // Rows are matched by SerialNumber, not by Id. Only the first live row with this
             // serial is updated. When none matches, 0 is returned.
-            var model = db.ServerInfo.Where(q => q.IsDelete == 0 && q.SerialNumber == dalModel.SerialNumber).FirstOrDefault();
+            var model = db.ServerInfo.Where(q => q.IsDelete == (int)DataStatus.Normal && q.SerialNumber == dalModel.SerialNumber).FirstOrDefault();
             if (model != null)
             {
                 model.Name = dalModel.Name;
@@ -167,7 +168,7 @@ namespace GalbeNex.Business.Dal
             var time = DateTime.Now.AddSeconds(-timeout);
             using (var db = CreateDbContext())
             {
-                var query = db.ServerInfo.Where(q => q.IsDelete == 0 && q.UpdateTime > time)
+                var query = db.ServerInfo.Where(q => q.IsDelete == (int)DataStatus.Normal && q.UpdateTime > time)
                     .Select(q => new ServerInfoDalModel
                     {
                         Id = q.Id,
@@ -244,7 +245,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Unlike GetPageList, this has no UpdateTime cutoff, so servers that stopped
                 // reporting are still returned.
-                list = db.ServerInfo.Where(q => q.IsDelete == 0)
+                list = db.ServerInfo.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new ServerInfoDalModel
                     {
                         Id = q.Id,
