@@ -91,7 +91,7 @@ namespace GalbeNex.Business.Dal
             {
                 using (var db = CreateDbContext())
                 {
-                    list = db.ServiceInfo.Where(q => q.IsDelete == 0)
+                    list = db.ServiceInfo.Where(q => q.IsDelete == (int)DataStatus.Normal)
                         .Select(q => new ServiceInfoDalModel
                         {
                             Id = q.Id,
@@ -159,7 +159,7 @@ namespace GalbeNex.Business.Dal
             // A live service instance is identified by ServiceType plus SerialNumber. Key, Name
             // and ServiceType are set only when the row is created; an existing row keeps its
             // Name, which UpdateName changes.
-            var model = db.ServiceInfo.Where(q => q.ServiceType == dalModel.ServiceType && q.SerialNumber == dalModel.SerialNumber && q.IsDelete == 0).FirstOrDefault();
+            var model = db.ServiceInfo.Where(q => q.ServiceType == dalModel.ServiceType && q.SerialNumber == dalModel.SerialNumber && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (model == null)
             {
                 model = new ServiceInfo
@@ -168,7 +168,7 @@ namespace GalbeNex.Business.Dal
                     ServiceType = dalModel.ServiceType,
                     Name = dalModel.Name,
                     SerialNumber = dalModel.SerialNumber,
-                    IsDelete = 0
+                    IsDelete = (int)DataStatus.Normal
                 };
             }
 
@@ -227,7 +227,7 @@ namespace GalbeNex.Business.Dal
             db.Configuration.AutoDetectChangesEnabled = true;
 
             // Only a live row can be renamed. An unknown or deleted id gives 0.
-            var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+            var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
             if (model != null)
             {
                 model.Name = name;
@@ -258,10 +258,10 @@ namespace GalbeNex.Business.Dal
             {
                 db.Configuration.AutoDetectChangesEnabled = true;
 
-                var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+                var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (model != null)
                 {
-                    model.IsDelete = 1;
+                    model.IsDelete = (int)DataStatus.Delete;
                     count = db.SaveChanges();
 
                     if (count > 0)
@@ -276,7 +276,7 @@ namespace GalbeNex.Business.Dal
                             PrinterInfoDal.Instance.DeletePrintService(id, db);
 
                             var ids = db.PrintService
-                                .Where(q => ((q.Id == id || q.MainId == id) && q.ServiceInfo.IsDelete == 0))
+                                .Where(q => ((q.Id == id || q.MainId == id) && q.ServiceInfo.IsDelete == (int)DataStatus.Normal))
                                 .Select(q => q.Id).ToList();
                             Delete(ids, db);
                         }
@@ -301,10 +301,10 @@ namespace GalbeNex.Business.Dal
             // skipped. The returned count comes from the last save that ran, not a sum.
             foreach (var id in list)
             {
-                var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == 0).FirstOrDefault();
+                var model = db.ServiceInfo.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).FirstOrDefault();
                 if (model != null)
                 {
-                    model.IsDelete = 1;
+                    model.IsDelete = (int)DataStatus.Delete;
                     count = db.SaveChanges();
 
                     if (count > 0)
@@ -350,11 +350,11 @@ namespace GalbeNex.Business.Dal
                 // with serials A, A and B give 2.
                 if (serviceType == ServiceType.ThirdPartySDK.GetValue())
                 {
-                    count = db.SdkService.Where(q => q.IsDelete == 0).Select(q => q.SerialNumber).Distinct().Count();
+                    count = db.SdkService.Where(q => q.IsDelete == (int)DataStatus.Normal).Select(q => q.SerialNumber).Distinct().Count();
                 }
                 else
                 {
-                    count = db.ServiceInfo.Where(q => q.IsDelete == 0 && q.ServiceType == serviceType).Select(q => q.SerialNumber).Distinct().Count();
+                    count = db.ServiceInfo.Where(q => q.IsDelete == (int)DataStatus.Normal && q.ServiceType == serviceType).Select(q => q.SerialNumber).Distinct().Count();
                 }
             }
             return count;
