@@ -1,5 +1,6 @@
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -53,7 +54,7 @@ namespace GalbeNex.Business.Dal
                 var query = from u in db.User
                             join a in db.UserAmount on u.Id equals a.Id into aj
                             from a in aj.DefaultIfEmpty()
-                            where u.IsDelete == 0
+                            where u.IsDelete == (int)DataStatus.Normal
                             select new UserAmountInfoDalModel
                             {
                                 Id = u.Id,
