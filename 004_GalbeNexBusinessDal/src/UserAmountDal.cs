@@ -65,7 +65,7 @@ namespace GalbeNex.Business.Dal
                     // skipped.
                     foreach (var id in dalModel.UserId)
                     {
-                        if (db.User.Count(q => q.Id == id && q.IsDelete == 0) != 0)
+                        if (db.User.Count(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal) != 0)
                         {
                             var entity = db.UserAmount.Where(q => q.Id == id).FirstOrDefault();
                             if (entity == null)
@@ -422,7 +422,7 @@ namespace GalbeNex.Business.Dal
             var result = 0;
             // Matching on Id gives at most one user, and only if not deleted.
             var userIds = (from q in db.User
-                           where q.Id == uAmount.Id && q.IsDelete == 0
+                           where q.Id == uAmount.Id && q.IsDelete == (int)DataStatus.Normal
                            select q.Id).ToList();
             db.Configuration.AutoDetectChangesEnabled = true;
             foreach (var userId in userIds)
