@@ -132,7 +132,7 @@ namespace GalbeNex.Business.Dal
                 {
                     // Every call reads from the database and refreshes the cache with the result.
                     // An unknown or deleted user gives 0.
-                    dalModel=db.User.Where(q => q.Id == id && q.IsDelete == 0).Select(q => new UserMoneyDalModel
+                    dalModel=db.User.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal).Select(q => new UserMoneyDalModel
                     {
                         Id=q.Id,
                         Account=q.Account,
@@ -160,7 +160,7 @@ namespace GalbeNex.Business.Dal
             dataModel.PageSize = paramModel.PageSize;
             using (var db = CreateDbContext())
             {
-                var result = db.User.Where(q => q.IsDelete == 0)
+                var result = db.User.Where(q => q.IsDelete == (int)DataStatus.Normal)
                     .Select(q => new UserMoneyDalModel
                 {
                     Id = q.Id,
