@@ -1,5 +1,6 @@
 using System.Linq;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 using GalbeNex.Business.Models;
 
 namespace GalbeNex.Business.Dal
@@ -19,7 +20,7 @@ namespace GalbeNex.Business.Dal
                 var query = from u in db.User
                             join r in db.UserReset on u.Id equals r.Id into rj
                             from r in rj.DefaultIfEmpty()
-                            where u.IsDelete == 0
+                            where u.IsDelete == (int)DataStatus.Normal
                             select new UserResetInfoDalModel
                             {
                                 Id = u.Id,
