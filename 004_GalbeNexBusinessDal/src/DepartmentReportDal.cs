@@ -228,14 +228,14 @@ namespace GalbeNex.Business.Dal
                         model.PrintBlackCount = dal.DepartmentDayReport
                             .Where(q => q.ReportDate == model.ReportDate
                                 && q.Department_Id == model.Department_Id
-                                && q.JobType == 1
-                                && q.ColorType != 2)
+                                && q.JobType == (int)JobType.Print
+                                && q.ColorType != (int)PrintColorType.Color)
                             .Select(q => q.PageCount).ToList().Sum();
                         model.PrintColorCount = dal.DepartmentDayReport
                             .Where(q => q.ReportDate == model.ReportDate
                                 && q.Department_Id == model.Department_Id
-                                && q.JobType == 1
-                                && q.ColorType == 2)
+                                && q.JobType == (int)JobType.Print
+                                && q.ColorType == (int)PrintColorType.Color)
                             .Select(q => q.PageCount).ToList().Sum();
                         // The totals are black plus colour, so 120 black and 30 colour give 150.
                         model.PrintTotalCount = model.PrintBlackCount + model.PrintColorCount;
@@ -260,14 +260,14 @@ namespace GalbeNex.Business.Dal
                         model.CopyBlackCount = dal.DepartmentDayReport
                             .Where(q => q.ReportDate == model.ReportDate
                                 && q.Department_Id == model.Department_Id
-                                && q.JobType == 2
-                                && q.ColorType != 2)
+                                && q.JobType == (int)JobType.Copy
+                                && q.ColorType != (int)PrintColorType.Color)
                             .Select(q => q.PageCount).ToList().Sum();
                         model.CopyColorCount = dal.DepartmentDayReport
                             .Where(q => q.ReportDate == model.ReportDate
                                 && q.Department_Id == model.Department_Id
-                                && q.JobType == 2
-                                && q.ColorType == 2)
+                                && q.JobType == (int)JobType.Copy
+                                && q.ColorType == (int)PrintColorType.Color)
                             .Select(q => q.PageCount).ToList().Sum();
                         model.CopyTotalCount = model.CopyBlackCount + model.CopyColorCount;
 
@@ -798,18 +798,18 @@ namespace GalbeNex.Business.Dal
                     .Select(ud => new
                     {
                         Key = ud.Key,
-                        A3Color = ud.Sum(t => (t.ColorType == 2 && t.PageSize == "A3") ? t.PageCount : 0),
-                        A4Color = ud.Sum(t => (t.ColorType == 2 && t.PageSize == "A4") ? t.PageCount : 0),
-                        A5Color = ud.Sum(t => (t.ColorType == 2 && t.PageSize == "A5") ? t.PageCount : 0),
-                        OtherColor = ud.Sum(t => (t.ColorType == 2 && !new[] { "A3", "A4", "A5" }.Contains(t.PageSize)) ? t.PageCount : 0),
-                        SimpleColor = ud.Sum(t => (t.ColorType == 2 && t.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple) ? t.PageCount : 0),
-                        DuplexColor = ud.Sum(t => (t.ColorType == 2 && (t.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || t.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)) ? t.PageCount : 0),
-                        A3Black = ud.Sum(t => (t.ColorType == 1 && t.PageSize == "A3") ? t.PageCount : 0),
-                        A4Black = ud.Sum(t => (t.ColorType == 1 && t.PageSize == "A4") ? t.PageCount : 0),
-                        A5Black = ud.Sum(t => (t.ColorType == 1 && t.PageSize == "A5") ? t.PageCount : 0),
-                        OtherBlack = ud.Sum(t => (t.ColorType == 1 && !new[] { "A3", "A4", "A5" }.Contains(t.PageSize)) ? t.PageCount : 0),
-                        SimpleBlack = ud.Sum(t => (t.ColorType == 1 && t.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple) ? t.PageCount : 0),
-                        DuplexBlack = ud.Sum(t => (t.ColorType == 1 && (t.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || t.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)) ? t.PageCount : 0),
+                        A3Color = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && t.PageSize == "A3") ? t.PageCount : 0),
+                        A4Color = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && t.PageSize == "A4") ? t.PageCount : 0),
+                        A5Color = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && t.PageSize == "A5") ? t.PageCount : 0),
+                        OtherColor = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && !new[] { "A3", "A4", "A5" }.Contains(t.PageSize)) ? t.PageCount : 0),
+                        SimpleColor = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && t.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple) ? t.PageCount : 0),
+                        DuplexColor = ud.Sum(t => (t.ColorType == (int)PrintColorType.Color && (t.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || t.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)) ? t.PageCount : 0),
+                        A3Black = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && t.PageSize == "A3") ? t.PageCount : 0),
+                        A4Black = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && t.PageSize == "A4") ? t.PageCount : 0),
+                        A5Black = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && t.PageSize == "A5") ? t.PageCount : 0),
+                        OtherBlack = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && !new[] { "A3", "A4", "A5" }.Contains(t.PageSize)) ? t.PageCount : 0),
+                        SimpleBlack = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && t.SimpleDuplexType == (int)PrintSimpleDuplexType.Simple) ? t.PageCount : 0),
+                        DuplexBlack = ud.Sum(t => (t.ColorType == (int)PrintColorType.Black && (t.SimpleDuplexType == (int)PrintSimpleDuplexType.ShortEdge || t.SimpleDuplexType == (int)PrintSimpleDuplexType.LongEdge)) ? t.PageCount : 0),
                         TotalCount = ud.Sum(t => t.PageCount),
                         OutputCost = ud.Sum(t => t.OutputCost)
                     }
