@@ -27,7 +27,7 @@ namespace GalbeNex.Business.Dal
             {
                 // Only rows with JobType 1 are counted, summed per printer for the month of the
                 // given date.
-                var list = context.PrinterMonthReport.Where(q => q.ReportYear == date.Year && q.ReportMonth == date.Month && q.JobType == 1)
+                var list = context.PrinterMonthReport.Where(q => q.ReportYear == date.Year && q.ReportMonth == date.Month && q.JobType == (int)JobType.Print)
                     .GroupBy(q => q.PrinterInfo_Id)
                     .Select(g => new
                     {
