@@ -331,8 +331,8 @@ namespace GalbeNex.Business.Dal
                     {
                         q,
                         a
-                    }).Where(q => q.q.ProjectStatus == 2 && q.q.BeginTime <= dt && q.q.EndTime >= dt &&
-                        ((q.q.ProjectContentType == 1 && q.a.Content_Id == user.Id) || (q.q.ProjectContentType == 2 && q.a.Content_Id == dep))).Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
+                    }).Where(q => q.q.ProjectStatus == (int)ProjectStatus.InProceed && q.q.BeginTime <= dt && q.q.EndTime >= dt &&
+                        ((q.q.ProjectContentType == (int)ProjectContentType.User && q.a.Content_Id == user.Id) || (q.q.ProjectContentType == (int)ProjectContentType.Department && q.a.Content_Id == dep))).Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
                         {
                             Id = q.q.Id,
                             Name = q.q.Name,
@@ -361,8 +361,8 @@ namespace GalbeNex.Business.Dal
                     {
                         q,
                         a
-                    }).Where(q => q.q.ProjectStatus == 2 && q.q.BeginTime <= dt && q.q.EndTime >= dt &&
-                        ((q.q.ProjectContentType == 1 && q.a.Content_Id == user.Id))).Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
+                    }).Where(q => q.q.ProjectStatus == (int)ProjectStatus.InProceed && q.q.BeginTime <= dt && q.q.EndTime >= dt &&
+                        ((q.q.ProjectContentType == (int)ProjectContentType.User && q.a.Content_Id == user.Id))).Select(q => new GalbeNex.Business.DalModels.ProjectInfoDalModel
                     {
                         Id = q.q.Id,
                         Name = q.q.Name,
