@@ -166,7 +166,7 @@ namespace GalbeNex.Business.Dal
                 db.Configuration.AutoDetectChangesEnabled = true;
                 using (db.BeginTransaction())
                 {
-                    var record = db.Role.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == 0).FirstOrDefault();
+                    var record = db.Role.Where(q => q.Id == id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
                     if (null != record)
                     {
                         record.IsDelete = (int)DataStatus.Delete;
@@ -241,7 +241,7 @@ namespace GalbeNex.Business.Dal
         {
             int result = 0;
             db.Configuration.AutoDetectChangesEnabled = true;
-            Role record = db.Role.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == 0).FirstOrDefault();
+            Role record = db.Role.Where(q => q.Id == dalModel.Id && q.IsDelete == (int)DataStatus.Normal && q.IsSystem == (int)IsSystem.否).FirstOrDefault();
             if (null != record)
             {
                 record.RoleType = dalModel.RoleType;
