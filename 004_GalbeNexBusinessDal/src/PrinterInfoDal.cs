@@ -879,7 +879,7 @@ namespace GalbeNex.Business.Dal
             using (var context = CreateDbContext())
             {
                 // Only Id and Address are filled.
-                return context.PrinterInfo.Where(p => p.IsDelete == (int)DataStatus.Normal && p.PrinterType == 2)
+                return context.PrinterInfo.Where(p => p.IsDelete == (int)DataStatus.Normal && p.PrinterType == (int)PrinterType.MFP)
                     .Select(p => new PrinterInfoDalModel
                     {
                         Id = p.Id,
