@@ -173,7 +173,7 @@ namespace GalbeNex.Business.Dal
                 var query = from q in db.OfficeCopyWatchList
                             join u in db.User
                             on q.ListContent_Id equals u.Id
-                            where u.IsDelete == (int)DataStatus.Normal && q.ListContentType == 1
+                            where u.IsDelete == (int)DataStatus.Normal && q.ListContentType == (int)ListContentType.User
                             select new { u.Id, u.Account, u.Name };
 
                 list = query.ToList().Select(q =>
@@ -201,7 +201,7 @@ namespace GalbeNex.Business.Dal
                 var query = from q in db.OfficeCopyWatchList
                             join d in db.Department
                             on q.ListContent_Id equals d.Id
-                            where d.IsDelete == (int)DataStatus.Normal && q.ListContentType == 2
+                            where d.IsDelete == (int)DataStatus.Normal && q.ListContentType == (int)ListContentType.Department
                             select new { d.Id, d.Name };
 
                 list = query.ToList().Select(q =>
