@@ -156,7 +156,7 @@ namespace GalbeNex.Business.Dal
             using (GalbeNexContext db = CreateDbContext()) {
                 resultList = (from q in db.PrinterWatchList
                               join d in db.User on q.ListContent_Id equals d.Id
-                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == sourceId && q.ListContentType == 1 && q.ListSourceType == listSourceType
+                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == sourceId && q.ListContentType == (int)ListContentType.User && q.ListSourceType == listSourceType
                               select new
                               {
                                   Id = d.Id,
@@ -177,7 +177,7 @@ namespace GalbeNex.Business.Dal
             using (GalbeNexContext db = CreateDbContext()) {
                 resultList = (from q in db.PrinterWatchList
                               join d in db.Department on q.ListContent_Id equals d.Id
-                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == sourceId && q.ListContentType == 2 && q.ListSourceType == listSourceType
+                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == sourceId && q.ListContentType == (int)ListContentType.Department && q.ListSourceType == listSourceType
                               select new
                               {
                                   Id = d.Id,
@@ -199,7 +199,7 @@ namespace GalbeNex.Business.Dal
             {
                 var temp = (from q in db.PrinterWatchList
                               join d in db.Department on q.ListContent_Id equals d.Id
-                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == paramModel.SourceId && q.ListContentType == 2 && q.ListSourceType == paramModel.ListSourceType
+                              where d.IsDelete == (int)DataStatus.Normal && q.Source_Id == paramModel.SourceId && q.ListContentType == (int)ListContentType.Department && q.ListSourceType == paramModel.ListSourceType
                               select new WaterMarkListDalModel
                               {
                                   Id = d.Id,
