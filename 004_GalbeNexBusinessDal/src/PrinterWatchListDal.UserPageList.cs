@@ -20,7 +20,7 @@ namespace GalbeNex.Business.Dal
             {
                 var temp = (from q in db.PrinterWatchList
                             join u in db.User on q.ListContent_Id equals u.Id
-                            where u.IsDelete == (int)DataStatus.Normal && q.Source_Id == paramModel.SourceId && q.ListContentType == 1 && q.ListSourceType == paramModel.ListSourceType
+                            where u.IsDelete == (int)DataStatus.Normal && q.Source_Id == paramModel.SourceId && q.ListContentType == (int)ListContentType.User && q.ListSourceType == paramModel.ListSourceType
                             select new WaterMarkListDalModel
                             {
                                 Id = u.Id,
