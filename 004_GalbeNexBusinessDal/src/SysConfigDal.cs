@@ -150,13 +150,13 @@ namespace GalbeNex.Business.Dal
                 {
                     #region 如果是清空开始，删除缓存
                     // 限量重置参数 
-                    if (sysConfigType == 48 && model.Value != dalModel.Value)
+                    if (sysConfigType == (int)SysConfigType.LimitedType && model.Value != dalModel.Value)
                     {
                         LogUtils.Debug("【AddOrUpdate】重置限量参数开始", true);
                         // Switching the quota mode between person and department first deletes all
                         // settings of types 36 and 37, then the old mode's amounts.
-                        Delete(36);
-                        Delete(37);
+                        Delete((int)SysConfigType.DepartDepartResetPeriod);
+                        Delete((int)SysConfigType.DepartmentUpdateDate);
 
                         // model.Value still holds the old mode here, because the new value is only
                         // assigned after this block. "0" means the old mode was per person, so
@@ -252,7 +252,7 @@ namespace GalbeNex.Business.Dal
         public int GetLimitedType()
         {
             int limitedType = 0;
-            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList(48);
+            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList((int)SysConfigType.LimitedType);
             if (list.Count > 0)
             {
                 // Only the first row of type 48 is used. With no rows the mode defaults to 0
