@@ -612,10 +612,10 @@ namespace GalbeNex.Business.WinService
                         list.Add(new SysConfigDalModel
                         {
                             Key = "MonthCheck",
-                            SysConfigType = 22,
+                            SysConfigType = (int)SysConfigType.MeterReadingDay,
                             Value = DateTime.Now.ToString("yyyy-MM-dd")
                         });
-                        SysConfigDal.Instance.AddOrUpdate(22, list);
+                        SysConfigDal.Instance.AddOrUpdate((int)SysConfigType.MeterReadingDay, list);
                     }
                 }
             }
@@ -638,7 +638,7 @@ namespace GalbeNex.Business.WinService
         public DateTime? MeterReadingMonthCheck(out int MeterReadingDay)
         {
             int meterReadingDayValue = 1;
-            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList(22, SysConfigType.MeterReadingMonthDay.ToString());
+            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList((int)SysConfigType.MeterReadingDay, SysConfigType.MeterReadingMonthDay.ToString());
             if (!list.Any())
             {
                 SysConfigDalModel item = new SysConfigDalModel
@@ -656,7 +656,7 @@ namespace GalbeNex.Business.WinService
                 meterReadingDayValue = Int32.Parse(list[0].Value);
             }
             MeterReadingDay = meterReadingDayValue;
-            List<SysConfigDalModel> isPassCheck = SysConfigDal.Instance.GetList(22, "MonthCheck");
+            List<SysConfigDalModel> isPassCheck = SysConfigDal.Instance.GetList((int)SysConfigType.MeterReadingDay, "MonthCheck");
             if (!isPassCheck.Any())
             {
                 return default(DateTime?);
