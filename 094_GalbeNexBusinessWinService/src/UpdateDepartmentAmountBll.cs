@@ -46,13 +46,13 @@ namespace GalbeNex.Business.WinService
 
         public string GetLastUpdateDepartmentDate()
         {
-            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList(37);
+            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList((int)SysConfigType.DepartmentUpdateDate);
 
             if (list.Count == 0)
             {
                 list.Add(new SysConfigDalModel()
                 {
-                    SysConfigType = 37,
+                    SysConfigType = (int)SysConfigType.DepartmentUpdateDate,
                     Key = string.Empty,
                     Value = string.Empty,
                 });
@@ -63,13 +63,13 @@ namespace GalbeNex.Business.WinService
 
         public void SetLastUpdateDepartmentDate(string val)
         {
-            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList(37);
+            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList((int)SysConfigType.DepartmentUpdateDate);
 
             if (list.Count == 0)
             {
                 list.Add(new SysConfigDalModel()
                 {
-                    SysConfigType = 37,
+                    SysConfigType = (int)SysConfigType.DepartmentUpdateDate,
                     Key = string.Empty,
                     Value = val,
                 });
@@ -77,7 +77,7 @@ namespace GalbeNex.Business.WinService
 
             list[0].Value = val;
 
-            SysConfigDal.Instance.AddOrUpdate(37, list);
+            SysConfigDal.Instance.AddOrUpdate((int)SysConfigType.DepartmentUpdateDate, list);
         }
 
         private void Exec(object obj)
@@ -107,7 +107,7 @@ namespace GalbeNex.Business.WinService
         /// </summary>
         public void Update()
         {
-            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList(36);
+            List<SysConfigDalModel> list = SysConfigDal.Instance.GetList((int)SysConfigType.DepartDepartResetPeriod);
 
             if (list.Count > 0)
             {
