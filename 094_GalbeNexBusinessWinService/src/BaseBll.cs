@@ -5,6 +5,7 @@ using GalbeNex.Business.Common;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.WinService
 {
@@ -31,7 +32,7 @@ namespace GalbeNex.Business.WinService
                     var tmpSerialNumber = ConfigUtils.SerialNumber;
                     // Only a record with ServiceType 1 and this machine's configured serial number
                     // supplies the port.
-                    var serviceInfoModel =lstServiceInfoList.Find(q =>q.ServiceType == 1 && q.SerialNumber == tmpSerialNumber);
+                    var serviceInfoModel =lstServiceInfoList.Find(q =>q.ServiceType == (int)ServiceType.Business && q.SerialNumber == tmpSerialNumber);
                     if (serviceInfoModel != null)
                     {
                         // The server is always reached over loopback, so only the port comes from
