@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GalbeNex.Web.ViewModels;
 using GalbeNex.Business.DTO;
+using GalbeNex.Business.Enums;
 using GalbeNex.Web.Common;
 
 namespace GalbeNex.Web.Bll
@@ -667,7 +668,7 @@ namespace GalbeNex.Web.Bll
             // Picks the first service, in the order returned, whose ServiceType is 7. It reuses
             // the same "GetService" endpoint as the full list.
             return Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetService"), null)
-                .FirstOrDefault(f => f.ServiceType == 7);
+                .FirstOrDefault(f => f.ServiceType == (int)ServiceType.FileBackup);
         }
 
         /// <summary>
