@@ -9,6 +9,7 @@ using System.Web.Http;
 using CSR.Common;
 using CSR.Logs;
 using GalbeNex.Business.DTO;
+using GalbeNex.Business.Enums;
 using GalbeNex.WebApi.Bll;
 using GalbeNex.WebApi.Views;
 
@@ -44,7 +45,7 @@ namespace GalbeNex.WebApi
                 {
                     page=1,
                     rows=30,
-                    DocumentStatus = 7,
+                    DocumentStatus = (int)DocumentStatus.Printing,
                     UserAccount = account
                 };
                 string nameStr = string.Empty;
