@@ -359,7 +359,7 @@ namespace IxteZa
                 }
                     
             }
-            if (r != null && r.Status==1)
+            if (r != null && r.Status==(int)ResultStatus.OK)
             {
                 return r.Data;
             }
@@ -394,7 +394,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 LoggerUtil.logInfo("color auth = " + r.Data.ToString());
                 return r.Data;
@@ -437,7 +437,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 return r.Data;
             }
@@ -478,7 +478,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 foreach (var p in r.Data)
                 {
@@ -523,7 +523,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 return r.Data;
             }
@@ -652,7 +652,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 return (int)r.Data.Id;
             }
@@ -687,7 +687,7 @@ namespace IxteZa
                 }
 
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 return (int)r.Data.Id;
             }
@@ -730,7 +730,7 @@ namespace IxteZa
                 }
                     
             }
-            if (r != null && r.Status == 1)
+            if (r != null && r.Status == (int)ResultStatus.OK)
             {
                 return r.Data;
             }
