@@ -551,7 +551,7 @@ namespace GalbeNex.Web.Bll
             // The submit date range is applied only when ApprovalStatus is not 1; with status 1
             // both dates are ignored. Dates are parsed with the current culture, and text that
             // cannot be parsed throws FormatException.
-            if (search.ApprovalStatus != 1) {
+            if (search.ApprovalStatus != (int)ApprovalStatus.Approvaling) {
                 if (!string.IsNullOrEmpty(search.SubmitBeginDate)) {
                     dp.SubmitBeginDate = Convert.ToDateTime(search.SubmitBeginDate);
                 }
