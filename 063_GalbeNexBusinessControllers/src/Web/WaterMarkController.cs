@@ -67,7 +67,7 @@ namespace GalbeNex.Business.Controllers.Web
                 if (ModelState.IsValid<WaterMarkSearchModel>(recode))
                 {
                     recode.SourceId = 0;
-                    recode.ListSourceType = 3;
+                    recode.ListSourceType = (int)ListSourceType.WaterMark;
                     PageDataModel<WaterMarkListModel> model = WaterMarkBll.Instance.GetWaterMarkPageList(recode);
                     return OK(model);
 
