@@ -1,7 +1,7 @@
 namespace GalbeNex.Business.Enums
 {
 	/// <summary>
-	/// Codes implied by the callers: Live rows have IsDelete == 0: 004_GalbeNexBusinessDal/src/DepartmentDal.cs:69.
+	/// Codes implied by the callers: Live rows have IsDelete == 0: the seed rows of 080_GalbeNexBusinessModels/src/Init/InitRole.cs:14.
 	/// </summary>
 	public enum BooleanStatus
 	{

@@ -1,7 +1,7 @@
 namespace GalbeNex.Business.Enums
 {
 	/// <summary>
-	/// Codes implied by the callers: Waiting to print is 7: 085_GalbeNexWebApi/src/OpenApiController.cs:47 lists a user's jobs to print with DocumentStatus = 7; 0 means "any" (019_GalbeNexWebApiBll/src/ConvertHelper.cs:51).
+	/// Codes implied by the callers: Waiting to print is 7: the state of the jobs 085_GalbeNexWebApi/src/OpenApiController.cs lists for a user to print; 0 means "any" (019_GalbeNexWebApiBll/src/ConvertHelper.cs:51).
 	/// One name a code (077 AuditManageController makes a dictionary of the values): the callers name these members.
 	/// </summary>
 	public enum DocumentStatus
@@ -13,7 +13,7 @@ namespace GalbeNex.Business.Enums
 		ApprovalPermission = 5,
 		ApprovalRefusal = 6,
 		// The hub sets a processed job to Printing (095 DocumentBll), LockPrint moves only Printing to Locked,
-		// the print server prints Printing jobs (026), the DAL's print lists select Printing and 085 lists 7:
+		// the print server prints Printing jobs (026), the DAL's print lists select Printing and 085 lists it:
 		// one state. WaitPrint is only a label of its own (DocumentStatusExtension) and takes the next code.
 		Printing = 7,
 		WaitPrint = 8,

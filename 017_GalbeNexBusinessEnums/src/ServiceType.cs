@@ -8,7 +8,7 @@ namespace GalbeNex.Business.Enums
 	public enum ServiceType
 	{
 		None = 0,
-		// The hub (055 ConfigUtils.ServiceType) registers as Business; 094 BaseBll finds it by ServiceType == 1.
+		// The hub (055 ConfigUtils.ServiceType) registers as Business; 094 BaseBll finds it by this member.
 		Business = 1,
 		BpService = 2,
 		BusinessHost = 3,
