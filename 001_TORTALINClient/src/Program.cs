@@ -570,7 +570,7 @@ namespace TORTALIN.Client
                                 if (listKeyword.Count>0)
                                 {
                                     ReadFile fileing = new ReadFile();
-                                    int point = (int)fileing.ReaderBigFile(globalValue.TxtFilePath, listKeyword, globalValue.KeywordStrategy.TotalCount);
+                                    int point = fileing.ReaderBigFile(globalValue.TxtFilePath, listKeyword, globalValue.KeywordStrategy.TotalCount);
                                     globalValue.thisPathLog("关键字过滤检测结果：【" + point + "】");
                                     string tactic = fileing.getTactic(point);
                                     globalValue.PrintAuth = Convert.ToInt32(tactic);

@@ -417,7 +417,7 @@ namespace TORTALIN.Client
             }
             for (int i = 0; i < count; i++)
             {
-                ___byt[i] = (byte)0;
+                ___byt[i] = 0;
             }
 
             return ___byt;

@@ -119,7 +119,7 @@ namespace TORTALIN.Client
                 if (ConfigHelper.getConfigValue("cache", "PublicPC") == "1")
                 {
                     globalValue.thisPathLog("公共电脑");
-                    globalValue.AuthMethod = (byte)1;//公共电脑 用户名密码登陆
+                    globalValue.AuthMethod = 1;//公共电脑 用户名密码登陆
                     //list 有供系统管理添加一个local
                     if (!(list.Count > 0))
                     {
@@ -230,7 +230,7 @@ namespace TORTALIN.Client
                             }
                             else
                             {
-                                globalValue.AuthMethod = (byte)1;//用户名密码登陆
+                                globalValue.AuthMethod = 1;//用户名密码登陆
                                 FormShowMode = 1;
                             }
                         }
