@@ -818,7 +818,7 @@ namespace GalbeNex.Business.Dal
                     .SelectMany(t => t.temp.DefaultIfEmpty(), (t, d) => new
                     {
                         DepartmentName = d.Name,
-                        ParentId = (d == null ? (int?)null : d.ParentId),
+                        ParentId = (d == null ? null : d.ParentId),
                         q = t.q
                     });
                 if (param.DepartmentId != null)

@@ -35,7 +35,7 @@ namespace GalbeNex.Business.Dal
                                 PrinterBrand = q.PrinterBrand,
                                 CardMachineId = q.CardMachine_Id,
                                 CardMachineSerialNo = q.CardMachine.SerialNo,
-                                Status = (int?)s.PrinterStatus,
+                                Status = s.PrinterStatus,
                                 StatusDescription = s.StatusDescription
                             };
 

@@ -14,7 +14,7 @@ namespace GalbeNex.Business.Dal
             using (var db = this.CreateDbContext())
             {
                 var first = db.DocumentInfo.Where(q => q.OutputTime != null).Min(q => q.OutputTime);
-                return first.HasValue ? first.Value.Date : (DateTime?)null;
+                return first.HasValue ? first.Value.Date : null;
             }
         }
     }
