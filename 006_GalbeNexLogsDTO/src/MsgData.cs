@@ -200,9 +200,9 @@ namespace GalbeNex.Logs.DTO
         {
             byte[] data = null;
 
-            // The object cast lets an unconstrained T be null-checked; value types never take this
+            // An unconstrained T may be compared with null; value types never take this
             // branch.
-            if ((object)model == null)
+            if (model == null)
             {
                 return data;
             }
