@@ -46,7 +46,7 @@ namespace GARVAREN.Print
                             PrinterHelper.AddPrinter(dto.PrinterIp, dto.PrinterDriver);
                             dto.PrinterName = dto.PrinterIp;
                         }
-                        ((IPrint)new GARVAREN.Print.PdfPrint()).Print(dto.FilePath, dto, dto.PrinterName, dto.PrinterBrand);
+                        new GARVAREN.Print.PdfPrint().Print(dto.FilePath, dto, dto.PrinterName, dto.PrinterBrand);
                         break;
                     case DocumentType.XPS:
                         if (dto.IsAddPrinter)

@@ -137,7 +137,7 @@ namespace GARVAREN.Print
                     duplexType = Duplex.Default;
                 }
                 this.PrintStrat(dto.DocNo, locaPrinterName,
-                dto.PageSize, (int)dto.ColorType,
+                dto.PageSize, dto.ColorType,
                 dto.Copies, duplexType, dto.PrintDirection, dto.WatermarkContent);
 
                 AppLog.DebugFormatted("【文件打印完成】 no:{0}", dto.DocNo);
