@@ -42,10 +42,10 @@ namespace GalbeNex.Web.Bll
                 Id = param.DepartmentId,
                 DepartmentName = param.DepartmentName,
                 DepartmentIds = param.DepartmentIds,
-                PageIndex = ((PageParameter)param).page,
-                PageSize = ((PageParameter)param).rows,
-                IsDesc = ((PageParameter)param).order != null && ((PageParameter)param).order.ToLower() == "desc",
-                OrderBy = ((PageParameter)param).sort
+                PageIndex = param.page,
+                PageSize = param.rows,
+                IsDesc = param.order != null && param.order.ToLower() == "desc",
+                OrderBy = param.sort
             };
             var data = Get<PageDataModel<DepartLimitsModel>>(ConfigUtils.GetBusinessUrl("GetDepartLimitsPageData"), queryParam);
             // A null response returns null rather than an empty page, unlike the cost list
@@ -77,10 +77,10 @@ namespace GalbeNex.Web.Bll
             {
                 Id = param.DepartmentId,
                 DepartmentName = param.DepartmentName,
-                PageIndex = ((PageParameter)param).page,
-                PageSize = ((PageParameter)param).rows,
-                IsDesc = ((PageParameter)param).order != null && ((PageParameter)param).order.ToLower() == "desc",
-                OrderBy = ((PageParameter)param).sort
+                PageIndex = param.page,
+                PageSize = param.rows,
+                IsDesc = param.order != null && param.order.ToLower() == "desc",
+                OrderBy = param.sort
             };
             // This query sends no DepartmentIds, so only Id and DepartmentName filter it.
             var data = Get<PageDataModel<DepartLimitsModel>>(ConfigUtils.GetBusinessUrl("GetDepartResetPageData"), queryParam);

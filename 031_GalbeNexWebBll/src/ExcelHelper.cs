@@ -534,19 +534,19 @@ namespace GalbeNex.Web.Bll
                 colindex++;
 
                 var docPageCountCell = row.CreateCell(colindex) as XSSFCell;
-                docPageCountCell.SetCellValue((double)item.PageCount);
+                docPageCountCell.SetCellValue(item.PageCount);
                 docPageCountCell.CellStyle = normalStyle;
                 colindex++;
 
                 var docOutputCell = row.CreateCell(colindex) as XSSFCell;
-                docOutputCell.SetCellValue((double)item.Copies);
+                docOutputCell.SetCellValue(item.Copies);
                 docOutputCell.CellStyle = normalStyle;
                 colindex++;
 
                 var docPageAllCell = row.CreateCell(colindex) as XSSFCell;
                 // OutputTotalCount has no null check, so every document that reaches this point
                 // must carry a value.
-                docPageAllCell.SetCellValue((double)item.OutputTotalCount.Value);
+                docPageAllCell.SetCellValue(item.OutputTotalCount.Value);
                 docPageAllCell.CellStyle = normalStyle;
                 colindex++;
 
@@ -557,9 +557,9 @@ namespace GalbeNex.Web.Bll
                     item.TotalCost = 0;
                 }
                 var docCostCell = row.CreateCell(colindex) as XSSFCell;
-                // The division runs in TotalCost's own type before the cast to double. The cell
-                // shows the stored amount divided by 100.
-                docCostCell.SetCellValue((double)(item.TotalCost.Value / 100));
+                // The division runs in TotalCost's own type before the conversion to double. The
+                // cell shows the stored amount divided by 100.
+                docCostCell.SetCellValue(item.TotalCost.Value / 100);
                 docCostCell.CellStyle = normalStyle;
                 colindex++;
                 currentRowIndex++;
@@ -2557,7 +2557,7 @@ namespace GalbeNex.Web.Bll
 
                         byte[] bytes = System.IO.File.ReadAllBytes(picpath);
                         int pictureIdx = workbook.AddPicture(bytes, NPOI.SS.UserModel.PictureType.JPEG);
-                        NPOI.SS.UserModel.IDrawing patriarch = (NPOI.SS.UserModel.IDrawing)sheet.CreateDrawingPatriarch();
+                        NPOI.SS.UserModel.IDrawing patriarch = sheet.CreateDrawingPatriarch();
                         var anchor = new NPOI.XSSF.UserModel.XSSFClientAnchor(0, 0, 200, 100, 0, rowIndex + 1, dtSource.Columns.Count - 1, rowIndex + 1);
                         NPOI.XSSF.UserModel.XSSFPicture picture = (NPOI.XSSF.UserModel.XSSFPicture)patriarch.CreatePicture(anchor, pictureIdx);
                         picture.Resize();
