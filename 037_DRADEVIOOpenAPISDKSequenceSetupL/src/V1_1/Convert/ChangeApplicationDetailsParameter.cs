@@ -72,7 +72,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V1_1.Convert
                     object o2 = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
                     acv.bOutFlg = true;
                     // A failed copy throws rather than returning a partly filled request.
-                    if (!acv.AToB((object)o1, ref o2))
+                    if (!acv.AToB(o1, ref o2))
                         throw new InvalidOperationException("AToB Error");
                     output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = (Define.Common.CustomSettingNS.ControlList)o2;
                 }

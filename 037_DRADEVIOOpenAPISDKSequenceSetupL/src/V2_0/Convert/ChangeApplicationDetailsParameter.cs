@@ -95,7 +95,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
                         // AToB takes its target by ref as object, so the result is read back from
                         // Output3 and cast below.
                         object input3 = (object)input2.ControlList;
-                        object Output3 = (object)Output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
+                        object Output3 = Output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
 
                         // パラメータ変換
                         copyVal.bOutFlg = true;

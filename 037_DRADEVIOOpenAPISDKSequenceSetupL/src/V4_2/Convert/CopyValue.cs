@@ -700,10 +700,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
 				        // the copy goes on with the properties that GetProperties lists after it.
 				        continue;
 			        }
-			        object Bmember = (object)bmember.GetValue(objB,null);
+			        object Bmember = bmember.GetValue(objB,null);
 			        // A null or array source property makes the recursive call return false, so
 			        // the target property keeps the value the fresh instance gave it.
-			        if (AToB(( object)member.GetValue(objA, null), ref Bmember)) {
+			        if (AToB(member.GetValue(objA, null), ref Bmember)) {
 				        bmember.SetValue(objB, Bmember, null);
 			        }
 		        }

@@ -90,7 +90,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
                     // control list whenever it carries one.
                     output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = new Define.Common.CustomSettingNS.ControlList();
                     object inObj = (object)input2.ControlList;
-                    object outObj = (object)output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
+                    object outObj = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
 
                     convert.bOutFlg = true;
                     // outObj is passed by ref and cast back afterwards, because AToB may hand back

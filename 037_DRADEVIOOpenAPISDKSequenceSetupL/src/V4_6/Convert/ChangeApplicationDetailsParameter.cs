@@ -73,7 +73,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
                         // AToB fills it.
                         output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = new ReqSdk.Define.Common.CustomSettingNS.ControlList();
                         object tmpInput = (object)input2.ControlList;
-                        object tmpOutput = (object)(output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList);
+                        object tmpOutput = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
                         // bOutFlg is set after CopyTo, so it affects only the AToB call.
                         cp.bOutFlg = true;
                         // tmpOutput is passed by ref and may be replaced, so the result is read
