@@ -104,7 +104,7 @@ namespace GalbeNex.FullTextSearch.Bll
                     // example, page 3 of size 20 collects 60 hits and returns hits 40–59. The
                     // count is capped at MaxDoc and kept at least 1. Long arithmetic keeps the
                     // product from overflowing int.
-                    long topCount = Math.Min((long)vm.PageIndex * vm.PageSize, (long)search.IndexReader.MaxDoc);
+                    long topCount = Math.Min((long)vm.PageIndex * vm.PageSize, search.IndexReader.MaxDoc);
                     if (topCount < 1) topCount = 1;
                     var result = search.Search(booleanQuery, null, (int)topCount, sort);
                     ScoreDoc[] docs = result.ScoreDocs;
