@@ -128,7 +128,7 @@ namespace GalbeNex.WinTools {
             get {
                 if (_id == null) {
                     int value = 0;
-                    string temp = Config.Get("Root", "Id", (string)null);
+                    string temp = Config.Get("Root", "Id", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _id = value;
                     }
@@ -148,7 +148,7 @@ namespace GalbeNex.WinTools {
         public static string Key {
             get {
                 if (_key == null) {
-                    string temp = Config.Get("Root", "Key", (string)null);
+                    string temp = Config.Get("Root", "Key", null);
                     if (string.IsNullOrEmpty(temp)) {
                         Key = "";
                     }
@@ -173,7 +173,7 @@ namespace GalbeNex.WinTools {
                 if (_port == null) {
                     // When the key is missing or empty, 5003 is written back and used.
                     int value = 5003;
-                    string temp = Config.Get("Root", "Port", (string)null);
+                    string temp = Config.Get("Root", "Port", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _port = value;
                     }
@@ -199,7 +199,7 @@ namespace GalbeNex.WinTools {
                 if (_webApiPort == null) {
                     // When the key is missing or empty, 5555 is written back and used.
                     int value = 5555;
-                    string temp = Config.Get("Root", "WebApiPort", (string)null);
+                    string temp = Config.Get("Root", "WebApiPort", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _webApiPort = value;
                     }
@@ -224,7 +224,7 @@ namespace GalbeNex.WinTools {
                 // A missing key falls back to a built-in default that is not stored. Only the
                 // setter persists a value.
                 if (_desKey == null) {
-                    string temp = Config.Get("Root", "DesKey", (string)null);
+                    string temp = Config.Get("Root", "DesKey", null);
                     if (string.IsNullOrEmpty(temp)) {
                         temp = "CHANGEME";
                     }
@@ -247,7 +247,7 @@ namespace GalbeNex.WinTools {
                 // The result always ends with '\'. It defaults to Doc under AppPath, e.g.
                 // ...\PrintService\Doc\, and that default is not written to the database.
                 if (_docPath == null) {
-                    string temp = Config.Get("Root", "DocPath", (string)null);
+                    string temp = Config.Get("Root", "DocPath", null);
                     if (string.IsNullOrEmpty(temp)) {
                         temp = Path.Combine(AppPath, "Doc");
                     }
@@ -277,7 +277,7 @@ namespace GalbeNex.WinTools {
                 if (isOld == null) {
                     // When the key is missing or unparsable, true is written back and used.
                     bool value = true;
-                    string temp = Config.Get("Root", "IsOld", (string)null);
+                    string temp = Config.Get("Root", "IsOld", null);
                     if (!string.IsNullOrEmpty(temp) && bool.TryParse(temp, out value)) {
                         isOld = value;
                     }
@@ -302,7 +302,7 @@ namespace GalbeNex.WinTools {
             get {
                 if (_serverIp == null) {
                     // Never null; an absent key reads as "".
-                    _serverIp = Config.Get("Root", "ServerIp", (string)null) ?? string.Empty;
+                    _serverIp = Config.Get("Root", "ServerIp", null) ?? string.Empty;
                 }
                 return _serverIp;
             }
@@ -320,7 +320,7 @@ namespace GalbeNex.WinTools {
             get {
                 if (_oldPort == null) {
                     int value = 51002;
-                    string temp = Config.Get("Root", "OldPort", (string)null);
+                    string temp = Config.Get("Root", "OldPort", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _oldPort = value;
                     }
@@ -344,7 +344,7 @@ namespace GalbeNex.WinTools {
                 if (_oldFtpPort == null) {
                     // When the key is missing or empty, 210 is written back and used.
                     int value = 210;
-                    string temp = Config.Get("Root", "OldFtpPort", (string)null);
+                    string temp = Config.Get("Root", "OldFtpPort", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _oldFtpPort = value;
                     }
@@ -365,7 +365,7 @@ namespace GalbeNex.WinTools {
                 // written back through the setter.
                 if (string.IsNullOrEmpty(_OldFtpUser)) {
                     string temp = "GalbeNex";
-                    string value = Config.Get("Root", "OldFtpUser", (string)null);
+                    string value = Config.Get("Root", "OldFtpUser", null);
                     if (!string.IsNullOrEmpty(value)) {
                         _OldFtpUser = value;
                     }
@@ -391,7 +391,7 @@ namespace GalbeNex.WinTools {
                 if (_oldFtpPassword == null) {
                     // A missing password is replaced by a built-in default and written directly to
                     // the config, not through the setter.
-                    string temp = Config.Get("Root", "OldFtpPassword", (string)null);
+                    string temp = Config.Get("Root", "OldFtpPassword", null);
                     if (string.IsNullOrEmpty(temp)) {
                         temp = "changeme1";
                         Config.Set("Root", "OldFtpPassword", temp);
@@ -411,7 +411,7 @@ namespace GalbeNex.WinTools {
             get {
                 if (_logServerAddress == null) {
                     // The default is written back in host:port form.
-                    _logServerAddress = Config.Get("Root", "LogServerAddress", (string)null);
+                    _logServerAddress = Config.Get("Root", "LogServerAddress", null);
                     if (string.IsNullOrEmpty(_logServerAddress)) {
                         LogServerAddress = "127.0.0.1:5001";
                     }
@@ -437,7 +437,7 @@ namespace GalbeNex.WinTools {
                 // entries, e.g. "a;;a;b" gives [a, b]. The returned list is the cached instance.
                 if (_fileBackupAddress == null) {
                     _fileBackupAddress = new List<string>();
-                    string temp = Config.Get("Root", "FileBackupAddress", (string)null);
+                    string temp = Config.Get("Root", "FileBackupAddress", null);
                     if (!string.IsNullOrEmpty(temp)) {
                         foreach (var value in temp.Split(new char[] { ';' })) {
                             if (!string.IsNullOrEmpty(value) && !_fileBackupAddress.Contains(value)) {
@@ -472,7 +472,7 @@ namespace GalbeNex.WinTools {
             get {
                 if (_businessAddress == null) {
                     _businessAddress = new List<string>();
-                    string temp = Config.Get("Business", "Address", (string)null);
+                    string temp = Config.Get("Business", "Address", null);
                     if (!string.IsNullOrEmpty(temp)) {
                         foreach (var value in temp.Split(new char[] { ';' })) {
                             if (!string.IsNullOrEmpty(value) && !_businessAddress.Contains(value)) {
@@ -508,7 +508,7 @@ namespace GalbeNex.WinTools {
                 if (_testInterval == null) {
                     // When the key is missing or empty, 20 is written back and used.
                     int value = 20;
-                    string temp = Config.Get("Business", "TestInterval", (string)null);
+                    string temp = Config.Get("Business", "TestInterval", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _testInterval = value;
                     }
@@ -534,7 +534,7 @@ namespace GalbeNex.WinTools {
                 if (_serviceRegisterInterval == null) {
                     // When the key is missing or empty, 60 is written back and used.
                     int value = 60;
-                    string temp = Config.Get("Business", "ServiceRegisterInterval", (string)null);
+                    string temp = Config.Get("Business", "ServiceRegisterInterval", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _serviceRegisterInterval = value;
                     }
@@ -559,7 +559,7 @@ namespace GalbeNex.WinTools {
                 if (_updatePrinterInterval == null) {
                     // When the key is missing or empty, 60 is written back and used.
                     int value = 60;
-                    string temp = Config.Get("Business", "UpdatePrinterInterval", (string)null);
+                    string temp = Config.Get("Business", "UpdatePrinterInterval", null);
                     if (!string.IsNullOrEmpty(temp) && int.TryParse(temp, out value)) {
                         _updatePrinterInterval = value;
                     }
