@@ -313,7 +313,7 @@ namespace GalbeNex.SDK.Ldap.Services
                 List<int> docIdList = new List<int>();
                 foreach (var item in jobLst)
                 {
-                    docIdList.Add((int)item.jobId);
+                    docIdList.Add(item.jobId);
                 }
 
                 SdkPrintModel model = new SdkPrintModel()
