@@ -602,11 +602,11 @@ namespace CloudOfficeInstallTool.KM.Iws
             //创建本地文件写入流  
             Stream stream = new FileStream(path, FileMode.Create);
             byte[] bArr = new byte[1024];
-            int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+            int size = responseStream.Read(bArr, 0, bArr.Length);
             while (size > 0)
             {
                 stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                size = responseStream.Read(bArr, 0, bArr.Length);
             }
             stream.Close();
             responseStream.Close();
