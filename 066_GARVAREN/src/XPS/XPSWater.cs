@@ -1591,7 +1591,7 @@ namespace GARVAREN.XPS
                 XpsDocument appDoc = new XpsDocument(strPath, FileAccess.Read);
                 IXpsFixedDocumentSequenceReader reader = appDoc.FixedDocumentSequenceReader;
                 if (reader != null && reader.PrintTicket.CopyCount.HasValue)
-                    nCopies = (int)reader.PrintTicket.CopyCount.Value;
+                    nCopies = reader.PrintTicket.CopyCount.Value;
                 appDoc.Close();
             }
             catch (Exception err)

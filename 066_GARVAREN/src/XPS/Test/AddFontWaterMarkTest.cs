@@ -101,8 +101,8 @@ namespace GARVAREN.XPS.Test
 
                             // The rectangle takes the pixel size of the rotated bitmap, so the
                             // brush fills it without changing its proportions.
-                            double wRect = (double)waterWidth;
-                            double hRect = (double)waterHeigth;
+                            double wRect = waterWidth;
+                            double hRect = waterHeigth;
 
                             UIElement graphic = CreateRectangle(xWaterMark, yWaterMark, wRect, hRect, brush);
                             // This second text visual is added to the container after the page, so
