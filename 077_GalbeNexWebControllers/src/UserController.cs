@@ -270,7 +270,7 @@ namespace GalbeNex.Web.Controllers
         {
             try
             {
-                var fileName = (Session["uploadufile"] as object).ToString();
+                var fileName = Session["uploadufile"].ToString();
                 int isCover = 0;
                 int.TryParse(Request["IsCover"], out isCover);
 
