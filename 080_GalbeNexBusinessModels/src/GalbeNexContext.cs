@@ -194,13 +194,13 @@ namespace GalbeNex.Business.Models
                 case DatabaseType.SQLServer:
                     // ADO.NET treats a null Value as no value supplied, so null is sent as
                     // DBNull.Value to write SQL NULL.
-                    return new SqlParameter(this.GetParamter(name), obj == null ? (object)DBNull.Value : obj);
+                    return new SqlParameter(this.GetParamter(name), obj == null ? DBNull.Value : obj);
 
                 case DatabaseType.SQLite:
-                    return new SQLiteParameter(this.GetParamter(name), obj == null ? (object)DBNull.Value : obj);
+                    return new SQLiteParameter(this.GetParamter(name), obj == null ? DBNull.Value : obj);
 
                 case DatabaseType.MySql:
-                    return new MySqlParameter(this.GetParamter(name), obj == null ? (object)DBNull.Value : obj);
+                    return new MySqlParameter(this.GetParamter(name), obj == null ? DBNull.Value : obj);
 
                 case DatabaseType.Oracle:
                     return new OracleParameter(this.GetParamter(name), obj == null ? (object)DBNull.Value : obj);
