@@ -52,7 +52,7 @@ namespace GalbeNex.Business.WinService
             {
                 Console.WriteLine(nextDate.ToShortDateString());
                 Console.WriteLine((int)nextDate.DayOfWeek);
-                if ((int)nextDate.DayOfWeek == 0)
+                if (nextDate.DayOfWeek == 0)
                 {
                     break;
                 }
