@@ -76,7 +76,7 @@ namespace GalbeNex.Business.Bll
         {
             // Default used when no row exists. It is also written back, so later reads find a
             // stored value.
-            int value = (int)ApprovalMode.UserApproval.GetValue();
+            int value = ApprovalMode.UserApproval.GetValue();
 
             var list = SysConfigDal.Instance.GetList(SysConfigType.ApprovalMode.GetValue());
             if (list.Count > 0)

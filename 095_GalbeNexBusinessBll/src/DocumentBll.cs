@@ -92,7 +92,7 @@ namespace GalbeNex.Business.Bll
                     PrintDirection = vm.PrintDirection,
                     PrinterInfoId = vm.PrinterInfoId != null && vm.PrinterInfoId > 0 ? vm.PrinterInfoId : null,
                     PrinterName = vm.PrinterName ?? string.Empty,
-                    PrintServiceId = vm.PrintServiceId <= 0 ? null : (int?)vm.PrintServiceId,
+                    PrintServiceId = vm.PrintServiceId <= 0 ? null : vm.PrintServiceId,
                     ProjectInfoId = vm.ProjectInfoId != null && vm.ProjectInfoId > 0 ? vm.ProjectInfoId : null,
                     ProjectName = string.Empty,
                     SimpleDuplexType = vm.SimpleDuplexType,
