@@ -92,7 +92,7 @@ namespace GalbeNex.ServerInfo.Bll
             long totalSize = GetRAMSize();
             // (total - used) / total as a percentage with two decimals; total 16 and used 4 give
             // 75.
-            return Convert.ToSingle(Math.Round((decimal)(totalSize - usedSize) * 1.0m / totalSize * 100, 2));
+            return Convert.ToSingle(Math.Round((totalSize - usedSize) * 1.0m / totalSize * 100, 2));
         }
         /// <summary>
         /// 获取CPU使用率
