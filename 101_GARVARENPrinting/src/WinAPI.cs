@@ -162,7 +162,7 @@ namespace GARVAREN.Printing
             if (pcbNeeded > 0)
             {
                 // apparently needs extra padding
-                pJob = System.Runtime.InteropServices.Marshal.AllocHGlobal((Int32)pcbNeeded * 2);
+                pJob = System.Runtime.InteropServices.Marshal.AllocHGlobal(pcbNeeded * 2);
             }
             // This second call fills the buffer. pcbNeeded is passed as the size even though twice
             // that was allocated.
