@@ -654,7 +654,7 @@ namespace IxteZa
             }
             if (r != null && r.Status == (int)ResultStatus.OK)
             {
-                return (int)r.Data.Id;
+                return r.Data.Id;
             }
             return 0;
         }
@@ -689,7 +689,7 @@ namespace IxteZa
             }
             if (r != null && r.Status == (int)ResultStatus.OK)
             {
-                return (int)r.Data.Id;
+                return r.Data.Id;
             }
             return 0;
         }
