@@ -90,7 +90,7 @@ namespace GARVAREN.PDF
                             }
                             var jpeg = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
                             var parameters = new EncoderParameters(1);
-                            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                             jpg.Save(ImagePath(dir, page), jpeg, parameters);
                         }
                     }
