@@ -54,7 +54,7 @@ namespace CSR.Entity.Schema
                     IsNullable = !isKey && p.GetCustomAttribute<RequiredAttribute>() == null
                         && (underlying != null || !p.PropertyType.IsValueType),
                     MaxLength = maxLength != null && maxLength.Length > 0 ? maxLength.Length
-                        : stringLength != null ? stringLength.MaximumLength : (int?)null,
+                        : stringLength != null ? stringLength.MaximumLength : null,
                 };
                 column.DbType = columnAttr != null && !string.IsNullOrEmpty(columnAttr.TypeName) ? columnAttr.TypeName : GetDbType(column);
                 table.Columns.Add(column);
