@@ -95,7 +95,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
         {
             SnmpVersion version = (SnmpVersion)SnmpPacket.GetProtocolVersion(request, request.Length);
             bool v1 = version == SnmpVersion.Ver1;
-            SnmpPacket packet = v1 ? (SnmpPacket)new SnmpV1Packet() : new SnmpV2Packet();
+            SnmpPacket packet = v1 ? new SnmpV1Packet() : new SnmpV2Packet();
             packet.decode(request, request.Length);
             string community = packet.Community.ToString();
             Pdu req = packet.Pdu;
@@ -133,7 +133,7 @@ namespace DRADEVIO.OpenAPISDK.DeviceStandIn
                 else
                     return null;
             }
-            SnmpPacket answer = v1 ? (SnmpPacket)new SnmpV1Packet() : new SnmpV2Packet();
+            SnmpPacket answer = v1 ? new SnmpV1Packet() : new SnmpV2Packet();
             answer.Community = packet.Community;
             answer.Pdu = resp;
             return answer.encode();
