@@ -140,7 +140,7 @@ namespace SnmpAgent
         public byte[] Answer(byte[] request)
         {
             SnmpVersion version = (SnmpVersion)SnmpPacket.GetProtocolVersion(request, request.Length);
-            SnmpPacket packet = version == SnmpVersion.Ver1 ? (SnmpPacket)new SnmpV1Packet() : new SnmpV2Packet();
+            SnmpPacket packet = version == SnmpVersion.Ver1 ? new SnmpV1Packet() : new SnmpV2Packet();
             packet.decode(request, request.Length);
             if (packet.Community.ToString() != _community)
             {
@@ -209,7 +209,7 @@ namespace SnmpAgent
                     }
                     break;
             }
-            SnmpPacket answer = v1 ? (SnmpPacket)new SnmpV1Packet() : new SnmpV2Packet();
+            SnmpPacket answer = v1 ? new SnmpV1Packet() : new SnmpV2Packet();
             answer.Community = packet.Community;
             answer.Pdu = resp;
             return answer.encode();
