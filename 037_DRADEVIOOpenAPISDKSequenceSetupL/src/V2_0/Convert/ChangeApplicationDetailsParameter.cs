@@ -94,7 +94,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_0.Convert
 
                         // AToB takes its target by ref as object, so the result is read back from
                         // Output3 and cast below.
-                        object input3 = (object)input2.ControlList;
+                        object input3 = input2.ControlList;
                         object Output3 = Output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
 
                         // パラメータ変換

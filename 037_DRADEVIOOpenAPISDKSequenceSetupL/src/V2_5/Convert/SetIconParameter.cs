@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V2_5.Convert
             SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon output = new SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon();
             CopyValue copy = new CopyValue();
             // A new output and a new CopyValue are made on each call; only the table is shared.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.Convert
             // bOutFlg3 is set before the first copy and is never reset, so it is still set during
             // the AToB call below.
             copy.bOutFlg3 = true;
-            copy.CopyTo(false, ReqParameterTable, (Object)input1, output);
+            copy.CopyTo(false, ReqParameterTable, input1, output);
 
             // When input2 is null, the output holds only what CopyTo filled from input1.
             if (input2 != null)

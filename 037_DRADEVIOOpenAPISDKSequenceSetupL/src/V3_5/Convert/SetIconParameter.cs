@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_5.Convert
             SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon output = new SequenceSetupLibrary.Define.ReqSetIconNS.ReqSetIcon();
             CopyValue copy = new CopyValue();
             // A new output object is returned on every call.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -35,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
 
             CopyValue copy = new CopyValue();
             // A new request and a new CopyValue are made on each call.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -35,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V3_6.Convert
             CopyValue copy = new CopyValue();
             // The CopyValue is created after the output, right before use, so it holds no state
             // from earlier calls.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -58,7 +58,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_1.Convert
             CopyValue copy = new CopyValue();
             // Whatever this table leaves unset on the request comes only from the object's own
             // construction.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

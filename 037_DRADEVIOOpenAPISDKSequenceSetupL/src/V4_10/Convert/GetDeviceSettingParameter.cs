@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
             SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting output = new SequenceSetupLibrary.Define.ReqGetDeviceSettingNS.ReqGetDeviceSetting();
             CopyValue copy = new CopyValue();
             // Fresh objects on every call; only the table is shared.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

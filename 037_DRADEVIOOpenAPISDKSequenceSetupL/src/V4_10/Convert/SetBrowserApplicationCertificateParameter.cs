@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_10.Convert
             SequenceSetupLibrary.Define.ReqSetBrowserApplicationCertificateNS.ReqSetBrowserApplicationCertificate output = new SequenceSetupLibrary.Define.ReqSetBrowserApplicationCertificateNS.ReqSetBrowserApplicationCertificate();
             CopyValue copy = new CopyValue();
             // The output is returned with no further checks on the copied fields.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -35,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
             SequenceSetupLibrary.Define.ReqDeleteLanguageDataNS.ReqDeleteLanguageData output = new SequenceSetupLibrary.Define.ReqDeleteLanguageDataNS.ReqDeleteLanguageData();
             CopyValue copy = new CopyValue();
             // A new request object is built and returned on each call.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
             CopyValue copy = new CopyValue();
             // Same call shape as the other converters in this layer; the false argument is passed
             // unchanged.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -73,7 +73,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_11.Convert
             CopyValue copy = new CopyValue();
             // Both objects are passed as Object, so only the table names tie the two types
             // together here.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

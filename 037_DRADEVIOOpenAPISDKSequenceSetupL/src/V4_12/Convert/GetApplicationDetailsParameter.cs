@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_12.Convert
             SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails output = new SequenceSetupLibrary.Define.ReqGetApplicationDetailsNS.ReqGetApplicationDetails();
             CopyValue copy = new CopyValue();
             // Fresh output and CopyValue on each call; only the table is shared.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
             return output;
         }
     }

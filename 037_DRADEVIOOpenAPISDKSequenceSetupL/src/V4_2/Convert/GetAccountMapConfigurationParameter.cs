@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             CopyValue copy = new CopyValue();
             // Each call uses its own CopyValue; only the table is shared across calls on one
             // converter.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             CopyValue copy = new CopyValue();
             // The returned object is new on every call, so a caller may change it without
             // affecting later conversions.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

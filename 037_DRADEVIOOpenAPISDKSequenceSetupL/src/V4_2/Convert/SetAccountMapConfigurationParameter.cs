@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_2.Convert
             CopyValue copy = new CopyValue();
             // The first argument is false, as in the other converters of this layer; keep it
             // matching when adding one.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
 

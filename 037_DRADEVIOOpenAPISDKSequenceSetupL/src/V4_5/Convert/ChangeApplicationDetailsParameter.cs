@@ -89,7 +89,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
                     // Any ControlList copied from input1 is replaced here, so input2 decides the
                     // control list whenever it carries one.
                     output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = new Define.Common.CustomSettingNS.ControlList();
-                    object inObj = (object)input2.ControlList;
+                    object inObj = input2.ControlList;
                     object outObj = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
 
                     convert.bOutFlg = true;

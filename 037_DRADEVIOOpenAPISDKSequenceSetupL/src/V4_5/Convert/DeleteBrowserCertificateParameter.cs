@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
             SequenceSetupLibrary.Define.ReqDeleteBrowserCertificateNS.ReqDeleteBrowserCertificate output = new SequenceSetupLibrary.Define.ReqDeleteBrowserCertificateNS.ReqDeleteBrowserCertificate();
             CopyValue copy = new CopyValue();
             // Both objects go in as Object, so only the table strings tie the two types together.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
             return output;
         }
     }

@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
             CopyValue copy = new CopyValue();
             // A new output and a new CopyValue are made on every call, so nothing from an earlier
             // conversion carries over.
-            copy.CopyTo(false, ReqParameterTable, (Object)input, output);
+            copy.CopyTo(false, ReqParameterTable, input, output);
             return output;
         }
     }

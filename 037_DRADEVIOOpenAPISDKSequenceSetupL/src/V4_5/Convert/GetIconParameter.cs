@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_5.Convert
             var output = new ReqGetIcon();
             var convertManager = new CopyValue();
 
-            convertManager.CopyTo(false, ReqParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

@@ -72,7 +72,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
                         // Any ControlList that came from input1 is replaced by a fresh one before
                         // AToB fills it.
                         output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList = new ReqSdk.Define.Common.CustomSettingNS.ControlList();
-                        object tmpInput = (object)input2.ControlList;
+                        object tmpInput = input2.ControlList;
                         object tmpOutput = output.DetailSetting.Scan.TypeS.CustomSettingList.CustomSetting.ControlList;
                         // bOutFlg is set after CopyTo, so it affects only the AToB call.
                         cp.bOutFlg = true;

@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
             var output = new ReqGetAccountMapConfiguration();
             var convertManager = new CopyValue();
 
-            convertManager.CopyTo(false, ReqParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

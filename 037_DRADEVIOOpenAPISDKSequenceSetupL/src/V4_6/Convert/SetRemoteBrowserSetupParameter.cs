@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_6.Convert
             var convertManager = new CopyValue();
 
             // There is only one row, so WebBrowserSetting is the single member named for copying.
-            convertManager.CopyTo(false, ParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ParameterTable, input, output);
             return output;
         }
     }

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_7.Convert
 
             // The table and the false flag are passed the same way in every converter of this
             // kind. Only the table differs between them.
-            convertManager.CopyTo(false, ReqParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

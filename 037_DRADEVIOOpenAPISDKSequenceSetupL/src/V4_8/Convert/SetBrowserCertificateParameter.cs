@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_8.Convert
             var output = new ReqSetBrowserCertificate();
             var convertManager = new CopyValue();
 
-            convertManager.CopyTo(false, ReqParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceSetupLibrary.V4_9.Convert
             var output = new ReqDeleteBrowserCertificate();
             var convertManager = new CopyValue();
 
-            convertManager.CopyTo(false, ReqParameterTable, (object)input, output);
+            convertManager.CopyTo(false, ReqParameterTable, input, output);
 
             return output;
         }
