@@ -169,7 +169,7 @@ namespace GalbeNex.Business.Bll
                         Address = paramModel.IpAddress,
                         Port = paramModel.Port,
                         Key = Guid.NewGuid().ToString("n"),
-                        IsBackup = 0,
+                        IsBackup = (int)PrintServiceBackup.NotBackup,
                         MainId = null,
                         IsEnabledFilter = 0,
                         ListContentType = ListContentType.Image.GetValue(),
@@ -208,7 +208,7 @@ namespace GalbeNex.Business.Bll
             var psm = Get(id);
             list.Add(psm);
 
-            if (psm.IsBackup == 0)
+            if (psm.IsBackup == (int)PrintServiceBackup.NotBackup)
             {
                 var slist = PrintServiceDal.Instance.GetBackupList(id).Select(q => Get(q)).ToList();
                 if (slist.Count > 0)
@@ -230,11 +230,11 @@ namespace GalbeNex.Business.Bll
                 var printers = GetInstallPrinterList(psDalModel);
                 // A backup reads stored printers under its main server's id, so a backup must have
                 // MainId set, or .Value throws.
-                var oldList = PrinterInfoDal.Instance.GetList(psDalModel.IsBackup == 1 ? psDalModel.MainId.Value : psDalModel.Id);
+                var oldList = PrinterInfoDal.Instance.GetList(psDalModel.IsBackup == (int)PrintServiceBackup.IsBackup ? psDalModel.MainId.Value : psDalModel.Id);
 
                 // For a backup, every printer stored for the main server is listed. IsInstall is 0
                 // when the backup reports no printer with that name.
-                if (psDalModel.IsBackup == 1)
+                if (psDalModel.IsBackup == (int)PrintServiceBackup.IsBackup)
                 {
                     foreach (var q in oldList)
                     {
@@ -267,7 +267,7 @@ namespace GalbeNex.Business.Bll
                         {
                             InstallPrinterModel pNew = new InstallPrinterModel()
                             {
-                                PrintServiceId = psDalModel.IsBackup == 1 ? psDalModel.MainId.Value : psDalModel.Id,
+                                PrintServiceId = psDalModel.IsBackup == (int)PrintServiceBackup.IsBackup ? psDalModel.MainId.Value : psDalModel.Id,
                                 Name = p.Name,
                                 Address = p.Address,
                                 Drive = p.Drive,
@@ -361,7 +361,7 @@ namespace GalbeNex.Business.Bll
 
             // Backups never appear in the page. Only main servers are listed, and the filtering
             // happens in memory.
-            var list = GetList().Where(q => q.IsBackup == 0);
+            var list = GetList().Where(q => q.IsBackup == (int)PrintServiceBackup.NotBackup);
 
             if (!string.IsNullOrEmpty(vm.Name))
             {
