@@ -44,7 +44,7 @@ namespace GalbeNex.Business.Bll
             {
                 // A backup service reads its main service's list. If MainId is null, the backup's
                 // own record is used.
-                if (printService.IsBackup == 1)
+                if (printService.IsBackup == (int)PrintServiceBackup.IsBackup)
                 {
                     if (printService.MainId != null)
                     {
@@ -76,7 +76,7 @@ namespace GalbeNex.Business.Bll
             // List is always reset, so entries passed in by the caller are never returned.
             vm.List = new List<IdNameModel>();
             var printService = PrintServiceDal.Instance.Get(vm.PrintServiceId);
-            if (printService != null && printService.IsBackup == 1)
+            if (printService != null && printService.IsBackup == (int)PrintServiceBackup.IsBackup)
             {
                 if (printService.MainId != null)
                 {
@@ -126,7 +126,7 @@ namespace GalbeNex.Business.Bll
             {
                 // Writes go to the main service, so a backup and its main share one list and one
                 // set of filter settings.
-                if (printService.IsBackup == 1)
+                if (printService.IsBackup == (int)PrintServiceBackup.IsBackup)
                 {
                     if (printService.MainId != null)
                     {
@@ -166,7 +166,7 @@ namespace GalbeNex.Business.Bll
             // type is neither user nor department.
             bool result = true;
             var printService = PrintServiceDal.Instance.Get(printServiceId);
-            if (printService!=null && printService.IsBackup==1)
+            if (printService!=null && printService.IsBackup == (int)PrintServiceBackup.IsBackup)
             {
                 if (printService.MainId!=null)
                 {
