@@ -718,7 +718,7 @@ namespace GalbeNex.Business.Bll
                                 ColorAuth = ColorAuth.Auto.GetValue(),
                                 PrintAuth = PrintAuth.SelfPrint.GetValue(),
                                 Email = string.Empty,
-                                IsSystem = 0,
+                                IsSystem = (int)IsSystem.否,
                                 Name = vm.Account,
                                 RoleId = userRoleDalModel.Id,
                                 IsColorCopy = CCopyAuth.FollowRole.GetValue(),
@@ -927,7 +927,7 @@ namespace GalbeNex.Business.Bll
         {
             bool isSuccess = false;
             UserDalModel dalModel = Dal.UserDal.Instance.Get(deleteModel.Id);
-            if (dalModel != null && dalModel.IsSystem == 0)
+            if (dalModel != null && dalModel.IsSystem == (int)IsSystem.否)
             {
                 if (Dal.UserDal.Instance.Delete(deleteModel.Id) > 0)
                 {
@@ -1371,7 +1371,7 @@ namespace GalbeNex.Business.Bll
             dalModel.Password = !string.IsNullOrEmpty(vm.Password) ? EncryptUtils.Encrypt(vm.Password) : null;
             dalModel.DepartmentId = vm.DepartmentId;
             dalModel.Email = vm.Email;
-            if (dalModel.IsSystem != 1)
+            if (dalModel.IsSystem != (int)IsSystem.是)
             {
                 dalModel.RoleId = vm.RoleId;
             }
