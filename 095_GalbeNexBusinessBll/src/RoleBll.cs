@@ -213,7 +213,7 @@ namespace GalbeNex.Business.Bll
             RoleDalModel dalModel = RoleDal.Instance.Get(deleteModel.Id);
 
             // System roles (IsSystem == 1) are refused with CanNotDelete before any other check.
-            if (dalModel != null && dalModel.IsSystem == 1) //系统默认的，不能删除
+            if (dalModel != null && dalModel.IsSystem == (int)IsSystem.是) //系统默认的，不能删除
             {
                 result.ErrorType = ErrorPromptInfo.CanNotDelete.GetValue();
                 return result;
