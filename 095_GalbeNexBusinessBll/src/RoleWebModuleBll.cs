@@ -215,7 +215,7 @@ namespace GalbeNex.Business.Bll
             RoleInfoModel roleInfo = RoleBll.Instance.Get(vm.RoleId);
 
             // System roles and unknown ids are refused before any write.
-            if (roleInfo == null || roleInfo.IsSystem == 1) //系统默认的，不能编辑权限
+            if (roleInfo == null || roleInfo.IsSystem == (int)IsSystem.是) //系统默认的，不能编辑权限
             {
                 return false;
             }
