@@ -2575,7 +2575,7 @@ namespace GalbeNex.Business.Bll
             var perioedType = info.FirstOrDefault(s => s.Key == "PeriodType");
             if (perioedType == null)
             {
-                model.PeriodType = 0;
+                model.PeriodType = (int)PeriodType.Month;
             }
             else
             {
