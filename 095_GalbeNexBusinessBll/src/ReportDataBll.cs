@@ -4,6 +4,7 @@ using System.Linq;
 using GalbeNex.Business.Dal;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.DalModels;
+using GalbeNex.Business.Enums;
 
 namespace GalbeNex.Business.Bll
 {
@@ -127,15 +128,15 @@ namespace GalbeNex.Business.Bll
             switch (param.ReportType)
             {
                 //用户
-                case 0:
+                case (int)ReportType.User:
                     dalResult = UserReportDal.Instance.GetUserPaperCountData(dalParam);
                     break;
                 //部门
-                case 1:
+                case (int)ReportType.Department:
                     dalResult = DepartmentReportDal.Instance.GetDepartmentPaperCountData(dalParam);
                     break;
                 //打印机
-                case 2:
+                case (int)ReportType.Printer:
                     dalResult = PrinterReportDal.Instance.GetPrinterPaperCountData(dalParam);
                     break;
             }
