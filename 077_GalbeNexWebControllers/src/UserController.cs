@@ -1,6 +1,7 @@
 using CSR.Common;
 using CSR.Logs;
 using CSR.Web.Mvc;
+using GalbeNex.Business.Enums;
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
@@ -659,7 +660,7 @@ namespace GalbeNex.Web.Controllers
             {
                 BeginDate = startTime.ToString(),
                 EndDate = endTime.ToString(),
-                ReportType = 2,
+                ReportType = (int)ReportType.PrinterReport,
                 TopCount = 5,
                 ChartType = 1
             };
@@ -693,7 +694,7 @@ namespace GalbeNex.Web.Controllers
             {
                 BeginDate = startTime.ToString(),
                 EndDate = endTime.ToString(),
-                ReportType = 0,
+                ReportType = (int)ReportType.UserReport,
                 TopCount = 5,
                 ChartType = 1
             };
