@@ -1,5 +1,6 @@
 using CSR.Common;
 using CSR.Web.Mvc;
+using GalbeNex.Business.Enums;
 using GalbeNex.Web.Bll;
 using GalbeNex.Web.Common;
 using GalbeNex.Web.ViewModels;
@@ -24,7 +25,7 @@ namespace GalbeNex.Web.Controllers
             }
             if (model.ApprovalStatus == 0)
             {
-                model.ApprovalStatus = 1;
+                model.ApprovalStatus = (int)ApprovalStatus.Approvaling;
             }
             model.ApprovalUserId = SessionUtils.UserInfo.Id;
             PageData<PrintDocumentInfo> data = AuditManageBll.GetPrintDocuments(model);
