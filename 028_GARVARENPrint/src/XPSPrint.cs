@@ -1,6 +1,7 @@
 using GARVAREN.Print.Interface;
 using GARVAREN.Print.Print;
 using GalbeNex.Business.Enums;
+using GalbeNex.Common;
 using GalbeNex.Print.Common;
 using GalbeNex.Print.Raw;
 using System;
@@ -52,27 +53,27 @@ namespace GARVAREN.Print
                 this.sFilePath = filePath;
                 Duplex duplexType = Duplex.Simplex;
                 string err = "";
-                if (dto.SimpleDuplexType == 1)
+                if (dto.SimpleDuplexType == (int)DuplexType.Onesided)
                 {
                     duplexType = Duplex.Simplex;
                 }
                 else 
-            if (dto.SimpleDuplexType == 2 && dto.PrintDirection == 1)//上下
+            if (dto.SimpleDuplexType == (int)DuplexType.LongSide && dto.PrintDirection == 1)//上下
                 {
                     duplexType = Duplex.Vertical;
                 }
                 else
-                    if (dto.SimpleDuplexType == 3 && dto.PrintDirection == 1)//左右
+                    if (dto.SimpleDuplexType == (int)DuplexType.ShortSide && dto.PrintDirection == 1)//左右
                 {
                     duplexType = Duplex.Horizontal;
                 }
                 else
-                    if (dto.SimpleDuplexType == 3 && dto.PrintDirection == 2)//左右
+                    if (dto.SimpleDuplexType == (int)DuplexType.ShortSide && dto.PrintDirection == 2)//左右
                 {
                     duplexType = Duplex.Horizontal;
                 }
                 else
-                   if (dto.SimpleDuplexType == 2 && dto.PrintDirection == 2)//上下
+                   if (dto.SimpleDuplexType == (int)DuplexType.LongSide && dto.PrintDirection == 2)//上下
                 {
                     duplexType = Duplex.Vertical;
                 }
@@ -101,17 +102,17 @@ namespace GARVAREN.Print
                         // Type 2 portrait or type 3 landscape gives left-edge binding, and type 3
                         // portrait or type 2 landscape gives top-edge binding. duplexType is later
                         // replaced by Default, so only the binding edge reaches the printer.
-                        if (dto.SimpleDuplexType == 1)
+                        if (dto.SimpleDuplexType == (int)DuplexType.Onesided)
                         {
                             duplexType = Duplex.Simplex;
                         }
                         else
-                          if ((dto.SimpleDuplexType == 2 && dto.PrintDirection == 1) || (dto.SimpleDuplexType == 3 && dto.PrintDirection == 2))//上下
+                          if ((dto.SimpleDuplexType == (int)DuplexType.LongSide && dto.PrintDirection == 1) || (dto.SimpleDuplexType == (int)DuplexType.ShortSide && dto.PrintDirection == 2))//上下
                         {
                             duplexType = Duplex.Vertical;//上下
                             BindingPositionSetting.SetBindingPositionFuc(locaPrinterName, PositionEnum.KmdrvBindingedgeLeft, out err);
                         }
-                        else if ((dto.SimpleDuplexType == 3 && dto.PrintDirection == 1) || (dto.SimpleDuplexType == 2 && dto.PrintDirection == 2))//左右
+                        else if ((dto.SimpleDuplexType == (int)DuplexType.ShortSide && dto.PrintDirection == 1) || (dto.SimpleDuplexType == (int)DuplexType.LongSide && dto.PrintDirection == 2))//左右
                         {
                             BindingPositionSetting.SetBindingPositionFuc(locaPrinterName, PositionEnum.KmdrvBindingedgeTop, out err);
                             duplexType = Duplex.Horizontal;//左右
