@@ -42,16 +42,16 @@ namespace GalbeNex.Drive.Controllers
                 lom.DomainID = domain;
                 switch(authMethod)
                 {
-                    case 1:
+                    case (int)AuthMethod.UserLocal:
                         lom.Account= netMsg.getFieldValue("user_id");
                         break;
-                    case 2:
+                    case (int)AuthMethod.Ip:
                         lom.Account = netMsg.getFieldValue("client_ip");
                         break;
-                    case 3:
+                    case (int)AuthMethod.Mac:
                         lom.Account = netMsg.getFieldValue("client_mac");
                         break;
-                    case 4:
+                    case (int)AuthMethod.MachineName:
                         lom.Account = netMsg.getFieldValue("pc_name");
                         break;
                     default:
