@@ -1,4 +1,5 @@
 using GalbeNex.Business.DTO;
+using GalbeNex.Business.Enums;
 using GalbeNex.SNMP.Common;
 using System;
 using System.Threading;
@@ -195,7 +196,7 @@ namespace GalbeNex.SNMP.Bll
                 {
                     try
                     {
-                        if (no == 1)
+                        if (no == (int)TcpCommandCode.ManualMeterRead)
                         {
                             _MeterReaderBll.ManualMeterReadingData();
                         }
