@@ -146,7 +146,7 @@ namespace Training.Pull
             if (doc != null)
             {
                 sbInfo.Append(string.Format("{0}\\\\", doc.Name));
-                sbInfo.Append(string.Format("颜色 : {0}\\\\", doc.ColorType == 1 ? "黑白" : "彩色"));
+                sbInfo.Append(string.Format("颜色 : {0}\\\\", doc.ColorType == (int)ColorType.Black ? "黑白" : "彩色"));
                 sbInfo.Append(string.Format("单双面 : {0}\\\\", doc.SimpleDuplexType == 1 ? "单面" : "双面"));
                 sbInfo.Append(string.Format("规格 : {0}\\\\", doc.PageSize));
                 sbInfo.Append(string.Format("页数 : {0}\\\\", doc.PageCount));
