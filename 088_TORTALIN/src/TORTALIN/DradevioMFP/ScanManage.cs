@@ -145,7 +145,7 @@ namespace TORTALIN.DradevioMFP
                         // A device value of 1 is stored as 2, and anything else is stored as 1. A
                         // missing ColorSetting leaves Color at 0, which becomes 1.
                         b.COLOR = scaninfo.Color == 1 ? 2 : 1;
-                        d.ColorType = scaninfo.Color == 1 ? 2 : 1;
+                        d.ColorType = scaninfo.Color == 1 ? (int)ColorType.Color : (int)ColorType.Black;
                         d.DocumentType = (int)DocType.Scan;
                         d.DocumentStatus = (int)DocumentStatus.OutputComplete;
                         b.PAGE_COUNT = scaninfo.pageCount;
