@@ -157,7 +157,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             doc.DocumentStatus = (int)DocumentStatus.WaitPrint;
             doc.JobType = (int)JobType.Copy;
             doc.DocumentType = (int)DocumentType.MFPJob;
-            doc.ColorType = (copyType == 1 || copyType == 3) ? 1 : 2;
+            doc.ColorType = (copyType == 1 || copyType == 3) ? (int)ColorType.Black : (int)ColorType.Color;
             doc.SimpleDuplexType = isDuplex ? 2 : 1;
             doc.PageSize = (copyType == 1 || copyType == 2) ? "A4" : "A3";
             doc.PageCount = count;
@@ -177,7 +177,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             // The output repeats the document's colour, duplex, size and count; change both
             // together.
             var output = new DocumentOutputModel();
-            output.ColorType = (copyType == 1 || copyType == 3) ? 1 : 2;
+            output.ColorType = (copyType == 1 || copyType == 3) ? (int)ColorType.Black : (int)ColorType.Color;
             output.SimpleDuplexType = isDuplex ? 2 : 1;
             output.PageSize = (copyType == 1 || copyType == 2) ? "A4" : "A3";
             output.PageCount = count;
