@@ -9,6 +9,7 @@ using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.IF.Common.CounterNS;
 using GalbeNex.Business.DTO;
 using DocumentStatus = GalbeNex.Business.Enums.DocumentStatus;
 using DocumentFileType = GalbeNex.Business.Enums.DocumentType;
+using ColorType = GalbeNex.Business.Enums.ColorType;
 using System.Collections.Generic;
 
 namespace GalbeNex.SDK.DradevioMFP.Auth
@@ -52,7 +53,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                     user = MfpService.GetUser(MfpService.GetUserId(username));
                     if (user != null)
                     {
-                        int color = 1;
+                        int color = (int)ColorType.Black;
                         int pagecount = GetScanCount(e.Request.BaseObject.Counter, out color);
                         if (pagecount > 0)
                         {
@@ -128,7 +129,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
         {
             var count = 0;
             var total = 0;
-            color = 1;
+            color = (int)ColorType.Black;
             if (int.TryParse(counter.ScanFaxPrint, out count))
             {
                 total += count;
@@ -148,7 +149,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             {
                 if (count > 0)
                 {
-                    color = 2;
+                    color = (int)ColorType.Color;
                 }
 
                 total += count;
@@ -158,7 +159,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
             {
                 if (count > 0)
                 {
-                    color = 2;
+                    color = (int)ColorType.Color;
                 }
 
                 total += count;
