@@ -109,13 +109,13 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
 
                     if (blackLargeTotal > 0 || blackTotal > 0)
                     {
-                        var blackjobInfo = GetPrintJobInfo(blackLargeTotal, blackSmallTotal, 1, doc.SimpleDuplexType, size);
+                        var blackjobInfo = GetPrintJobInfo(blackLargeTotal, blackSmallTotal, (int)ColorType.Black, doc.SimpleDuplexType, size);
                         jobInfoList.Add(blackjobInfo);
                     }
 
                     if (colorLargeTotal > 0 || colorTotal > 0)
                     {
-                        var colorjobInfo = GetPrintJobInfo(colorLargeTotal, colorSmallTotal, 2, doc.SimpleDuplexType, size);
+                        var colorjobInfo = GetPrintJobInfo(colorLargeTotal, colorSmallTotal, (int)ColorType.Color, doc.SimpleDuplexType, size);
                         jobInfoList.Add(colorjobInfo);
                     }
 
@@ -211,7 +211,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
 
                         foreach (var jobInfo in jobInfoList)
                         {
-                            if (jobInfo.Color == 2)
+                            if (jobInfo.Color == (int)ColorType.Color)
                             {
                                 docModel.ColorType = jobInfo.Color;
                             }
@@ -304,7 +304,7 @@ namespace GalbeNex.SDK.DradevioMFP.Auth
                 info.Size = "A4"; //A3和A4总页数相加，并且统一为A4
                 info.Count = largeCount * 2 + smallCount;
                 var typeWord = "黑白打印";
-                if (colorType == 2)
+                if (colorType == (int)ColorType.Color)
                 {
                     typeWord = "彩色打印";
                 }
