@@ -104,7 +104,7 @@ namespace GalbeNex.LPDService
             if (duplex)
             {
                 // 017 SimpleDuplexType: 1 two-sided short edge, 2 two-sided long edge.
-                dto.SimpleDuplexType = shortEdge ? SimpleDuplexType.ShortEdgeBinding : (SimpleDuplexType)2;
+                dto.SimpleDuplexType = shortEdge ? SimpleDuplexType.ShortEdgeBinding : SimpleDuplexType.LongEdgeBinding;
             }
             if (string.IsNullOrEmpty(dto.account))
                 dto.account = dto.Owner;
