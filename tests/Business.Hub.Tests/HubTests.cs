@@ -142,5 +142,15 @@ namespace Business.Hub.Tests
             Assert.Equal(2, wrong.Status);
             Assert.Equal("非法请求！", wrong.Msg);
         }
+
+        [Fact]
+        public void PrintMonitorEmail_answers_only_a_Web_key()
+        {
+            var none = Call<string[]>("Web/PrintMonitorEmail/Get", null, 1);
+            Assert.Equal(2, none.Status);
+            Assert.Equal("非法请求！", none.Msg);
+
+            Assert.Equal(1, Call<string[]>("Web/PrintMonitorEmail/Get", Register(ServiceType.Web, "SN-EMAIL").Key, 1).Status);
+        }
     }
 }

@@ -8,6 +8,7 @@ namespace GalbeNex.Business.Controllers.Web
     /// <summary>
     /// 打印打印监视发送邮箱设置
     /// </summary>
+    [Auth(ServiceType.Web)]
     public class PrintMonitorEmailController : EncryptController
     {
         /// <summary>
