@@ -82,6 +82,10 @@ namespace GalbeNex.Business.Controllers
         /// <returns></returns>
         public ActionResult ClearCache()
         {
+            if (!Request.IsLocal)
+            {
+                return Error();
+            }
             ServiceInfoBll.Instance.ClearAllCache();
             return OK("ok");
         }
