@@ -8,6 +8,7 @@ using GalbeNex.FileBackup.Client;
 
 namespace GalbeNex.Web.Controllers
 {
+    [Auth]
     public class SecurityController : BaseController
     {
         /// <summary>

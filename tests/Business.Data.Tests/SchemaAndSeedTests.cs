@@ -68,6 +68,8 @@ namespace Business.Data.Tests
             var admin = WebMethodDal.Instance.GetList(adminRole).Select(m => m.MethodName).ToList();
             Assert.Contains("Keyword/GetKeywordPage", admin);
             Assert.Contains("ProjectList/GetProjectPageData", admin);
+            // Security levels sit with the SecretManage module, which the admin holds.
+            Assert.Contains("Security/DeleteSecuritylevel", admin);
             // Web print sits on the "my jobs" page, which plain users hold too.
             Assert.Contains("UpFile/UploadFileToService", WebMethodDal.Instance.GetList(db.UserRoleId()).Select(m => m.MethodName));
         }

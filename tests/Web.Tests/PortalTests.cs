@@ -96,6 +96,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SecurityActionsWithoutALoginAreRefused()
+        {
+            using (var hub = new HubStandIn())
+            using (var site = new WebSite(hub.Port))
+            {
+                // No login: UserLoginTimeout, and the hub is never asked.
+                Assert.Equal(8, (int)JObject.Parse(site.Post("Security/DeleteSecuritylevel", "secID=1"))["Status"]);
+                Assert.Equal(8, (int)JObject.Parse(site.Post("Security/UpdatePrintResultWarningMail", "emails=a%40example.test"))["Status"]);
+                Assert.DoesNotContain(hub.Calls, c => c.Key.StartsWith("Web/Securitylevel/"));
+            }
+        }
+
+        [Fact]
         public void BalancesAndPrintServicesComeFromTheHubActionsThatHoldThem()
         {
             using (var hub = new HubStandIn())
@@ -120,6 +133,8 @@ namespace Web.Tests
             using (var hub = new HubStandIn())
             using (var site = new WebSite(hub.Port))
             {
+                // As the seed gives the admin with the SecretManage module.
+                hub.Methods.AddRange(new[] { "Security/AddSecuritylevel", "Security/GetAllSecurity" });
                 site.Post("User/Login", site.LoginForm("admin", "123456"));
                 string key = WebUtility.UrlEncode("{\"Name\":\"Confidential\",\"IsOpenSecurityMonitor\":1,\"IsOpenMailMonitor\":2}");
                 Assert.Equal("true", site.Post("Security/AddSecuritylevel", "Key=" + key));
