@@ -14,6 +14,8 @@ namespace GalbeNex.Web.Controllers;
 
 /// </summary>
 
+[Auth]
+
 public  class PrintResultController : BaseController
 
     {

@@ -96,7 +96,7 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void SecurityActionsWithoutALoginAreRefused()
+        public void SecurityActionsAndPrintResultsWithoutALoginAreRefused()
         {
             using (var hub = new HubStandIn())
             using (var site = new WebSite(hub.Port))
@@ -104,7 +104,8 @@ namespace Web.Tests
                 // No login: UserLoginTimeout, and the hub is never asked.
                 Assert.Equal(8, (int)JObject.Parse(site.Post("Security/DeleteSecuritylevel", "secID=1"))["Status"]);
                 Assert.Equal(8, (int)JObject.Parse(site.Post("Security/UpdatePrintResultWarningMail", "emails=a%40example.test"))["Status"]);
-                Assert.DoesNotContain(hub.Calls, c => c.Key.StartsWith("Web/Securitylevel/"));
+                Assert.Equal(8, (int)JObject.Parse(site.Post("PrintResult/GetPrintResultPageList", "page=1&rows=10"))["Status"]);
+                Assert.DoesNotContain(hub.Calls, c => c.Key.StartsWith("Web/Securitylevel/") || c.Key.StartsWith("Web/PrintResult/"));
             }
         }
 
