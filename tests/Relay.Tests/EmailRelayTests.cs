@@ -157,12 +157,15 @@ namespace Relay.Tests
         {
             fx.PrinterIps.Add("127.0.0.1");
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+            string relayFolder = Path.Combine(root, "hosts", "Galbenex.EmailRelayService", "bin", "Release");
             int port = TestSupport.FreePort();
             Process site = Process.Start(new ProcessStartInfo("setsid", string.Format("sh \"{0}\" \"{1}\" {2} {3} \"{4}\"",
-                Path.Combine(root, "hosts", "start-site.sh"), Path.Combine(root, "hosts", "Galbenex.EmailRelayService", "bin", "Release", "Site"),
+                Path.Combine(root, "hosts", "start-site.sh"), Path.Combine(relayFolder, "Site"),
                 port, TestSupport.FreePort(), TestSupport.TempDir())) { UseShellExecute = false });
             try
             {
+                // As installed: the site lies in the relay's run folder, whose Root/FolderName is unset (<run folder>/temp).
+                RelayConfig.FolderName = Path.Combine(relayFolder, "temp");
                 RelayConfig.Port = port;
                 RelayConfig.ServerIp = "127.0.0.1";
                 RelayConfig.AttachmentFileSize = 1;
@@ -181,9 +184,13 @@ namespace Relay.Tests
                 // The first request starts the site's application.
                 byte[] file = TestSupport.Poll(() => Download(link), b => b != null, 90);
                 Assert.Equal(pdf, file);
+                // A file outside the relay's folder is answered like an expired one.
+                byte[] other = Download(link.Substring(0, link.IndexOf('=') + 1) + Uri.EscapeDataString(Path.Combine(relayFolder, "Site", "Web.config")));
+                Assert.Equal("非常抱歉，文件已过期！", Encoding.UTF8.GetString(other));
             }
             finally
             {
+                RelayConfig.FolderName = fx.Folder;
                 RelayConfig.AttachmentFileSize = 10;
                 using (Process.Start("kill", "-TERM -- -" + site.Id)) { }
             }

@@ -119,7 +119,7 @@ namespace GalbeNex.FileBackup.WebApi
         public IHttpActionResult GetFileFromWebApi(string filePath)
         {
             var response = new HttpResponseMessage(HttpStatusCode.OK);
-            if (!File.Exists(filePath))
+            if (!File.Exists(filePath) || !Path.GetFullPath(filePath).StartsWith(Path.GetFullPath(ConfigUtils.TransferFilesPath), StringComparison.Ordinal))
             {
                 response.Content = new StringContent("非常抱歉，文件已过期！", System.Text.Encoding.UTF8);
             }
