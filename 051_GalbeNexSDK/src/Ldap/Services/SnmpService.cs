@@ -54,6 +54,7 @@ namespace GalbeNex.SDK.Ldap.Services
         {
             int ver = SnmpPacket.GetProtocolVersion(e._state.buffer, e._state.buffer.Length);
             _peerIP = (IPEndPoint)e._state.remote;
+            _socket = e._state.workSocket;
 
             switch (ver)
             {
