@@ -143,6 +143,35 @@ namespace SdkServices.Tests
         }
 
         [Fact]
+        public void Bind_LogsTheRequestButNotThePassword()
+        {
+            var lines = new List<string>();
+            CSR.Logs.LogWriteEvent capture = (level, msg) => { lock (lines) lines.Add(msg); };
+            CSR.Logs.LogUtils.WriteEvent += capture;
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", fx.Port))
+                {
+                    var s = client.GetStream();
+                    var bind = Bind(1, "alice", "secret");
+                    s.Write(bind, 0, bind.Length);
+                    byte[] reply;
+                    Assert.Equal(0x61, Read(s, out reply));
+                    Assert.Equal(0, ResultCode(reply));
+                }
+            }
+            finally
+            {
+                CSR.Logs.LogUtils.WriteEvent -= capture;
+            }
+            lock (lines)
+            {
+                Assert.Contains(lines, l => l.Contains("OctetString") && l.Contains("alice"));
+                Assert.DoesNotContain(lines, l => l.Contains("secret"));
+            }
+        }
+
+        [Fact]
         public void Service_RegistersWithTheHubAsAnSdkService()
         {
             GalbeNex.SDK.Ldap.Common.BaseBll.BusinessAddress = "127.0.0.1:" + fx.Hub.Port;

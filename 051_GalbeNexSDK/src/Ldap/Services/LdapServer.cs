@@ -524,6 +524,10 @@ namespace GalbeNex.SDK.Ldap.Services
                 {
                     foreach (var childAttribute in attribute.ChildAttributes)
                     {
+                        if (attribute.LdapOperation == LdapOperation.BindRequest && childAttribute.Class == TagClass.ContextSpecific)
+                        {
+                            continue; // the bind request's authentication (the password) is not written to the log
+                        }
                         depth++;
                         PrintValue(childAttribute, depth);
                         depth--;
