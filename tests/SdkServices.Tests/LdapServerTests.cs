@@ -172,6 +172,34 @@ namespace SdkServices.Tests
         }
 
         [Fact]
+        public void AccountSearch_AfterAnotherUsersFailedBind_DoesNotAnswerWithThePreviousUser()
+        {
+            byte[] reply;
+            using (var client = new TcpClient("127.0.0.1", fx.Port))
+            {
+                var s = client.GetStream();
+                var bind = Bind(1, "alice", "secret");
+                s.Write(bind, 0, bind.Length);
+                Assert.Equal(0x61, Read(s, out reply));
+                Assert.Equal(0, ResultCode(reply));
+            }
+            using (var client = new TcpClient("127.0.0.1", fx.Port))
+            {
+                var s = client.GetStream();
+                var bind = Bind(1, "bob", "wrong");
+                s.Write(bind, 0, bind.Length);
+                Assert.Equal(0x61, Read(s, out reply));
+                Assert.Equal(49, ResultCode(reply));
+
+                // bob is not logged in: no entry (and none with alice's e-mail), only the done message.
+                var search = Search(2, "DC=FENTETEC,DC=CN", Tlv(0xA3, Str(0x04, "sAMAccountName"), Str(0x04, "bob")), "mail");
+                s.Write(search, 0, search.Length);
+                Assert.Equal(0x65, Read(s, out reply));
+                Assert.Equal(0, ResultCode(reply));
+            }
+        }
+
+        [Fact]
         public void Service_RegistersWithTheHubAsAnSdkService()
         {
             GalbeNex.SDK.Ldap.Common.BaseBll.BusinessAddress = "127.0.0.1:" + fx.Hub.Port;

@@ -153,7 +153,7 @@ namespace GalbeNex.SDK.Ldap.Services
                         }
                     }
 
-                    if (userDto != null)
+                    if (userDto != null && string.Equals(userDto.Account, userName, StringComparison.OrdinalIgnoreCase))
                     {
                         LdapAttribute responseMessage = new LdapPacket(requestPacket.MessageId);
                         LdapAttribute userNameSearchResultEntry = UserNameSearchResultEntry(userName, userDto.Email, true);
