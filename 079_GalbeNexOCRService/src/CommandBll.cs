@@ -50,8 +50,8 @@ namespace GalbeNex.OCRService
         {
             string filePath = string.Empty;
             // A file is fetched only when the command's backup service is in the list returned by
-            // the business system. Otherwise the path stays empty.
-            if (Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileBackup).SingleOrDefault(s => s.Id == command.BackupServiceId) != null)
+            // the business system. Otherwise, or when no list comes back, the path stays empty.
+            if (Get<List<ServiceInfoModel>>(ConfigUtils.GetBusinessUrl("GetFileBackUpServices"), ServiceType.FileBackup)?.SingleOrDefault(s => s.Id == command.BackupServiceId) != null)
             {
                 GetFile(command.FileNo, command.OriginFilePath, command.BackupServiceId, string.Empty, "Temp", out filePath);
             }

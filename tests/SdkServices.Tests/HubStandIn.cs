@@ -17,6 +17,8 @@ namespace SdkServices.Tests
     {
         public const string DesKey = "TESTKEY8";
         public int FileBackupPort;
+        /// <summary>Set, OCR/Service/GetList answers an error (no list), as a hub whose query failed.</summary>
+        public bool BackupListFails;
 
         public HubStandIn() : base(DesKey) { }
 
@@ -47,6 +49,7 @@ namespace SdkServices.Tests
                     return OK(new ServiceIdKeyModel { Id = 9, Key = "svc-key" });
                 // OCR (079)
                 case "OCR/Service/GetList":
+                    if (BackupListFails) return Error(null);
                     return OK(new List<ServiceInfoModel> { new ServiceInfoModel { Id = 3, Name = "FileBackup", IpAddress = "127.0.0.1", Port = FileBackupPort, SerialNumber = "backup-host" } });
                 case "OCR/Document/GetDoc":
                     return Data<int>(data) == 41 ? OK(new DocumentModel { Id = 41, FileBackupServiceId = 3 }) : Error(null);

@@ -127,5 +127,19 @@ namespace SdkServices.Tests
             Assert.False(CommandBll.Instance.CommandRecv(Command(99, "DOC2026121399", "2026/12/13/DOC2026121399.pdf")));
             Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp", "2026", "12", "13", "DOC2026121399.pdf")));
         }
+
+        [Fact]
+        public void Command_WhenTheHubGivesNoBackupList_IsRefusedNotThrown()
+        {
+            fx.Hub.BackupListFails = true;
+            try
+            {
+                Assert.False(CommandBll.Instance.CommandRecv(Command(3, "DOC2026121398", "2026/12/13/DOC2026121398.pdf")));
+            }
+            finally
+            {
+                fx.Hub.BackupListFails = false;
+            }
+        }
     }
 }
