@@ -124,8 +124,8 @@ namespace GARVAREN.Printing.KM
             }
             else
             {
-                // When no ORIENTATION is found, the ticket defaults to landscape.
-                ticket.SystemPrintTicket.PageOrientation = PageOrientation.Landscape;
+                // When no ORIENTATION is found, the ticket takes PJL's default, portrait.
+                ticket.SystemPrintTicket.PageOrientation = PageOrientation.Portrait;
             }
 
             return ticket;
