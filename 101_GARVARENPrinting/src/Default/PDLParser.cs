@@ -112,9 +112,8 @@ namespace GARVAREN.Printing.Default
                 }
                 else
                 {
-                    // When ORIENTATION is absent, the ticket defaults to landscape rather than
-                    // portrait.
-                    ticket.SystemPrintTicket.PageOrientation = PageOrientation.Landscape;
+                    // When ORIENTATION is absent, the ticket takes PJL's default, portrait.
+                    ticket.SystemPrintTicket.PageOrientation = PageOrientation.Portrait;
                 }
 
                 return ticket;
