@@ -140,6 +140,7 @@ namespace GalbeNex.OCRService
             {
                 LogUtils.Debug("【】获取文件出错】", ex, true);
             }
+            filePath = string.Empty;
             return false;
         }
 

@@ -129,6 +129,12 @@ namespace SdkServices.Tests
         }
 
         [Fact]
+        public void Command_ForAFileTheBackupServerDoesNotHold_IsRefused()
+        {
+            Assert.False(CommandBll.Instance.CommandRecv(Command(3, "DOC2026121397", "2026/12/13/DOC2026121397.pdf")));
+        }
+
+        [Fact]
         public void Command_WhenTheHubGivesNoBackupList_IsRefusedNotThrown()
         {
             fx.Hub.BackupListFails = true;
