@@ -223,6 +223,33 @@ namespace Business.Data.Tests
             Assert.Equal(7, item.PrintTotalCount);
         }
 
+        [Fact]
+        public void PrinterPriceListFiltersByThePrintServiceNameAndAddress()
+        {
+            int printer;
+            using (GalbeNexContext context = db.Open())
+            {
+                var service = new ServiceInfo { ServiceType = 1, Name = "PP-Service", Key = "pp-key", MachineName = "PP-HOST", Port = 5003, Address = "10.9.8.7", SerialNumber = "PP-HOST" };
+                context.ServiceInfo.Add(service);
+                var plan = new PriceInfo { Name = "PP-Plan", PrintBlack = 10 };
+                context.PriceInfo.Add(plan);
+                context.SaveChanges();
+                context.PrintService.Add(new PrintService { Id = service.Id });
+                var row = new PrinterInfo { PrintService_Id = service.Id, PriceInfo_Id = plan.Id, Name = "PP-Printer", Drive = "PCL6", Address = "10.9.8.20" };
+                context.PrinterInfo.Add(row);
+                context.SaveChanges();
+                printer = row.Id;
+            }
+
+            var page = PriceInfoDal.Instance.GetPrinterPricePageList(new PrinterPricePageParamDalModel { PageIndex = 1, PageSize = 20, PrintServiceName = "PP-Serv", PrintServiceAddress = "10.9.8.7" });
+
+            Assert.Equal(1, page.TotalCount);
+            PrinterPriceDalModel read = Assert.Single(page.Data);
+            Assert.Equal(printer, read.PrinterId);
+            Assert.Equal("PP-Service", read.PrintServiceName);
+            Assert.Equal("10.9.8.7", read.PrintServiceAddress);
+        }
+
         private static void Output(GalbeNexContext context, int userId, int depId, DateTime outputTime, int jobType, int colorType, int duplex, int pages, long cost)
         {
             var doc = new Document { User_Id = userId, DocNo = "D" + outputTime.Ticks, Name = "doc", JobType = jobType, ColorType = colorType, SimpleDuplexType = duplex, PageSize = "A4", PageCount = pages, Copies = 1, CreateTime = outputTime };
