@@ -68,6 +68,7 @@ namespace GalbeNex.Business.Dal
                             StatusDescription = info.StatusDescription,
                             CreateTime = info.UpdateTime
                         };
+                        result += PrinterMonitorStatusLogDal.Instance.Add(log, db);
                     }
 
                     // Changes become permanent only here, after SaveChanges.

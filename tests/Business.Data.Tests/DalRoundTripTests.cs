@@ -250,6 +250,31 @@ namespace Business.Data.Tests
             Assert.Equal("10.9.8.7", read.PrintServiceAddress);
         }
 
+        [Fact]
+        public void PrinterFaultStatusIsWrittenToTheStatusLog()
+        {
+            int printer;
+            using (GalbeNexContext context = db.Open())
+            {
+                var row = new PrinterInfo { Name = "PMS-Printer", Drive = "PCL6", Address = "10.9.8.21" };
+                context.PrinterInfo.Add(row);
+                context.SaveChanges();
+                printer = row.Id;
+            }
+
+            PrinterMonitorStatusDal.Instance.AddOrUpdate(new PrinterMonitorStatusDalModel { Id = printer, PrinterStatus = 3, StatusDescription = "Paper jam" });
+            // Idle (status 0) clears the current state only; it is not logged.
+            PrinterMonitorStatusDal.Instance.AddOrUpdate(new PrinterMonitorStatusDalModel { Id = printer, PrinterStatus = 0, StatusDescription = "空闲" });
+
+            using (GalbeNexContext context = db.Open())
+            {
+                PrinterMonitorStatusLog log = Assert.Single(context.PrinterMonitorStatusLog.Where(q => q.PrinterInfo_Id == printer).ToList());
+                Assert.Equal(3, log.PrinterStatus);
+                Assert.Equal("Paper jam", log.StatusDescription);
+                Assert.Equal(0, context.PrinterMonitorStatus.Single(q => q.Id == printer).PrinterStatus);
+            }
+        }
+
         private static void Output(GalbeNexContext context, int userId, int depId, DateTime outputTime, int jobType, int colorType, int duplex, int pages, long cost)
         {
             var doc = new Document { User_Id = userId, DocNo = "D" + outputTime.Ticks, Name = "doc", JobType = jobType, ColorType = colorType, SimpleDuplexType = duplex, PageSize = "A4", PageCount = pages, Copies = 1, CreateTime = outputTime };
