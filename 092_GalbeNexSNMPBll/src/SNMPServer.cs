@@ -103,6 +103,8 @@ namespace GalbeNex.SNMP.Bll
                 // already active.
                 if (!_IsSNMPStart)
                 {
+                    ConfigUtils.AlertReadTime = ServerBll.GetAlertTimeSpan();
+
                     //Start SNMP Service
                     _IsSNMPStart = true;
                     this._MeterReaderBll.Start(this._PrintService);

@@ -138,6 +138,29 @@ namespace Devices.Tests
             }
         }
 
+        [Fact]
+        public void BackupServiceThatTheHubActivatesReadsAlertsAtTheHubsInterval()
+        {
+            ConfigUtils.DesKey = HubStub.DesKey;
+            ConfigUtils.BusinessAddress = new List<string> { HubStub.Instance.Address };
+            ConfigUtils.Port = HubStub.FreeTcpPort();
+            var hub = HubStub.Instance;
+            hub.On("MeterRead/SNMPService/GetPrintService", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":{\"Id\":7}}");
+            hub.On("MeterRead/SNMPService/SNMPServiceBackupCheck", d => "{\"Status\":2,\"Msg\":\"\",\"Data\":null}");
+            hub.On("MeterRead/SNMPService/GetAlertTimeSpan", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":300}");
+            hub.On("MeterRead/SNMPService/GetPrinters", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":[{\"Id\":3,\"Address\":\"127.0.0.1\",\"PrinterBrand\":14}]}");
+            var server = new SNMPServer();
+            server.Start();
+
+            // The hub makes this backup the active service; its next check starts the readers.
+            hub.On("MeterRead/SNMPService/SNMPServiceBackupCheck", d => "{\"Status\":1,\"Msg\":\"\",\"Data\":true}");
+            server.ServiceCheck(null);
+
+            Assert.Equal(300, ConfigUtils.AlertReadTime);
+            Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdateMeterReadData"));
+            Assert.NotNull(hub.Next("MeterRead/SNMPService/UpdatePrinterAlertData"));
+        }
+
         /// <summary>Writes Config/*.xml in a fresh folder and makes it current (009 reads .\Config\).</summary>
         private static void OidFiles(int configRule, params string[] vendorFiles)
         {
