@@ -63,5 +63,14 @@ namespace SdkServer.Tests
             Assert.Equal("True", panel.Send("ServerStatusScreenItemsRequest", "")["PollingEnd"].InnerText);
             Assert.Equal("0", panel.Send("PrintObjectScreenItemsRequest", listRequest)["TotalLength"].InnerText);
         }
+
+        /// <summary>The device asks for a selection list's items: the server answers (an empty list), not a fault.</summary>
+        [Fact]
+        public void SelectionListIsAnswered()
+        {
+            XmlElement reply = new StandInPanel(fx.PrintPort).Send("SelectionListItemsRequest", "<ControlID>CTRL1</ControlID>");
+            Assert.True(reply.LocalName != "Fault", reply.OuterXml);
+            Assert.Equal("True", reply["Result"].InnerText);
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace Training.Pull
         private List<string> lsDocId = new List<string>();
 
         private PullPrintServer m_PrintServer;
-        private SortedList<string, PullPrintUser> m_PrintUsers;
+        private SortedList<string, PullPrintUser> m_PrintUsers = new SortedList<string, PullPrintUser>();
         private SessionManager sessionManager;
         #region 启动、停止服务
 
