@@ -198,11 +198,11 @@ namespace GalbeNex.SDK.Ldap.Common
             }
             if (result == null)
             {
-                LogUtils.Info("【BaseBll.Get<T>】return null, url: " + url + data.ToString() + "param:" + data.Serialize(), true);
+                LogUtils.Info("【BaseBll.Get<T>】return null, url: " + url + data.ToString() + "param:" + (data is PrinterLoginParam ? ((PrinterLoginParam)data).Account : data.Serialize()), true);
             }
             if (result != null && result.Status != ResultStatus.ok.GetValue())
             {
-                LogUtils.Info("【BaseBll.Get<T>】url: " + url + ", Status: " + ((ResultStatus)result.Status).ToString() + ", Msg: " + result.Msg + "param:" + data.Serialize(), true);
+                LogUtils.Info("【BaseBll.Get<T>】url: " + url + ", Status: " + ((ResultStatus)result.Status).ToString() + ", Msg: " + result.Msg + "param:" + (data is PrinterLoginParam ? ((PrinterLoginParam)data).Account : data.Serialize()), true);
             }
             return result;
         }

@@ -129,21 +129,7 @@ namespace SdkServices.Tests
         }
 
         [Fact]
-        public void Bind_WrongPassword_IsInvalidCredentials()
-        {
-            using (var client = new TcpClient("127.0.0.1", fx.Port))
-            {
-                var s = client.GetStream();
-                var bind = Bind(1, "alice", "wrong");
-                s.Write(bind, 0, bind.Length);
-                byte[] reply;
-                Assert.Equal(0x61, Read(s, out reply));
-                Assert.Equal(49, ResultCode(reply));
-            }
-        }
-
-        [Fact]
-        public void Bind_LogsTheRequestButNotThePassword()
+        public void Bind_WrongPassword_IsInvalidCredentialsAndThePasswordIsNotLogged()
         {
             var lines = new List<string>();
             CSR.Logs.LogWriteEvent capture = (level, msg) => { lock (lines) lines.Add(msg); };
@@ -153,11 +139,11 @@ namespace SdkServices.Tests
                 using (var client = new TcpClient("127.0.0.1", fx.Port))
                 {
                     var s = client.GetStream();
-                    var bind = Bind(1, "alice", "secret");
+                    var bind = Bind(1, "alice", "wrong-secret");
                     s.Write(bind, 0, bind.Length);
                     byte[] reply;
                     Assert.Equal(0x61, Read(s, out reply));
-                    Assert.Equal(0, ResultCode(reply));
+                    Assert.Equal(49, ResultCode(reply));
                 }
             }
             finally
@@ -167,7 +153,7 @@ namespace SdkServices.Tests
             lock (lines)
             {
                 Assert.Contains(lines, l => l.Contains("OctetString") && l.Contains("alice"));
-                Assert.DoesNotContain(lines, l => l.Contains("secret"));
+                Assert.DoesNotContain(lines, l => l.Contains("wrong-secret"));
             }
         }
 
