@@ -251,6 +251,30 @@ namespace Business.Data.Tests
         }
 
         [Fact]
+        public void PrinterUseRatioListFiltersByThePrintServiceNameAndAddress()
+        {
+            using (GalbeNexContext context = db.Open())
+            {
+                var service = new ServiceInfo { ServiceType = 1, Name = "UR-Service", Key = "ur-key", MachineName = "UR-HOST", Port = 5003, Address = "10.9.7.7", SerialNumber = "UR-HOST" };
+                context.ServiceInfo.Add(service);
+                context.SaveChanges();
+                context.PrintService.Add(new PrintService { Id = service.Id });
+                var row = new PrinterInfo { PrintService_Id = service.Id, Name = "UR-Printer", Drive = "PCL6", Address = "10.9.7.20" };
+                context.PrinterInfo.Add(row);
+                context.SaveChanges();
+                context.PrinterUseRatio.Add(new PrinterUseRatio { ReportYear = 2020, ReportMonth = 5, PrinterInfo_Id = row.Id, PrintSpeed = 30, PrintCount = 100, UseRatio = 0.5f });
+                context.SaveChanges();
+            }
+
+            var page = PrinterUseRatioDal.Instance.GetPageList(new PrinterUseRatioPageParamDalModel { PageIndex = 1, PageSize = 20, PrintServiceName = "UR-Serv", PrintServiceAddress = "10.9.7.7" });
+
+            Assert.Equal(1, page.TotalCount);
+            PrinterUseRatioDalModel read = Assert.Single(page.Data);
+            Assert.Equal("UR-Service", read.PrintServiceName);
+            Assert.Equal("10.9.7.7", read.PrintServiceAddress);
+        }
+
+        [Fact]
         public void PrinterFaultStatusIsWrittenToTheStatusLog()
         {
             int printer;
