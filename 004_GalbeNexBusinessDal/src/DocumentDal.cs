@@ -1838,9 +1838,9 @@ namespace GalbeNex.Business.Dal
             }
             if (info.IsAmount == 1)
             {
-                // Quota goes back under JobType.Print, whatever the job's own JobType is.
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), JobType.Print.GetValue(), info.UserBlackAmount, db);
-                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), JobType.Print.GetValue(), info.UserColorAmount, db);
+                // Quota goes back under the job's own JobType, the type CostAndAmount deducted it under.
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, info.UserBlackAmount, db);
+                UserAmountDal.Instance.AddAmount(m.User_Id, ColorType.Color.GetValue(), m.JobType, info.UserColorAmount, db);
             }
             #region 清空成本
             // A null TotalCost stays null; any other value becomes 0.

@@ -275,6 +275,32 @@ namespace Business.Data.Tests
         }
 
         [Fact]
+        public void ExpiredScanJobReturnsItsQuotaToTheScanCount()
+        {
+            int user = db.AddUser("scanexpiry", db.AddDepartment("Dept-ScanExpiry"));
+            using (GalbeNexContext context = db.Open())
+            {
+                context.Configuration.AutoDetectChangesEnabled = true;
+                var amount = context.UserAmount.Single(q => q.Id == user);
+                amount.PrintBlack = 20; amount.ScanCount = 10;
+                var doc = new Document { User_Id = user, DocNo = "D-SCAN-EXP", Name = "scan", JobType = (int)JobType.Scan, DocumentStatus = (int)DocumentStatus.Printing, PageSize = "A4", PageCount = 4, Copies = 1, CreateTime = DateTime.Now };
+                context.Document.Add(doc);
+                context.SaveChanges();
+                context.DocumentInfo.Add(new DocumentInfo { Id = doc.Id, UserAccount = "scanexpiry", UserName = "scanexpiry", IsAmount = 1, UserBlackAmount = 4, Timeout = DateTime.Now.AddHours(-1) });
+                context.SaveChanges();
+            }
+
+            DocumentDal.Instance.UpdateTimeoutStatus();
+
+            using (GalbeNexContext context = db.Open())
+            {
+                UserAmount amount = context.UserAmount.Single(q => q.Id == user);
+                Assert.Equal(14, amount.ScanCount);
+                Assert.Equal(20, amount.PrintBlack);
+            }
+        }
+
+        [Fact]
         public void PrinterFaultStatusIsWrittenToTheStatusLog()
         {
             int printer;
