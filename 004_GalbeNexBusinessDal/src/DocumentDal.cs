@@ -1266,7 +1266,7 @@ namespace GalbeNex.Business.Dal
                 if (backCount > 0)
                 {
                     UserAmountDal.Instance.ReduceAmount(m.User_Id, ColorType.Black.GetValue(), m.JobType, backCount, db, out int cancelBackCount, out int cancelColorCount);
-                    info.UserColorAmount = cancelColorCount;
+                    info.UserColorAmount += cancelColorCount;
                     info.UserBlackAmount = cancelBackCount;
                 }
             }

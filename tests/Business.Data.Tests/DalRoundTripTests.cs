@@ -301,6 +301,35 @@ namespace Business.Data.Tests
         }
 
         [Fact]
+        public void CancelledSdkJobReturnsItsColourAndBlackQuota()
+        {
+            int user = db.AddUser("sdkcancel", db.AddDepartment("Dept-SdkCancel"));
+            using (GalbeNexContext context = db.Open())
+            {
+                context.Configuration.AutoDetectChangesEnabled = true;
+                var amount = context.UserAmount.Single(q => q.Id == user);
+                amount.PrintBlack = 20; amount.PrintColor = 10;
+                context.SaveChanges();
+            }
+            var job = new DocumentDalModel { UserId = user, UserAccount = "sdkcancel", UserName = "sdkcancel", DocNo = "D-SDK-CANCEL", Name = "copy", JobType = (int)JobType.Copy, DocumentStatus = (int)DocumentStatus.OutputComplete, PageSize = "A4", Copies = 1, IsAmount = 1 };
+            var outputs = new List<DocumentOutputDalModel>
+            {
+                new DocumentOutputDalModel { ColorType = (int)ColorType.Color, PageSize = "A4", PageCount = 3 },
+                new DocumentOutputDalModel { ColorType = (int)ColorType.Black, PageSize = "A4", PageCount = 5 }
+            };
+            Assert.True(DocumentDal.Instance.AddSdkJob(job, outputs) > 0);
+
+            Assert.True(DocumentDal.Instance.CancelPrint(job.Id));
+
+            using (GalbeNexContext context = db.Open())
+            {
+                UserAmount amount = context.UserAmount.Single(q => q.Id == user);
+                Assert.Equal(10, amount.PrintColor);
+                Assert.Equal(20, amount.PrintBlack);
+            }
+        }
+
+        [Fact]
         public void PrinterFaultStatusIsWrittenToTheStatusLog()
         {
             int printer;
