@@ -56,7 +56,8 @@ namespace GalbeNex.Business.Bll
                     if (service != null)
                     {
                         var client = new TcpSocket(8192, 8192, 0, 0);
-                        client.ReceiveTimeout = -1;
+                        // The service replies only after reading every printer: a long but bounded wait.
+                        client.ReceiveTimeout = 60 * 1000;
                         client.SendTimeout = -1;
                         try
                         {
@@ -70,8 +71,8 @@ namespace GalbeNex.Business.Bll
                             client.Send(data);
 
                             // The address counts as handled once Receive returns. A connect, send
-                            // or receive failure goes to the catch instead, and the next address
-                            // is tried.
+                            // or receive failure (also no reply within ReceiveTimeout) goes to the
+                            // catch instead, and the next address is tried.
                             var feedback = client.Receive();
                             // Leaves only the address loop, so the remaining addresses of this
                             // service are skipped while the next service id is still processed.

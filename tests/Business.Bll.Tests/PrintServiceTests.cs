@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using GalbeNex.Business.Bll;
 using GalbeNex.Business.DTO;
 using GalbeNex.Business.Dal;
@@ -94,6 +98,31 @@ namespace Business.Bll.Tests
 
             Assert.Contains(backup, picked);
             Assert.All(picked, id => Assert.Contains(id, new[] { main, backup }));
+        }
+
+        [Fact]
+        public void ManualMeterReadEndsWhenTheServiceNeverReplies()
+        {
+            // The SNMP service's address accepts the connection and then stays silent.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                int service = PrintServiceBll.Instance.Register(new PrintRegisterModel { MachineName = "MMR-SILENT", IpAddress = "127.0.0.1", Port = port, SerialNumber = "MMR-SILENT" }).Id;
+                Assert.True(SNMPServiceDal.Instance.SNMPServiceBackupCheck(service, service));
+                var accepted = listener.AcceptTcpClientAsync();
+
+                var sender = new Thread(() => SNMPServiceBll.Instance.SendManualMeterRead(new List<int> { service })) { IsBackground = true };
+                sender.Start();
+
+                Assert.True(accepted.Wait(TimeSpan.FromSeconds(10)));
+                Assert.True(sender.Join(TimeSpan.FromSeconds(90)));
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]
