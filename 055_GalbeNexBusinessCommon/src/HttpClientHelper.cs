@@ -406,7 +406,7 @@ namespace GalbeNex.Business.Common
             string p = "?";
             foreach (KeyValuePair<string, string> kv in keyValue)
             {
-                p = p + kv.Key + "=" + kv.Value + "&";
+                p = p + kv.Key + "=" + WebUtility.UrlEncode(kv.Value) + "&";
             }
             p = p.Substring(0, p.Length - 1);
 
