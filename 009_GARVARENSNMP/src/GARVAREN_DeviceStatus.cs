@@ -1,7 +1,7 @@
 namespace GARVAREN.SNMP
 {
     /// <summary>
-    /// Device state as SNMPPrintInfo.GetDeviceStatus maps it; each value is the number it comes from, UnKnown (0) standing for no data or a number outside 1 to 5.
+    /// Device state from hrDeviceStatus as SNMPPrintInfo.GetDeviceStatus maps it: unknown(1) Unknow, running(2) Running, warning(3) Warning, testing(4) Testing, down(5) Down; UnKnown (0) standing for no data or a number outside 1 to 5. No status number gives Other.
     /// </summary>
     public enum GARVAREN_DeviceStatus
     {
@@ -10,6 +10,7 @@ namespace GARVAREN.SNMP
         Unknow = 2,
         Running = 3,
         Warning = 4,
-        Testing = 5
+        Testing = 5,
+        Down = 6
     }
 }

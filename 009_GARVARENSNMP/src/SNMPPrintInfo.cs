@@ -927,21 +927,22 @@ namespace GARVAREN.SNMP
                 sKey = "0";
             }
 
-            // 0 and values outside 1 to 5 give UnKnown. Value 2 gives Unknow, a separate member.
+            // hrDeviceStatus: unknown(1), running(2), warning(3), testing(4), down(5). 0 and values
+            // outside 1 to 5 give UnKnown. Value 1 gives Unknow, a separate member.
             switch (int.Parse(sKey))
             {
                 case 0:
                     return GARVAREN_DeviceStatus.UnKnown;
                 case 1:
-                    return GARVAREN_DeviceStatus.Other;
-                case 2:
                     return GARVAREN_DeviceStatus.Unknow;
-                case 3:
+                case 2:
                     return GARVAREN_DeviceStatus.Running;
-                case 4:
+                case 3:
                     return GARVAREN_DeviceStatus.Warning;
-                case 5:
+                case 4:
                     return GARVAREN_DeviceStatus.Testing;
+                case 5:
+                    return GARVAREN_DeviceStatus.Down;
                 default:
                     return GARVAREN_DeviceStatus.UnKnown;
             }

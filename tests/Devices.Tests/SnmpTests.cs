@@ -219,6 +219,22 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void RunningPrinterDeviceIsRunning()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "oid-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Config"));
+            File.WriteAllText(Path.Combine(dir, "Config", "Common.xml"),
+                "<config><spec name=\"hrDeviceType\"><oid_prefix>1.3.6.1.2.1.25.3.2.1.2</oid_prefix></spec>" +
+                "<spec name=\"hrDevicePrinter\"><oid_prefix>1.3.6.1.2.1.25.3.1.5</oid_prefix></spec>" +
+                "<spec name=\"hrDeviceStatus\"><oid_prefix>1.3.6.1.2.1.25.3.2.1.5</oid_prefix></spec></config>");
+            Environment.CurrentDirectory = dir;
+            // Device 1 is the printer (hrDevicePrinter), its hrDeviceStatus running(2).
+            table[new Oid("1.3.6.1.2.1.25.3.2.1.2.1")] = new Oid("1.3.6.1.2.1.25.3.1.5");
+            table[new Oid("1.3.6.1.2.1.25.3.2.1.5.1")] = new Integer32(2);
+            Assert.Equal(GARVAREN_DeviceStatus.Running, SNMPPrintInfo.GetDeviceStatus(IPAddress.Loopback));
+        }
+
+        [Fact]
         public void MissingVendorFileLeavesCountersAtZero()
         {
             OidFiles(1, "Acme.xml");
