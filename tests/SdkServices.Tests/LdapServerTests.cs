@@ -186,6 +186,28 @@ namespace SdkServices.Tests
         }
 
         [Fact]
+        public void Bind_SplitOverSegmentsAndSentWithTheSearch_BothAreAnswered()
+        {
+            using (var client = new TcpClient("127.0.0.1", fx.Port) { NoDelay = true, ReceiveTimeout = 10000 })
+            {
+                var s = client.GetStream();
+                var bind = Bind(1, "alice", "secret");
+                var search = Search(2, "DC=FENTETEC,DC=CN", Tlv(0xA3, Str(0x04, "sAMAccountName"), Str(0x04, "alice")), "mail");
+                // The bind's first bytes alone, then the rest of it in one segment with the search.
+                s.Write(bind, 0, 5);
+                System.Threading.Thread.Sleep(200);
+                var rest = bind.Skip(5).Concat(search).ToArray();
+                s.Write(rest, 0, rest.Length);
+                byte[] reply;
+                Assert.Equal(0x61, Read(s, out reply));
+                Assert.Equal(0, ResultCode(reply));
+                Assert.Equal(0x64, Read(s, out reply));
+                Assert.True(Has(reply, "alice@example.test"));
+                Assert.Equal(0x65, Read(s, out reply));
+            }
+        }
+
+        [Fact]
         public void Service_RegistersWithTheHubAsAnSdkService()
         {
             GalbeNex.SDK.Ldap.Common.BaseBll.BusinessAddress = "127.0.0.1:" + fx.Hub.Port;

@@ -75,8 +75,25 @@ namespace GalbeNex.SDK.Ldap.Services
                         while (true)
                         {
                             Byte[] bytes = new Byte[1048576];
-                            int i;
-                            if ((i = streams.Read(bytes, 0, bytes.Length)) == 0)
+                            // An LDAPMessage is one BER element: tag, length, content. Read its tag
+                            // and length, then exactly its content, so a message split over segments
+                            // is read whole and messages sent together are read one at a time.
+                            if (!ReadFull(streams, bytes, 0, 2))
+                            {
+                                break;
+                            }
+                            int lengthOctets = (bytes[1] & 0x80) != 0 ? bytes[1] & 0x7F : 0;
+                            int length = (bytes[1] & 0x80) != 0 ? 0 : bytes[1];
+                            if (!ReadFull(streams, bytes, 2, lengthOctets))
+                            {
+                                break;
+                            }
+                            for (int k = 0; k < lengthOctets; k++)
+                            {
+                                length = (length << 8) | bytes[2 + k];
+                            }
+                            int i = 2 + lengthOctets + length;
+                            if (!ReadFull(streams, bytes, 2 + lengthOctets, length))
                             {
                                 break;
                             }
@@ -116,6 +133,24 @@ namespace GalbeNex.SDK.Ldap.Services
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads count bytes into buffer at offset; false when the client closes the connection first.
+        /// </summary>
+        private static bool ReadFull(NetworkStream stream, byte[] buffer, int offset, int count)
+        {
+            while (count > 0)
+            {
+                int read = stream.Read(buffer, offset, count);
+                if (read == 0)
+                {
+                    return false;
+                }
+                offset += read;
+                count -= read;
+            }
+            return true;
         }
 
         private void HandleSearchRequest(NetworkStream stream, LdapPacket requestPacket, IPAddress IPAddress)
