@@ -205,6 +205,9 @@ namespace AppCommLib
 					if (ReceiveUILibEvent != null)
 					{
 						ReceiveUILibEvent(this, e);
+
+						// 応答を送信したので接続を閉じる（相手には応答の終わりとなる）
+						state.Socket.Close();
 					}
 					else
 					{
@@ -421,12 +424,18 @@ namespace AppCommLib
 			{
 				try
 				{
-					int receivedSize = client.Receive(tmpBuffer);
+					// 相手が接続を閉じるまで（応答の終わりまで）受信する
+					MemoryStream receivedData = new MemoryStream();
+					int receivedSize;
+					while ((receivedSize = client.Receive(tmpBuffer)) > 0)
+					{
+						receivedData.Write(tmpBuffer, 0, receivedSize);
+					}
 
 					// バイナリ->文字変換
 					Encoding enc;
 					enc = System.Text.Encoding.GetEncoding("utf-8");
-					ret = System.Text.Encoding.UTF8.GetString(tmpBuffer, 0, receivedSize);
+					ret = System.Text.Encoding.UTF8.GetString(receivedData.ToArray());
 
 				}
 				catch (System.Net.Sockets.SocketException ex)

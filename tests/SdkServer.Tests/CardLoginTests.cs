@@ -91,6 +91,25 @@ namespace SdkServer.Tests
                 Assert.Contains(fx.Hub.Calls, c => c.Key == "PrintSdk/User/CardLogin" && c.Value.Contains("\"1234567F\""));
         }
 
+        /// <summary>The network card port's own client (061 ExtAuthCommunication.ServerSend) gets a reply longer than one read whole.</summary>
+        [Fact]
+        public void NetworkCardLoginsLongReplyArrivesWhole()
+        {
+            int port = HubStandIn.FreePort();
+            string answer = "NG: " + new string('\u8a8d', 100);
+            var receiver = new AppCommLib.ExtAuthCommunication();
+            receiver.ExtAuthEvent += (sender, e) => answer;
+            receiver.ServerStart(port);
+            try
+            {
+                Assert.Equal(answer, receiver.ServerSend("127.0.0.1", port, "{ \"card\" : \"in\" , \"username\" : \"alice\" }"));
+            }
+            finally
+            {
+                receiver.ServerStop();
+            }
+        }
+
         [Fact]
         public void UnknownCardIsRefused()
         {
