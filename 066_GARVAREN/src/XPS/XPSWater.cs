@@ -786,7 +786,8 @@ namespace GARVAREN.XPS
         ///删除XPS水印
         ///</summary>
         ///<param name="sourceFile">XPS文件路径加文件名</param>
-        public static bool ClearWater(string sourceFile)
+        ///<param name="bWIsTop">水印层次，与AddFontWater相同：2为水印在内容下面，其它为在上面</param>
+        public static bool ClearWater(string sourceFile, int bWIsTop)
         {
 
 
@@ -853,9 +854,10 @@ namespace GARVAREN.XPS
 
                         if (fp.Children.Count > 0)
                         {
-                            // Drops the first child of every page, whatever that child is. A page
+                            // AddFontWater draws the watermark first when it goes under the page
+                            // (bWIsTop 2) and last otherwise, so that child is dropped. A page
                             // with no children is written unchanged.
-                            fp.Children.RemoveAt(0);
+                            fp.Children.RemoveAt(bWIsTop == 2 ? 0 : fp.Children.Count - 1);
                         }
 
                         fp.UpdateLayout();

@@ -204,7 +204,8 @@ namespace GARVAREN.XPS
         /// 清理XPS文档中的水印
         /// </summary>
         /// <param name="sourceFile"></param>
-        public static bool ClearWater(string sourceFile)
+        /// <param name="bWIsTop">水印层次，与AddFontWater相同：2为水印在内容下面，其它为在上面</param>
+        public static bool ClearWater(string sourceFile, int bWIsTop)
         {
             try
             {
@@ -243,10 +244,11 @@ namespace GARVAREN.XPS
                         Size pageSize = new Size(width, height);
                         fixedPage.Measure(pageSize);
                         fixedPage.Arrange(new Rect(new Point(), pageSize));
-                        // Whatever is the first child of each page is removed, watermark or not. A
-                        // page with no children throws, so the method returns false before the
-                        // source file is replaced.
-                        fixedPage.Children.RemoveAt(0); //移除水印
+                        // AddFontWater draws the watermark first when it goes under the page
+                        // (bWIsTop 2) and last otherwise, so that child is removed. A page with no
+                        // children throws, so the method returns false before the source file is
+                        // replaced.
+                        fixedPage.Children.RemoveAt(bWIsTop == 2 ? 0 : fixedPage.Children.Count - 1); //移除水印
                         fixedPage.UpdateLayout();
                         ContainerVisual container = new ContainerVisual();
 

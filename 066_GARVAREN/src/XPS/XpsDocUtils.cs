@@ -28,7 +28,8 @@ namespace GARVAREN.XPS
         /// 仅适合水印为文本的
         /// </summary>
         /// <param name="sourceFile">待清除的文档路径</param>
-        public static bool ClearWater(string sourceFile)
+        /// <param name="isTopLevel">水印是否在内容上面，与XpsTextWater.AddFontWater相同</param>
+        public static bool ClearWater(string sourceFile, bool isTopLevel)
         {
             string saveXPSPath = null;
             XpsDocument m_XpsDoc = null;
@@ -64,10 +65,10 @@ namespace GARVAREN.XPS
                         // it is rendered as a visual.
                         m_fp.Measure(pageSize);
                         m_fp.Arrange(new Rect(new Point(0, 0), pageSize));
-                        // Removes the first child of every page, on the rule that the text
-                        // watermark is drawn first. A page with no children throws here, so the
-                        // call returns false and the source is not overwritten.
-                        m_fp.Children.RemoveAt(0);
+                        // XpsTextWater draws the text watermark last when it is on top and first
+                        // otherwise, so that child is removed. A page with no children throws
+                        // here, so the call returns false and the source is not overwritten.
+                        m_fp.Children.RemoveAt(isTopLevel ? m_fp.Children.Count - 1 : 0);
                         m_fp.UpdateLayout();
                         ContainerVisual cv = new ContainerVisual();
                         cv.Children.Add(m_fp);
