@@ -129,6 +129,12 @@ namespace TORTALIN.DradevioMFP
 
             SdkBackFile.Instance.StopTimerTask();
 
+            if (_Socket != null)
+            {
+                _Socket.Close();
+                _Socket = null;
+            }
+
             if (channel != null)
             {
                 channel.StopListening(null);
