@@ -505,13 +505,14 @@ namespace TORTALIN.DradevioMFP
         /// <summary>
         /// For Writing Users to File
         /// </summary>
-        public static void SaveUsers(Dictionary<int, User> users, string filename)
+        public static bool SaveUsers(Dictionary<int, User> users, string filename)
         {
             FileStream fs = null;
             BinaryWriter bw = null;
             try
             {
-                fs = new FileStream(filename, FileMode.Create);
+                // Written to a temp file first, put in place only when whole.
+                fs = new FileStream(filename + ".tmp", FileMode.Create);
                 bw = new BinaryWriter(fs);
 
                 // Only the values are written and the dictionary keys are dropped. GetUsers
@@ -522,7 +523,7 @@ namespace TORTALIN.DradevioMFP
                 // order and type. One extra or missing write shifts every following user.
                 // BinaryWriter throws on a null string, so a null Name, Password, CardID, EmailID,
                 // DefaultApplication, panel string or project code stops the save. The catch
-                // swallows the exception, and the file keeps only what was written before it.
+                // returns false, and the file keeps the users of the last whole save.
                 foreach (KeyValuePair<int, User> kvp in users)
                 {
                     User user = kvp.Value;
@@ -710,10 +711,14 @@ namespace TORTALIN.DradevioMFP
                         }
                     }
                 }
+                bw.Close();
+                File.Copy(filename + ".tmp", filename, true);
+                File.Delete(filename + ".tmp");
+                return true;
             }
             catch
             {
-                // do nothing
+                return false;
             }
             finally
             {
