@@ -534,9 +534,10 @@ namespace GalbeNex.FileBackup.Bll
                         while (true)
                         {
                             // A result is handled only if a marker with the same base name exists
-                            // ("abc.txt" needs "abc.Lock"). Results without one stay on the share
-                            // and are looked at again on every pass.
-                            if (!System.IO.File.Exists(_filePath) || !System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmbLockFlie", System.IO.Path.GetFileNameWithoutExtension(_filePath) + ".Lock"))) { break; }
+                            // ("abc.txt" needs "abc.Lock") and the name has the 8 characters of a
+                            // document number's date. Other results stay on the share and are
+                            // looked at again on every pass.
+                            if (!System.IO.File.Exists(_filePath) || System.IO.Path.GetFileNameWithoutExtension(_filePath).Length < 8 || !System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmbLockFlie", System.IO.Path.GetFileNameWithoutExtension(_filePath) + ".Lock"))) { break; }
                             System.IO.FileInfo _filesize = new System.IO.FileInfo(_filePath);
                             System.Threading.Thread.Sleep(1000);
                             System.IO.FileInfo _fileagainsize = new System.IO.FileInfo(_filePath);
@@ -551,8 +552,8 @@ namespace GalbeNex.FileBackup.Bll
                                     System.IO.Path.GetFileNameWithoutExtension(_filePath));
                                 // The relative path is the first 4, next 2 and next 2 characters
                                 // of the name as folders, then the name with ".txt". "12345678X"
-                                // gives "1234\56\78\12345678X.txt". Names shorter than 8
-                                // characters throw, which ends the whole pass.
+                                // gives "1234\56\78\12345678X.txt". Shorter names are left
+                                // on the share by the check above.
                                 string txtPathDB = txtPath;
                                 txtPath = System.IO.Path.Combine(ConfigUtils.FilePath, txtPath);
                                 // File.Copy does not create the folders; they must already exist
@@ -609,7 +610,7 @@ namespace GalbeNex.FileBackup.Bll
                     //判断文件是否已经创建并写入完毕
                     while (true)
                     {
-                        if (!System.IO.File.Exists(_filePath)
+                        if (!System.IO.File.Exists(_filePath) || System.IO.Path.GetFileNameWithoutExtension(_filePath).Length < 8
                             || !System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmbLockFlie", System.IO.Path.GetFileNameWithoutExtension(_filePath) + ".Lock"))) { break; }
                         System.IO.FileInfo _filesize = new System.IO.FileInfo(_filePath);
                         System.Threading.Thread.Sleep(1000);
