@@ -392,10 +392,10 @@ namespace GalbeNex.SDK.Dradevio.Common
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = System.IO.Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith("\\"))
-                    {
-                        _documentPath = _documentPath + "\\";
-                    }
+                }
+                if (!_documentPath.EndsWith("\\"))
+                {
+                    _documentPath = _documentPath + "\\";
                 }
             }
         }

@@ -440,8 +440,8 @@ namespace GalbeNex.SdkConfig
             set
             {
                 // The database receives value as given, even null. The fallback folder is applied
-                // only to the cache. A non-empty value is cached as given, without the trailing
-                // backslash the getter adds.
+                // only to the cache. A non-empty value is cached with the trailing backslash the
+                // getter adds.
                 _documentPath = value ?? "";
                 Config.Set("Root", "DocumentPath", value);
 
@@ -449,10 +449,9 @@ namespace GalbeNex.SdkConfig
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = Path.Combine(AppPath, "Doc");
-
-                    if (!_documentPath.EndsWith("\\"))
-                        _documentPath += "\\";
                 }
+                if (!_documentPath.EndsWith("\\"))
+                    _documentPath += "\\";
             }
         }
 

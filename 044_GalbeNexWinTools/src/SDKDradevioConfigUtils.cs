@@ -306,17 +306,17 @@ namespace GalbeNex.WinTools
             set
             {
                 // The raw value, even null or empty, is what gets stored, so a later load also
-                // falls back to the Doc folder. A non-empty value is cached as given, without the
-                // trailing backslash that the getter adds when loading.
+                // falls back to the Doc folder. A non-empty value is cached with the trailing
+                // backslash that the getter adds when loading.
                 _documentPath = value ?? "";
                 Config.Set("Root", "DocumentPath", value);
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith(@"\"))
-                    {
-                        _documentPath = _documentPath + @"\";
-                    }
+                }
+                if (!_documentPath.EndsWith(@"\"))
+                {
+                    _documentPath = _documentPath + @"\";
                 }
             }
         }
@@ -405,10 +405,10 @@ namespace GalbeNex.WinTools
                 if (string.IsNullOrEmpty(_retainFilePath))
                 {
                     _retainFilePath = Path.Combine(AppPath, "RetainFile");
-                    if (!_retainFilePath.EndsWith(@"\"))
-                    {
-                        _retainFilePath = _retainFilePath + @"\";
-                    }
+                }
+                if (!_retainFilePath.EndsWith(@"\"))
+                {
+                    _retainFilePath = _retainFilePath + @"\";
                 }
             }
         }
@@ -544,10 +544,10 @@ namespace GalbeNex.WinTools
                 if (string.IsNullOrEmpty(_ScanFileSavaPath))
                 {
                     _ScanFileSavaPath = Path.Combine(AppPath, "ftp");
-                    if (!_ScanFileSavaPath.EndsWith(@"\"))
-                    {
-                        _ScanFileSavaPath = _ScanFileSavaPath + @"\";
-                    }
+                }
+                if (!_ScanFileSavaPath.EndsWith(@"\"))
+                {
+                    _ScanFileSavaPath = _ScanFileSavaPath + @"\";
                 }
             }
         }

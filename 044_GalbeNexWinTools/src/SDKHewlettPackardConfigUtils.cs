@@ -423,15 +423,16 @@ namespace GalbeNex.WinTools
             {
                 _documentPath = value ?? "";
                 // Null or empty clears the stored value, and the cache falls back to the default
-                // Doc folder. A non-empty value is cached as given.
+                // Doc folder. Given or default, the cached value ends in a backslash, as the getter
+                // guarantees.
                 Config.Set("Root", "DocumentPath", value);
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith("\\"))
-                    {
-                        _documentPath += "\\";
-                    }
+                }
+                if (!_documentPath.EndsWith("\\"))
+                {
+                    _documentPath += "\\";
                 }
             }
         }

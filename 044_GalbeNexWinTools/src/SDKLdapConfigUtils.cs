@@ -334,10 +334,10 @@ namespace GalbeNex.WinTools
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = System.IO.Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith("\\"))
-                    {
-                        _documentPath += "\\";
-                    }
+                }
+                if (!_documentPath.EndsWith("\\"))
+                {
+                    _documentPath += "\\";
                 }
             }
         }

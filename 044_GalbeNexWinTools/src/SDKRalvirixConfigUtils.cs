@@ -414,10 +414,10 @@ namespace GalbeNex.WinTools
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith("\\"))
-                    {
-                        _documentPath += "\\";
-                    }
+                }
+                if (!_documentPath.EndsWith("\\"))
+                {
+                    _documentPath += "\\";
                 }
             }
         }

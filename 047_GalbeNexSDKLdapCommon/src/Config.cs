@@ -384,10 +384,10 @@ namespace GalbeNex.SDK.Ldap.Common
                 if (string.IsNullOrEmpty(_documentPath))
                 {
                     _documentPath = Path.Combine(AppPath, "Doc");
-                    if (!_documentPath.EndsWith(@"\"))
-                    {
-                        _documentPath += @"\";
-                    }
+                }
+                if (!_documentPath.EndsWith(@"\"))
+                {
+                    _documentPath += @"\";
                 }
             }
         }

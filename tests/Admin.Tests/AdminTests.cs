@@ -82,6 +82,18 @@ namespace Admin.Tests
         }
 
         [Fact]
+        public void WinTools_keeps_the_FujiXerox_document_path_set_with_its_trailing_backslash()
+        {
+            var root = NewDir() + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Path.Combine(root, "Service"));
+            SetStatic(typeof(GalbeNex.WinTools.SDKFujiXeroxConfigUtils), "_appPath", root);
+
+            GalbeNex.WinTools.SDKFujiXeroxConfigUtils.DocumentPath = Path.Combine(root, "Docs");
+
+            Assert.Equal(Path.Combine(root, "Docs") + "\\", GalbeNex.WinTools.SDKFujiXeroxConfigUtils.DocumentPath);
+        }
+
+        [Fact]
         public void Updater_copies_the_package_and_honours_FileUpdate_rules()
         {
             var root = NewDir();
