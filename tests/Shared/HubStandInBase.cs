@@ -56,7 +56,7 @@ namespace Tests.Shared
             {
                 HttpListenerContext ctx;
                 try { ctx = listener.GetContext(); } catch { return; }
-                try { Answer(ctx); } catch { ctx.Response.StatusCode = 500; }
+                try { Answer(ctx); } catch { try { ctx.Response.StatusCode = 500; } catch { } } // a caller gone mid-reply: headers sent
                 try { ctx.Response.Close(); } catch { }
             }
         }
