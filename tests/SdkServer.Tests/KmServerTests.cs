@@ -15,6 +15,9 @@ namespace SdkServer.Tests
         [Fact]
         public void StoppedServerCanListenAgainOnItsPort()
         {
+            // As if the service had registered already: InitServer's registration loop never ends, and a
+            // thread of it left in a call to the hub stops the runner from unloading the tests.
+            typeof(GalbeNex.SDK.DradevioMFP.BaseBll).GetField("isRegister", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
             ConfigUtils.Port = HubStandIn.FreePort();
             ConfigUtils.LocahostRemotePort = HubStandIn.FreePort();
             var first = new KmServer();
